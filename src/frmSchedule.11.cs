@@ -1,0 +1,1352 @@
+using System;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using AdvControl;
+using System.Xml.Serialization;
+using System.Data.SqlTypes;
+using System.Management;
+namespace Scheduler
+{
+    public partial class frmSchedule : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Image indices 1 and 2 mark group nodes and 3 marks a section node; a double-click on a
+        /// group also toggles it open or closed before its constraint dialog opens.
+        /// </summary>
+        private void DetermineDoubleClick()
+        {
+            if (ata.SelectedNode.SelectedImageIndex == 2 || ata.SelectedNode.SelectedImageIndex == 1)
+            {
+                if (ata.SelectedNode.IsExpanded)
+                    ata.SelectedNode.Collapse();
+                else
+                    ata.SelectedNode.Expand();
+                SetGroupConstraint((clsGroup)ata.SelectedNode.Tag);
+            }
+            else if (ata.SelectedNode.SelectedImageIndex == 3)
+            {
+                clsSectionInGroup sectionInGroup = (clsSectionInGroup)ata.SelectedNode.Tag;
+                displaySectionInfo(sectionInGroup.theSection);
+            }
+        }
+
+        /// <summary>
+        /// Clears a group's tree from the bottom up: child groups first, then this group's own
+        /// sections, then the group itself. Only a group with a parent is removed, so the root
+        /// group stays and only its contents go.
+        /// </summary>
+        private void DeleteGroupContents(clsGroup aGroup)
+        {
+            for (clsGroup child = aGroup.childList.FirstNode(); child != null; child = child.nextNode)
+            {
+                DeleteGroupContents(child);
+            }
+            for (clsSectionInGroup sectionInGroup = aGroup.sectionList.FirstNode(); sectionInGroup != null; sectionInGroup = sectionInGroup.nextNode)
+            {
+                // The section's list item is selected before bzc runs on the key built from course
+                // code plus section name.
+                sectionInGroup.theSection.ItemAtListView.Selected = true;
+                string sectionKey = sectionInGroup.theSection.CourseCode + sectionInGroup.theSection.sectionName;
+                bzc(sectionKey, false, false);
+            }
+            // A group with no parent is the root of the tree and is never removed here.
+            if (aGroup.parentNode != null)
+            {
+                aGroup.GroupItemInTreeView.Remove();
+                axp.DeleteGroup(aGroup.parentNode, aGroup);
+            }
+        }
+
+        /// <summary>
+        /// A group node deletes the group and everything below it after confirmation. A section
+        /// node (image 3) is handed to bzc without a prompt.
+        /// </summary>
+        private void DeleteCourseGroupItem()
+        {
+            if (ata.SelectedNode != null && ata.SelectedNode.SelectedImageIndex != 3)
+            {
+                clsGroup aGroup = (clsGroup)ata.SelectedNode.Tag;
+                DialogResult result = MessageBox.Show("Are you sure you would like to delete this group and all its children?", "Delete Group", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                if (result == DialogResult.Yes)
+                {
+                    // A non-empty group goes through DeleteGroupContents, and then the whole
+                    // container list is rebuilt because its sections changed.
+                    if (!aGroup.childList.ListIsEmpty() || !aGroup.sectionList.ListIsEmpty())
+                    {
+                        DeleteGroupContents(aGroup);
+                        ShowContainerCourseList();
+                    }
+                    else if (aGroup.parentNode != null)
+                    {
+                        axp.DeleteGroup(aGroup.parentNode, aGroup);
+                        ata.SelectedNode.Remove();
+                    }
+                }
+            }
+            else if (ata.SelectedNode != null)
+            {
+                clsSectionInGroup sectionInGroup = (clsSectionInGroup)ata.SelectedNode.Tag;
+                sectionInGroup.theSection.ItemAtListView.Selected = true;
+                Cursor.Current = Cursors.WaitCursor;
+                string sectionKey = sectionInGroup.theSection.CourseCode + sectionInGroup.theSection.sectionName;
+                bzc(sectionKey, true, true);
+                Cursor.Current = Cursors.Default;
+            }
+            // Runs after either branch, and also when nothing is selected.
+            RefreshScheduleGrid(false);
+            bul();
+        }
+
+        /// <summary>
+        /// Rebuilds the section list from scratch under the current ShowType filter. The fifth
+        /// column, which holds the error message, only gets width in "Not Assigned" view.
+        /// </summary>
+        public void ShowContainerCourseList()
+        {
+            clsSection section = axo.FirstNode();
+            bak.Items.Clear();
+            if (ShowType.Equals("Not Assigned"))
+                bak.Columns[4].Width = 200;
+            else
+                bak.Columns[4].Width = 0;
+            while (section != null)
+            {
+                AddToContainerListView(section, true);
+                section = section.nextNode;
+            }
+        }
+
+        /// <summary>
+        /// Adds one section row if it passes the ShowType filter. The row number is the current
+        /// count plus one, so it counts only rows shown so far, not sections visited. When viewType
+        /// is false the course-code column is left blank.
+        /// </summary>
+        public void AddToContainerListView(clsSection aNode, bool viewType)
+        {
+            int itemNumber = bak.Items.Count + 1;
+            bool showItem = true;
+            ListViewItem item = new ListViewItem(itemNumber.ToString(), 0);
+            // The slot text is also the assignment state the filters below test. Any assigned slot
+            // wins over the exclude flag, so an excluded section that still holds a slot shows its
+            // slot text.
+            string slotText = "";
+            if (aNode.theSlot.Count > 0)
+                slotText = aNode.theSlot[0].ToString();
+            else if (aNode.ExcludeSection)
+                slotText = "Excluded";
+            else
+                slotText = "Not Assigned";
+
+            if (ShowType.Equals("Not Assigned") && !slotText.Equals("Not Assigned"))
+                showItem = false;
+            if (ShowType.Equals("Assigned"))
+            {
+                if (slotText.Equals("Not Assigned") || slotText.Equals("Excluded"))
+                    showItem = false;
+            }
+            if (ShowType.Equals("Excluded Sections") && !aNode.ExcludeSection)
+                showItem = false;
+            if (ShowType.Equals("Included Sections") && aNode.ExcludeSection)
+                showItem = false;
+            if (ShowType.Equals("Locked Sections") && !aNode.isLock)
+                showItem = false;
+            // "Unlocked Sections" lists only unlocked sections that are included and have a slot.
+            if (ShowType.Equals("Unlocked Sections"))
+            {
+                if (aNode.isLock || aNode.ExcludeSection || slotText.Equals("Not Assigned"))
+                    showItem = false;
+            }
+
+            if (showItem)
+            {
+                if (viewType)
+                    item.SubItems.Add(aNode.CourseCode);
+                else
+                    item.SubItems.Add("");
+                item.SubItems.Add(aNode.sectionName);
+                item.SubItems.Add(slotText);
+                item.SubItems.Add(aNode.errorMessage);
+                item.Tag = aNode;
+                bak.Items.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// This overload shows the slot at position theFrequency. It lists a row only when the text
+        /// comes out "Not Assigned". A theFrequency at or past the slot count is treated as
+        /// unassigned, unless the section is excluded. Rows added here carry no Tag and no error
+        /// text.
+        /// </summary>
+        public void AddToContainerListView(clsSection aNode, bool viewType, int counter, bool showCounter, int theFrequency)
+        {
+            string slotText = "";
+            bool showItem = true;
+            if (aNode.theSlot.Count > 0 && theFrequency < aNode.theSlot.Count)
+                slotText = aNode.theSlot[theFrequency].ToString();
+            else if (aNode.ExcludeSection)
+                slotText = "Excluded";
+            else
+                slotText = "Not Assigned";
+
+            if (!slotText.Equals("Not Assigned"))
+                showItem = false;
+
+            if (showItem)
+            {
+                string counterText = "";
+                // With showCounter false the number column is blank, which lets several rows of
+                // one section share a single number.
+                if (showCounter)
+                    counterText = counter.ToString();
+                else
+                    counterText = "";
+                ListViewItem item = new ListViewItem(counterText, 0);
+                if (viewType)
+                    item.SubItems.Add(aNode.CourseCode);
+                else
+                    item.SubItems.Add("");
+                item.SubItems.Add(aNode.sectionName);
+                item.SubItems.Add(slotText);
+                bak.Items.Add(item);
+            }
+        }
+
+        private void RoomToolBar_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+        {
+            switch (atz.Buttons.IndexOf(e.Button))
+            {
+                case 0:
+                    ShowRoomManagement();
+                    break;
+                case 1:
+                    cxt();
+                    break;
+                case 2:
+                    cxi();
+                    break;
+                case 3:
+                    RemoveAllRooms();
+                    break;
+                case 4:
+                    ExpandSelectedRoomNode();
+                    break;
+                case 5:
+                    RefreshRoomListView();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Sorting runs only while azm is empty. Otherwise the call does nothing, including no
+        /// refresh and no dirty flag.
+        /// </summary>
+        private void SortRoomList()
+        {
+            if (azm.Count == 0)
+            {
+                roomList.sortRoom();
+                RefreshRoomListView();
+                MakeDirty();
+            }
+        }
+
+        private void ExpandSelectedRoomNode()
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            bpc.Focus();
+            if (bpc.SelectedNode != null)
+                bpc.SelectedNode.ExpandAll();
+            Cursor.Current = Cursors.Default;
+        }
+
+        private void RefreshRoomListView()
+        {
+            RoomListView.Items.Clear();
+            roomList.RefreshRoomListView(RoomListView);
+            ckw();
+        }
+
+        /// <summary>
+        /// Changes are detected by comparing the room count before and after the dialog. An edit
+        /// that leaves the count the same takes the other path and only clears bsz.
+        /// </summary>
+        private void ShowRoomManagement()
+        {
+            int totalRoom = roomList.TotalRoom();
+            frmRoomManagement roomManagement = new frmRoomManagement(bpc, roomList, this);
+            roomManagement.ShowDialog();
+            if (totalRoom != roomList.TotalRoom())
+            {
+                SortRoomList();
+                RefreshRoomListView();
+                RefreshScheduleGrid(false);
+                MakeDirty();
+                return;
+            }
+            bsz.Clear();
+        }
+
+        /// <summary>
+        /// Each pass always takes room 0, because deleting shifts the rest down. A room is detached
+        /// from its room group before it leaves the list, so no group keeps a reference to a
+        /// deleted room.
+        /// </summary>
+        private void RemoveAllRooms()
+        {
+            DialogResult result = MessageBox.Show("Are you sure you would like to remove all the rooms in this timetable?", "Remove All Rooms", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            if (result == DialogResult.Yes)
+            {
+                while (!roomList.ListIsEmpty())
+                {
+                    clsRoom room = roomList.GetRoom(0);
+                    if (room.roomGroup != null)
+                        room.roomGroup.removeRoom(room);
+                    room.roomGroup = null;
+                    roomList.DeleteNode(room);
+                }
+                bpx.Items.Clear();
+                // Selection falls back to bco's tree node once all room nodes are gone.
+                bpc.SelectedNode = bco.theTreeNode;
+                RefreshRoomListView();
+                bpc.Focus();
+                bah = true;
+                MakeDirty();
+            }
+        }
+
+        private void cmdRoomDetails_Click(object sender, EventArgs e)
+        {
+            czo();
+        }
+
+        /// <summary>
+        /// Stores the press position. The context-menu actions below use it with GetNodeAt to find
+        /// the node the menu was opened on, which may differ from the selected node.
+        /// </summary>
+        private void TreeView_MouseDown(object sender, MouseEventArgs e)
+        {
+            ayl = e.X;
+            aym = e.Y;
+        }
+
+        /// <summary>
+        /// For a section with a slot, hiding goes through its schedule slots. For a section without
+        /// one, only the flag and the colours change.
+        /// </summary>
+        private void HideGroupNode(bool hide)
+        {
+            TreeNode node = ata.GetNodeAt(ayl, aym);
+            if (node != null)
+            {
+                if (node.ImageIndex != 3)
+                {
+                    clsGroup aGroup = (clsGroup)node.Tag;
+                    HideGroupSections(aGroup, hide);
+                }
+                else
+                {
+                    clsSectionInGroup sectionInGroup = (clsSectionInGroup)node.Tag;
+                    if (sectionInGroup.theSection.theSlot.Count > 0)
+                    {
+                        HideSectionSlots(sectionInGroup.theSection, hide);
+                    }
+                    else
+                    {
+                        sectionInGroup.theSection.HideOutput = hide;
+                        FormatHiddenSection(sectionInGroup.theSection, hide);
+                    }
+                }
+                MakeDirty();
+            }
+        }
+
+        /// <summary>
+        /// Colour 12 marks hidden and colour 1 marks locked. When unhiding, the section's own
+        /// colour is applied last, so for a locked section the lock colour set just before ends up
+        /// overwritten.
+        /// </summary>
+        private void FormatHiddenSection(clsSection aSection, bool hide)
+        {
+            if (hide)
+            {
+                axp.FormatSectionColor(aSection.sectionParent, aSection, 12);
+                clh(aSection.ItemAtCourseGroupTreeView, 12);
+                return;
+            }
+            if (aSection.isLock)
+            {
+                axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
+                clh(aSection.ItemAtCourseGroupTreeView, 1);
+            }
+            axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
+            clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
+        }
+
+        /// <summary>
+        /// Image 13 is a course group, image 3 is a single section, and any other node applies to
+        /// every section in axo.
+        /// </summary>
+        private void HideCourseNode(bool hide)
+        {
+            TreeNode node = bck.GetNodeAt(ayl, aym);
+            if (node != null)
+            {
+                clsSection section;
+                if (node.ImageIndex == 13)
+                {
+                    clsCourseGroup courseGroup = (clsCourseGroup)node.Tag;
+                    for (int index = 0; index < courseGroup.totalSection(); index++)
+                    {
+                        section = courseGroup.getSection(index);
+                        if (section.theSlot.Count > 0)
+                        {
+                            HideSectionSlots(section, hide);
+                        }
+                        else
+                        {
+                            section.HideOutput = hide;
+                            FormatHiddenSection(section, hide);
+                        }
+                    }
+                }
+                else if (node.ImageIndex == 3)
+                {
+                    section = (clsSection)node.Tag;
+                    if (section.theSlot.Count > 0)
+                    {
+                        HideSectionSlots(section, hide);
+                    }
+                    else
+                    {
+                        section.HideOutput = hide;
+                        FormatHiddenSection(section, hide);
+                    }
+                }
+                else
+                {
+                    for (section = axo.FirstNode(); section != null; section = section.nextNode)
+                    {
+                        if (section.theSlot.Count > 0)
+                        {
+                            HideSectionSlots(section, hide);
+                        }
+                        else
+                        {
+                            section.HideOutput = hide;
+                            FormatHiddenSection(section, hide);
+                        }
+                    }
+                }
+                MakeDirty();
+            }
+        }
+
+        /// <summary>
+        /// In the multi-section cases the loop stops at the first section for which ckm returns
+        /// false, so the sections after it are left unchanged. The list is rebuilt even then.
+        /// </summary>
+        private void ApplyCourseNodeSetting(bool setting)
+        {
+            TreeNode node = bck.GetNodeAt(ayl, aym);
+            if (node != null)
+            {
+                clsSection section;
+                if (node.ImageIndex == 13)
+                {
+                    clsCourseGroup courseGroup = (clsCourseGroup)node.Tag;
+                    for (int index = 0; index < courseGroup.totalSection(); index++)
+                    {
+                        section = courseGroup.getSection(index);
+                        if (!ckm(section, setting, true))
+                            break;
+                    }
+                }
+                else if (node.ImageIndex == 3)
+                {
+                    section = (clsSection)node.Tag;
+                    ckm(section, setting, true);
+                }
+                else
+                {
+                    for (section = axo.FirstNode(); section != null; section = section.nextNode)
+                    {
+                        if (!ckm(section, setting, true))
+                            break;
+                    }
+                }
+                ShowContainerCourseList();
+                MakeDirty();
+            }
+        }
+
+        private void HighlightCourseNode(int theColor)
+        {
+            TreeNode node = bck.GetNodeAt(ayl, aym);
+            if (node != null)
+            {
+                clsSection section;
+                if (node.ImageIndex == 13)
+                {
+                    clsCourseGroup courseGroup = (clsCourseGroup)node.Tag;
+                    for (int index = 0; index < courseGroup.totalSection(); index++)
+                    {
+                        section = courseGroup.getSection(index);
+                        HighLightSection(section, theColor);
+                    }
+                }
+                else if (node.ImageIndex == 3)
+                {
+                    section = (clsSection)node.Tag;
+                    HighLightSection(section, theColor);
+                }
+                else
+                {
+                    for (section = axo.FirstNode(); section != null; section = section.nextNode)
+                    {
+                        HighLightSection(section, theColor);
+                    }
+                }
+                MakeDirty();
+            }
+        }
+
+        /// <summary>
+        /// aNode overrides the node under the mouse, which lets a clear start from the tree root.
+        /// When conflictOnly is true, only a section whose first slot holds more than one course or
+        /// overlapping course is coloured.
+        /// </summary>
+        private void HighlightGroupNode(int theColor, TreeNode aNode, bool conflictOnly)
+        {
+            TreeNode node;
+            if (aNode == null)
+                node = ata.GetNodeAt(ayl, aym);
+            else
+                node = aNode;
+
+            if (node != null)
+            {
+                if (node.ImageIndex != 3)
+                {
+                    clsGroup aGroup = (clsGroup)node.Tag;
+                    HighlightGroupSections(aGroup, theColor, conflictOnly);
+                }
+                else
+                {
+                    clsSectionInGroup sectionInGroup = (clsSectionInGroup)node.Tag;
+                    if (conflictOnly)
+                    {
+                        if (sectionInGroup.theSection.theSlot.Count > 0)
+                        {
+                            // Only the first assigned slot is checked for a conflict, not the
+                            // later slots the section spans.
+                            clsSlot slot = (clsSlot)slotList[(int)sectionInGroup.theSection.theSlot[0]];
+                            if (slot.TotalCourse() > 1 || slot.TotalOverlapCourse() > 1)
+                                HighLightSection(sectionInGroup.theSection, theColor);
+                        }
+                    }
+                    else
+                    {
+                        HighLightSection(sectionInGroup.theSection, theColor);
+                    }
+                }
+                MakeDirty();
+            }
+        }
+
+        private void mnuHighlightColor5_Click(object sender, EventArgs e)
+        {
+            HighlightGroupNode(5, null, false);
+        }
+
+        private void mnuHighlightColor6_Click(object sender, EventArgs e)
+        {
+            HighlightGroupNode(6, null, false);
+        }
+
+        private void mnuHighlightColor7_Click(object sender, EventArgs e)
+        {
+            HighlightGroupNode(7, null, false);
+        }
+
+        private void mnuHighlightColor8_Click(object sender, EventArgs e)
+        {
+            HighlightGroupNode(8, null, false);
+        }
+
+        private void mnuHighlightColor9_Click(object sender, EventArgs e)
+        {
+            HighlightGroupNode(9, null, false);
+        }
+
+        private void mnuHighlightColor10_Click(object sender, EventArgs e)
+        {
+            HighlightGroupNode(10, null, false);
+        }
+
+        private void mnuHighlightColor11_Click(object sender, EventArgs e)
+        {
+            HighlightGroupNode(11, null, false);
+        }
+
+        private void mnuClearHighlight_Click(object sender, EventArgs e)
+        {
+            HighlightGroupNode(0, null, false);
+        }
+
+        private void mnuClearAllHighlight_Click(object sender, EventArgs e)
+        {
+            ClearHighLight();
+        }
+
+        /// <summary>
+        /// Starts at the root of the group tree with colour 0, which resets every section reachable
+        /// from it.
+        /// </summary>
+        public void ClearHighLight()
+        {
+            HighlightGroupNode(0, ata.Nodes[0], false);
+        }
+
+        /// <summary>
+        /// Stores the colour, then repaints every slot the section spans. The count comes from cgh
+        /// on its duration, and the walk steps from slot to slot with cgf.
+        /// </summary>
+        public void HighLightSection(clsSection aSection, int theColor)
+        {
+            aSection.sectionColor = theColor;
+            if (aSection.theSlot.Count > 0)
+            {
+                int slotIndex = (int)aSection.theSlot[0];
+                int slotCount = cgh(aSection.sectionDuration);
+                for (int count = 0; count < slotCount; count++)
+                {
+                    FormatItemAtSchedule(slotIndex, theColor, false);
+                    axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
+                    clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
+                    // On a clear (colour 0) the lock colour is applied after the plain one, and
+                    // the hidden colour after that. So a section that is both locked and hidden
+                    // shows as hidden.
+                    if (theColor == 0 && aSection.isLock)
+                    {
+                        FormatItemAtSchedule(slotIndex, 1, false);
+                        axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
+                        clh(aSection.ItemAtCourseGroupTreeView, 1);
+                    }
+                    if (theColor == 0 && aSection.HideOutput)
+                    {
+                        FormatItemAtSchedule(slotIndex, 12, false);
+                        axp.FormatSectionColor(aSection.sectionParent, aSection, 12);
+                        clh(aSection.ItemAtCourseGroupTreeView, 12);
+                    }
+                    int nextSlot = cgf(slotIndex);
+                    // When cgf returns -1 the index stays put, so any remaining iterations repaint
+                    // that same slot again.
+                    if (nextSlot != -1)
+                        slotIndex = nextSlot;
+                }
+                return;
+            }
+            axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
+            clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
+        }
+
+        /// <summary>
+        /// Only sections that have a slot are changed; the message shown to the user says so.
+        /// Sections without a slot keep their HideOutput flag.
+        /// </summary>
+        public void HideAllSections(bool hideStatus)
+        {
+            string message, caption;
+            if (hideStatus)
+            {
+                message = "Only sections with assigned slot can be hidden.\nAre you sure you would like to hide all the sections?";
+                caption = "Hide All Sections";
+            }
+            else
+            {
+                message = "Are you sure you would like to show all the sections?";
+                caption = "Show All Sections";
+            }
+            DialogResult result = MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            if (result == DialogResult.Yes)
+            {
+                for (clsSection section = axo.FirstNode(); section != null; section = section.nextNode)
+                {
+                    if (section.theSlot.Count > 0)
+                        HideSectionSlots(section, hideStatus);
+                }
+            }
+        }
+
+        /// <summary>
+        /// theSlot must not be empty, because element 0 is read without a check; every caller here
+        /// tests the count first. Slots that are null or hold no course are skipped, and the walk
+        /// goes on.
+        /// </summary>
+        private void HideSectionSlots(clsSection aSection, bool hide)
+        {
+            int slotIndex = (int)aSection.theSlot[0];
+            int slotCount = cgh(aSection.sectionDuration);
+            for (int count = 0; count < slotCount; count++)
+            {
+                clsSlot slot = (clsSlot)slotList[slotIndex];
+                if (slot != null && slot.TotalCourse() > 0)
+                    cjj(slot, hide, aSection);
+                int nextSlot = cgf(slotIndex);
+                if (nextSlot != -1)
+                    slotIndex = nextSlot;
+            }
+        }
+
+        /// <summary>
+        /// For sections without a slot, the colour is refreshed from the section's current
+        /// HideOutput value. The hide argument is not applied to them, unlike HideGroupNode on a
+        /// single section.
+        /// </summary>
+        private void HideGroupSections(clsGroup aGroup, bool hide)
+        {
+            for (clsGroup child = aGroup.childList.FirstNode(); child != null; child = child.nextNode)
+            {
+                HideGroupSections(child, hide);
+            }
+            for (clsSectionInGroup sectionInGroup = aGroup.sectionList.FirstNode(); sectionInGroup != null; sectionInGroup = sectionInGroup.nextNode)
+            {
+                if (sectionInGroup.theSection.theSlot.Count > 0)
+                    HideSectionSlots(sectionInGroup.theSection, hide);
+                else
+                    FormatHiddenSection(sectionInGroup.theSection, sectionInGroup.theSection.HideOutput);
+            }
+        }
+
+        private void HighlightGroupSections(clsGroup aGroup, int theColor, bool conflictOnly)
+        {
+            for (clsGroup child = aGroup.childList.FirstNode(); child != null; child = child.nextNode)
+            {
+                HighlightGroupSections(child, theColor, conflictOnly);
+            }
+            for (clsSectionInGroup sectionInGroup = aGroup.sectionList.FirstNode(); sectionInGroup != null; sectionInGroup = sectionInGroup.nextNode)
+            {
+                if (conflictOnly)
+                {
+                    if (sectionInGroup.theSection.theSlot.Count > 0)
+                    {
+                        clsSlot slot = (clsSlot)slotList[(int)sectionInGroup.theSection.theSlot[0]];
+                        if (slot.TotalCourse() > 1 || slot.TotalOverlapCourse() > 1)
+                            HighLightSection(sectionInGroup.theSection, theColor);
+                    }
+                }
+                else
+                {
+                    HighLightSection(sectionInGroup.theSection, theColor);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Image 9 is a room: its details open, then the tree text and schedule are refreshed. Any
+        /// other node only toggles open or closed.
+        /// </summary>
+        private void OpenSelectedRoomNode()
+        {
+            if (bpc.SelectedNode != null)
+            {
+                if (bpc.SelectedNode.SelectedImageIndex == 9)
+                {
+                    clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
+                    czo(room);
+                    room.ItemAtRoomGroupTreeView.Text = room.getRoomTextDisplay(bpn.Checked, bpq.Checked, bpp.Checked);
+                    cxf(room);
+                    RefreshScheduleGrid(false);
+                    bpc.Focus();
+                    return;
+                }
+                if (bpc.SelectedNode.IsExpanded)
+                {
+                    bpc.SelectedNode.Collapse();
+                    return;
+                }
+                bpc.SelectedNode.Expand();
+            }
+        }
+
+        /// <summary>
+        /// Example: hours 2 and minutes 15 give 135.
+        /// </summary>
+        private int GetMinutes(NumericUpDown hourBox, NumericUpDown minuteBox)
+        {
+            int hours = (int)hourBox.Value;
+            int minutes = (int)minuteBox.Value;
+            return hours * 60 + minutes;
+        }
+
+        /// <summary>
+        /// The inverse of GetMinutes. Example: 135 gives hours 2 and minutes 15. A total of 1440 or
+        /// more produces an hour of 24 or above, which the box must allow.
+        /// </summary>
+        private void SetHourMinute(NumericUpDown hourBox, NumericUpDown minuteBox, int totalMinutes)
+        {
+            int minutes = totalMinutes % 60;
+            int hours = totalMinutes / 60;
+            hourBox.Value = hours;
+            minuteBox.Value = minutes;
+        }
+
+        /// <summary>
+        /// Converts a 12-hour clock reading to minutes after midnight. Hour 12 is reset first, so
+        /// 12 AM gives 0 and 12 PM gives 720. Example: 1:30 PM gives 13*60+30 = 810. Any text other
+        /// than exactly "PM" counts as AM.
+        /// </summary>
+        private int ToMinutes(int hour, int minute, string amPm)
+        {
+            if (hour == 12)
+                hour = 0;
+            if (amPm.Equals("PM"))
+                hour += 12;
+            return hour * 60 + minute;
+        }
+
+        /// <summary>
+        /// The inverse of ToMinutes, with both fields padded to two digits. Examples: 810 gives
+        /// "01:30 PM", 0 gives "12:00 AM", 720 gives "12:00 PM".
+        /// </summary>
+        private string FormatTime(int totalMinutes)
+        {
+            string amPm = "AM";
+            int hour = totalMinutes / 60;
+            if (hour == 0)
+            {
+                hour = 12;
+            }
+            else if (hour > 12)
+            {
+                hour -= 12;
+                amPm = "PM";
+            }
+            else if (hour == 12)
+            {
+                amPm = "PM";
+            }
+            int minute = totalMinutes % 60;
+            string hourText = hour.ToString();
+            if (hourText.Length == 1)
+                hourText = "0" + hourText;
+            string minuteText = minute.ToString();
+            if (minuteText.Length == 1)
+                minuteText = "0" + minuteText;
+            return hourText + ":" + minuteText + " " + amPm;
+        }
+
+        /// <summary>
+        /// The same conversion as above, but it also writes the 12-hour values back into the three
+        /// controls, so the boxes show the normalised time.
+        /// </summary>
+        private string FormatTime(NumericUpDown hourBox, NumericUpDown minuteBox, ComboBox amPmBox, int totalMinutes)
+        {
+            amPmBox.Text = "AM";
+            int hour = totalMinutes / 60;
+            if (hour == 0)
+            {
+                hour = 12;
+            }
+            else if (hour > 12)
+            {
+                hour -= 12;
+                amPmBox.Text = "PM";
+            }
+            else if (hour == 12)
+            {
+                amPmBox.Text = "PM";
+            }
+            int minute = totalMinutes % 60;
+            hourBox.Value = hour;
+            minuteBox.Value = minute;
+            string hourText = hour.ToString();
+            if (hourText.Length == 1)
+                hourText = "0" + hourText;
+            string minuteText = minute.ToString();
+            if (minuteText.Length == 1)
+                minuteText = "0" + minuteText;
+            return hourText + ":" + minuteText + " " + amPmBox.Text;
+        }
+
+        /// <summary>
+        /// Example: 810 gives 13:30:00. Minutes of 1440 or more give hours of 24 or above, which
+        /// TimeSpan carries over into days.
+        /// </summary>
+        private TimeSpan ToTimeSpan(int totalMinutes)
+        {
+            int hours = totalMinutes / 60;
+            int minutes = totalMinutes % 60;
+            return new TimeSpan(0, hours, minutes, 0, 0);
+        }
+
+        /// <summary>
+        /// Rejects a zero-length or reversed range before it is stored. The row is added to awh
+        /// only when AddBreakTime accepts the break. A false return is reported as an overlap.
+        /// </summary>
+        private void cmdAddBreak_Click(object sender, EventArgs e)
+        {
+            int startTime = ToMinutes((int)avn.Value, (int)avm.Value, avf.Text);
+            int endTime = ToMinutes((int)avj.Value, (int)avi.Value, ave.Text);
+            if (startTime >= endTime)
+            {
+                MessageBox.Show("Start time must be earlier than end time.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            if (GeneralData.AddBreakTime(avu.Text, startTime, endTime, avy.Text))
+            {
+                // These calls also write the normalised values back into the time pickers.
+                string startText = FormatTime(avn, avm, avf, startTime);
+                string endText = FormatTime(avj, avi, ave, endTime);
+                ListViewItem item = new ListViewItem(startText, 0);
+                item.SubItems.Add(endText);
+                item.SubItems.Add(avy.Text);
+                item.SubItems.Add(avu.Text);
+                awh.Items.Add(item);
+                MakeDirty();
+                bah = true;
+                return;
+            }
+            MessageBox.Show("Scheduler detected that there is overlapping of break time.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
+
+        private void cmdRemoveBreak_Click(object sender, EventArgs e)
+        {
+            awh.Focus();
+            RemoveSelectedBreak();
+        }
+
+        private void BreakListView_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete)
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                RemoveSelectedBreak();
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// The placeholder item is in no list, so its Index is -1 until a selected row replaces it.
+        /// The row position is passed to DeleteBreak, so awh must keep the same order as the stored
+        /// break times.
+        /// </summary>
+        private void RemoveSelectedBreak()
+        {
+            int itemCount = awh.Items.Count;
+            ListViewItem selectedItem = new ListViewItem("");
+            for (int index = 0; index < itemCount; index++)
+            {
+                if (awh.Items[index].Selected)
+                {
+                    selectedItem = awh.Items[index];
+                    break;
+                }
+            }
+            if (selectedItem.Index != -1)
+            {
+                DialogResult result = MessageBox.Show("Are you sure you would like to delete this break session?", "Remove Break Session", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                if (result == DialogResult.Yes)
+                {
+                    int breakIndex = selectedItem.Index;
+                    GeneralData.DeleteBreak(breakIndex);
+                    selectedItem.Remove();
+                    // The selection moves to the row that took the removed one's place, or to the
+                    // new last row when the last row was deleted.
+                    if (breakIndex < awh.Items.Count)
+                        awh.Items[breakIndex].Selected = true;
+                    else if (awh.Items.Count > 0)
+                        awh.Items[breakIndex - 1].Selected = true;
+                    MakeDirty();
+                    bah = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Switching between weekday and custom-date mode always clears all breaks, because the day
+        /// choices they refer to change. The prompt appears only when breaks exist. If the user
+        /// answers No, the check box keeps its new state while the mode is left unchanged.
+        /// </summary>
+        private void CustomDayOption_CheckedChanged(object sender, EventArgs e)
+        {
+            DialogResult result;
+            if (awh.Items.Count != 0)
+                result = MessageBox.Show("The process will reset break infomation.\nAre you sure you would like to proceed?", "Add Custom Day", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            else
+                result = DialogResult.Yes;
+
+            if (result == DialogResult.Yes)
+            {
+                ClearBreakTimes();
+                if (!awr.Checked)
+                {
+                    aww.Enabled = false;
+                    awv.Enabled = false;
+                    GeneralData.IsCustom = false;
+                    awy.Enabled = false;
+                    awx.Enabled = false;
+                    FillBreakDayList(false);
+                }
+                else
+                {
+                    aww.Enabled = true;
+                    awv.Enabled = true;
+                    GeneralData.IsCustom = true;
+                    awy.Enabled = true;
+                    awx.Enabled = true;
+                    FillBreakDayList(true);
+                }
+                MakeDirty();
+                bah = true;
+            }
+        }
+
+        public void ActivateMainTab(int anIndex)
+        {
+            ast.SelectedIndex = anIndex;
+        }
+
+        private void ClearBreakTimes()
+        {
+            GeneralData.theBreakTime.Clear();
+            awh.Items.Clear();
+        }
+
+        /// <summary>
+        /// In custom mode the day choices are built from the two date pickers, trimmed to whole
+        /// days. They appear only once some custom day has been added, whatever awy currently
+        /// holds.
+        /// </summary>
+        private void FillBreakDayList(bool customDays)
+        {
+            if (!customDays)
+            {
+                avy.Items.Clear();
+                avy.Items.Add("All Days");
+                avy.Items.Add("Monday");
+                avy.Items.Add("Tuesday");
+                avy.Items.Add("Wednesday");
+                avy.Items.Add("Thursday");
+                avy.Items.Add("Friday");
+                avy.Items.Add("Saturday");
+                avy.Items.Add("Sunday");
+                avy.Text = "All Days";
+                return;
+            }
+            avy.Items.Clear();
+            avy.Items.Add("All Days");
+            if (awy.Items.Count != 0)
+            {
+                DateTime day = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
+                DateTime lastDay = new DateTime(awv.Value.Year, awv.Value.Month, awv.Value.Day);
+                for (; day <= lastDay; day = day.AddDays(1d))
+                {
+                    avy.Items.Add(day.ToLongDateString());
+                }
+            }
+            avy.Text = "All Days";
+        }
+
+        /// <summary>
+        /// Any interval change also sets bez.
+        /// </summary>
+        private void TimeInterval_ValueChanged(object sender, EventArgs e)
+        {
+            ayk = (int)ayh.Value;
+            bez.Checked = true;
+        }
+
+        private void cmdAddCustomDay_Click(object sender, EventArgs e)
+        {
+            AddCustomDays();
+            MakeDirty();
+            bah = true;
+        }
+
+        /// <summary>
+        /// awy items and GeneralData.CustomDateCheck are filled in step, one entry per day with
+        /// both ends included. CustomDayList_ItemCheck relies on that shared index. Example: a
+        /// range of 3 to 5 adds three checked days.
+        /// </summary>
+        private void AddCustomDays()
+        {
+            // The full picker values are compared, including the time of day, while the loop below
+            // uses dates only.
+            if (aww.Value <= awv.Value)
+            {
+                bool proceed = true;
+                DateTime day = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
+                DateTime lastDay = new DateTime(awv.Value.Year, awv.Value.Month, awv.Value.Day);
+                // An existing list is replaced, never merged, and only after the user confirms.
+                if (awy.Items.Count != 0)
+                {
+                    DialogResult result = MessageBox.Show("The process will remove your current custom day configuration.\nAre you sure you would like to proceed?", "Add Custom Day", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                    if (result == DialogResult.Yes)
+                    {
+                        awy.Items.Clear();
+                        GeneralData.CustomDateCheck.Clear();
+                    }
+                    else
+                    {
+                        proceed = false;
+                    }
+                }
+                if (proceed)
+                {
+                    for (; day <= lastDay; day = day.AddDays(1d))
+                    {
+                        GeneralData.AddCustomDateCheck(true);
+                        awy.Items.Add(day.ToLongDateString(), CheckState.Checked);
+                    }
+                    FillBreakDayList(true);
+                    GeneralData.CustomDateAdded = true;
+                }
+            }
+            else
+            {
+                // The button handler still marks the data dirty after this error.
+                MessageBox.Show("From date must be earlier than To date?", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        /// <summary>
+        /// e.Index lines up with CustomDateCheck because both lists were filled together. The new
+        /// state is taken from NewValue, since the checked state itself has not changed yet when
+        /// this event fires.
+        /// </summary>
+        private void CustomDayList_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            int index = e.Index;
+            bool isChecked = false;
+            if (e.NewValue == CheckState.Checked)
+                isChecked = true;
+            GeneralData.SetCustomDateCheck(index, isChecked);
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting1_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting2_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting3_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting4_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting5_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting6_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting7_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting8_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting9_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting10_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting11_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting12_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting13_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting14_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting15_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting16_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting17_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting18_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void GeneralSetting19_Changed(object sender, EventArgs e)
+        {
+            MakeDirty();
+            bah = true;
+        }
+
+        private void cmdLecturerPreferences_Click(object sender, EventArgs e)
+        {
+            ShowLecturerPreferences();
+        }
+
+        private void optLecturerConflictOff_CheckedChanged(object sender, EventArgs e)
+        {
+            GeneralData.LecturerTimeSlotConflict = false;
+        }
+
+        private void optLecturerConflictOn_CheckedChanged(object sender, EventArgs e)
+        {
+            GeneralData.LecturerTimeSlotConflict = true;
+        }
+
+        /// <summary>
+        /// The constraint dialog is told whether the group has child groups. On OK, locked sections
+        /// in the whole subtree are passed to chy first with false and then with true. When
+        /// inheritance completed, coo runs for indices 0 to 3 in that order.
+        /// </summary>
+        private void SetGroupConstraint(clsGroup aGroup)
+        {
+            bool hasChildren = false;
+            if (!aGroup.childList.ListIsEmpty())
+                hasChildren = true;
+            frmSetConstraint constraintForm = new frmSetConstraint(aGroup, roomList, DayScheduleList, auj, hasChildren);
+            constraintForm.ShowDialog();
+            if (constraintForm.DialogResult == DialogResult.OK)
+            {
+                ApplyToLockedSections(aGroup, false);
+                ApplyToLockedSections(aGroup, true);
+            }
+            if (constraintForm.changeOccur)
+            {
+                if (constraintForm.inheritComplete)
+                {
+                    coo(0, aGroup);
+                    coo(1, aGroup);
+                    coo(2, aGroup);
+                    coo(3, aGroup);
+                }
+                MakeDirty();
+            }
+        }
+
+        /// <summary>
+        /// Child groups first, then this group's own locked sections. Unlocked sections are never
+        /// touched.
+        /// </summary>
+        private void ApplyToLockedSections(clsGroup aGroup, bool setting)
+        {
+            for (clsGroup child = aGroup.childList.FirstNode(); child != null; child = child.nextNode)
+            {
+                ApplyToLockedSections(child, setting);
+            }
+            for (clsSectionInGroup sectionInGroup = aGroup.sectionList.FirstNode(); sectionInGroup != null; sectionInGroup = sectionInGroup.nextNode)
+            {
+                if (sectionInGroup.theSection.isLock)
+                    chy(sectionInGroup.theSection, setting);
+            }
+        }
+
+        /// <summary>
+        /// Uses the first selected lecturer row. The placeholder's Index of -1 means no row was
+        /// selected, and a row without a lecturer Tag is ignored.
+        /// </summary>
+        private void ShowLecturerPreferences()
+        {
+            int itemCount = axc.Items.Count;
+            ListViewItem selectedItem = new ListViewItem("");
+            for (int index = 0; index < itemCount; index++)
+            {
+                if (axc.Items[index].Selected)
+                {
+                    selectedItem = axc.Items[index];
+                    break;
+                }
+            }
+            if (selectedItem.Index != -1)
+            {
+                clsLecturer lecturer = (clsLecturer)selectedItem.Tag;
+                if (lecturer != null)
+                {
+                    frmLecturerPreferences preferencesForm = new frmLecturerPreferences(lecturer, roomList, DayScheduleList, auj);
+                    preferencesForm.ShowDialog();
+                    if (preferencesForm.DialogResult == DialogResult.OK)
+                        MakeDirty();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Custom-date mode needs at least one custom date before a schedule can be created. A new
+        /// blank schedule always clears ScheduleGenerated.
+        /// </summary>
+        private void cmdCreateSchedule_Click(object sender, EventArgs e)
+        {
+            if (awr.Checked && GeneralData.CustomDateCheck.Count == 0)
+            {
+                MessageBox.Show("Please add custom date to the list", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            CreateBlankSchedule(true, false, true);
+            ScheduleGenerated = false;
+        }
+    }
+}

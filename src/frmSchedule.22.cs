@@ -1,0 +1,1451 @@
+namespace Scheduler
+{
+	using System;
+	using System.Collections;
+	using System.Drawing;
+	using System.Drawing.Printing;
+	using System.Management;
+	using System.Timers;
+	using System.Windows.Forms;
+
+	public partial class frmSchedule : Form
+	{
+		/// <summary>
+		/// Column names must match exactly and are case-sensitive. An unknown name gives an empty
+		/// cell.
+		/// </summary>
+		private string cwp(string columnName, clsSection section, clsLecturer lecturer)
+		{
+			if (columnName.Equals("Short Name"))
+				return lecturer.getLecturerName();
+			else if (columnName.Equals("Long Name"))
+				return lecturer.LecturerCode;
+			else if (columnName.Equals("Course Code - Course Name"))
+				return section.CourseCode + " - " + section.CourseName;
+			else if (columnName.Equals("Course Code"))
+				return section.CourseCode;
+			else if (columnName.Equals("Course Name"))
+				return section.CourseName;
+			else if (columnName.Equals("Room"))
+				return ctz(section);
+			else if (columnName.Equals("Batch (Group)"))
+				return cua(section);
+			else if (columnName.Equals("Alias"))
+				return section.classType;
+			else if (columnName.Equals("Section"))
+				return section.sectionName;
+			else if (columnName.Equals("Time Slot"))
+				return ctu(section);
+			else if (columnName.Equals("Workload"))
+				return cty(section.sectionDuration);
+
+			return "";
+		}
+
+		/// <summary>
+		/// Returns true only when the section's first slot holds more than one course and the first
+		/// course there taught by lecturerName is a different section. It returns false for a
+		/// section with no slot, a section alone in its slot, or the lecturer's first section in
+		/// that slot.
+		/// </summary>
+		private bool cwq(string lecturerName, clsSection section)
+		{
+			if (section.theSlot.Count > 0)
+			{
+				int slotIndex = (int)section.theSlot[0];
+				clsSlot slot = (clsSlot)slotList[slotIndex];
+				if (slot.TotalCourse() > 1)
+				{
+					for (int courseIndex = 0; courseIndex < slot.TotalCourse(); courseIndex++)
+					{
+						clsSection otherSection = slot.GetCourse(courseIndex);
+						if (lecturerName.Equals(otherSection.GetLecturerName()))
+						{
+							if (section == otherSection)
+								return false;
+							else
+								return true;
+						}
+					}
+				}
+				else
+					return false;
+			}
+
+			return false;
+		}
+
+		/// <summary>
+		/// Sums sectionDuration over sections with the same course code, skipping those that cwq
+		/// puts behind another section of this lecturer in a shared slot. Example: A (2) and B (2)
+		/// merged with A first, plus C (3) alone, gives 2 + 3 = 5.
+		/// </summary>
+		private int cwr(clsSection section, ArrayList sections, string lecturerName)
+		{
+			int total = 0;
+			for (int index = 0; index < sections.Count; index++)
+			{
+				clsSection other = (clsSection)sections[index];
+				if (other.CourseCode.Equals(section.CourseCode))
+				{
+					if (cwq(lecturerName, other) == false)
+					{
+						total = total + other.sectionDuration;
+					}
+				}
+			}
+			return total;
+		}
+
+		private bool cws(string value, ArrayList list)
+		{
+			for (int index = 0; index < list.Count; index++)
+			{
+				string item = (string)list[index];
+				if (item.Equals(value) == true)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		private void cwt(ListView listView, clsLecturer lecturer, int number, int blankColumns, bool numberFirstRowOnly)
+		{
+			ArrayList sections = new ArrayList();
+			ArrayList listedCourses = new ArrayList();
+
+			for (int index = 0; index < lecturer.SectionTaught.Count; index++)
+			{
+				clsSection section = (clsSection)lecturer.SectionTaught[index];
+				cvx(section, sections);
+			}
+
+			int workloadColumn = -1;
+			// -5 never equals a real slot or the -1 of an unassigned section, so the first row is
+			// never treated as merged.
+			int previousSlot = -5;
+			for (int index = 0; index < sections.Count; index++)
+			{
+				clsSection section = (clsSection)sections[index];
+				int slot = section.GetSlot();
+				bool showRow = false;
+				if ((slot != previousSlot) || (bnh.showOneMergeSection == false))
+				{
+					showRow = true;
+				}
+
+				if (cws(section.CourseCode, listedCourses) == true)
+				{
+					if (bnh.groupListSimilarCourse == true)
+					{
+						showRow = false;
+					}
+				}
+
+				if (showRow == true)
+				{
+					ListViewItem item;
+					if (numberFirstRowOnly == true)
+					{
+						if (index == 0)
+						{
+							item = new ListViewItem(number.ToString());
+						}
+						else
+						{
+							item = new ListViewItem("");
+						}
+					}
+					else
+					{
+						item = new ListViewItem(number.ToString());
+						// number is a copy, so per-row numbering here does not carry back to the
+						// caller.
+						number = number + 1;
+					}
+
+					// The section object is shared with the schedule, so any duration written
+					// below for display has to be put back at line 188 once the row is built.
+					int savedDuration = section.sectionDuration;
+
+					// A section in the same slot as the previous row is part of a merged group. It
+					// shows 0 so the slot's hours appear only once in the list.
+					if (slot == previousSlot)
+					{
+						section.sectionDuration = 0;
+					}
+
+					// Grouping overrides the zero above. The row shows the summed hours of every
+					// section of the same course, e.g. 2 + 3 = 5.
+					if (bnh.groupListSimilarCourse == true)
+					{
+						section.sectionDuration = cwr(section, sections, lecturer.getLecturerName());
+					}
+
+					for (int column = 0; column < boj.Count; column++)
+					{
+						string columnName = (string)boj[column];
+						string text = cwp(columnName, section, lecturer);
+
+						// Only index 0 keeps its leading blankColumns cells. Later rows blank them
+						// so the name appears once.
+						if (index != 0)
+						{
+							if (column < blankColumns)
+							{
+								text = "";
+							}
+						}
+
+						item.SubItems.Add(text);
+						if (columnName.Equals("Workload"))
+						{
+							workloadColumn = column;
+						}
+					}
+					listView.Items.Add(item);
+
+					listedCourses.Add(section.CourseCode);
+
+					section.sectionDuration = savedDuration;
+				}
+
+				// Resetting to -5 after an unassigned section stops two unassigned sections in a
+				// row from matching each other as -1 == -1.
+				if (slot != -1)
+				{
+					previousSlot = slot;
+				}
+				else
+				{
+					previousSlot = -5;
+				}
+			}
+
+			// workloadColumn is set only while a row is built, so a lecturer with no shown rows
+			// gets no total row.
+			if (workloadColumn != -1)
+			{
+				// The first cell gets fixed text rather than a row number.
+				ListViewItem totalItem = new ListViewItem("*^%$");
+				for (int index = 0; index < boj.Count; index++)
+				{
+					totalItem.SubItems.Add("");
+				}
+				// SubItems[0] is the item's own text, so boj column c sits at SubItems[c + 1].
+				// With Workload at boj index 3, the label lands in SubItems[3] (the cell left of
+				// Workload) and the total lands in SubItems[4] (under Workload).
+				totalItem.SubItems[workloadColumn].Text = "Total Workload";
+				totalItem.SubItems[workloadColumn+1].Text = cty(lecturer.getLecturerWorkload(true));
+				listView.Items.Add(totalItem);
+			}
+		}
+
+		/// <summary>
+		/// True when fewer than two of the four lecturer-name column kinds are chosen.
+		/// </summary>
+		private bool cwu()
+		{
+			int count = 0;
+			for (int index = 0; index < boj.Count; index++)
+			{
+				string columnName = (string)boj[index];
+				if (columnName.Equals("Short Name"))
+				{
+					count = count + 1;
+				}
+				if (columnName.Equals("Long Name"))
+				{
+					count = count + 1;
+				}
+				if (columnName.Equals("Lecturer Short Name"))
+				{
+					count = count + 1;
+				}
+				if (columnName.Equals("Lecturer Long Name"))
+				{
+					count = count + 1;
+				}
+			}
+			if (count >= 2)
+			{
+				return false;
+			}
+			else
+			{
+				return true;
+			}
+		}
+
+		private ListView cwv()
+		{
+			ListView listView = new ListView();
+
+			if (boj.Count == 0)
+			{
+				btt();
+			}
+
+			listView.Tag = "Lecturer List";
+			// Counts lecturer-name columns only at positions 0 and 1, and counts the second only
+			// if the first is one. These leading cells are blanked on a lecturer's later rows.
+			int nameColumns = 0;
+			listView.Columns.Add("No");
+			for (int index = 0; index < boj.Count; index++)
+			{
+				string columnName = (string)boj[index];
+				if (columnName.Equals("Course Code - Course Name")==true)
+				{
+					columnName = "Course";
+				}
+				if (index == 0)
+				{
+					if ((columnName.Equals("Short Name") == true) || (columnName.Equals("Long Name") == true))
+					{
+						nameColumns++;
+					}
+				}
+				if (index == 1)
+				{
+					if (nameColumns > 0)
+					{
+						if ((columnName.Equals("Short Name") == true) || (columnName.Equals("Long Name") == true))
+						{
+							nameColumns++;
+						}
+					}
+				}
+				if ((columnName.Equals("Short Name") == true) || (columnName.Equals("Long Name") == true))
+				{
+					// With only one lecturer-name column chosen, its header reads "Lecturer".
+					if (cwu() == true)
+					{
+						columnName = "Lecturer";
+					}
+				}
+				listView.Columns.Add(columnName);
+			}
+
+			int number = 1;
+			for (clsLecturer lecturer = lecturerList.FirstNode(); lecturer != null; lecturer = lecturer.nextNode)
+			{
+				if (lecturer.hideLecturer == false)
+				{
+					// Each lecturer takes one number, shown on its first row only.
+					cwt(listView, lecturer, number, nameColumns, true);
+					number++;
+				}
+			}
+
+			return listView;
+		}
+
+		private ListView cww(clsLecturer lecturer)
+		{
+			ListView listView = new ListView();
+
+			if (boj.Count == 0)
+			{
+				btt();
+			}
+
+			listView.Tag = lecturer.getLecturerName();
+			// Per-lecturer pages blank no columns and number every row from 1.
+			int blankColumns = 0;
+			listView.Columns.Add("No");
+			for (int index = 0; index < boj.Count; index++)
+			{
+				string columnName = (string)boj[index];
+				if (columnName.Equals("Course Code - Course Name") == true)
+				{
+					columnName = "Course";
+				}
+				listView.Columns.Add(columnName);
+			}
+
+			cwt(listView, lecturer, 1, blankColumns, false);
+
+			return listView;
+		}
+
+		/// <summary>
+		/// printFormat 2 builds lecturer lists, either one page per visible lecturer or one
+		/// combined list. Any other value uses cwn.
+		/// </summary>
+		private void cwx(ArrayList pages)
+		{
+			if (bnh.printFormat == 2)
+			{
+				if (bnh.pagePerLecturer)
+				{
+					for (clsLecturer lecturer = lecturerList.FirstNode(); lecturer != null; lecturer = lecturer.nextNode)
+					{
+						if (lecturer.hideLecturer == false)
+						{
+							pages.Add(cww(lecturer));
+						}
+					}
+				}
+				else
+				{
+					pages.Add(cwv());
+				}
+			}
+			else
+			{
+				pages.Add(cwn());
+			}
+		}
+
+		private void cwy(object sender, System.EventArgs e)
+		{
+			int index = 0;
+			// A new, unlisted item has Index -1, so it stands for "no selection" when no row is
+			// selected.
+			ListViewItem selectedItem = new ListViewItem("");
+			clsLecturer lecturer = null;
+			clsSection section;
+			string courseText;
+			int count = axc.Items.Count;
+
+			for (index = 0; index < count; index++)
+			{
+				if (axc.Items[index].Selected)
+				{
+					selectedItem = axc.Items[index];
+					break;
+				}
+			}
+
+			if (selectedItem.Index != -1)
+			{
+				lecturer = (clsLecturer)selectedItem.Tag;
+				if (lecturer != null)
+				{
+					for (index = 0; index < lecturer.SectionTaught.Count; index++)
+					{
+						section = (clsSection)lecturer.SectionTaught[index];
+						courseText = section.CourseCode + " - " + section.CourseName;
+						// A section matches when the course text in SubItems[2] and the section
+						// name in SubItems[3] both equal the selected row's. Every matching
+						// section is cleared.
+						if (courseText.Equals(selectedItem.SubItems[2].Text) && section.sectionName.Equals(selectedItem.SubItems[3].Text))
+						{
+							RemoveSectionSlotAssignment(section, true);
+						}
+					}
+				}
+			}
+		}
+
+		private void cwz(object sender, System.EventArgs e)
+		{
+			int index = 0;
+			ListViewItem selectedItem = new ListViewItem("");
+			int count = axc.Items.Count;
+			clsLecturer lecturer = null;
+			clsSection section;
+
+			for (index = 0; index < count; index++)
+			{
+				if (axc.Items[index].Selected)
+				{
+					selectedItem = axc.Items[index];
+					break;
+				}
+			}
+
+			if (selectedItem.Index != -1)
+			{
+				lecturer = (clsLecturer)selectedItem.Tag;
+				if (lecturer != null)
+				{
+					DialogResult answer = MessageBox.Show("Are you sure you want to remove all the slot assignment of this lecturer?", "Remove Section Slot Assignment", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+					if (answer == DialogResult.Yes)
+					{
+						// This loop passes false and runs the refresh calls once after it. The
+						// single-section handlers pass true and make no refresh calls.
+						for (index = 0; index < lecturer.SectionTaught.Count; index++)
+						{
+							section = (clsSection)lecturer.SectionTaught[index];
+							RemoveSectionSlotAssignment(section, false);
+						}
+
+						bul();
+						bun(axq);
+						ShowContainerCourseList();
+						cjl();
+
+						MakeDirty();
+					}
+				}
+			}
+		}
+
+		private void cxa(object sender, System.EventArgs e)
+		{
+			int index = 0;
+			ListViewItem selectedItem = new ListViewItem("");
+			int count = atb.Items.Count;
+			clsSection section = null;
+
+			for (index = 0; index < count; index++)
+			{
+				if (atb.Items[index].Selected)
+				{
+					selectedItem = atb.Items[index];
+					break;
+				}
+			}
+
+			if (selectedItem.Index != -1)
+			{
+				section = (clsSection)selectedItem.Tag;
+				RemoveSectionSlotAssignment(section, true);
+			}
+		}
+
+		private void cxb(object sender, System.EventArgs e)
+		{
+			DialogResult answer = MessageBox.Show("Are you sure you want to remove all the slot assignment in this course?", "Remove Section Slot Assignment", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+			if (answer == DialogResult.Yes)
+			{
+				int index = 0;
+				ListViewItem selectedItem = new ListViewItem("");
+				int count = atb.Items.Count;
+				clsSection section = null;
+
+				for (index = 0; index < count; index++)
+				{
+					if (atb.Items[index].Selected)
+					{
+						selectedItem = atb.Items[index];
+						break;
+					}
+				}
+
+				if (selectedItem.Index != -1)
+				{
+					int row = selectedItem.Index;
+					// Rows of one course follow a header row whose first cell is not empty, and
+					// continuation rows have an empty first cell. This walks up to the header, and
+					// the loop below walks down to the next header.
+					while (atb.Items[row].SubItems[0].Text.Equals(""))
+					{
+						row--;
+					}
+
+					selectedItem = atb.Items[row];
+					section = (clsSection)selectedItem.Tag;
+					RemoveSectionSlotAssignment(section, false);
+
+					row = row + 1;
+					while (row < atb.Items.Count)
+					{
+						selectedItem = atb.Items[row];
+						if (selectedItem.SubItems[0].Text.Equals(""))
+						{
+							section = (clsSection)selectedItem.Tag;
+							RemoveSectionSlotAssignment(section, false);
+						}
+						else
+						{
+							break;
+						}
+
+						row++;
+					}
+
+					bul();
+					bun(axq);
+					ShowContainerCourseList();
+					cjl();
+
+					MakeDirty();
+				}
+			}
+		}
+
+		private void cxc(object sender, System.EventArgs e)
+		{
+			cad();
+		}
+
+		private void cxd(object sender, System.EventArgs e)
+		{
+			cad();
+		}
+
+		private void cxe(object sender, System.EventArgs e)
+		{
+			cad();
+		}
+
+		private void cba(clsRoom room)
+		{
+			frmRoomManagement form = new frmRoomManagement(room, roomList, this);
+			form.ShowDialog();
+		}
+
+		private void cxf(clsRoom room)
+		{
+			bpk.Text = room.RoomCode;
+			bpj.Text = room.RoomName;
+			bpi.Text = room.RoomType;
+			bph.Text = room.RoomCapacity.ToString();
+
+			if (room.hideOutput == false)
+			{
+				bps.Text = "Shown";
+				bpu.Text = "Hide";
+			}
+			else
+			{
+				bps.Text = "Hidden";
+				bpu.Text = "Show";
+			}
+		}
+
+		private void cxg(clsRoomGroup group)
+		{
+			bpx.Items.Clear();
+
+			if (group != null)
+			{
+				for (int index = 0; index < group.totalRoom(); index++)
+				{
+					int number = index + 1;
+
+					clsRoom room = group.getRoom(index);
+
+					ListViewItem item = new ListViewItem(number.ToString());
+					item.SubItems.Add(room.RoomCode);
+					item.SubItems.Add(room.RoomCapacity.ToString());
+					item.SubItems.Add(room.RoomType);
+					if (room.hideOutput)
+					{
+						item.ForeColor = Color.LightGray;
+					}
+					item.Tag = room;
+					bpx.Items.Add(item);
+				}
+			}
+			else
+			{
+				// Ungrouped rooms are numbered by position in this filtered list, not in roomList.
+				int number = 1;
+				for (int index = 0; index < roomList.TotalRoom(); index++)
+				{
+					clsRoom room = roomList.GetRoom(index);
+					if (room.roomGroup == null)
+					{
+						ListViewItem item = new ListViewItem(number.ToString());
+						item.SubItems.Add(room.RoomCode);
+						item.SubItems.Add(room.RoomCapacity.ToString());
+						item.SubItems.Add(room.RoomType);
+						if (room.hideOutput)
+						{
+							item.ForeColor = Color.LightGray;
+						}
+						item.Tag = room;
+						bpx.Items.Add(item);
+						number++;
+					}
+				}
+			}
+		}
+
+		private void cxh(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		{
+			if (bpc.SelectedNode != null)
+			{
+				// Nodes with selected image 9 carry a clsRoom in Tag. Others carry a clsRoomGroup,
+				// and cxg reads a null group as rooms with no group.
+				if (bpc.SelectedNode.SelectedImageIndex == 9)
+				{
+					clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
+					bpd.Text = "Room Details";
+					bpe.Visible = true;
+					bqf.Visible = false;
+					cxf(room);
+					bpc.Focus();
+				}
+				else
+				{
+					clsRoomGroup group = (clsRoomGroup)bpc.SelectedNode.Tag;
+					bpd.Text = "Group Details";
+					bpe.Visible = false;
+					bqf.Visible = true;
+					cxg(group);
+				}
+			}
+		}
+
+		private void cxi()
+		{
+			if (bpc.SelectedNode != null)
+			{
+				if (bpc.SelectedNode.SelectedImageIndex == 9)
+				{
+					DialogResult answer = MessageBox.Show("Are you sure you would like to remove this Room?", "Remove Room", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+					if (answer == DialogResult.Yes)
+					{
+						// The room leaves its tree node, its group and roomList. Skipping any step
+						// leaves it reachable from that place.
+						clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
+						room.ItemAtRoomGroupTreeView.Remove();
+						if (room.roomGroup != null)
+						{
+							room.roomGroup.removeRoom(room);
+						}
+						roomList.DeleteNode(room);
+
+						bah = true;
+
+						MakeDirty();
+						bpc.Focus();
+					}
+				}
+				else
+				{
+					clsRoomGroup group = (clsRoomGroup)bpc.SelectedNode.Tag;
+					cxv(group);
+				}
+			}
+		}
+
+		private void cxj(object sender, System.EventArgs e)
+		{
+			czo();
+		}
+
+		private void cxk(object sender, System.EventArgs e)
+		{
+			czo();
+		}
+
+		private void cxl(bool hide)
+		{
+			if (bpc.SelectedNode != null)
+			{
+				if (bpc.SelectedNode.SelectedImageIndex == 9)
+				{
+					clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
+					room.hideOutput = hide;
+
+					MakeDirty();
+					if (hide)
+					{
+						room.ItemAtRoomGroupTreeView.ForeColor = Color.LightGray;
+					}
+					else
+					{
+						room.ItemAtRoomGroupTreeView.ForeColor = Color.Black;
+					}
+					bpc.Focus();
+				}
+			}
+		}
+
+		private void cxm(object sender, System.EventArgs e)
+		{
+			czo();
+		}
+
+		private void cxn(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if (e.KeyCode.Equals(Keys.Delete))
+			{
+				Cursor.Current = Cursors.WaitCursor;
+				cxi();
+				Cursor.Current = Cursors.Default;
+			}
+		}
+
+		private void cxo(object sender, System.EventArgs e)
+		{
+			// The button text holds the state: "Hide" means the room is shown now.
+			if (bpu.Text.Equals("Hide"))
+			{
+				cxl(true);
+				bpu.Text = "Show";
+				bps.Text = "Hidden";
+			}
+			else
+			{
+				cxl(false);
+				bpu.Text = "Hide";
+				bps.Text = "Shown";
+			}
+		}
+
+		private void cxp(object sender, System.EventArgs e)
+		{
+			cxi();
+		}
+
+		/// <summary>
+		/// Names match exactly and case-sensitively. Returns null when no group matches.
+		/// </summary>
+		private clsRoomGroup cxq(string name)
+		{
+			for (int index = 0; index < bcm.Count; index++)
+			{
+				clsRoomGroup group = (clsRoomGroup)bcm[index];
+				if (name.Equals(group.getName()))
+					return group;
+			}
+
+			return null;
+		}
+
+		/// <summary>
+		/// True when no group has this name.
+		/// </summary>
+		private bool cxr(string name)
+		{
+			for (int index = 0; index < bcm.Count; index++)
+			{
+				clsRoomGroup group = (clsRoomGroup)bcm[index];
+				if (name.Equals(group.getName()))
+					return false;
+			}
+
+			return true;
+		}
+
+		private void cxs(clsRoomGroup group)
+		{
+			int index;
+			for (index = 0; index < bcm.Count; index++)
+			{
+				clsRoomGroup other = (clsRoomGroup)bcm[index];
+				// Inserts before the first name that sorts after this one, so bcm keeps CompareTo
+				// order as long as it was sorted before. An equal name goes after the existing
+				// one.
+				if (group.getName().CompareTo(other.getName()) < 0)
+				{
+					break;
+				}
+			}
+
+			bcm.Insert(index, group);
+		}
+
+		private void cxt()
+		{
+			// Starts at count + 1 and counts up past names in use. With 3 groups and "New Group 4"
+			// taken, the new group becomes "New Group 5".
+			int number = bcm.Count + 1;
+			string name = "New Group " + number.ToString();
+			while (!cxr(name))
+			{
+				number++;
+				name = "New Group " + number.ToString();
+			}
+			clsRoomGroup group = new clsRoomGroup(name);
+			TreeNode rootNode = bpc.Nodes[0];
+			TreeNode groupNode = new TreeNode(group.getName(), 13, 13);
+			groupNode.Tag = group;
+			group.theTreeNode = groupNode;
+			rootNode.Nodes.Add(groupNode);
+			// cxx removes and reinserts the group on rename, so it has to be in bcm already or it
+			// would be added twice.
+			cxs(group);
+			rootNode.Expand();
+
+			groupNode.BeginEdit();
+
+			MakeDirty();
+		}
+
+		private void cxu(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
+		{
+			// Nodes with image 0 or 9 cannot be renamed.
+			if (e.Node.ImageIndex == 0 || e.Node.ImageIndex == 9)
+			{
+				e.CancelEdit = true;
+			}
+		}
+
+		private void cxv(clsRoomGroup group)
+		{
+			DialogResult answer = MessageBox.Show("Are you sure you would like to delete this group? All the rooms in this group will become ungrouped?", "Delete Group", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+
+			if (answer == DialogResult.Yes)
+			{
+				for (int index = 0; index < group.totalRoom(); index++)
+				{
+					clsRoom room = group.getRoom(index);
+					room.roomGroup = null;
+				}
+				cxw(group);
+				cad();
+				MakeDirty();
+			}
+		}
+
+		private void cxw(clsRoomGroup group)
+		{
+			for (int index = 0; index < bcm.Count; index++)
+			{
+				clsRoomGroup other = (clsRoomGroup)bcm[index];
+				if (group == other)
+				{
+					bcm.RemoveAt(index);
+				}
+			}
+		}
+
+		private void cxx(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
+		{
+			// Label is null when the edit ends without a change, and then nothing is done.
+			if (e.Label != null)
+			{
+				if (!cxr(e.Label))
+				{
+					MessageBox.Show("Group name must be unique.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					e.CancelEdit = true;
+					e.Node.BeginEdit();
+				}
+				else if (bzv(e.Label, "Group name"))
+				{
+					clsRoomGroup group = (clsRoomGroup)e.Node.Tag;
+					group.setName(e.Label);
+					// A new name can change the sort position, so the group is taken out and
+					// inserted again.
+					cxw(group);
+					cxs(group);
+
+					MakeDirty();
+				}
+				else
+				{
+					e.CancelEdit = true;
+					e.Node.BeginEdit();
+				}
+			}
+		}
+
+		private void cxy(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			if (e.Data.GetDataPresent(DataFormats.Bitmap))
+			{
+				e.Effect = DragDropEffects.Move;
+			}
+			else
+			{
+				e.Effect = DragDropEffects.None;
+			}
+		}
+
+		private void cxz(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			TreeNode node = bzq(e.X, e.Y, 2);
+			Point origin = bpc.PointToScreen(bpc.Location);
+
+			// With origin.Y 100 and height 300, a pointer Y above 345 or below 85 calls btd on the
+			// tree.
+			int bottomLimit = origin.Y + bpc.Height - 55;
+			int topLimit = origin.Y - 15;
+
+			if (e.Y > bottomLimit)
+			{
+				btd(bpc.Handle, 0x115, (Int32)1, (Int32)0);
+			}
+
+			if (e.Y < topLimit)
+			{
+				btd(bpc.Handle, 0x115, (Int32)0, (Int32)0);
+			}
+
+			if (node != null)
+			{
+				node.EnsureVisible();
+				// Only non-room nodes are highlighted as targets. The node highlighted before goes
+				// back to axz's colours.
+				if (node.ImageIndex != 9)
+				{
+					node.BackColor = Color.DarkKhaki;
+					node.ForeColor = Color.White;
+					if ((axv != null) && (axv != node))
+					{
+						axv.BackColor = axz.BackColor;
+						axv.ForeColor = axz.ForeColor;
+					}
+				}
+				else if (axv.ImageIndex != 9)
+				{
+					axv.BackColor = axz.BackColor;
+					axv.ForeColor = axz.ForeColor;
+				}
+
+				axv = node;
+				e.Effect = DragDropEffects.Move;
+			}
+			else
+			{
+				e.Effect = DragDropEffects.None;
+			}
+			// axw keeps the last hovered node, or null if there is none, for the drop handler.
+			axw = node;
+		}
+
+		private void cya(TreeNode roomNode, TreeNode groupNode, TreeNode newNode)
+		{
+			clsRoom room = (clsRoom)roomNode.Tag;
+			clsRoomGroup group = (clsRoomGroup)groupNode.Tag;
+
+			if (room.roomGroup != null)
+			{
+				room.roomGroup.removeRoom(room);
+			}
+
+			if (group == null)
+			{
+				room.roomGroup = null;
+			}
+			else
+			{
+				group.addRoom(room);
+				// A room dropped on bco goes into bco's room list but keeps roomGroup null, so it
+				// counts as ungrouped.
+				if (group != bco)
+				{
+					room.roomGroup = group;
+				}
+				else
+				{
+					room.roomGroup = null;
+				}
+			}
+
+			// The original node is gone from the tree. The room must point at the clone so later
+			// colour changes reach the visible node.
+			room.ItemAtRoomGroupTreeView = newNode;
+
+			MakeDirty();
+		}
+
+		private void cyb(object sender, System.Windows.Forms.DragEventArgs e)
+		{
+			if (clc(9))
+			{
+				TreeNode clone = (TreeNode)axu.Clone();
+				if (axw.ImageIndex == 13)
+				{
+					if (axu.Parent != axw)
+					{
+						axu.Remove();
+						axw.Nodes.Add(clone);
+						axw.Expand();
+						cya(axu, axw, clone);
+					}
+				}
+				else if (axw.ImageIndex == 0)
+				{
+					if ((axu.Parent != null) && (axu.Parent != axw))
+					{
+						axu.Remove();
+						axw.Nodes.Add(clone);
+						cya(axu, axw, clone);
+					}
+				}
+				else if (axw.ImageIndex == 9)
+				{
+					// Dropping on a room moves the dragged room under that room's parent node.
+					if (axu.Parent != axw.Parent)
+					{
+						axu.Remove();
+						if (axw.Parent != null)
+						{
+							axw.Parent.Nodes.Add(clone);
+							axw.Expand();
+							cya(axu, axw.Parent, clone);
+						}
+					}
+				}
+
+				clsRoomGroup group = (clsRoomGroup)axw.Tag;
+				if (group.hideOutput)
+				{
+					axv.ForeColor = Color.LightGray;
+				}
+				else
+				{
+					axv.ForeColor = axz.ForeColor;
+				}
+				axv.BackColor = axz.BackColor;
+			}
+		}
+
+		private void cyc(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			ayl = e.X;
+			aym = e.Y;
+		}
+
+		private void cyd(object sender, System.Windows.Forms.ItemDragEventArgs e)
+		{
+			TreeNode node = (TreeNode)e.Item;
+
+			// The payload is a bitmap because cxy only allows a move for bitmap data.
+			Bitmap image = (Bitmap)atj.Images[2];
+			// Nodes with image 0 or 13 cannot be dragged. 13 is the image given to group nodes
+			// when they are created.
+			if (node.ImageIndex != 0 && node.ImageIndex != 13)
+			{
+				axu = node;
+				DoDragDrop(image, DragDropEffects.All);
+			}
+		}
+
+		private void cye(clsRoomGroup group, bool hide)
+		{
+			if (group != null)
+			{
+				for (int index = 0; index < group.totalRoom(); index++)
+				{
+					clsRoom room = group.getRoom(index);
+					room.hideOutput = hide;
+					if (hide)
+					{
+						room.ItemAtRoomGroupTreeView.ForeColor = Color.LightGray;
+					}
+					else
+					{
+						room.ItemAtRoomGroupTreeView.ForeColor = Color.Black;
+					}
+				}
+			}
+			else
+			{
+				// A null group applies the setting to every room that has no group.
+				for (int index = 0; index < roomList.TotalRoom(); index++)
+				{
+					clsRoom room = roomList.GetRoom(index);
+					if (room.roomGroup == null)
+					{
+						room.hideOutput = hide;
+						if (hide)
+						{
+							room.ItemAtRoomGroupTreeView.ForeColor = Color.LightGray;
+						}
+						else
+						{
+							room.ItemAtRoomGroupTreeView.ForeColor = Color.Black;
+						}
+					}
+				}
+			}
+
+			MakeDirty();
+		}
+
+		private void cyf(object sender, System.EventArgs e)
+		{
+			if (bpc.SelectedNode != null)
+			{
+				if (bpc.SelectedNode.SelectedImageIndex != 9)
+				{
+					clsRoomGroup group = (clsRoomGroup)bpc.SelectedNode.Tag;
+					cye(group, true);
+					cxg(group);
+				}
+			}
+		}
+
+		private void cyg(object sender, System.EventArgs e)
+		{
+			if (bpc.SelectedNode != null)
+			{
+				if (bpc.SelectedNode.SelectedImageIndex != 9)
+				{
+					clsRoomGroup group = (clsRoomGroup)bpc.SelectedNode.Tag;
+					cye(group, false);
+					cxg(group);
+				}
+			}
+		}
+
+		private void cyh(object sender, System.EventArgs e)
+		{
+			int index = 0;
+			ListViewItem selectedItem = new ListViewItem("");
+			clsLecturer oldLecturer = null;
+			int count = axc.Items.Count;
+
+			for (index = 0; index < count; index++)
+			{
+				if (axc.Items[index].Selected)
+				{
+					selectedItem = axc.Items[index];
+					break;
+				}
+			}
+
+			if (selectedItem.Index != -1)
+			{
+				oldLecturer = (clsLecturer)selectedItem.Tag;
+				if (oldLecturer != null)
+				{
+					frmSelectLecturer form = new frmSelectLecturer();
+					form.ShowDialog();
+					if (form.DialogResult == DialogResult.OK)
+					{
+						clsLecturer newLecturer = null;
+						// A listed lecturer with the same name is reused instead of creating a
+						// second one.
+						clsLecturer existing = lecturerList.getLecturer(form.selectedLecturer.getLecturerName());
+						if (existing != null)
+						{
+							newLecturer = existing;
+						}
+						else
+						{
+							newLecturer = new clsLecturer(form.selectedLecturer.getLecturerName());
+							newLecturer.LecturerCode = form.selectedLecturer.LecturerCode;
+						}
+
+						if (newLecturer != null)
+						{
+							clsSection section;
+
+							ArrayList sections = new ArrayList();
+							ArrayList conflicts = new ArrayList();
+							bool hasConflict = false;
+
+							// sections and conflicts are parallel lists by index. Only the
+							// section's first slot is checked, and a false result from
+							// VerifyLecturerConflict marks a clash.
+							for (index = 0; index < oldLecturer.SectionTaught.Count; index++)
+							{
+								section = (clsSection)oldLecturer.SectionTaught[index];
+								sections.Add(section);
+								conflicts.Add(false);
+								if (section.theSlot.Count > 0)
+								{
+									clsSlot slot = (clsSlot)slotList[(int)section.theSlot[0]];
+									if (VerifyLecturerConflict(slot, newLecturer, false) == false)
+									{
+										hasConflict = true;
+										conflicts[index] = true;
+									}
+								}
+							}
+
+							if (hasConflict == true)
+							{
+								DialogResult answer = MessageBox.Show("The lecturer you are about to replace has time slot conflict.\nThe slot assignment will be removed if you continue with the operation.\nDo you want to proceed?", "Replace Lecturer", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+								// If the user declines, every section stays with the old lecturer
+								// and nothing below runs.
+								if (answer == DialogResult.Yes)
+								{
+									hasConflict = false;
+								}
+							}
+
+							if (hasConflict == false)
+							{
+								for (index = 0; index < sections.Count; index++)
+								{
+									section = (clsSection)sections[index];
+									newLecturer.AddSectionTaught(section);
+									section.theLecturer = newLecturer;
+									section.ItemAtTreeView.Text = section.showSectionWithLecturer();
+
+									if ((bool)conflicts[index] == true)
+									{
+										// Only clashing sections lose their slot, but every moved
+										// section is unlocked.
+										section.theSlot.Clear();
+									}
+									section.isLock = false;
+								}
+
+								lecturerList.DeleteNode(oldLecturer);
+								lecturerList.AddNode(newLecturer);
+								bul();
+								RefreshScheduleGrid(false);
+								MakeDirty();
+							}
+						}
+					}
+				}
+			}
+		}
+
+		private void cyi(object sender, System.EventArgs e)
+		{
+			ctg();
+		}
+
+		private void cyj(object sender, System.EventArgs e)
+		{
+			bql.Enabled = bnu.Checked;
+			bqm.Enabled = bnu.Checked;
+		}
+
+		private void cyk(object sender, System.EventArgs e)
+		{
+			MakeDirty();
+		}
+
+		private void cyl(bool hide)
+		{
+			ListViewItem selectedItem = new ListViewItem("");
+			int count = bpx.Items.Count;
+
+			for (int index = 0; index < count; index++)
+			{
+				if (bpx.Items[index].Selected)
+				{
+					selectedItem = bpx.Items[index];
+					break;
+				}
+			}
+
+			if (selectedItem.Index != -1)
+			{
+				clsRoom room = (clsRoom)selectedItem.Tag;
+				room.hideOutput = hide;
+				if (hide)
+				{
+					selectedItem.ForeColor = Color.LightGray;
+					room.ItemAtRoomGroupTreeView.ForeColor = Color.LightGray;
+				}
+				else
+				{
+					selectedItem.ForeColor = Color.Black;
+					room.ItemAtRoomGroupTreeView.ForeColor = Color.Black;
+				}
+
+				bpx.Focus();
+				MakeDirty();
+			}
+		}
+
+		private void cym(object sender, System.Windows.Forms.KeyEventArgs e)
+		{
+			if (e.KeyCode.Equals(Keys.Delete))
+			{
+				Cursor.Current = Cursors.WaitCursor;
+				czr();
+				Cursor.Current = Cursors.Default;
+			}
+		}
+
+		private void cyn(object sender, System.EventArgs e)
+		{
+			czr();
+		}
+
+		private void cyo(object sender, System.EventArgs e)
+		{
+			cyl(true);
+		}
+
+		private void cyp(object sender, System.EventArgs e)
+		{
+			cyl(true);
+		}
+
+		private void cyq(object sender, System.EventArgs e)
+		{
+			can(5, null, true);
+		}
+
+		private void cyr(object sender, System.EventArgs e)
+		{
+			can(6, null, true);
+		}
+
+		private void cys(object sender, System.EventArgs e)
+		{
+			can(7, null, true);
+		}
+
+		private void cyt(object sender, System.EventArgs e)
+		{
+			can(8, null, true);
+		}
+
+		private void cyu(object sender, System.EventArgs e)
+		{
+			can(9, null, true);
+		}
+
+		private void cyv(object sender, System.EventArgs e)
+		{
+			can(10, null, true);
+		}
+
+		private void cyw(object sender, System.EventArgs e)
+		{
+			can(11, null, true);
+		}
+
+		private void cyx(object sender, System.EventArgs e)
+		{
+			can(0, null, true);
+		}
+
+		private void cyy(object sender, System.EventArgs e)
+		{
+			ClearHighLight();
+			MakeDirty();
+		}
+
+		private void cyz(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+		{
+			int index = 0;
+			// Dispatch follows button position in brg, so reordering the buttons changes what each
+			// one does.
+			index = brg.Buttons.IndexOf(e.Button);
+			switch (index)
+			{
+				case 0:
+					bus();
+					break;
+				case 1: //edit button
+					if (atb.Focused)
+					{
+						but(true);
+					}
+					else if (bck.Focused)
+					{
+						if (bck.SelectedNode != null)
+						{
+							// Tree nodes with selected image 3 carry a clsSection in Tag.
+							if (bck.SelectedNode.SelectedImageIndex == 3)
+							{
+								clsSection section = (clsSection)bck.SelectedNode.Tag;
+								EditASection(section);
+								bck.Focus();
+							}
+						}
+					}
+
+					break;
+				case 2:
+					Cursor.Current = Cursors.WaitCursor;
+					cmb();
+					bck.Focus();
+					Cursor.Current = Cursors.Default;
+					break;
+				case 3:
+					ckq();
+					break;
+				case 4:
+					cky();
+					break;
+				case 5: //expand all button
+					bck.Nodes[0].ExpandAll();
+					break;
+				default:
+					break;
+			}
+		}
+	}
+}
