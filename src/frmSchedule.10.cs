@@ -19,7 +19,7 @@ namespace Scheduler
             ColumnHeader x;
             ListViewItem y, v;
             ListView e2 = new ListView();
-            GetEarliestAndLatestTime(ref earliestTime, ref latestTime);
+            GetStartEndTime(ref earliestTime, ref latestTime);
             //create header for the view e2
             x = new ColumnHeader();
             x.Text = "Room";
@@ -27,7 +27,7 @@ namespace Scheduler
             for (k = earliestTime; k <= latestTime; k = k + baz)
             {
                 x = new ColumnHeader();
-                x.Text = changeTimeFormat(k);
+                x.Text = FormatTime(k);
                 e2.Columns.Add(x);
             }
             int y2;
@@ -35,7 +35,7 @@ namespace Scheduler
             clsSection s2;
             string str, n;
             //create a list of all slots on the day i
-            ArrayList lessonThisDay = getLessonNoOfTheDay(p);
+            ArrayList lessonThisDay = GetBreakList(p);
             for (y2 = 0; y2 < e.Items.Count; y2++)
             {
                 y = e.Items[y2];
@@ -43,7 +43,7 @@ namespace Scheduler
 
                 for (k = earliestTime; k <= latestTime; k = k + baz)
                     v.SubItems.Add("");
-                getRowTag(e2, lessonThisDay, v);
+                CheckBreaks(e2, lessonThisDay, v);
 
 
                 for (j = 1; j < y.SubItems.Count; j++)
@@ -54,13 +54,13 @@ namespace Scheduler
                     {
                         // Only the first eight characters of the day view's header are used to
                         // match a column in the merged view, so they must equal the text that
-                        // changeTimeFormat produces for the same time.
+                        // FormatTime produces for the same time.
                         str = e.Columns[j].Text.Substring(0, 8);
-                        pos = getColumnIndex(str, e2);
-                        // getSlotIndex maps day i, room row y2 and column j to a position in
+                        pos = GetColumnNo(str, e2);
+                        // getSlotByIndex maps day i, room row y2 and column j to a position in
                         // slotList. The row order of the day view must therefore match the room
                         // order used by slotList.
-                        index = getSlotIndex(i, y2, j);
+                        index = getSlotByIndex(i, y2, j);
                         s = (clsSlot)slotList[index];
                         for (k = 0; k < s.TotalCourse(); k++)
                         {
@@ -68,7 +68,7 @@ namespace Scheduler
                             s2 = s.GetCourse(k);
                             if (!s2.HideOutput)
                             {
-                                n = getSectionName(s2); //get section info
+                                n = AddAllNames(s2); //get section info
                                 //check the color
                                 if (k + 1 == s.TotalCourse())
                                 //if it i the last section, it will reserved the position of the color. When concatenating all, it will find this code and retrieve the color.
@@ -111,7 +111,7 @@ namespace Scheduler
                                 // runs past the last column would index out of range.
                                 for (colorIndex = lengthInTerm + pos, col = pos; col < colorIndex; col++)
                                 {
-                                    // BREAK cells are set by getRowTag before any course is
+                                    // BREAK cells are set by CheckBreaks before any course is
                                     // placed, so they must be filled in first for this skip to
                                     // work.
                                     if (v.SubItems[col].Text.Equals("BREAK")) //if the window is BREAK, skip it
@@ -133,7 +133,7 @@ namespace Scheduler
                 }
                 e2.Items.Add(v);
             }
-            formatTimetable(e2);
+            RemoveExtraName(e2);
             return e2;
         }        
 
@@ -151,7 +151,7 @@ namespace Scheduler
             ListViewItem lv;
             ListView ret;
             ListView ret2 = new ListView();
-            GetEarliestAndLatestTime(ref earliestTime, ref latestTime);
+            GetStartEndTime(ref earliestTime, ref latestTime);
             //create header for the view e2
             x = new ColumnHeader();
             x.Text = "Day";
@@ -159,7 +159,7 @@ namespace Scheduler
             for (j = earliestTime; j <= latestTime; j = j + baz)
             {
                 x = new ColumnHeader();
-                x.Text = changeTimeFormat(j);
+                x.Text = FormatTime(j);
                 ret2.Columns.Add(x);
             }
             
@@ -180,21 +180,21 @@ namespace Scheduler
                 // of auj must stay in the same order.
                 te32 = auj.TabPages[y2].Text;
                 lessonInThisDay.Clear();
-                lessonInThisDay = getLessonNoOfTheDay(te32);
+                lessonInThisDay = GetBreakList(te32);
                 lv = ret.Items[e];
                 lv2 = new ListViewItem(te32);
 
                 for (j = earliestTime; j <= latestTime; j = j + baz)
                     lv2.SubItems.Add("");
-                getRowTag(ret2, lessonInThisDay, lv2);
+                CheckBreaks(ret2, lessonInThisDay, lv2);
 
 
                 for (k = 1; k < lv.SubItems.Count; k++)
                 {
                     if (this.isNumber(lv.SubItems[k].Text) == false) {
                         te = ret.Columns[k].Text.Substring(0, 8);
-                        index2 = getColumnIndex(te, ret2); //get the relative column index a day view
-                        colorIndex = getSlotIndex(y2, e, k); //get the course at slot index = slotList[colorIndex]
+                        index2 = GetColumnNo(te, ret2); //get the relative column index a day view
+                        colorIndex = getSlotByIndex(y2, e, k); //get the course at slot index = slotList[colorIndex]
                         ss = (clsSlot)slotList[colorIndex];
                         for (j = 0; j < ss.TotalCourse(); j++) //fill in all course in the slot
                         {
@@ -202,7 +202,7 @@ namespace Scheduler
                             q = ss.GetCourse(j);
                             if (!q.HideOutput)
                             {
-                                te2 = getSectionName(q); //get the section information
+                                te2 = AddAllNames(q); //get the section information
                                 //check color
                                 if (j + 1 == ss.TotalCourse()) //if it i the last section, it will reserved the position of the color. When concatenating all, it will find this code and retrieve the color.
                                 {
@@ -244,7 +244,7 @@ namespace Scheduler
                 }
                 ret2.Items.Add(lv2);
             }
-            formatTimetable(ret2);
+            RemoveExtraName(ret2);
             return ret2;
         }
 
@@ -260,14 +260,14 @@ namespace Scheduler
             string thePath;
             ListViewItem y2;
             ListView ret = new ListView();
-            GetEarliestAndLatestTime(ref earliestTime, ref latestTime);
+            GetStartEndTime(ref earliestTime, ref latestTime);
             x = new ColumnHeader();
             x.Text = "Day";
             ret.Columns.Add(x);
             for (j = earliestTime; j <= latestTime; j = j + baz)
             {
                 x = new ColumnHeader();
-                x.Text = changeTimeFormat(j);
+                x.Text = FormatTime(j);
                 ret.Columns.Add(x);
             }
 
@@ -278,11 +278,11 @@ namespace Scheduler
             {
                 thePath = auj.TabPages[k].Text;
                 lessons.Clear();
-                lessons = getLessonNoOfTheDay(thePath);
+                lessons = GetBreakList(thePath);
                 y2 = new ListViewItem(thePath);
                 for (j = earliestTime; j <= latestTime; j = j + baz)
                     y2.SubItems.Add("");
-                getRowTag(ret, lessons, y2);
+                CheckBreaks(ret, lessons, y2);
                 ret.Items.Add(y2);
             }
 
@@ -330,13 +330,13 @@ namespace Scheduler
                         clsRoom room;
                         ListView view = (ListView)DayScheduleList[l];
                         str = view.Columns[x2 + 1].Text.Substring(0, 8);
-                        j = getColumnIndex(str, ret);
+                        j = GetColumnNo(str, ret);
                         windowsReRecheck = lengthInTerm + j;
                         // The room is n modulo the room count. This matches the room-innermost
                         // layout only when every day uses the same room count.
                         f = n % roomList.TotalRoom();
                         room = roomList.GetRoom(f);
-                        str = getSectionName(s);
+                        str = AddAllNames(s);
                         str = str + " (" + room.RoomCode + ")";
                         //check for the color
                         if (s.sectionColor < 10)
@@ -371,7 +371,7 @@ namespace Scheduler
                 }
             }
 
-            formatTimetable(ret);
+            RemoveExtraName(ret);
             return ret;
         }
 
@@ -394,7 +394,7 @@ namespace Scheduler
             string theText = "";
 
             // Every time column of every day must line up with a column at the chosen gap.
-            // Otherwise later calls to getColumnIndex would return -1 and be used as an index.
+            // Otherwise later calls to GetColumnNo would return -1 and be used as an index.
             if (checkConsistency())
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -426,18 +426,18 @@ namespace Scheduler
                         }
                     }
 
-                    // This pass only runs for school-level exports. Class-level views from getText
+                    // This pass only runs for school-level exports. Class-level views from CombineRows
                     // are not flipped or formatted here.
                     for (k = 0; k < lv.Count; k++) //save them all in 1 big list
                     {
                         ListView t = (ListView)lv[k];
                         if (TimeSlotPosition == 1) //if the time slot is at the most left
                         {
-                            ListView t2 = flipListView(t); //format it for printing, not important.
+                            ListView t2 = byj(t); //format it for printing, not important.
                             lv[k] = t2;
                         }
                         else
-                            formatListViewShowTimeAtLeft(t);
+                            byi(t);
                     }
                 }
                 else //if it is class level export
@@ -446,29 +446,29 @@ namespace Scheduler
                     {
                         for (j = 0; j < bcl.Count; j++)
                         {
-                            lv.Add(getText(j));
+                            lv.Add(CombineRows(j));
                         }
 
                         if (IncludeUngroup)
                         {
-                            lv.Add(getText(bcl.Count));
+                            lv.Add(CombineRows(bcl.Count));
                         }
                     }
                     else
                     {
-                        lv.Add(getText(-1)); //export all the raw unorganised class
+                        lv.Add(CombineRows(-1)); //export all the raw unorganised class
                     }
                 }
 
                 if (!TimeStructureFormat)
                 {
                     //check for one slot -> one non-greedy algo
-                    mergeASlot(lv);
+                    byc(lv);
                 }
 
                 if (TimeSlotPosition == 2)
                 {
-                    drawLineForBreak(lv);
+                    byd(lv);
                 }
 
                 // The lecturer pointer walks the list in the same order as the views were built
@@ -534,7 +534,7 @@ namespace Scheduler
                     if (!thisIsHidden)
                     {
                         ListView view = (ListView)lv[k]; //all other cases, write down the timetable
-                        theText = combindAllFormat(view); //concat all the time into a string and write to the file
+                        theText = GetHeaderString(view); //concat all the time into a string and write to the file
                         resultFileStream.WriteLine(theText);
 
                         for (i = 0; i < view.Items.Count; i++)
@@ -590,7 +590,7 @@ namespace Scheduler
                 ColumnHeader x;
                 ListView e = new ListView();
 
-                GetEarliestAndLatestTime(ref earliestTime, ref latestTime);
+                GetStartEndTime(ref earliestTime, ref latestTime);
                 x = new ColumnHeader();
                 x.Text = "Day";
                 e.Columns.Add(x);
@@ -600,7 +600,7 @@ namespace Scheduler
                 for (k = earliestTime; k <= latestTime; k = k + baz)
                 {
                     x = new ColumnHeader();
-                    x.Text = changeTimeFormat(k);
+                    x.Text = FormatTime(k);
                     e.Columns.Add(x);
                 }
 
@@ -612,7 +612,7 @@ namespace Scheduler
                     {
                         
                         String e2 = dayView.Columns[i].Text.Substring(0, 8); 
-                        j = getColumnIndex(e2, e);
+                        j = GetColumnNo(e2, e);
                         // Any day column with no match means baz does not divide the slot timing.
                         if (j == -1)
                             return false;
@@ -637,7 +637,7 @@ namespace Scheduler
 
             e = axc;
 
-            text = combindAllFormat(e);
+            text = GetHeaderString(e);
             k2.WriteLine(text);
 
             for (i = 0; i < e.Items.Count; i++)
@@ -821,7 +821,7 @@ namespace Scheduler
 
                 if (s.isLock)
                 {
-                    lockSectionerBox(s, false);
+                    setSectionTabuList(s, false);
                     lockSectionListView(s, false);
                 }
 
@@ -1010,7 +1010,7 @@ namespace Scheduler
             {
                 clsSectionInGroup t = (clsSectionInGroup)e.Tag;
                 if (t.theSection.isLock)
-                    lockSectionerBox(t.theSection, false);
+                    setSectionTabuList(t.theSection, false);
                 
                 // A locked section is unlocked during the move and then locked again, so its lock
                 // display follows the new position.
@@ -1018,7 +1018,7 @@ namespace Scheduler
                 t.theSection.ItemAtTreeView = p;
 
                 if (t.theSection.isLock)
-                    lockSectionerBox(t.theSection, true);
+                    setSectionTabuList(t.theSection, true);
 
             }
             else
@@ -1026,7 +1026,7 @@ namespace Scheduler
                 clsGroup s = (clsGroup)e.Tag;
                 clsGroup u = (clsGroup)i.Tag;
 
-                setGroupSetAlive(s, false);
+                ApplyToLockedSections(s, false);
 
                 axp.SwapNode(s, u, q);
                 s.GroupItemInTreeView = p;
@@ -1035,7 +1035,7 @@ namespace Scheduler
                 // clone.
                 alterAllTreeNode(p);
 
-                setGroupSetAlive(s, true);
+                ApplyToLockedSections(s, true);
             }
 
 
@@ -1144,11 +1144,11 @@ namespace Scheduler
 
             if (e.Y > p)
             {
-                btd(ata.Handle, 277, 1, 0);
+                SendMessage(ata.Handle, 277, 1, 0);
             }
             if (e.Y < q)
             {
-                btd(ata.Handle, 277, 0, 0);
+                SendMessage(ata.Handle, 277, 0, 0);
             }
 
             if (i != null)
@@ -1287,7 +1287,7 @@ namespace Scheduler
                     {
                         ata.SelectedNode.Expand();
                     }
-                    ColourCourseByGroupConstraints((clsGroup)ata.SelectedNode.Tag);
+                    SetGroupConstraint((clsGroup)ata.SelectedNode.Tag);
                 }
                 undoCut();
                 ayb.undoCopy();
@@ -1351,7 +1351,7 @@ namespace Scheduler
                 if (e.KeyCode.Equals(Keys.Delete))
                 {
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                    RemoveAGroup();
+                    DeleteCourseGroupItem();
                     undoCut();
                     ayb.undoCopy();
                     ata.Focus();
@@ -1359,7 +1359,7 @@ namespace Scheduler
                 }
                 if (e.KeyCode.Equals(Keys.Space))
                 {
-                    ExpandSelected();
+                    expanseAll();
                 }
                 if (e.KeyCode.Equals(Keys.Escape))
                 {

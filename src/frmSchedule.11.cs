@@ -46,11 +46,11 @@ namespace Scheduler
             }
             for (clsSectionInGroup sectionInGroup = aGroup.sectionList.FirstNode(); sectionInGroup != null; sectionInGroup = sectionInGroup.nextNode)
             {
-                // The section's list item is selected before bzc runs on the key built from course
+                // The section's list item is selected before RemoveSection runs on the key built from course
                 // code plus section name.
                 sectionInGroup.theSection.ItemAtListView.Selected = true;
                 string sectionKey = sectionInGroup.theSection.CourseCode + sectionInGroup.theSection.sectionName;
-                bzc(sectionKey, false, false);
+                RemoveSection(sectionKey, false, false);
             }
             // A group with no parent is the root of the tree and is never removed here.
             if (aGroup.parentNode != null)
@@ -62,7 +62,7 @@ namespace Scheduler
 
         /// <summary>
         /// A group node deletes the group and everything below it after confirmation. A section
-        /// node (image 3) is handed to bzc without a prompt.
+        /// node (image 3) is handed to RemoveSection without a prompt.
         /// </summary>
         private void DeleteCourseGroupItem()
         {
@@ -92,12 +92,12 @@ namespace Scheduler
                 sectionInGroup.theSection.ItemAtListView.Selected = true;
                 Cursor.Current = Cursors.WaitCursor;
                 string sectionKey = sectionInGroup.theSection.CourseCode + sectionInGroup.theSection.sectionName;
-                bzc(sectionKey, true, true);
+                RemoveSection(sectionKey, true, true);
                 Cursor.Current = Cursors.Default;
             }
             // Runs after either branch, and also when nothing is selected.
             RefreshScheduleGrid(false);
-            bul();
+            refreshLecturerList();
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace Scheduler
         {
             RoomListView.Items.Clear();
             roomList.RefreshRoomListView(RoomListView);
-            ckw();
+            RefreshRoomGroupTree();
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace Scheduler
 
         private void cmdRoomDetails_Click(object sender, EventArgs e)
         {
-            czo();
+            roomMenuEditRoom_Click();
         }
 
         /// <summary>
@@ -373,16 +373,16 @@ namespace Scheduler
             if (hide)
             {
                 axp.FormatSectionColor(aSection.sectionParent, aSection, 12);
-                clh(aSection.ItemAtCourseGroupTreeView, 12);
+                SetNodeColor(aSection.ItemAtCourseGroupTreeView, 12);
                 return;
             }
             if (aSection.isLock)
             {
                 axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
-                clh(aSection.ItemAtCourseGroupTreeView, 1);
+                SetNodeColor(aSection.ItemAtCourseGroupTreeView, 1);
             }
             axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
-            clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
+            SetNodeColor(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// In the multi-section cases the loop stops at the first section for which ckm returns
+        /// In the multi-section cases the loop stops at the first section for which ApplyExcludeStatus returns
         /// false, so the sections after it are left unchanged. The list is rebuilt even then.
         /// </summary>
         private void ApplyCourseNodeSetting(bool setting)
@@ -460,20 +460,20 @@ namespace Scheduler
                     for (int index = 0; index < courseGroup.totalSection(); index++)
                     {
                         section = courseGroup.getSection(index);
-                        if (!ckm(section, setting, true))
+                        if (!ApplyExcludeStatus(section, setting, true))
                             break;
                     }
                 }
                 else if (node.ImageIndex == 3)
                 {
                     section = (clsSection)node.Tag;
-                    ckm(section, setting, true);
+                    ApplyExcludeStatus(section, setting, true);
                 }
                 else
                 {
                     for (section = axo.FirstNode(); section != null; section = section.nextNode)
                     {
-                        if (!ckm(section, setting, true))
+                        if (!ApplyExcludeStatus(section, setting, true))
                             break;
                     }
                 }
@@ -625,7 +625,7 @@ namespace Scheduler
                 {
                     FormatItemAtSchedule(slotIndex, theColor, false);
                     axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
-                    clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
+                    SetNodeColor(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
                     // On a clear (colour 0) the lock colour is applied after the plain one, and
                     // the hidden colour after that. So a section that is both locked and hidden
                     // shows as hidden.
@@ -633,13 +633,13 @@ namespace Scheduler
                     {
                         FormatItemAtSchedule(slotIndex, 1, false);
                         axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
-                        clh(aSection.ItemAtCourseGroupTreeView, 1);
+                        SetNodeColor(aSection.ItemAtCourseGroupTreeView, 1);
                     }
                     if (theColor == 0 && aSection.HideOutput)
                     {
                         FormatItemAtSchedule(slotIndex, 12, false);
                         axp.FormatSectionColor(aSection.sectionParent, aSection, 12);
-                        clh(aSection.ItemAtCourseGroupTreeView, 12);
+                        SetNodeColor(aSection.ItemAtCourseGroupTreeView, 12);
                     }
                     int nextSlot = cgf(slotIndex);
                     // When cgf returns -1 the index stays put, so any remaining iterations repaint
@@ -650,7 +650,7 @@ namespace Scheduler
                 return;
             }
             axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
-            clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
+            SetNodeColor(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
         }
 
         /// <summary>
@@ -694,7 +694,7 @@ namespace Scheduler
             {
                 clsSlot slot = (clsSlot)slotList[slotIndex];
                 if (slot != null && slot.TotalCourse() > 0)
-                    cjj(slot, hide, aSection);
+                    excludeSectionBySlot(slot, hide, aSection);
                 int nextSlot = cgf(slotIndex);
                 if (nextSlot != -1)
                     slotIndex = nextSlot;
@@ -756,7 +756,7 @@ namespace Scheduler
                 if (bpc.SelectedNode.SelectedImageIndex == 9)
                 {
                     clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
-                    czo(room);
+                    roomMenuEditRoom_Click(room);
                     room.ItemAtRoomGroupTreeView.Text = room.getRoomTextDisplay(bpn.Checked, bpq.Checked, bpp.Checked);
                     cxf(room);
                     RefreshScheduleGrid(false);
@@ -1260,8 +1260,8 @@ namespace Scheduler
 
         /// <summary>
         /// The constraint dialog is told whether the group has child groups. On OK, locked sections
-        /// in the whole subtree are passed to chy first with false and then with true. When
-        /// inheritance completed, coo runs for indices 0 to 3 in that order.
+        /// in the whole subtree are passed to setSectionTabuList first with false and then with true. When
+        /// inheritance completed, inheritFromParent runs for indices 0 to 3 in that order.
         /// </summary>
         private void SetGroupConstraint(clsGroup aGroup)
         {
@@ -1279,10 +1279,10 @@ namespace Scheduler
             {
                 if (constraintForm.inheritComplete)
                 {
-                    coo(0, aGroup);
-                    coo(1, aGroup);
-                    coo(2, aGroup);
-                    coo(3, aGroup);
+                    inheritFromParent(0, aGroup);
+                    inheritFromParent(1, aGroup);
+                    inheritFromParent(2, aGroup);
+                    inheritFromParent(3, aGroup);
                 }
                 MakeDirty();
             }
@@ -1301,7 +1301,7 @@ namespace Scheduler
             for (clsSectionInGroup sectionInGroup = aGroup.sectionList.FirstNode(); sectionInGroup != null; sectionInGroup = sectionInGroup.nextNode)
             {
                 if (sectionInGroup.theSection.isLock)
-                    chy(sectionInGroup.theSection, setting);
+                    setSectionTabuList(sectionInGroup.theSection, setting);
             }
         }
 

@@ -234,7 +234,7 @@ namespace Scheduler
                             axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
 
                             // Modify color at tree view
-                            this.clh(aSection.ItemAtCourseGroupTreeView, 1);
+                            this.SetNodeColor(aSection.ItemAtCourseGroupTreeView, 1);
                         }
                     }
                 }

@@ -1101,7 +1101,7 @@ namespace Scheduler
 				{
 					if(overlapsTime(lv.Columns[p].Text, ind, ind1))
 					{
-						index = getSlotIndex(j, 0, p);
+						index = getSlotByIndex(j, 0, p);
 						removeSameTime(index, ret, GeneralData.DurationPerSlot);
 					}
 				}

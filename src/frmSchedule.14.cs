@@ -1662,7 +1662,7 @@ namespace Scheduler
 
 				ScheduleGenerated=true;
 
-				this.bul();
+				this.refreshLecturerList();
 				//showing seat capacity for each course in container / wait list
 				this.bun(this.axq);
 				this.ShowContainerCourseList();

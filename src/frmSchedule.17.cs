@@ -667,11 +667,11 @@ namespace Scheduler
             {
                 // Message 0x115 is WM_VSCROLL. A wParam of 1 scrolls one line down and 0 scrolls
                 // one line up, so the tree scrolls while a section is held near its edge.
-                btd(this.bck.Handle, 0x115, 1, 0);
+                SendMessage(this.bck.Handle, 0x115, 1, 0);
             }
             if (evt.Y < num2)
             {
-                btd(this.bck.Handle, 0x115, 0, 0);
+                SendMessage(this.bck.Handle, 0x115, 0, 0);
             }
             if (aNode != null)
             {
@@ -1108,7 +1108,7 @@ namespace Scheduler
                 {
                     if (MessageBox.Show("Are you sure you would like to delete this group and all the sections in this group?", "Delete Group", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                     {
-                        // This loop ends only if bzc takes the section out of the group. Each pass
+                        // This loop ends only if RemoveSection takes the section out of the group. Each pass
                         // deletes whatever section is first, and the list item is selected before
                         // the call.
                         while (group.totalSection() > 0)
@@ -1118,7 +1118,7 @@ namespace Scheduler
                             aCourseSectionText = section.CourseCode + section.sectionName;
                             // Whole-group delete passes false for both flags, while single-section
                             // delete below passes true, true.
-                            this.bzc(aCourseSectionText, false, false);
+                            this.RemoveSection(aCourseSectionText, false, false);
                         }
                         this.RemoveCourseGroup(group);
                         this.bck.SelectedNode.Remove();
@@ -1138,7 +1138,7 @@ namespace Scheduler
                 section = (clsSection) this.bck.SelectedNode.Tag;
                 section.ItemAtListView.Selected = true;
                 aCourseSectionText = section.CourseCode + section.sectionName;
-                this.bzc(aCourseSectionText, true, true);
+                this.RemoveSection(aCourseSectionText, true, true);
             }
         }
 

@@ -149,7 +149,7 @@ namespace Scheduler {
                 lecturer = (clsLecturer)curItem.Tag;
                 if (lecturer != null) {
                     SetLecturerHidden(lecturer, true);
-                    bul();
+                    refreshLecturerList();
                     MakeDirty();
                 }
             }
@@ -172,7 +172,7 @@ namespace Scheduler {
                 lecturer = (clsLecturer)curItem.Tag;
                 if (lecturer != null) {
                     SetLecturerHidden(lecturer, false);
-                    bul();
+                    refreshLecturerList();
                     MakeDirty();
                 }
             }
@@ -183,7 +183,7 @@ namespace Scheduler {
                 SetLecturerHidden(lecturer, true);
             }
 
-            bul();
+            refreshLecturerList();
             MakeDirty();
         }
 
@@ -192,7 +192,7 @@ namespace Scheduler {
                 SetLecturerHidden(lecturer, false);
             }
 
-            bul();
+            refreshLecturerList();
             MakeDirty();
         }
 
@@ -214,7 +214,7 @@ namespace Scheduler {
 
         private void ScheduleSections_Click(object sender, EventArgs e) {
             Cursor.Current = Cursors.WaitCursor;
-            bzc();
+            RemoveSection();
             Cursor.Current = Cursors.Default;
         }
 
@@ -317,7 +317,7 @@ namespace Scheduler {
                     i++;
                 }
 
-                bul();
+                refreshLecturerList();
                 MakeDirty();
             }
         }
@@ -677,7 +677,7 @@ namespace Scheduler {
                         // Views are refreshed and the timetable marked dirty only when at least
                         // one section was actually placed.
                         if (flag) {
-                            bul();
+                            refreshLecturerList();
                             RefreshScheduleGrid(false);
                             MakeDirty();
                         }
@@ -708,7 +708,7 @@ namespace Scheduler {
                 if (answer == DialogResult.Yes) {
                     clsGroup group = (clsGroup)node.Tag;
                     RemoveGroupSlotAssignments(group);
-                    bul();
+                    refreshLecturerList();
                     bun(axq);
                     ShowContainerCourseList();
                     cjl();
@@ -752,7 +752,7 @@ namespace Scheduler {
                             RemoveSectionSlotAssignment(section, false);
                         }
 
-                        bul();
+                        refreshLecturerList();
                         bun(axq);
                         ShowContainerCourseList();
                         cjl();
@@ -770,7 +770,7 @@ namespace Scheduler {
 							section3 = section3.nextNode;
                         }
 
-                        bul();
+                        refreshLecturerList();
                         bun(axq);
                         ShowContainerCourseList();
                         cjl();
@@ -1048,10 +1048,10 @@ namespace Scheduler {
                         clsSection section = (clsSection)lecturer.SectionTaught[itemIndex];
                         string text = section.CourseCode + " - " + section.CourseName;
                         if (text.Equals(curItem.SubItems[2].Text) && section.sectionName.Equals(curItem.SubItems[3].Text)) {
-                            // bzc takes the course code followed directly by the section name as
+                            // RemoveSection takes the course code followed directly by the section name as
                             // the section key.
                             string sectionName = section.CourseCode + section.sectionName;
-                            bzc(sectionName, true, true);
+                            RemoveSection(sectionName, true, true);
                         }
 
                         itemIndex++;

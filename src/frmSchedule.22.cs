@@ -472,7 +472,7 @@ namespace Scheduler
 							RemoveSectionSlotAssignment(section, false);
 						}
 
-						bul();
+						refreshLecturerList();
 						bun(axq);
 						ShowContainerCourseList();
 						cjl();
@@ -557,7 +557,7 @@ namespace Scheduler
 						row++;
 					}
 
-					bul();
+					refreshLecturerList();
 					bun(axq);
 					ShowContainerCourseList();
 					cjl();
@@ -717,12 +717,12 @@ namespace Scheduler
 
 		private void cxj(object sender, System.EventArgs e)
 		{
-			czo();
+			roomMenuEditRoom_Click();
 		}
 
 		private void cxk(object sender, System.EventArgs e)
 		{
-			czo();
+			roomMenuEditRoom_Click();
 		}
 
 		private void cxl(bool hide)
@@ -750,7 +750,7 @@ namespace Scheduler
 
 		private void cxm(object sender, System.EventArgs e)
 		{
-			czo();
+			roomMenuEditRoom_Click();
 		}
 
 		private void cxn(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -945,19 +945,19 @@ namespace Scheduler
 			TreeNode node = bzq(e.X, e.Y, 2);
 			Point origin = bpc.PointToScreen(bpc.Location);
 
-			// With origin.Y 100 and height 300, a pointer Y above 345 or below 85 calls btd on the
+			// With origin.Y 100 and height 300, a pointer Y above 345 or below 85 calls SendMessage on the
 			// tree.
 			int bottomLimit = origin.Y + bpc.Height - 55;
 			int topLimit = origin.Y - 15;
 
 			if (e.Y > bottomLimit)
 			{
-				btd(bpc.Handle, 0x115, (Int32)1, (Int32)0);
+				SendMessage(bpc.Handle, 0x115, (Int32)1, (Int32)0);
 			}
 
 			if (e.Y < topLimit)
 			{
-				btd(bpc.Handle, 0x115, (Int32)0, (Int32)0);
+				SendMessage(bpc.Handle, 0x115, (Int32)0, (Int32)0);
 			}
 
 			if (node != null)
@@ -1266,7 +1266,7 @@ namespace Scheduler
 
 								lecturerList.DeleteNode(oldLecturer);
 								lecturerList.AddNode(newLecturer);
-								bul();
+								refreshLecturerList();
 								RefreshScheduleGrid(false);
 								MakeDirty();
 							}

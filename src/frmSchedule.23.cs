@@ -203,7 +203,7 @@ namespace Scheduler
                     return;
 
                 ReplaceLecturerInGroup((clsGroup)theNode.Tag, currLecturer, false);
-                bul();
+                refreshLecturerList();
                 RefreshScheduleGrid(true);
                 MakeDirty();
             }
@@ -226,7 +226,7 @@ namespace Scheduler
                 return;
             }
             ReplaceLecturerInGroup((clsGroup)theNode.Tag, currLecturer, true);
-            bul();
+            refreshLecturerList();
             RefreshScheduleGrid(true);
             MakeDirty();
         }
@@ -306,7 +306,7 @@ namespace Scheduler
                         ReplaceSectionLecturer(tempSection, currLecturer, false);
                         z++;
                     }
-                    bul();
+                    refreshLecturerList();
                     RefreshScheduleGrid(true);
                     lecSection.ItemAtListView.Selected = true;
                     lecSection.ItemAtListView.EnsureVisible();
@@ -372,7 +372,7 @@ namespace Scheduler
                         break;
                     bzd(lv, z, false, false);
                 }
-                bul();
+                refreshLecturerList();
                 bun(axq);
                 ShowContainerCourseList();
                 cjl();
@@ -428,7 +428,7 @@ namespace Scheduler
                     ReplaceSectionLecturer(tempSection, null, true);
                     z++;
                 }
-                bul();
+                refreshLecturerList();
                 RefreshScheduleGrid(true);
 
                 lecSection.ItemAtListView.Selected = true;
@@ -634,7 +634,7 @@ namespace Scheduler
                         if (rmdc.eso == 1)
                         {
                             rmdc.esp.isLock = false;
-                            chy(rmdc.esp, false);
+                            setSectionTabuList(rmdc.esp, false);
                             rmdc.esp.ClearSlot();
                         }
                     }

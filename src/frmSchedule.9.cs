@@ -120,15 +120,15 @@ namespace Scheduler {
                             int k;
                             int tempTime = t.StartTime;
                             for (k = 0; k < theSlot; k++) {
-                                theString = GetTimeString(tempTime) + " - " +
-                                            GetTimeString(tempTime + GeneralData.DurationPerSlot);
+                                theString = FormatTime(tempTime) + " - " +
+                                            FormatTime(tempTime + GeneralData.DurationPerSlot);
                                 newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                                 totalCol++;
                                 tempTime = tempTime + GeneralData.DurationPerSlot;
                             }
                         } else {
-                            theString = GetTimeString(t.StartTime) + " - " +
-                                        GetTimeString(t.StartTime + (t.EndTime - t.StartTime));
+                            theString = FormatTime(t.StartTime) + " - " +
+                                        FormatTime(t.StartTime + (t.EndTime - t.StartTime));
                             newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                             totalCol++;
                         }
@@ -143,8 +143,8 @@ namespace Scheduler {
                     // A slot that would run past EndTime gets no column, but startTime still
                     // advances so the loop ends.
                     if ((startTime + GeneralData.DurationPerSlot) <= GeneralData.EndTime) {
-                        theString = GetTimeString(startTime) + " - " +
-                                    GetTimeString(startTime + GeneralData.DurationPerSlot);
+                        theString = FormatTime(startTime) + " - " +
+                                    FormatTime(startTime + GeneralData.DurationPerSlot);
                         newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                         totalCol++;
                     }
@@ -158,7 +158,7 @@ namespace Scheduler {
 
         /// <summary>
         /// Builds the same slot headers as the overload above, then fills one row per room of
-        /// theView. Cell text comes from GetCellText.
+        /// theView. Cell text comes from bws.
         /// </summary>
         private ListView ChangeTimeSlot(ListView theView, int daySeqNo, string day, int increment) {
             var newView = new ListView();
@@ -191,15 +191,15 @@ namespace Scheduler {
                             int k;
                             int tempTime = t.StartTime;
                             for (k = 0; k < theSlot; k++) {
-                                theString = GetTimeString(tempTime) + " - " +
-                                            GetTimeString(tempTime + GeneralData.DurationPerSlot);
+                                theString = FormatTime(tempTime) + " - " +
+                                            FormatTime(tempTime + GeneralData.DurationPerSlot);
                                 newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                                 totalCol++;
                                 tempTime = tempTime + GeneralData.DurationPerSlot;
                             }
                         } else {
-                            theString = GetTimeString(t.StartTime) + " - " +
-                                        GetTimeString(t.StartTime + (t.EndTime - t.StartTime));
+                            theString = FormatTime(t.StartTime) + " - " +
+                                        FormatTime(t.StartTime + (t.EndTime - t.StartTime));
                             newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                             totalCol++;
                         }
@@ -210,8 +210,8 @@ namespace Scheduler {
                 }
                 if (!theFlag) {
                     if ((startTime + GeneralData.DurationPerSlot) <= GeneralData.EndTime) {
-                        theString = GetTimeString(startTime) + " - " +
-                                    GetTimeString(startTime + GeneralData.DurationPerSlot);
+                        theString = FormatTime(startTime) + " - " +
+                                    FormatTime(startTime + GeneralData.DurationPerSlot);
                         newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                         totalCol++;
                     }
@@ -250,8 +250,8 @@ namespace Scheduler {
                     // BREAK cell is written and j is stepped back, so the same source column is
                     // tested against the next header.
                     if (dayComp.Equals(timeComp)) {
-                        int part = GetPartIndex(daySeqNo, i, j);
-                        text2 = GetCellText(part, theGroup, allLoop);
+                        int part = getSlotByIndex(daySeqNo, i, j);
+                        text2 = bws(part, theGroup, allLoop);
                         it2.SubItems.Add(text2);
                     } else {
                         it2.SubItems.Add("BREAK");
@@ -347,7 +347,7 @@ namespace Scheduler {
                 tempView.Columns.Add(theView.Columns[n].Text);
             }
             for (n = 0; n < theView.Items.Count; n++) {
-                ListViewItem tempItem = GetEmptyItem(theView.Columns.Count, theView.Items[n].Text);
+                ListViewItem tempItem = CreateEmptyListViewItem(theView.Columns.Count, theView.Items[n].Text);
                 ListViewItem first;
                 ListViewItem lvi;
                 var theList = new ArrayList();
@@ -383,7 +383,7 @@ namespace Scheduler {
                             }
                             // No row continues this part, so it starts a new row.
                             if (i == theList.Count) {
-                                tempItem = GetEmptyItem(tempView.Columns.Count, "xxxxxxxxxx");
+                                tempItem = CreateEmptyListViewItem(tempView.Columns.Count, "xxxxxxxxxx");
                                 tempItem.SubItems[m].Text = v2;
                                 theList.Add(tempItem);
                             }
@@ -403,7 +403,7 @@ namespace Scheduler {
                             }
                         }
                         if (j == theList.Count) {
-                            tempItem = GetEmptyItem(tempView.Columns.Count, "xxxxxxxxxx");
+                            tempItem = CreateEmptyListViewItem(tempView.Columns.Count, "xxxxxxxxxx");
                             tempItem.SubItems[m].Text = v2;
                             theList.Add(tempItem);
                         }
@@ -455,17 +455,17 @@ namespace Scheduler {
                 sw.WriteLine(auj.TabPages[i].Text);
 
                 var theDaylist = (ListView) DayScheduleList[i];
-                tempStr = GetColumns(theDaylist);
+                tempStr = GetHeaderString(theDaylist);
 
                 sw.WriteLine(tempStr);
 
                 for (int j = 0; j < roomList.TotalRoom(); j++) {
                     // The extra iteration covers column 0, the room label. The cells at k > 0 come
-                    // from GetCellText with no group filter.
+                    // from bws with no group filter.
                     for (int k = 0; k < GeneralData.TotalSlots(i) + 1; k++) {
-                        int part = GetPartIndex(i, j, k);
+                        int part = getSlotByIndex(i, j, k);
                         if (k > 0) {
-                            tempStr = GetCellText(part, null, false);
+                            tempStr = bws(part, null, false);
                         } else {
                             tempStr = theDaylist.Items[j].SubItems[k].Text;
                         }
@@ -494,7 +494,7 @@ namespace Scheduler {
             var hour = Convert.ToInt32(theTime.Substring(0, 2));
             var minute = Convert.ToInt32(theTime.Substring(3, 2));
             string AMPM = theTime.Substring(6, 2);
-            return ConvertToTime(hour, minute, AMPM);
+            return ToMinutes(hour, minute, AMPM);
         }
 
         private void GetSelectedTime(ref int fromtime, ref int totime) {
@@ -686,7 +686,7 @@ namespace Scheduler {
             int n = fromTime;
             while (n <= toTime) {
                 int to = n + baz;
-                theColView.Columns[tempColRow].Text = GetTimeString(n) + " - " + GetTimeString(to);
+                theColView.Columns[tempColRow].Text = FormatTime(n) + " - " + FormatTime(to);
                 tempColRow++;
                 n = n + baz;
             }
@@ -721,7 +721,7 @@ namespace Scheduler {
 
             for (sn = fromTime; sn <= toTime; sn = (sn + baz)) {
                 ch = new ColumnHeader();
-                ch.Text = GetTimeString(sn);
+                ch.Text = FormatTime(sn);
                 newColView.Columns.Add(ch);
             }
 
@@ -857,7 +857,7 @@ namespace Scheduler {
                 tempView.Columns.Add(theListView.Columns[n].Text);
             }
             for (n = 0; n < theListView.Items.Count; n++) {
-                ListViewItem tempItem = GetEmptyItem(theListView.Columns.Count, theListView.Items[n].Text);
+                ListViewItem tempItem = CreateEmptyListViewItem(theListView.Columns.Count, theListView.Items[n].Text);
                 ListViewItem first;
                 ListViewItem lvi;
                 var theList = new ArrayList();
@@ -885,7 +885,7 @@ namespace Scheduler {
                                 }
                             }
                             if (i == theList.Count) {
-                                tempItem = GetEmptyItem(tempView.Columns.Count, "xxxxxxxxxx");
+                                tempItem = CreateEmptyListViewItem(tempView.Columns.Count, "xxxxxxxxxx");
                                 tempItem.SubItems[m].Text = v2;
                                 theList.Add(tempItem);
                             }
@@ -906,7 +906,7 @@ namespace Scheduler {
                         }
 
                         if (j == theList.Count) {
-                            tempItem = GetEmptyItem(tempView.Columns.Count, "xxxxxxxxxx");
+                            tempItem = CreateEmptyListViewItem(tempView.Columns.Count, "xxxxxxxxxx");
                             tempItem.SubItems[m].Text = v2;
                             theList.Add(tempItem);
                         }
@@ -955,7 +955,7 @@ namespace Scheduler {
                 tempView.Columns.Add(theListView.Columns[n].Text);
             }
             for (n = 0; n < theListView.Items.Count; n++) {
-                ListViewItem tempItem = GetEmptyItem(theListView.Columns.Count, theListView.Items[n].Text);
+                ListViewItem tempItem = CreateEmptyListViewItem(theListView.Columns.Count, theListView.Items[n].Text);
                 ListViewItem first;
                 ListViewItem lvi;
                 var theList = new ArrayList();
@@ -996,7 +996,7 @@ namespace Scheduler {
                                 // earlier consecutive cell that matches on the remaining rows is
                                 // moved onto it, leaving "xxxxxxxxxx" behind, so that the session
                                 // stays on one row.
-                                tempItem = GetEmptyItem(theListView.Columns.Count, "xxxxxxxxxx");
+                                tempItem = CreateEmptyListViewItem(theListView.Columns.Count, "xxxxxxxxxx");
                                 tempItem.SubItems[m].Text = v2;
                                 int column = m - 1;
                                 bool theFlag = true;
@@ -1045,7 +1045,7 @@ namespace Scheduler {
                             }
                             oldI++;
                         } else {
-                            tempItem = GetEmptyItem(theListView.Columns.Count, "xxxxxxxxxx");
+                            tempItem = CreateEmptyListViewItem(theListView.Columns.Count, "xxxxxxxxxx");
                             tempItem.SubItems[m].Text = v2;
                             int column = m - 1;
                             bool theFlag = true;
