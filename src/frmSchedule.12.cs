@@ -12,11 +12,11 @@ namespace Scheduler
     {
         private void ccs()
         {
-            GeneralData.StartTime = cbd((int)auq.Value, (int)aur.Value, awg.Text);
-            GeneralData.EndTime = cbd((int)aux.Value, (int)auw.Value, auy.Text);
+            GeneralData.StartTime = ToMinutes((int)auq.Value, (int)aur.Value, awg.Text);
+            GeneralData.EndTime = ToMinutes((int)aux.Value, (int)auw.Value, auy.Text);
 
-            GeneralData.DurationPerSlot = cbb(avc, avb);
-            GeneralData.IntervalBetweenSlot = cbb(awe, awd);
+            GeneralData.DurationPerSlot = GetMinutes(avc, avb);
+            GeneralData.IntervalBetweenSlot = GetMinutes(awe, awd);
 
             GeneralData.DayToInclude[0] = awj.Checked;
             GeneralData.DayToInclude[1] = awo.Checked;
@@ -114,34 +114,34 @@ namespace Scheduler
                 cda();
                 cdb();
                 ccz();
-                czp();
+                room_Transform();
                 Size containerSize;
                 // The margins leave room inside the tab container for its tab strip and borders.
                 containerSize = new Size(auj.Size.Width - 15, auj.Size.Height - 50);
-                buj(containerSize);
+                DayGridSizeAdjustment(containerSize);
                 // Set before the refresh steps, so any later call with check true will prompt.
                 ScheduleCreated = true;
                 if (bah == true)
                 {
-                    chh();
+                    initTimeTable();
                 }
                 else
                 {
                     // On a refresh, existing assignments are kept and not emptied.
                     if (isRefresh == false) //Only call empty when it is not refresh
                     {
-                        chg();
+                        ResetSchedule();
                     }
                 }
                 ccv();
                 // Exclusion colouring is reapplied after the slot list and grids have been
                 // rebuilt.
                 ccx();
-                // Cleared only after chh has had its chance to run for a structure change.
+                // Cleared only after initTimeTable has had its chance to run for a structure change.
                 bah = false;
                 ccw();
 
-                btk();
+                drawSchedule();
 
        
                 ShowContainerCourseList();
@@ -149,8 +149,8 @@ namespace Scheduler
                 if (refreshTree == true)
                 {
 
-                    bur();
-                    cky();
+                    RefreshGroupTreeButtonClick();
+                    RefreshCourseGroupTree();
                 }
             }
 
@@ -293,7 +293,7 @@ namespace Scheduler
                 aListView = (ListView)DayScheduleList[q];
 
                 // Sub-item 0 is the room name, so time column c sits at sub-item c + 1.
-                this.chn(aListView.Items[p], c + 1, formatType);
+                this.resetSubItemColor(aListView.Items[p], c + 1, formatType);
 
                 // Redrawing the cell text needs the slot object, which cosmetic-only calls skip.
                 if (resetSlot == true) //Only run the below if required to do so.
@@ -301,7 +301,7 @@ namespace Scheduler
                     clsSlot aNodeSlotObject;
                     aNodeSlotObject = (clsSlot)slotList[aNodeSlot];
 
-                    this.cig(aNodeSlotObject, aListView.Items[p], c + 1);
+                    this.subInsertCourseIntoSchedule(aNodeSlotObject, aListView.Items[p], c + 1);
                 }
             }
         }
@@ -445,7 +445,7 @@ namespace Scheduler
             // depends on this order.
             DayScheduleList.Add(aLView);
             ArrayList bkList;
-            bkList = cfe(date);
+            bkList = getTimeSlotLabels(date);
             aya.Add(bkList);
 
             aPage.Controls.AddRange(new Control[] { aLView });
@@ -623,7 +623,7 @@ namespace Scheduler
         }
 
         //Display the status in the form
-        private void cdk(int add)
+        private void showError(int add)
         {
             axr += add;
         }
@@ -635,15 +635,15 @@ namespace Scheduler
             if (ayg.Items.Count > 0)
             {
                 ListViewItem lstItem = ayg.Items[ayg.Items.Count - 1];
-                this.cdm(section, -1, status, lstItem.SubItems[4].Text);
+                this.recordFailure(section, -1, status, lstItem.SubItems[4].Text);
             }
             else
             {
-                this.cdm(section, 13, 1, "");
+                this.recordFailure(section, 13, 1, "");
             }
         }
 
-        private void cdm(clsSection section, int msgNo, int status, string msgText)
+        private void recordFailure(clsSection section, int msgNo, int status, string msgText)
         {
             // Locked sections are never listed as unplaced.
             if (section.isLock == false) //mustn't be locked.
@@ -681,7 +681,7 @@ namespace Scheduler
                 aItem.Tag = section;
                 
                 // Adds 500 to axr for every unplaced entry.
-                this.cdk(500);
+                this.showError(500);
                 ayg.Items.AddRange(new ListViewItem[] { aItem });
             }
         }
@@ -837,7 +837,7 @@ namespace Scheduler
             if (aForm.DialogResult == DialogResult.OK)
             {
                bsl = aForm.generateQuality;
-               this.chd();
+               this.GenerateScheduleInBackground();
             }
         }
 
@@ -917,7 +917,7 @@ namespace Scheduler
         // This method search for an element from the start to end.
         // It return the position of the element in the table to the calling program.
         // If it does not found it, the programs will return -1 to the caller.
-        private int cdw(int value, int low, int high, ArrayList searchArray)
+        private int findAnySlot(int value, int low, int high, ArrayList searchArray)
         {
             int middle;
             int tmpVal;
@@ -942,11 +942,11 @@ namespace Scheduler
             return -1;
         }
 
-        private bool cdx(int pos, ArrayList posList)
+        private bool removeSlot(int pos, ArrayList posList)
         {
             
             // posList must stay sorted, and removing an entry keeps it that way.
-            int tmpPos = this.cdw(pos, 0, posList.Count - 1, posList);
+            int tmpPos = this.findAnySlot(pos, 0, posList.Count - 1, posList);
             if (tmpPos != -1)
             {
                 posList.RemoveAt(tmpPos);
@@ -959,7 +959,7 @@ namespace Scheduler
         // After the following sections with the same time being removed in this section, there is no time conflict for so assigning this section.
         // This method will get all the time duration of the sections which is the same with the lecturer section time conflict.
         // The method will go through all the suitable room type and remove from the array.
-        private void cdy(int dayNo, int timeSlot, ArrayList posList)
+        private void removeTimeSlot(int dayNo, int timeSlot, ArrayList posList)
         {
             int tmpSlot = 0, pos, pos2, pos3;
             // Offset of the first slot of dayNo. All rooms at timeSlot on that day are removed.
@@ -970,7 +970,7 @@ namespace Scheduler
             for (pos2 = 0; pos2 < roomList.TotalRoom(); pos2++)
             {
                 pos3 = pos2 + timeSlot * roomList.TotalRoom() + tmpSlot;
-                this.cdx(pos3, posList);
+                this.removeSlot(pos3, posList);
             }
         }
 
@@ -979,7 +979,7 @@ namespace Scheduler
         /// </summary>
         /// <param name="time">Time to be removed</param>
         /// <param name="posList">List where the time will be removed from.</param>
-        private void cdz(int time, ArrayList posList)
+        private void restrictToRow(int time, ArrayList posList)
         {
             int pos,
                 pos2,
@@ -1009,14 +1009,14 @@ namespace Scheduler
                         int aValue = this.chp(pos, pos3, pos2 + 1);
                         if (aValue != removePos)
                         {
-                            this.cdx(aValue, posList);
+                            this.removeSlot(aValue, posList);
                         }
                     }
                 }
             }
         }
 
-        private void cea(int time, ArrayList posList)
+        private void removeRoom(int time, ArrayList posList)
         {
             int pos, pos2, pos3;
             int tmpPos = 0;
@@ -1036,15 +1036,15 @@ namespace Scheduler
                     // time is used as an offset within the day. Adding column * rooms walks the
                     // same room through every time of every day.
                     pos3 = time + pos2 * roomList.TotalRoom() + tmpPos; //Get the day & time of the slot being passed in.
-                    this.cdx(pos3, posList); //Call the function to remove the time accordingly.
+                    this.removeSlot(pos3, posList); //Call the function to remove the time accordingly.
                 }
             }
         }
 
         private void ceb(int currSlot, ArrayList removedPos)
         {
-            int dayPos = this.cio(currSlot);
-            int timeSlot = this.cin(currSlot) + 1;
+            int dayPos = this.getTabPageIndex(currSlot);
+            int timeSlot = this.getTabIndex(currSlot) + 1;
             ListView theSchedule = (ListView)DayScheduleList[dayPos];
             // aya holds the day's time labels including breaks, unlike the grid columns. A gap
             // between adjacent columns in that list marks a break.
@@ -1087,7 +1087,7 @@ namespace Scheduler
             }
         }
 
-        private void cec(int currSlot, ArrayList removedPos, int beforeDuration, int afterDuration, clsSectionInGroup currSection)
+        private void enforceAdjacentOrder(int currSlot, ArrayList removedPos, int beforeDuration, int afterDuration, clsSectionInGroup currSection)
         {
             int pos, pos2;
             int startSec = -1, endSec = -1;
@@ -1200,7 +1200,7 @@ namespace Scheduler
                     endSec = pos * roomList.TotalRoom() - 1;
                     for (int a = startSec; a <= endSec; a++)
                     {
-                        this.cdx(a, removedPos);
+                        this.removeSlot(a, removedPos);
                     }
                 }
                 pos--;
@@ -1210,7 +1210,7 @@ namespace Scheduler
                     endSec = (pos2 + 2) * roomList.TotalRoom() - 1;
                     for (int a = startSec; a <= endSec; a++)
                     {
-                        this.cdx(a, removedPos);
+                        this.removeSlot(a, removedPos);
                     }
                 }
                 pos2++;
@@ -1224,14 +1224,14 @@ namespace Scheduler
                     endSec = pos * roomList.TotalRoom() - 1;
                     for (int a = startSec; a <= endSec; a++)
                     {
-                        this.cdx(a, removedPos);
+                        this.removeSlot(a, removedPos);
                     }
                 }
                 pos--;
             }
         }
 
-        private void cee(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void enforceAdjacency(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int pos;
             int tmpPos = 0, pos2;
@@ -1272,14 +1272,14 @@ namespace Scheduler
                         tempPos = this.cgf(tempPos);
 
 
-                        if (this.cdw(tempPos, 0, availablePos.Count - 1, availablePos) == -1 && tempPos != -1)
+                        if (this.findAnySlot(tempPos, 0, availablePos.Count - 1, availablePos) == -1 && tempPos != -1)
                         {
                             // Stops when the next slot is beyond the last available position,
                             // since no later run can be found.
                             if ((availablePos.Count == 0) || (tempPos > (int)availablePos[availablePos.Count - 1]))
                                 tempPos = -1;
                             else
-                                this.cfa(tmpPos, pos3, availablePos, subSlot, courseSlot);
+                                this.markShortRuns(tmpPos, pos3, availablePos, subSlot, courseSlot);
                         }
 
                     }
@@ -1300,15 +1300,15 @@ namespace Scheduler
 
             int counter = 1;
             int pos;
-            int dayPos = this.cio(currSlot);
-            int timeSlot = this.cim(currSlot);
+            int dayPos = this.getTabPageIndex(currSlot);
+            int timeSlot = this.getSlotRoomIndex(currSlot);
             // endPos is the first-day position for this slot's room row. The loop walks back one
             // column at a time to that point.
             int endPos = this.chp(dayPos, 0, 1) + timeSlot;
 
             for (counter = 1; currSlot >= endPos; currSlot -= roomList.TotalRoom())
             {
-                pos = this.cdw(currSlot, 0, availablePos.Count - 1, availablePos);
+                pos = this.findAnySlot(currSlot, 0, availablePos.Count - 1, availablePos);
 
                 // Collects available positions going backward until subSlot slots are found. An
                 // unavailable one restarts the count, but positions already added to courseSlot
@@ -1339,23 +1339,23 @@ namespace Scheduler
         /// <param name="availablePos"></param>
         /// <param name="duration"></param>
         /// <param name="courseSlot"></param>
-        private void ceg(clsGroup currLecturer, ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void enforceSpread(clsGroup currLecturer, ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int pos;
             ArrayList tmpPreferredSlot = new ArrayList();
             // The room and time helpers work on availablePos, while the preferred-slot walk uses a
-            // copy filtered by cfn.
+            // copy filtered by applyGroupRestrictions.
             ArrayList locList = new ArrayList(availablePos);
 
             if (currLecturer.SpecificRoom)
             {
-                this.cet(currLecturer, availablePos, tmpPreferredSlot);
+                this.applyRoomRestriction(currLecturer, availablePos, tmpPreferredSlot);
             }
             if (currLecturer.SpecificTimeSlot)
             {
-                this.cey(currLecturer, availablePos, tmpPreferredSlot);
+                this.applyTimeRestriction(currLecturer, availablePos, tmpPreferredSlot);
             }
-            this.cfn(currLecturer, locList);
+            this.applyGroupRestrictions(currLecturer, locList);
             for (pos = 0; pos < tmpPreferredSlot.Count; pos++)
             {
                 int aTime = (int)tmpPreferredSlot[pos];
@@ -1363,7 +1363,7 @@ namespace Scheduler
             }
         }
 
-        private void ceh(ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void enforceRange(ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int pos;
 
@@ -1374,7 +1374,7 @@ namespace Scheduler
             }
         }
 
-        private void cei(ArrayList availablePos, int duration, ArrayList courseSlot, clsSection currSection)
+        private void enforceBreak(ArrayList availablePos, int duration, ArrayList courseSlot, clsSection currSection)
         {
             clsLecturer aLect;
             aLect = currSection.theLecturer;
@@ -1389,7 +1389,7 @@ namespace Scheduler
                     for (posPos = 0; posPos < otherSection.theSlot.Count; posPos++)
                     {
                         posPos2 = (int)otherSection.theSlot[posPos];
-                        this.cee(posPos2, availablePos, duration, courseSlot);
+                        this.enforceAdjacency(posPos2, availablePos, duration, courseSlot);
                     }
                     // Stops early once every position has been used up.
                     if (availablePos.Count == 0)
@@ -1400,7 +1400,7 @@ namespace Scheduler
             }
         }
 
-        private void cej(ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void enforceNonAdjacency(ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int pos;
             for (pos = 0; pos < occupiedList.Count; pos++)

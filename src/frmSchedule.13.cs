@@ -24,15 +24,15 @@ namespace Scheduler
 			}
 			
 			// A section longer than one slot also blocks the rows it runs on into. They are found
-			// by following nextOccupiedSlot from the start slot. When that returns -1 the chain
+			// by following NextLinkedSlot from the start slot. When that returns -1 the chain
 			// stops growing, and the remaining iterations clear nothing.
 			if(duration > GeneralData.DurationPerSlot)
 			{
-				int durationConstraint = getSlotCount(duration);
+				int durationConstraint = CountLinkedSlots(duration);
 				int d;
 				for(int y=1;y<durationConstraint;y++)
 				{
-					d = nextOccupiedSlot(slotIndex);
+					d = NextLinkedSlot(slotIndex);
 					if(d != -1)
 					{
 						slotIndex = d;
@@ -59,7 +59,7 @@ namespace Scheduler
 			
 			if(duration > GeneralData.DurationPerSlot)
 			{
-				q = getSlotCount(duration);
+				q = CountLinkedSlots(duration);
 			}
 			else
 				q = 1;
@@ -109,11 +109,11 @@ namespace Scheduler
 			slots.Add(slotIndex);
 			if(duration > GeneralData.DurationPerSlot)
 			{
-				int durationConstraint = getSlotCount(duration);
+				int durationConstraint = CountLinkedSlots(duration);
 				int d;
 				for(int y=1;y<durationConstraint;y++)
 				{
-					d = nextOccupiedSlot(slotIndex);
+					d = NextLinkedSlot(slotIndex);
 					if(d != -1)
 					{
 						slotIndex = d;
@@ -333,7 +333,7 @@ namespace Scheduler
 						
 						// Time rule 3 only keeps the same day. Clashing at the same time is still
 						// excluded when the partner's group sits under a same-time parent.
-						if(ts != null && getSameTimeParent(ts.sectionParent) != null)
+						if(ts != null && FindTimeConstraintOneGroup(ts.sectionParent) != null)
 							removeSameTime(q, slots, ts.sectionDuration);
 						
 						if(slots.Count == 0)
@@ -361,7 +361,7 @@ namespace Scheduler
 					// skipped for rule 4, which already fixed the slot above.
 					if(tg.TimeSlotConstraint != 4 && tg.RoomConstraint == 2)
 					{
-						x = getMaxSlotInRowIndex(q);
+						x = getSlotRoomIndex(q);
 						restrictToRow(x, slots);
 					}
 				}
@@ -534,9 +534,9 @@ namespace Scheduler
 			// A merged group places all its sections together, so the run length comes from the
 			// longest section in it.
 			if(s.theParent.TimeSlotConstraint == 4 && s.theParent.RoomConstraint == 2)
-				timeConst = getSlotCount(s.theParent.maxSectionDuration);
+				timeConst = CountLinkedSlots(s.theParent.maxSectionDuration);
 			else
-				timeConst = getSlotCount(s.theSection.sectionDuration);
+				timeConst = CountLinkedSlots(s.theSection.sectionDuration);
 			
 			bool fullRange = inheritsSameTime(s.theParent);
 			
@@ -662,7 +662,7 @@ namespace Scheduler
 					bTime = (BreakTime)tempList[j];
 					if(bTime.StartTime >= i && bTime.StartTime < q)
 					{
-						s = NormalTime(bTime.StartTime) + " - " + NormalTime(bTime.StartTime + (bTime.EndTime - bTime.StartTime));
+						s = FormatTime(bTime.StartTime) + " - " + FormatTime(bTime.StartTime + (bTime.EndTime - bTime.StartTime));
 						strArray.Add(s);
 						slotCount++;
 						i = bTime.EndTime;
@@ -674,7 +674,7 @@ namespace Scheduler
 				{
 					if(i + GeneralData.DurationPerSlot <= GeneralData.EndTime)
 					{
-						s = NormalTime(i) + " - " + NormalTime(i + GeneralData.DurationPerSlot);
+						s = FormatTime(i) + " - " + FormatTime(i + GeneralData.DurationPerSlot);
 						strArray.Add(s);
 						slotCount++;
 					}
@@ -820,7 +820,7 @@ namespace Scheduler
 				else if(s.theParent.TimeSlotConstraint == 3)
 				{
 					keepSameDay(q, sl);
-					if(s != null && getSameTimeParent(s.theParent) != null)
+					if(s != null && FindTimeConstraintOneGroup(s.theParent) != null)
 						removeSameTime(q, sl, s.theSection.sectionDuration);
 					
 					if(sl.Count == 0 && s1 != null)
@@ -846,7 +846,7 @@ namespace Scheduler
 				if(s.theParent.TimeSlotConstraint != 4 && s.theParent.RoomConstraint == 2 && s.theParent.anchorSection != null)
 				{
 					int index = (int)s.theParent.anchorSection.theSlot[0];
-					int row = getMaxSlotInRowIndex(index);
+					int row = getSlotRoomIndex(index);
 					restrictToRow(row, sl);
 				}
 			}
@@ -859,7 +859,7 @@ namespace Scheduler
 			if(s.theParent.parentNode != null && s.theParent.parentNode.RoomConstraint == 2 && s.theParent.anchorSection != null)
 			{
 				index = (int)s.theParent.anchorSection.theSlot[0];
-				row = getMaxSlotInRowIndex(index);
+				row = getSlotRoomIndex(index);
 				restrictToRow(row, oList);
 			}
 		}
@@ -947,13 +947,13 @@ namespace Scheduler
 					if(g.TimeSlotConstraint == 3)
 					{
 						keepSameDay(index, sl);
-						if(s != null && getSameTimeParent(s.sectionParent) != null)
+						if(s != null && FindTimeConstraintOneGroup(s.sectionParent) != null)
 							removeSameTime(index, sl, sL1);
 						
 						if(g.RoomConstraint == 2 && g.anchorSection != null)
 						{
 							sIndex = (int)g.anchorSection.theSlot[0];
-							rIndex = getMaxSlotInRowIndex(sIndex);
+							rIndex = getSlotRoomIndex(sIndex);
 							restrictToRow(rIndex, sl);
 						}
 					}
@@ -979,7 +979,7 @@ namespace Scheduler
 				if(g.anchorSection != null)
 				{
 					sIndex = (int)g.anchorSection.theSlot[0];
-					rIndex = getMaxSlotInRowIndex(sIndex);
+					rIndex = getSlotRoomIndex(sIndex);
 					restrictToRow(rIndex, sl);
 				}
 			}
@@ -1034,7 +1034,7 @@ namespace Scheduler
 				int newDayIndex;
 				int newIndex;
 				dyIndex = slot / roomList.TotalRoom();
-				newDayIndex = getDayIndex(slot);
+				newDayIndex = getTabPageIndex(slot);
 				if(newDayIndex > 0)
 				{
 					for(t=0;t<newDayIndex;t++)
@@ -1051,10 +1051,10 @@ namespace Scheduler
 				}
 				lv = (ListView)DayScheduleList[newDayIndex];
 				dString = lv.Columns[newIndex + 1].Text;
-				startTime = getMinuteTime(dString);
-				for(index=1, tt = getSlotCount(s.sectionDuration);index < tt; index++)
+				startTime = GetTimeSec(dString);
+				for(index=1, tt = CountLinkedSlots(s.sectionDuration);index < tt; index++)
 				{
-					int nextIndex = nextOccupiedSlot(slot);
+					int nextIndex = NextLinkedSlot(slot);
 					if(nextIndex != -1)
 					{
 						slot = nextIndex;
@@ -1065,7 +1065,7 @@ namespace Scheduler
 				// The label text is expected to be fixed width, with the end time starting at
 				// character 11.
 				timeString = timeString.Substring(11);
-				endTime = getMinuteTime(timeString);
+				endTime = GetTimeSec(timeString);
 			}
 		}
 		/// <summary>
@@ -1075,8 +1075,8 @@ namespace Scheduler
 		bool overlapsTime(string tm, int ind, int ind1)
 		{
 			string tm1 = tm.Substring(11);
-			int i = getMinuteTime(tm);
-			int i1 = getMinuteTime(tm1);
+			int i = GetTimeSec(tm);
+			int i1 = GetTimeSec(tm1);
 			if(i >= ind && i < ind1)
 				return true;
 			if(i1 > ind && i1 <= ind1)
@@ -1367,12 +1367,12 @@ namespace Scheduler
 			sl.AddCourse(s.theSection);
 			if(s.theSection.sectionDuration > GeneralData.DurationPerSlot)
 			{
-				int timeConst = getSlotCount(s.theParent.maxSectionDuration);
+				int timeConst = CountLinkedSlots(s.theParent.maxSectionDuration);
 				int sl1;
 				int q = j;
 				for(int k = 1; k < timeConst; k++)
 				{
-					sl1 = nextOccupiedSlot(q);
+					sl1 = NextLinkedSlot(q);
 					if(sl1 != -1)
 					{
 						occupiedList.Add(sl1);

@@ -23,7 +23,7 @@ namespace Scheduler
 					for(i=0;i<e.Count;i++)
 					{
 						slotID=(int)e[i];
-						roomID=cim(slotID);
+						roomID=getSlotRoomIndex(slotID);
 
 						//first run...
 						if(optRoom==-1)
@@ -34,7 +34,7 @@ namespace Scheduler
 							optList.Add(roomID);
 						}
 
-						j=cdw(roomID,0,optList.Count-1,optList);
+						j=findAnySlot(roomID,0,optList.Count-1,optList);
 						if(j==-1)
 						{
 							theRoom=roomList.GetRoom(roomID);
@@ -42,7 +42,7 @@ namespace Scheduler
 							{
 								for(k=0;k<optList.Count;k++)
 								{
-									cea((int)optList[k],e);
+									removeRoom((int)optList[k],e);
 								}
 								optList.Clear();
 								optList.Add(roomID);
@@ -62,8 +62,8 @@ namespace Scheduler
 							}
 							else
 							{
-								cea(roomID,e);
-								// cea has removed this entry from e, so the index steps back and
+								removeRoom(roomID,e);
+								// removeRoom has removed this entry from e, so the index steps back and
 								// the element that moved into this position is not skipped.
 								i--;
 							}
@@ -233,7 +233,7 @@ namespace Scheduler
 						}
 						else
 						{
-							cdm(i.theSection,22,1,"");//for lecturer spreading, and cannot find a slot to put one attending this course...
+							recordFailure(i.theSection,22,1,"");//for lecturer spreading, and cannot find a slot to put one attending this course...
 							return -1;
 						}
 					}
@@ -459,14 +459,14 @@ namespace Scheduler
 				if(crossTimeSlot)
 				{
 					tempList.Clear();
-					cdm(e.theSection,14,1,"");
+					recordFailure(e.theSection,14,1,"");
 					return;
 				}
 			}
 			else
 			{
 				tempList.Clear();
-				cdm(e.theSection,alreadyErrorCode,1,"");
+				recordFailure(e.theSection,alreadyErrorCode,1,"");
 			}
 		}
 
@@ -628,7 +628,7 @@ namespace Scheduler
 					{
 						e.theSection.theSlot.Add(firstOpenSlot);
 						slot=(clsSlot)slotList[firstOpenSlot];
-						cdx(firstOpenSlot,c);
+						removeSlot(firstOpenSlot,c);
 					}
 				}
 				else
@@ -675,7 +675,7 @@ namespace Scheduler
 								shownList.Add(newOpenSlot);
 								occupiedList.Add(newOpenSlot);
 								j=newOpenSlot;
-								cdx(newOpenSlot,c);
+								removeSlot(newOpenSlot,c);
 							}
 						}
 					}
@@ -692,7 +692,7 @@ namespace Scheduler
 			}
 			else
 			{
-				cdm(e.theSection,13,1,"");
+				recordFailure(e.theSection,13,1,"");
 			}
 
 			return shownList;
@@ -741,7 +741,7 @@ namespace Scheduler
 
 							if(tempList.Count==0)
 							{
-								cdm(e.theSection,4,1,"");
+								recordFailure(e.theSection,4,1,"");
 							}
 							else
 							{
@@ -754,7 +754,7 @@ namespace Scheduler
 
 								if(tempList.Count==0)
 								{
-									cdm(e.theSection,4,1,"");
+									recordFailure(e.theSection,4,1,"");
 								}
 
 
@@ -762,11 +762,11 @@ namespace Scheduler
 								//more of mutiple schedule option...
 								else 
 								{
-									cfn(e.theParent, tempList);
+									applyGroupRestrictions(e.theParent, tempList);
 
 									if(tempList.Count==0)
 									{
-										cdm(e.theSection,13,1,"");
+										recordFailure(e.theSection,13,1,"");
 									}
 
 
@@ -784,11 +784,11 @@ namespace Scheduler
 											
 											if(!alreadyAlternativeRoomType)
 											{
-												cdm(e.theSection,2,1,"");
+												recordFailure(e.theSection,2,1,"");
 											}
 											else
 											{
-												cdm(e.theSection,16,1,"");
+												recordFailure(e.theSection,16,1,"");
 											}
 
 										}
@@ -803,7 +803,7 @@ namespace Scheduler
 
 												if(tempList.Count==0)
 												{
-													cdm(e.theSection,3,1,"");
+													recordFailure(e.theSection,3,1,"");
 												}
 											}
 									
@@ -933,7 +933,7 @@ namespace Scheduler
 								else
 								{
 									order.theSection.visited=true;
-									cdm(order.theSection,12,1,"");//cancel due to order general error
+									recordFailure(order.theSection,12,1,"");//cancel due to order general error
 								}
 
 								if(s3.Count==0)
@@ -1011,7 +1011,7 @@ namespace Scheduler
 						{
 							if(insideSection.theParent.TimeSlotConstraint==4 && insideSection.theParent.RoomConstraint==2 && insideSection.theParent.mergeFail)
 							{
-								cdm(insideSection.theSection,15,1,"");
+								recordFailure(insideSection.theSection,15,1,"");
 								// This assumes a merged group has a parent. A root group with
 								// mergeFail set would fail here on a null parent.
 								if( insideSection.theParent.parentNode.TimeSlotConstraint==4 && insideSection.theParent.parentNode.RoomConstraint==2)
@@ -1060,7 +1060,7 @@ namespace Scheduler
 				else
 				{
 					// When candidates run out, the remaining unvisited sections are cancelled.
-					// Once firstCancel is set, cdl is called instead of cdm code 13.
+					// Once firstCancel is set, cdl is called instead of recordFailure code 13.
 					if(!insideSection.theSection.visited && !insideSection.theSection.ExcludeSection)
 					{
 						if(canbeRed)
@@ -1072,7 +1072,7 @@ namespace Scheduler
 							}
 							else
 							{
-								cdm(insideSection.theSection,13,1,"");//cancel due to no available slot
+								recordFailure(insideSection.theSection,13,1,"");//cancel due to no available slot
 							}
 						}
 						canbeRed=true;
@@ -1653,7 +1653,7 @@ namespace Scheduler
 				this.cdp();
 				this.cdq();
 
-				this.btk();
+				this.drawSchedule();
 				this.axo.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
 
 				this.azh.Text=this.axt.ToString();
@@ -1697,7 +1697,7 @@ namespace Scheduler
 			if(proceed)
 			{
 				this.CreateBlankSchedule(false,true,refreshTree);
-				this.btk();
+				this.drawSchedule();
 				this.axo.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
 				this.bun(this.axq);
 				this.cjl();

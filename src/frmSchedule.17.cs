@@ -168,11 +168,11 @@ namespace Scheduler
             if (aSection.theSlot.Count > 0)
             {
                 // Only the first slot is shown. The day, column and room are all derived from it
-                // through cio, cin and cim.
+                // through getTabPageIndex, getTabIndex and getSlotRoomIndex.
                 slotText = aSection.theSlot[0].ToString();
                 int slot = (int) aSection.theSlot[0];
-                int day = this.cio(slot);
-                int column = this.cin(slot);
+                int day = this.getTabPageIndex(slot);
+                int column = this.getTabIndex(slot);
                 System.Windows.Forms.ListView dayView = (System.Windows.Forms.ListView) this.DayScheduleList[day];
                 // The start time is the first 8 characters of the header of the starting column.
                 // The end time is everything after character 9 in the header of the last column
@@ -181,7 +181,7 @@ namespace Scheduler
                 int blockWidth = this.cgh(aSection.sectionDuration);
                 string endTime = dayView.Columns[column + blockWidth].Text.Substring(9);
                 timeText = this.auj.TabPages[day].Text + " [" + startTime + endTime + "]";
-                roomText = this.roomList.GetRoomCode(this.cim(slot));
+                roomText = this.roomList.GetRoomCode(this.getSlotRoomIndex(slot));
             }
             if (aSection.ExcludeSection)
             {

@@ -54,7 +54,7 @@ namespace Scheduler {
                 group.hideOutput = hide;
             }
 
-            cky();
+            RefreshCourseGroupTree();
             MakeDirty();
         }
 
@@ -365,7 +365,7 @@ namespace Scheduler {
                     i++;
                 }
 
-                cky();
+                RefreshCourseGroupTree();
                 MakeDirty();
             }
         }
@@ -918,7 +918,7 @@ namespace Scheduler {
                         }
                     }
 
-                    cky();
+                    RefreshCourseGroupTree();
                     // Whether the timetable becomes dirty depends on the dialog, not on whether
                     // anything actually moved.
                     if (form.toMakeDirty) {

@@ -1438,7 +1438,7 @@ namespace Scheduler
 					ckq();
 					break;
 				case 4:
-					cky();
+					RefreshCourseGroupTree();
 					break;
 				case 5: //expand all button
 					bck.Nodes[0].ExpandAll();

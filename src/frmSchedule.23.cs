@@ -657,7 +657,7 @@ namespace Scheduler
         public string getTimeSlotText(int theSlot)
         {
             int con, timeIndex;
-            int theDay = cio(theSlot);
+            int theDay = getTabPageIndex(theSlot);
             ListView aLv;
             string theString = "";
 

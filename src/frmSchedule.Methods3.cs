@@ -41,12 +41,12 @@ namespace Scheduler
             {
                 int slotID = (int)aSection.theSlot[0];
                 doRemoveSectionFromSlot(aSection, (clsSlot)slotList[slotID]);
-                int total = cgh(aSection.sectionDuration);
-                int nextSlot = cgf(slotID);
+                int total = CountLinkedSlots(aSection.sectionDuration);
+                int nextSlot = NextLinkedSlot(slotID);
                 for (int i = 1; i < total && nextSlot != -1; i++)
                 {
                     doRemoveSectionOverlapFromSlot(aSection, (clsSlot)slotList[nextSlot]);
-                    nextSlot = cgf(nextSlot);
+                    nextSlot = NextLinkedSlot(nextSlot);
                 }
                 // bau counts the sections placed in the timetable.
                 bau--;
@@ -66,13 +66,13 @@ namespace Scheduler
             if (aSection.theSlot.Count > 0)
             {
                 int slotID = (int)aSection.theSlot[0];
-                int total = cgh(aSection.sectionDuration);
+                int total = CountLinkedSlots(aSection.sectionDuration);
                 for (int i = 0; i < total; i++)
                 {
                     removeItemFromList(slotID, lockList);
                     if (lockStatus)
                         lockList.Add(slotID);
-                    int nextSlot = cgf(slotID);
+                    int nextSlot = NextLinkedSlot(slotID);
                     if (nextSlot != -1)
                         slotID = nextSlot;
                 }
