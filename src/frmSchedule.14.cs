@@ -72,7 +72,7 @@ namespace Scheduler
 				}
 
 		/// <summary>
-		/// Scans candidates from the front, and picks at random among those left after cel runs for
+		/// Scans candidates from the front, and picks at random among those left after keepSameTimeRange runs for
 		/// the first entry that leaves any. If none does, it falls back to the first entry, so e
 		/// must not be empty.
 		/// </summary>
@@ -84,7 +84,7 @@ namespace Scheduler
 			for(i=0;i<totalCount;i++)
 			{
 				j=(int)e[i];
-				cel(j,converted,GeneralData.DurationPerSlot);
+				keepSameTimeRange(j,converted,GeneralData.DurationPerSlot);
 				if(converted.Count>0)
 				{
 					return PickRandomSlot(converted);
@@ -108,7 +108,7 @@ namespace Scheduler
 			for(i=totalCount-1;i>=0;i--)
 			{
 				j=(int)e[i];
-				cel(j,converted,GeneralData.DurationPerSlot);
+				keepSameTimeRange(j,converted,GeneralData.DurationPerSlot);
 				if(converted.Count>0)
 				{
 					return PickRandomSlot(converted);
@@ -137,7 +137,7 @@ namespace Scheduler
 				j=(int)toBeConverted[i];
 				toBeConverted.RemoveAt(i);
 
-				cel(j,converted,GeneralData.DurationPerSlot);
+				keepSameTimeRange(j,converted,GeneralData.DurationPerSlot);
 				if(converted.Count>0)
 				{
 					return PickRandomSlot(converted);
@@ -253,7 +253,7 @@ namespace Scheduler
 				}
 				else
 				{
-					// Days are tried in random order. ceq narrows a copy to the day returned by
+					// Days are tried in random order. keepSameDay narrows a copy to the day returned by
 					// chp, and the first day that has a candidate wins.
 					for(j=0;j<DayScheduleList.Count;j++)
 					{
@@ -267,7 +267,7 @@ namespace Scheduler
 
 						l=chp(k,0,1);
 						tempList1=new ArrayList(e);
-						ceq(l,tempList1);
+						keepSameDay(l,tempList1);
 					
 						if(tempList1.Count>0)
 						{
@@ -298,7 +298,7 @@ namespace Scheduler
 
 						l=chp(k,0,1);
 						tempList1=new ArrayList(e);
-						ceq(l,tempList1);
+						keepSameDay(l,tempList1);
 					
 						if(tempList1.Count>0)
 						{
@@ -413,8 +413,8 @@ namespace Scheduler
 
 		/// <summary>
 		/// Narrows tempList by the timing rules. For a merged group (TimeSlotConstraint 4 with
-		/// RoomConstraint 2), it applies cfs to every section up the chain of merged ancestors. The
-		/// last non -1 code from cfs is kept as the reason if nothing remains.
+		/// RoomConstraint 2), it applies applyLecturerClash to every section up the chain of merged ancestors. The
+		/// last non -1 code from applyLecturerClash is kept as the reason if nothing remains.
 		/// </summary>
 		void ApplyTimingConstraints(clsSectionInGroup e,ArrayList tempList)
 		{
@@ -432,7 +432,7 @@ namespace Scheduler
 					e1=n12.sectionList.FirstNode();
 					while(e1!=null)
 					{
-						newID=cfs(e1, tempList);
+						newID=applyLecturerClash(e1, tempList);
 						if(newID!=-1)
 						{
 							alreadyErrorCode=newID;
@@ -444,7 +444,7 @@ namespace Scheduler
 			}
 			else
 			{
-				newID=cfs(e,tempList);
+				newID=applyLecturerClash(e,tempList);
 				if(newID!=-1)
 				{
 					alreadyErrorCode=newID;
@@ -453,7 +453,7 @@ namespace Scheduler
 
 			if(tempList.Count>0)
 			{
-				crossTimeSlot=cfv(e, tempList);
+				crossTimeSlot=applyLecturerPreferences(e, tempList);
 				// A merged section that would cross time slots cannot be placed at all, so every
 				// candidate is dropped and code 14 is recorded.
 				if(crossTimeSlot)
@@ -543,7 +543,7 @@ namespace Scheduler
 			clsCourseGroup mySectionGroup=e.theSection.sectionGroupView;
 			int ctc=e.theSection.sectionGroupView.timeConstraint;
 
-			// Synchronised course groups use cek with every placed member's first slot. Members in
+			// Synchronised course groups use removeSameTime with every placed member's first slot. Members in
 			// the same merged tree are skipped unless the group ignores conflict.
 			if(ctc==(int)SchduleTimingGlobal.SYNCHRONIZE)
 			{
@@ -556,10 +556,10 @@ namespace Scheduler
 						if(!mySectionGroup.ignoreConflict)
 						{
 							if(!IsWithinConstraintGroup(tempSection, e.theSection, 4))
-								cek((int)tempSection.theSlot[0],tempList,tempSection.sectionDuration);
+								removeSameTime((int)tempSection.theSlot[0],tempList,tempSection.sectionDuration);
 						}
 						else
-							cek((int)tempSection.theSlot[0],tempList,tempSection.sectionDuration);
+							removeSameTime((int)tempSection.theSlot[0],tempList,tempSection.sectionDuration);
 					}
 				}
 			}
@@ -592,7 +592,7 @@ namespace Scheduler
 				}
 				if(mySectionGroup.sameTimeSlot!=-1)
 				{
-					cel(mySectionGroup.sameTimeSlot,tempList,e.theSection.sectionDuration);
+					keepSameTimeRange(mySectionGroup.sameTimeSlot,tempList,e.theSection.sectionDuration);
 				}
 			}
 		}
@@ -686,7 +686,7 @@ namespace Scheduler
 					}
 					
 					
-					cfl(shownList,tempList);
+					removeSlots(shownList,tempList);
 
 				}				
 			}
@@ -710,7 +710,7 @@ namespace Scheduler
 					if(tempList.Count>0)
 					{
 						//1. check timing and resulting timeslot constraints which are relevant to current section
-						if(!cew(e,tempList))
+						if(!applyTabuList(e,tempList))
 						{
 							return pickList;
 						}
@@ -737,7 +737,7 @@ namespace Scheduler
 							}
 
 							//4. pattern and spread option
-							cfd(e, tempList,recheckConflict);
+							applyDurationConstraint(e, tempList,recheckConflict);
 
 							if(tempList.Count==0)
 							{
@@ -749,7 +749,7 @@ namespace Scheduler
 								if(e.theParent.TimeSlotConstraint==1 || e.theParent.TimeSlotConstraint==3)
 								{
 									
-									cfi(e, tempList);
+									applyParentRoomConstraint(e, tempList);
 								}
 
 								if(tempList.Count==0)
@@ -775,12 +775,12 @@ namespace Scheduler
 									{
 										
 										if(!e.theSection.roomType.Equals(bqr))//ignore room type for container
-											cev(e, tempList);
+											keepMatchingRoomType(e, tempList);
 
 										if(tempList.Count==0)
 										{
 
-											bool alreadyAlternativeRoomType=ceu(e.theSection);
+											bool alreadyAlternativeRoomType=hasRoomType(e.theSection);
 											
 											if(!alreadyAlternativeRoomType)
 											{
@@ -799,7 +799,7 @@ namespace Scheduler
 										{
 											if(!e.theParent.IgnoreCapacityConstraint)
 											{
-												cex(e, tempList);
+												keepRoomCapacity(e, tempList);
 
 												if(tempList.Count==0)
 												{
@@ -923,7 +923,7 @@ namespace Scheduler
 								{
 									if(c.Count>0)
 									{
-										cfg(order,c);
+										applyOrderConstraint(order,c);
 									}
 									if(!order.theSection.visited && c.Count>0)
 									{
@@ -945,10 +945,10 @@ namespace Scheduler
 							if(s3.Count>0)
 							{
 								order.theSection.visited=true;
-								cfl(s3,tempList);//cancel the course in temp list
+								removeSlots(s3,tempList);//cancel the course in temp list
 								d=new ArrayList(tempList);
 								specialSection=order;
-								cfh(order,order.nextNode,tempList);
+								applyGroupConstraint(order,order.nextNode,tempList);
 								if(tempList.Count==0)
 								{
 									orderOccur=true;
@@ -959,7 +959,7 @@ namespace Scheduler
 								tempList=new ArrayList(d);
 								
 								if(specialSection!=null)
-									cfh(specialSection,order.nextNode,tempList);
+									applyGroupConstraint(specialSection,order.nextNode,tempList);
 								if(tempList.Count==0)
 								{
 									orderOccur=true;
@@ -991,7 +991,7 @@ namespace Scheduler
 						
 
 						// Once a merged group has an anchor, the remaining unlocked sections are
-						// aligned by cfx with the first candidate slot. The walk consumes the rest
+						// aligned by assignSection with the first candidate slot. The walk consumes the rest
 						// of the list.
 						if(insideSection.theParent.TimeSlotConstraint==4 && insideSection.theParent.RoomConstraint==2 && insideSection.theParent.anchorChange && insideSection.theParent.anchorSection != null)
 						{
@@ -1000,7 +1000,7 @@ namespace Scheduler
 							{
 								if(!insideSection.theSection.isLock && !insideSection.theSection.ExcludeSection)
 								{
-									cfx(insideSection,(int)c[0]);
+									assignSection(insideSection,(int)c[0]);
 								}
 								
 								insideSection=insideSection.nextNode;
@@ -1023,7 +1023,7 @@ namespace Scheduler
 							{
 								s3=ScheduleSection(insideSection,c,errorOccured);
 							}
-							cfl(s3,tempList);//cancel course in temp list
+							removeSlots(s3,tempList);//cancel course in temp list
 						}
 					}
 
@@ -1033,7 +1033,7 @@ namespace Scheduler
 						{
 							d=new ArrayList(tempList);
 							specialSection=insideSection;
-							cfh(insideSection,insideSection.nextNode,tempList);
+							applyGroupConstraint(insideSection,insideSection.nextNode,tempList);
 							if(tempList.Count==0)
 							{
 								canbeRed=false;
@@ -1044,7 +1044,7 @@ namespace Scheduler
 							tempList=new ArrayList(d);
 
 							if(specialSection!=null)
-								cfh(specialSection,insideSection.nextNode,tempList);
+								applyGroupConstraint(specialSection,insideSection.nextNode,tempList);
 							if(tempList.Count==0)
 							{
 								canbeRed=false;
@@ -1282,13 +1282,13 @@ namespace Scheduler
 			}
 
 			ScheduleGroupSections(n12,c);
-			cfl(occupiedList,tempList);
+			removeSlots(occupiedList,tempList);
 
 			if(n12.parentNode!=null)
 			{
 				s3=new ArrayList();
-				cfj(n12,s3);
-				cfk(n12.parentNode,tempList,s3);
+				collectVisitedSlots(n12,s3);
+				applyGroupSlotConstraint(n12.parentNode,tempList,s3);
 			}
 
 			// axs trails axr, so each group records only its own increase.
@@ -1384,7 +1384,7 @@ namespace Scheduler
 				axo.CreateUndoSlot();
 				
 				this.cdn(this.ayg,this.bsm);
-				this.cad();
+				this.RefreshRoomGroupTree();
 				this.CreateBlankSchedule(false,false,false);
 								
 
@@ -1485,7 +1485,7 @@ namespace Scheduler
 				dummyList.Add(i);
 			}
 
-			chi(dummyList);
+			paintOverlapCourse(dummyList);
 
 			for(j=0;j<this.ayk;j++)
 			{									
@@ -1496,8 +1496,8 @@ namespace Scheduler
 				}
 
 				tempList=new ArrayList(dummyList);
-				chi(tempList);
-				chj(tempList);
+				paintOverlapCourse(tempList);
+				paintLockedCourse(tempList);
 
 				this.axp.rootNode.anchorChange=false;
 				this.axp.rootNode.mergeFail=false;
@@ -1549,10 +1549,10 @@ namespace Scheduler
 			
 			if(proceed && cdt())
 			{
-				this.cab();
+				this.SortRoomList();
 				
 				 
-				this.cad();
+				this.RefreshRoomGroupTree();
 				this.CreateBlankSchedule(false,false,false);
 
 				if(totalValue==-1)
@@ -1596,8 +1596,8 @@ namespace Scheduler
 						tempList.Add(i);
 					}
 
-					chi(tempList);		
-					chj(tempList);
+					paintOverlapCourse(tempList);		
+					paintLockedCourse(tempList);
 						
 					this.bce.Text="";
 
@@ -1664,10 +1664,10 @@ namespace Scheduler
 
 				this.refreshLecturerList();
 				//showing seat capacity for each course in container / wait list
-				this.bun(this.axq);
+				this.AdjustAllCreatedTreeViewHeight(this.axq);
 				this.ShowContainerCourseList();
-				this.cjl();
-				this.csz();
+				this.resetDataGridViewSelection();
+				this.ShowTraceInfo();
 				this.cdi();
 				
 				this.MakeDirty();
@@ -1699,8 +1699,8 @@ namespace Scheduler
 				this.CreateBlankSchedule(false,true,refreshTree);
 				this.drawSchedule();
 				this.axo.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
-				this.bun(this.axq);
-				this.cjl();
+				this.AdjustAllCreatedTreeViewHeight(this.axq);
+				this.resetDataGridViewSelection();
 			}
 		}
 
@@ -1751,7 +1751,7 @@ namespace Scheduler
 			ClearAnchorSections(this.axp.rootNode);
 			this.ayg.Items.Clear();
 			this.ayg.Tag=(int)0;
-			this.cjz();
+			this.ResetTraceInfo();
 		}
 	}
 

@@ -42,13 +42,13 @@ namespace Scheduler
             //nodes in the course group tree.
             clsGroup root;
             root = courseGroupTree.rootNode;
-            InitializeCourseGroup(root);
+            ClearAnchorSections(root);
             lockList.Clear();
             includeList.Clear();
             totalOverlapSlot = 0;
             totalDirectSlot = 0;
 
-            clearRoomsStats();
+            initRoomOccupancy();
             conflictListView.Items.Clear();
             // Tag works as the conflict list's counter and goes back to 0 with the list.
             conflictListView.Tag = 0;
@@ -61,7 +61,7 @@ namespace Scheduler
             for (int i = 0; i < includeList.Count; i++)
             {
                 int slotID = (int)includeList[i];
-                removeItemFromList(slotID, targetList);
+                removeSlot(slotID, targetList);
             }
         }
 
@@ -72,7 +72,7 @@ namespace Scheduler
             for (int i = 0; i < lockList.Count; i++)
             {
                 int slotID = (int)lockList[i];
-                removeItemFromList(slotID, targetList);
+                removeSlot(slotID, targetList);
             }
         }
 
@@ -232,10 +232,10 @@ namespace Scheduler
             
             //searching for the tab page Index, as the index is the same
             //as the number of the daylist
-            int lectureIndex = getTabPageByName(lectureName);
+            int lectureIndex = cdu(lectureName);
 
             //scanning for the row Index
-            j = getRowByName(timeString);
+            j = getSlotRoomIndex(timeString);
             if( j == -1)
             {
                 return -1;
@@ -326,7 +326,7 @@ namespace Scheduler
                     if (theClass == null || !theClass.isLock)
                     {
                         
-                        removeItemFromList(i, includeList);
+                        removeSlot(i, includeList);
                         FormatItemAtSchedule(i, 4, false);
                     }
                     
@@ -339,7 +339,7 @@ namespace Scheduler
             {
                 for (int i = 0; i < slotList.Count; i++)
                 {
-                    exclude(i, false);
+                    SelectSlotForExcluding(i, false);
                 }
                 ShowContainerCourseList();
                 MakeDirty();
@@ -377,7 +377,7 @@ namespace Scheduler
                 // stay at -1 and the loop does nothing.
                 for (i = dayBeginning; i <= dayEnding; i++)
                 {
-                    exclude(i, excludeStatus);
+                    SelectSlotForExcluding(i, excludeStatus);
                 }
             }
 
@@ -659,7 +659,7 @@ namespace Scheduler
                 //get the slot that the course is placed in
                 int slotID = (int)theSection.theSlot[0];
                 //get this section's duration
-                int loop = getSectionDivisibleDuration(theSection.sectionDuration);
+                int loop = CountLinkedSlots(theSection.sectionDuration);
                 clsSlot tempSlot;
                 int nextClassSlotID;
                 for (int i = 0; i < loop; i++)
@@ -673,7 +673,7 @@ namespace Scheduler
                         }
                     }
                     //find next slot if this section is long
-                    nextClassSlotID = getNextClassSlotID(slotID);
+                    nextClassSlotID = NextLinkedSlot(slotID);
                     if (nextClassSlotID != -1)
                     {
                         slotID = nextClassSlotID;
@@ -774,7 +774,7 @@ namespace Scheduler
 
         /// <summary>
         /// Locks or unlocks every section placed directly in the slot, then recolours each slot the
-        /// section covers. Overlap slots are reached through getNextClassSlotID.
+        /// section covers. Overlap slots are reached through NextLinkedSlot.
         /// </summary>
         private void setCourseLockStatus(clsSlot slotClass, bool lockStatus)
         {
@@ -794,12 +794,12 @@ namespace Scheduler
                 
                 //get the slotArray so that we can set the colour across
                 int slotID = slotClass.slotID;
-                int loop = getSectionDivisibleDuration(course.sectionDuration);
+                int loop = CountLinkedSlots(course.sectionDuration);
                 
                 for (int j = 0; j < loop; j++)
                 {
                     //remove from the list and reset Colour
-                    removeItemFromList(slotID, lockList);
+                    removeSlot(slotID, lockList);
                     
                     if (!course.HideOutput)
                     {
@@ -823,7 +823,7 @@ namespace Scheduler
 
                             courseGroupTree.FormatSectionColor(course.sectionParent, course, 1);
 
-                            formatItemInCourseTreeView(course.ItemAtCourseGroupTreeView, 1);
+                            SetNodeColor(course.ItemAtCourseGroupTreeView, 1);
 
                         }
                         
@@ -835,14 +835,14 @@ namespace Scheduler
                         {
                             FormatItemAtSchedule(slotID, course.sectionColor, false);
                             courseGroupTree.FormatSectionColor(course.sectionParent, course, course.sectionColor);
-                            formatItemInCourseTreeView(course.ItemAtCourseGroupTreeView, course.sectionColor);
+                            SetNodeColor(course.ItemAtCourseGroupTreeView, course.sectionColor);
                            
                             
                         }
                     }
 
                     //find next slot if this section is long
-                    int nextClassSlotID = getNextClassSlotID(slotID);
+                    int nextClassSlotID = NextLinkedSlot(slotID);
                     // When there is no next slot, slotID stays the same and the remaining
                     // iterations format the same slot again.
                     if (nextClassSlotID != -1)
@@ -1007,10 +1007,10 @@ namespace Scheduler
                 // than its duration.
                 if ((tempCourse.sectionDuration > GeneralData.DurationPerSlot))
                 {
-                    int loop = getSectionDivisibleDuration(tempCourse.sectionDuration);
+                    int loop = CountLinkedSlots(tempCourse.sectionDuration);
                     for (int k = 1; k < loop; k++)
                     {
-                        nextSlotID = getNextClassSlotID(slotID);
+                        nextSlotID = NextLinkedSlot(slotID);
                         if (nextSlotID != -1)
                         {
 
@@ -1074,10 +1074,10 @@ namespace Scheduler
                 
                 if (tempMaxCourse != null)
                 {
-                    loop2 = getSectionDivisibleDuration(tempMaxCourse.sectionDuration);
+                    loop2 = CountLinkedSlots(tempMaxCourse.sectionDuration);
                     for (loop = 0; loop < loop2; loop++)
                     {
-                        // This test lets -1 through, and getNextClassSlotID can return -1. After
+                        // This test lets -1 through, and NextLinkedSlot can return -1. After
                         // the last slot, slotList[-1] would be read.
                         if (slotID >= -1)
                         {
@@ -1103,7 +1103,7 @@ namespace Scheduler
                             }
                             
                             //find next slot if this section is long
-                            slotID = getNextClassSlotID(slotID);
+                            slotID = NextLinkedSlot(slotID);
 
                             columnNumber++;
                         }
@@ -1206,7 +1206,7 @@ namespace Scheduler
             {
                 //get the beginning of the day
 
-                int dayNo = getTabPageNumber(slotID);
+                int dayNo = getTabPageIndex(slotID);
                 // getTabIndex gives a zero-based time column within the day, and 1 is added
                 // because list-view column 0 is the label column.
                 int firstSlotID = getTabIndex(slotID) + 1;
@@ -1283,7 +1283,7 @@ namespace Scheduler
                     int currentSlotID = slotClass.slotID;
 
                     tempCourse = (clsSection)slotClass.tempCourseList[course_loop];
-                    duration = getSectionDivisibleDuration(tempCourse.sectionDuration);
+                    duration = CountLinkedSlots(tempCourse.sectionDuration);
                     for (loopForDuration = 0; loopForDuration < duration; loopForDuration++)
                     {
                         //Check if the class is too long for the timeslot
@@ -1406,11 +1406,11 @@ namespace Scheduler
                         }
                         //find next slot if this section is long
 
-                        batchID = getNextClassSlotID(currentSlotID);
+                        batchID = NextLinkedSlot(currentSlotID);
 
                         if (batchID != -1)
                         {
-                            currentSlotID = getNextClassSlotID(currentSlotID);
+                            currentSlotID = NextLinkedSlot(currentSlotID);
                             tempSlotID = batchID;
                             quotient = tempSlotID / roomList.TotalRoom();
                             slotStartPortion = quotient * roomList.TotalRoom();
@@ -1428,8 +1428,8 @@ namespace Scheduler
                         {
                             // The cross-check table is rebuilt and then refreshed on both
                             // outcomes, so it is rebuilt once for each candidate section.
-                            buildCrosscheckHashTable();
-                            allowInsert = getFromHashTable(slotClass);
+                            OpenCrossCheckFiles();
+                            allowInsert = IsSlotFreeInCrossCheckSchedules(slotClass);
                             if (!allowInsert)
                             {
                                 if (showStatusMessage == true)
@@ -1439,12 +1439,12 @@ namespace Scheduler
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error);
                                 }
-                                refreshCrosscheckHashTable();
+                                CloseCrossCheckFiles();
                                 return false;
                             }
                             else
                             {
-                                refreshCrosscheckHashTable();
+                                CloseCrossCheckFiles();
                             }
                         }
                     }
@@ -1546,7 +1546,7 @@ namespace Scheduler
                 // subtracted to make it relative to the day.
                 result = slotID / roomList.TotalRoom();
 
-                int tabPageNo = getTabPageNumber(slotID);
+                int tabPageNo = getTabPageIndex(slotID);
                 if (tabPageNo > 0)
                 {
                     for (found = 0; found < tabPageNo; found++)
@@ -1573,7 +1573,7 @@ namespace Scheduler
             /// </summary>
             public string getDayString(int aSlot)
             {
-                int tabPageNo = getTabPageNumber(aSlot);
+                int tabPageNo = getTabPageIndex(aSlot);
                 return TabDayList.TabPages[tabPageNo].Text;
             }
 

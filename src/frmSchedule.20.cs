@@ -240,7 +240,7 @@ namespace Scheduler {
 				room.hideOutput = false;
 			}            
             
-			cad();
+			RefreshRoomGroupTree();
 			MakeDirty();
         }
 
@@ -252,7 +252,7 @@ namespace Scheduler {
 				room.hideOutput = true;
 			}            
             
-			cad();
+			RefreshRoomGroupTree();
 			MakeDirty();
         }
 
@@ -280,7 +280,7 @@ namespace Scheduler {
                     i++;
                 }
 
-                cad();
+                RefreshRoomGroupTree();
                 MakeDirty();
             }
         }
@@ -709,9 +709,9 @@ namespace Scheduler {
                     clsGroup group = (clsGroup)node.Tag;
                     RemoveGroupSlotAssignments(group);
                     refreshLecturerList();
-                    bun(axq);
+                    AdjustAllCreatedTreeViewHeight(axq);
                     ShowContainerCourseList();
-                    cjl();
+                    resetDataGridViewSelection();
                     MakeDirty();
                 }
             }
@@ -753,9 +753,9 @@ namespace Scheduler {
                         }
 
                         refreshLecturerList();
-                        bun(axq);
+                        AdjustAllCreatedTreeViewHeight(axq);
                         ShowContainerCourseList();
-                        cjl();
+                        resetDataGridViewSelection();
                         MakeDirty();
                     }
                 } else if (node.ImageIndex == 3) {
@@ -771,9 +771,9 @@ namespace Scheduler {
                         }
 
                         refreshLecturerList();
-                        bun(axq);
+                        AdjustAllCreatedTreeViewHeight(axq);
                         ShowContainerCourseList();
-                        cjl();
+                        resetDataGridViewSelection();
                         MakeDirty();
                     }
                 }
@@ -838,7 +838,7 @@ namespace Scheduler {
                         }
 
                         MakeDirty();
-                        bun(axq);
+                        AdjustAllCreatedTreeViewHeight(axq);
                     }
                 }
             }

@@ -473,9 +473,9 @@ namespace Scheduler
 						}
 
 						refreshLecturerList();
-						bun(axq);
+						AdjustAllCreatedTreeViewHeight(axq);
 						ShowContainerCourseList();
-						cjl();
+						resetDataGridViewSelection();
 
 						MakeDirty();
 					}
@@ -558,9 +558,9 @@ namespace Scheduler
 					}
 
 					refreshLecturerList();
-					bun(axq);
+					AdjustAllCreatedTreeViewHeight(axq);
 					ShowContainerCourseList();
-					cjl();
+					resetDataGridViewSelection();
 
 					MakeDirty();
 				}
@@ -569,17 +569,17 @@ namespace Scheduler
 
 		private void cxc(object sender, System.EventArgs e)
 		{
-			cad();
+			RefreshRoomGroupTree();
 		}
 
 		private void cxd(object sender, System.EventArgs e)
 		{
-			cad();
+			RefreshRoomGroupTree();
 		}
 
 		private void cxe(object sender, System.EventArgs e)
 		{
-			cad();
+			RefreshRoomGroupTree();
 		}
 
 		private void cba(clsRoom room)
@@ -881,7 +881,7 @@ namespace Scheduler
 					room.roomGroup = null;
 				}
 				cxw(group);
-				cad();
+				RefreshRoomGroupTree();
 				MakeDirty();
 			}
 		}

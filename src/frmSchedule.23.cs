@@ -93,7 +93,7 @@ namespace Scheduler
             }
             ChangeSectionDetailInGroup((clsGroup)theNode.Tag, otherForm, newCourseGroup, canChangeCG);
             MakeDirty();
-            bun(axq);
+            AdjustAllCreatedTreeViewHeight(axq);
         }
         /// <summary>
         /// Applies ReplaceSectionLecturer to every section in the group and all its sub-groups,
@@ -373,9 +373,9 @@ namespace Scheduler
                     bzd(lv, z, false, false);
                 }
                 refreshLecturerList();
-                bun(axq);
+                AdjustAllCreatedTreeViewHeight(axq);
                 ShowContainerCourseList();
-                cjl();
+                resetDataGridViewSelection();
                 MakeDirty();
             }
         }
@@ -497,7 +497,7 @@ namespace Scheduler
         {
             if (roomMenuEditRoom_Click())
             {
-                cad();
+                RefreshRoomGroupTree();
                 RefreshScheduleGrid(false);
             }
         }
@@ -518,7 +518,7 @@ namespace Scheduler
                     saveRoomTransformationData(); //can only called here..because the new room need to have change if possible
                     currRoom.ItemAtRoomGroupTreeView.Text = currRoom.getRoomTextDisplay(bpn.Checked, bpq.Checked, bpp.Checked);
                     cxf(currRoom); //to update
-                    cab();
+                    SortRoomList();
                     RefreshScheduleGrid(false);
                 }
             }

@@ -69,7 +69,7 @@ namespace Scheduler
                 int total = CountLinkedSlots(aSection.sectionDuration);
                 for (int i = 0; i < total; i++)
                 {
-                    removeItemFromList(slotID, lockList);
+                    removeSlot(slotID, lockList);
                     if (lockStatus)
                         lockList.Add(slotID);
                     int nextSlot = NextLinkedSlot(slotID);
