@@ -104,7 +104,7 @@ namespace Scheduler
                 if (section.theSlot.Count > 0)
                 {
                     // The return value is ignored here.
-                    computeSectionDurationMinuteSlot(section.sectionDuration);
+                    CountLinkedSlots(section.sectionDuration);
                     int firstSlotID = (int)section.theSlot[0];
                     // bau ends as the number of sections with at least one slot, and the per-day
                     // and assignment charts read it as the assigned count.
@@ -603,21 +603,21 @@ namespace Scheduler
                 int nodeSlot = theItem.Index;
                 // The subitem is found from the x offset inside the row, so horizontal scrolling
                 // is counted through the item's left edge.
-                subItemSelected = getListViewSubItemIndexClicked(ayl - startPos, theList);
-                int theSlotID = getScheduleLocation(selectedPage, nodeSlot, subItemSelected);
+                subItemSelected = getColumnByPosition(ayl - startPos, theList);
+                int theSlotID = getSlotByIndex(selectedPage, nodeSlot, subItemSelected);
 
                 int tempVal = 0;
 
                 if ((subItemSelected >= 0) && (theSlotID >= 0))
                 {
-                    // This first lookup is replaced when the cell has content; getSubSlot then
+                    // This first lookup is replaced when the cell has content; getSlot then
                     // chooses the slot that actually holds the courses.
                     theSlot = (clsSlot)slotList[theSlotID];
                     theContent = theItem.SubItems[subItemSelected].Text;
-                    if (!isEmptyContent(theContent))
+                    if (!isNumber(theContent))
                     {
-                        // tempVal is written by getSubSlot and is not used afterwards.
-                        theSlot = getSubSlot(theItem, selectedPage, nodeSlot, subItemSelected, theContent, ref tempVal);
+                        // tempVal is written by getSlot and is not used afterwards.
+                        theSlot = getSlot(theItem, selectedPage, nodeSlot, subItemSelected, theContent, ref tempVal);
 
                         if (theSlot != null)
                         {
@@ -648,7 +648,7 @@ namespace Scheduler
                     // following slot, so a multi-slot course is coloured along its whole length.
                     labelOutputNodeSlot = theSlot.slotID;
 
-                    int totalSlot = computeSectionDurationMinuteSlot(theSection.sectionDuration);
+                    int totalSlot = CountLinkedSlots(theSection.sectionDuration);
                     for (int j = 0; j < totalSlot; j++)
                     {
                         // Colour 2 is applied first in every case and then overwritten straight
@@ -664,7 +664,7 @@ namespace Scheduler
                             if (!theSection.ExcludeSection)
                             {
                                 axp.FormatSectionColor(theSection.sectionParent, theSection, 12);
-                                UpdateTreeTextColor(theSection.ItemAtCourseGroupTreeView, 12);
+                                SetNodeColor(theSection.ItemAtCourseGroupTreeView, 12);
                                 theItemView.BackColor = System.Drawing.Color.WhiteSmoke;
                                 theItemView.ForeColor = System.Drawing.Color.LightGray;
                             }
@@ -676,7 +676,7 @@ namespace Scheduler
                             if (!theSection.ExcludeSection)
                             {
                                 axp.FormatSectionColor(theSection.sectionParent, theSection, theSection.sectionColor);
-                                UpdateTreeTextColor(theSection.ItemAtCourseGroupTreeView, theSection.sectionColor);
+                                SetNodeColor(theSection.ItemAtCourseGroupTreeView, theSection.sectionColor);
                                 theItemView.BackColor = System.Drawing.Color.White;
                                 theItemView.ForeColor = System.Drawing.Color.Black;
                                 UpdateSectionControlColorCounter();
@@ -685,7 +685,7 @@ namespace Scheduler
 
                         // When there is no next slot, the position stays put and any remaining
                         // steps repaint the same cell.
-                        int nextLabelOutputNodeSlot = getNextSlot(labelOutputNodeSlot);
+                        int nextLabelOutputNodeSlot = NextLinkedSlot(labelOutputNodeSlot);
                         if (nextLabelOutputNodeSlot != -1)
                         {
                             labelOutputNodeSlot = nextLabelOutputNodeSlot;
@@ -716,17 +716,17 @@ namespace Scheduler
                     // slot is greyed in the not-in-schedule output instead.
                     if (section.theSlot.Count > 0)
                     {
-                        formatThisOutput(section, section.HideOutput);
+                        HideSectionSlots(section, section.HideOutput);
                     }
                     else
                     {
-                        formatNotInScheduleOutput(section, section.HideOutput);
+                        FormatHiddenSection(section, section.HideOutput);
                     }
                 }
 
                 if (section.ExcludeSection)
                 {
-                    formatNotAvailableSection(section, section.ExcludeSection, false);
+                    ApplyExcludeStatus(section, section.ExcludeSection, false);
                 }
 
                 section = section.nextNode;
@@ -773,8 +773,8 @@ namespace Scheduler
             {
                 int startPos = theItem.Bounds.Left;
                 int nodeRow = theItem.Index;
-                subItemSelected = getListViewSubItemIndexClicked(ayl - startPos, theList);
-                theSlotID = getScheduleLocation(selectedPage, nodeRow, subItemSelected);
+                subItemSelected = getColumnByPosition(ayl - startPos, theList);
+                theSlotID = getSlotByIndex(selectedPage, nodeRow, subItemSelected);
                 int tempVal = 0;
 
                 if (subItemSelected >= 0 && theSlotID >= 0)
@@ -782,11 +782,11 @@ namespace Scheduler
                     theContent = GetContentAtSchedule(theSlotID);
                     theSlot = (clsSlot)slotList[theSlotID];
 
-                    if (!isEmptyContent(theContent))
+                    if (!isNumber(theContent))
                     {
                         // The slot returned here is thrown away. The call is made only for the
                         // column index it writes into tempVal.
-                        getSubSlot(theItem, selectedPage, nodeRow, subItemSelected, theContent, ref tempVal);
+                        getSlot(theItem, selectedPage, nodeRow, subItemSelected, theContent, ref tempVal);
                     }
                     else
                     {
@@ -805,11 +805,11 @@ namespace Scheduler
                     for (i = minRoomPerPage; i <= maxRoomPerPage; i++)
                     {
                         theContent = GetContentAtSchedule(i);
-                        if (!isEmptyContent(theContent))
+                        if (!isNumber(theContent))
                         {
                             childItem = GetListViewItemAtSchedule(i);
                             nodeSlot = childItem.Index;
-                            clsSlot theClsTempSlot = getSubSlot(childItem, selectedPage, nodeSlot,
+                            clsSlot theClsTempSlot = getSlot(childItem, selectedPage, nodeSlot,
                                 subItemSelected, theContent, ref labelOutputNodeSlot);
                             if (theClsTempSlot != null)
                             {
@@ -836,7 +836,7 @@ namespace Scheduler
             // subItemSelected must be a valid subitem index of theItem, or this indexing throws.
             string subItemText = theItem.SubItems[subItemSelected].Text;
             
-            bool isEmpty = isEmptyContent(subItemText);
+            bool isEmpty = isNumber(subItemText);
             frmLecturerList theLec = new frmLecturerList(auj,
                 DayScheduleList, roomList, GeneralData, lecturerList, occupiedLecturer, isEmpty);
             theLec.ShowDialog();
@@ -905,10 +905,10 @@ namespace Scheduler
 
                             // The counters are refreshed before the view is redrawn so the
                             // controls show the new lecturer totals.
-                            updateSectionControlCounter();
-                            updateLecturerControlCounter(axq);
+                            refreshLecturerList();
+                            AdjustAllCreatedTreeViewHeight(axq);
 
-                            UpdateViewAfterSectionInsertion(aSlot, theItem, subItemSelected);
+                            subInsertCourseIntoSchedule(aSlot, theItem, subItemSelected);
                             sectionNeedsUpdate.ItemAtTreeView.Text = sectionNeedsUpdate.showSectionWithLecturer();
                             sectionNeedsUpdate.ItemAtCourseGroupTreeView.Text = sectionNeedsUpdate.showSectionWithLecturer();
                             MakeDirty();
@@ -951,7 +951,7 @@ namespace Scheduler
                 int whileCounter;
                 int currSlotID = theSlot.slotID;
                 newSection = theSlot.GetCourse(theSlotCounter);
-                int sectionDuration = computeSectionDurationMinuteSlot(newSection.sectionDuration);
+                int sectionDuration = CountLinkedSlots(newSection.sectionDuration);
                 // Each step checks one time slot of the section's duration, then moves on to the
                 // next slot for the next step.
                 for (whileCounter = 0; whileCounter < sectionDuration; whileCounter++)
@@ -1019,10 +1019,10 @@ namespace Scheduler
 
                     // If there is no next slot, the block stays the same and any remaining steps
                     // check the same rooms again.
-                    tempID = getNextSlot(maxSlotID);
+                    tempID = NextLinkedSlot(maxSlotID);
                     if (tempID != -1)
                     {
-                        currSlotID = getNextSlot(currSlotID);
+                        currSlotID = NextLinkedSlot(currSlotID);
                         maxSlotID = tempID;
                         pageIDX = maxSlotID / roomList.TotalRoom();
                         minRoomPerPage = pageIDX * roomList.TotalRoom();
@@ -1036,9 +1036,9 @@ namespace Scheduler
             if (!GeneralData.doNotCrossCheck && ttVersion == 1)
             {
                 /* current local data */
-                PopulateControlLocalAvailability();
+                OpenCrossCheckFiles();
 
-                if (!checkLocalLecturerConflict(theSlot, theLecturer))
+                if (!IsLecturerFreeInCrossCheckSchedules(theSlot, theLecturer))
                 {
                     if (showAlert)
                     {
@@ -1047,11 +1047,11 @@ namespace Scheduler
                     }
                     // The local availability data is cleared on both paths, so every call that
                     // fills it also empties it.
-                    ClearControlLocalAvailability();
+                    CloseCrossCheckFiles();
                     return false;
                 }
 
-                ClearControlLocalAvailability();
+                CloseCrossCheckFiles();
             }
 
             return true;
@@ -1141,8 +1141,8 @@ namespace Scheduler
             {
                 int startPos = theItem.Bounds.Left;
                 int nodeSlot = theItem.Index;
-                subItemSelected = getListViewSubItemIndexClicked(ayl - startPos, theList);
-                int theSlotID = getScheduleLocation(selectedPage, nodeSlot, subItemSelected);
+                subItemSelected = getColumnByPosition(ayl - startPos, theList);
+                int theSlotID = getSlotByIndex(selectedPage, nodeSlot, subItemSelected);
 
                 int tempVal = 0;
                 int i;
@@ -1151,9 +1151,9 @@ namespace Scheduler
                 {
                     theSlot = (clsSlot)slotList[theSlotID];
                     theContent = theItem.SubItems[subItemSelected].Text;
-                    if (!isEmptyContent(theContent))
+                    if (!isNumber(theContent))
                     {
-                        theSlot = getSubSlot(theItem, selectedPage, nodeSlot,
+                        theSlot = getSlot(theItem, selectedPage, nodeSlot,
                             subItemSelected, theContent, ref tempVal);
 
                         if (theSlot != null)

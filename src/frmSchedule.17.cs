@@ -376,15 +376,15 @@ namespace Scheduler
                     aSection.ItemAtListView.ForeColor = Color.Black;
                     this.SetNodeColor(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
                     this.axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
-                    // A section that already holds a slot is redrawn through cax. One with no slot
-                    // goes through caj. Both keep its current HideOutput flag.
+                    // A section that already holds a slot is redrawn through HideSectionSlots. One with no slot
+                    // goes through FormatHiddenSection. Both keep its current HideOutput flag.
                     if (aSection.theSlot.Count > 0)
                     {
-                        this.cax(aSection, aSection.HideOutput);
+                        this.HideSectionSlots(aSection, aSection.HideOutput);
                     }
                     else
                     {
-                        this.caj(aSection, aSection.HideOutput);
+                        this.FormatHiddenSection(aSection, aSection.HideOutput);
                     }
                 }
             }
@@ -415,7 +415,7 @@ namespace Scheduler
                     // from the menu.
                     e.Node.BeginEdit();
                 }
-                else if (this.bzv(e.Label, "Group name"))
+                else if (this.CheckForQuoteCOUNT(e.Label, "Group name"))
                 {
                     clsCourseGroup tag = (clsCourseGroup) e.Node.Tag;
                     tag.Name = e.Label;
@@ -655,7 +655,7 @@ namespace Scheduler
 
         private void courseGroupTree_DragOver(object obj, DragEventArgs evt)
         {
-            System.Windows.Forms.TreeNode aNode = this.bzq(evt.X, evt.Y, 1);
+            System.Windows.Forms.TreeNode aNode = this.fetchDestination(evt.X, evt.Y, 1);
             Point point = this.bck.PointToScreen(this.bck.Location);
             // Scroll bands for dragging: within 55 (0x37) pixels of the tree's bottom edge in
             // screen coordinates, or above a line 15 pixels over its top. For example, a tree
@@ -977,42 +977,42 @@ namespace Scheduler
 
         private void menuColorNone_Click(object sender, EventArgs e)
         {
-            this.cam(0);
+            this.HighlightCourseNode(0);
         }
 
         private void menuColorOrange_Click(object sender, EventArgs e)
         {
-            this.cam(5);
+            this.HighlightCourseNode(5);
         }
 
         private void menuColorLightBlue_Click(object sender, EventArgs e)
         {
-            this.cam(6);
+            this.HighlightCourseNode(6);
         }
 
         private void menuColorLightGreen_Click(object sender, EventArgs e)
         {
-            this.cam(7);
+            this.HighlightCourseNode(7);
         }
 
         private void menuColorYellow_Click(object sender, EventArgs e)
         {
-            this.cam(8);
+            this.HighlightCourseNode(8);
         }
 
         private void menuColorLightPink_Click(object sender, EventArgs e)
         {
-            this.cam(9);
+            this.HighlightCourseNode(9);
         }
 
         private void menuColorBurlyWood_Click(object sender, EventArgs e)
         {
-            this.cam(10);
+            this.HighlightCourseNode(10);
         }
 
         private void menuColorPlum_Click(object sender, EventArgs e)
         {
-            this.cam(11);
+            this.HighlightCourseNode(11);
         }
 
         private void menuGroupSectionInfo_Click(object sender, EventArgs e)
@@ -1033,22 +1033,22 @@ namespace Scheduler
 
         private void menuLock_Click(object sender, EventArgs e)
         {
-            this.cht(true);
+            this.setSectionStatusAtCourseTreeView_Down(true);
         }
 
         private void menuUnlock_Click(object sender, EventArgs e)
         {
-            this.cht(false);
+            this.setSectionStatusAtCourseTreeView_Down(false);
         }
 
         private void menuHide_Click(object sender, EventArgs e)
         {
-            this.cak(true);
+            this.HideCourseNode(true);
         }
 
         private void menuShow_Click(object sender, EventArgs e)
         {
-            this.cak(false);
+            this.HideCourseNode(false);
         }
 
         private void menuRenameCourseGroup_Click(object sender, EventArgs e)
@@ -1069,12 +1069,12 @@ namespace Scheduler
 
         private void menuGroupExclude_Click(object sender, EventArgs e)
         {
-            this.cal(true);
+            this.ApplyCourseNodeSetting(true);
         }
 
         private void menuGroupInclude_Click(object sender, EventArgs e)
         {
-            this.cal(false);
+            this.ApplyCourseNodeSetting(false);
         }
 
         private void courseGroupTree_KeyDown(object sender, KeyEventArgs e)
@@ -1188,7 +1188,7 @@ namespace Scheduler
                 this.SetNodeTreeForeColor(this.axx, Color.Black);
             }
             this.SetNodeTreeForeColor(selectedNode, Color.LightGray);
-            // The cut node also becomes the drag source in axu, so the paste in bzj can treat it
+            // The cut node also becomes the drag source in axu, so the paste in dropNodeAlg can treat it
             // like a dropped node.
             this.axu = selectedNode;
             this.axx = selectedNode;
@@ -1206,11 +1206,11 @@ namespace Scheduler
             if ((this.axx != null) && this.bba)
             {
                 // The selected node is the paste target, in the same role as a drop target. The
-                // cut marker is cleared before bzj runs, so a single cut pastes only once.
+                // cut marker is cleared before dropNodeAlg runs, so a single cut pastes only once.
                 this.axw = this.ata.SelectedNode;
                 this.SetNodeTreeForeColor(this.axx, Color.Black);
                 this.axx = null;
-                this.bzj(performValidate);
+                this.dropNodeAlg(performValidate);
                 this.ayb.menuItem68.Enabled = false;
                 this.ayb.menuItem81.Enabled = false;
                 this.bba = false;
@@ -1276,10 +1276,10 @@ namespace Scheduler
 
         private int ConfirmGroupPaste(System.Windows.Forms.TreeNode oldNode)
         {
-            if (!this.bzn(oldNode))
+            if (!this.checkGroupConstraints(oldNode))
             {
                 // The result is compared as an int: 6 is DialogResult.Yes. Returns 0 when the user
-                // declines, 2 when the user agrees to reset the constraints, and 1 when bzn
+                // declines, 2 when the user agrees to reset the constraints, and 1 when checkGroupConstraints
                 // accepts the node without asking.
                 int num11 = (int) MessageBox.Show("The constraint of the group you are about to paste and all the sub-groups will be set to the constraint of the parent otherwise they may become inconsistent. The existing course assignment will be removed.\nDo you want to proceed?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (num11 != 6)

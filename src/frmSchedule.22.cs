@@ -909,7 +909,7 @@ namespace Scheduler
 					e.CancelEdit = true;
 					e.Node.BeginEdit();
 				}
-				else if (bzv(e.Label, "Group name"))
+				else if (CheckForQuoteCOUNT(e.Label, "Group name"))
 				{
 					clsRoomGroup group = (clsRoomGroup)e.Node.Tag;
 					group.setName(e.Label);
@@ -942,7 +942,7 @@ namespace Scheduler
 
 		private void cxz(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			TreeNode node = bzq(e.X, e.Y, 2);
+			TreeNode node = fetchDestination(e.X, e.Y, 2);
 			Point origin = bpc.PointToScreen(bpc.Location);
 
 			// With origin.Y 100 and height 300, a pointer Y above 345 or below 85 calls SendMessage on the

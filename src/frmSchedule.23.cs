@@ -68,7 +68,7 @@ namespace Scheduler
             }
             DialogResult result;
             string oldAlias = "";
-            if (!bzv(oldAlias, "Alias")) { return; } //check alias validity
+            if (!CheckForQuoteCOUNT(oldAlias, "Alias")) { return; } //check alias validity
             clsCourseGroup newCourseGroup = null;
             bool canChangeCG = false;
             result = MessageBox.Show("All the section details in this group and its sub-groups will be changed.\nAre you sure you would like to proceed?", "Change Alias in Group",
@@ -439,8 +439,8 @@ namespace Scheduler
         }
         private void NoteTitle_Leave(object sender, System.EventArgs e)
         {
-            // Focus is kept in the title box until bzv accepts its text.
-            if (!bzv(bqm.Text, "Note Title")) { bqm.Focus(); }
+            // Focus is kept in the title box until CheckForQuoteCOUNT accepts its text.
+            if (!CheckForQuoteCOUNT(bqm.Text, "Note Title")) { bqm.Focus(); }
         }
 
         private void EditBreakDescription_Click(object sender, EventArgs e)
