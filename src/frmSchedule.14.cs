@@ -1384,7 +1384,7 @@ namespace Scheduler
 				axo.CreateUndoSlot();
 				
 				this.cdn(this.ayg,this.bsm);
-				this.RefreshRoomGroupTree();
+				this.RefreshRoomListView();
 				this.CreateBlankSchedule(false,false,false);
 								
 
@@ -1552,7 +1552,7 @@ namespace Scheduler
 				this.SortRoomList();
 				
 				 
-				this.RefreshRoomGroupTree();
+				this.RefreshRoomListView();
 				this.CreateBlankSchedule(false,false,false);
 
 				if(totalValue==-1)
@@ -1664,10 +1664,10 @@ namespace Scheduler
 
 				this.refreshLecturerList();
 				//showing seat capacity for each course in container / wait list
-				this.AdjustAllCreatedTreeViewHeight(this.axq);
+				this.showList(this.axq);
 				this.ShowContainerCourseList();
-				this.resetDataGridViewSelection();
-				this.ShowTraceInfo();
+				this.updateViewAlert();
+				this.RefreshSectionNodeTexts();
 				this.cdi();
 				
 				this.MakeDirty();
@@ -1699,8 +1699,8 @@ namespace Scheduler
 				this.CreateBlankSchedule(false,true,refreshTree);
 				this.drawSchedule();
 				this.axo.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
-				this.AdjustAllCreatedTreeViewHeight(this.axq);
-				this.resetDataGridViewSelection();
+				this.showList(this.axq);
+				this.updateViewAlert();
 			}
 		}
 

@@ -975,7 +975,7 @@ namespace Scheduler
                             subInsertCourseIntoSchedule(desiredSlot, desiredTimeSlotView, columnID);
                            
 
-                            insertCourseIntoListView();
+                            showList(isDisplayLecturer);
                             buildConflictList(firstTime);
                             ShowContainerCourseList();
                             refreshConflictMenuSet();

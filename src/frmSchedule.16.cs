@@ -906,7 +906,7 @@ namespace Scheduler
                             // The counters are refreshed before the view is redrawn so the
                             // controls show the new lecturer totals.
                             refreshLecturerList();
-                            AdjustAllCreatedTreeViewHeight(axq);
+                            showList(axq);
 
                             subInsertCourseIntoSchedule(aSlot, theItem, subItemSelected);
                             sectionNeedsUpdate.ItemAtTreeView.Text = sectionNeedsUpdate.showSectionWithLecturer();

@@ -240,7 +240,7 @@ namespace Scheduler {
 				room.hideOutput = false;
 			}            
             
-			RefreshRoomGroupTree();
+			RefreshRoomListView();
 			MakeDirty();
         }
 
@@ -252,7 +252,7 @@ namespace Scheduler {
 				room.hideOutput = true;
 			}            
             
-			RefreshRoomGroupTree();
+			RefreshRoomListView();
 			MakeDirty();
         }
 
@@ -280,7 +280,7 @@ namespace Scheduler {
                     i++;
                 }
 
-                RefreshRoomGroupTree();
+                RefreshRoomListView();
                 MakeDirty();
             }
         }
@@ -709,9 +709,9 @@ namespace Scheduler {
                     clsGroup group = (clsGroup)node.Tag;
                     RemoveGroupSlotAssignments(group);
                     refreshLecturerList();
-                    AdjustAllCreatedTreeViewHeight(axq);
+                    showList(axq);
                     ShowContainerCourseList();
-                    resetDataGridViewSelection();
+                    updateViewAlert();
                     MakeDirty();
                 }
             }
@@ -753,9 +753,9 @@ namespace Scheduler {
                         }
 
                         refreshLecturerList();
-                        AdjustAllCreatedTreeViewHeight(axq);
+                        showList(axq);
                         ShowContainerCourseList();
-                        resetDataGridViewSelection();
+                        updateViewAlert();
                         MakeDirty();
                     }
                 } else if (node.ImageIndex == 3) {
@@ -771,9 +771,9 @@ namespace Scheduler {
                         }
 
                         refreshLecturerList();
-                        AdjustAllCreatedTreeViewHeight(axq);
+                        showList(axq);
                         ShowContainerCourseList();
-                        resetDataGridViewSelection();
+                        updateViewAlert();
                         MakeDirty();
                     }
                 }
@@ -838,7 +838,7 @@ namespace Scheduler {
                         }
 
                         MakeDirty();
-                        AdjustAllCreatedTreeViewHeight(axq);
+                        showList(axq);
                     }
                 }
             }

@@ -473,9 +473,9 @@ namespace Scheduler
 						}
 
 						refreshLecturerList();
-						AdjustAllCreatedTreeViewHeight(axq);
+						showList(axq);
 						ShowContainerCourseList();
-						resetDataGridViewSelection();
+						updateViewAlert();
 
 						MakeDirty();
 					}
@@ -558,9 +558,9 @@ namespace Scheduler
 					}
 
 					refreshLecturerList();
-					AdjustAllCreatedTreeViewHeight(axq);
+					showList(axq);
 					ShowContainerCourseList();
-					resetDataGridViewSelection();
+					updateViewAlert();
 
 					MakeDirty();
 				}
@@ -569,17 +569,17 @@ namespace Scheduler
 
 		private void cxc(object sender, System.EventArgs e)
 		{
-			RefreshRoomGroupTree();
+			RefreshRoomListView();
 		}
 
 		private void cxd(object sender, System.EventArgs e)
 		{
-			RefreshRoomGroupTree();
+			RefreshRoomListView();
 		}
 
 		private void cxe(object sender, System.EventArgs e)
 		{
-			RefreshRoomGroupTree();
+			RefreshRoomListView();
 		}
 
 		private void cba(clsRoom room)
@@ -881,7 +881,7 @@ namespace Scheduler
 					room.roomGroup = null;
 				}
 				cxw(group);
-				RefreshRoomGroupTree();
+				RefreshRoomListView();
 				MakeDirty();
 			}
 		}

@@ -93,7 +93,7 @@ namespace Scheduler
             }
             ChangeSectionDetailInGroup((clsGroup)theNode.Tag, otherForm, newCourseGroup, canChangeCG);
             MakeDirty();
-            AdjustAllCreatedTreeViewHeight(axq);
+            showList(axq);
         }
         /// <summary>
         /// Applies ReplaceSectionLecturer to every section in the group and all its sub-groups,
@@ -373,9 +373,9 @@ namespace Scheduler
                     bzd(lv, z, false, false);
                 }
                 refreshLecturerList();
-                AdjustAllCreatedTreeViewHeight(axq);
+                showList(axq);
                 ShowContainerCourseList();
-                resetDataGridViewSelection();
+                updateViewAlert();
                 MakeDirty();
             }
         }
@@ -497,7 +497,7 @@ namespace Scheduler
         {
             if (roomMenuEditRoom_Click())
             {
-                RefreshRoomGroupTree();
+                RefreshRoomListView();
                 RefreshScheduleGrid(false);
             }
         }
