@@ -142,7 +142,7 @@ namespace Scheduler
         /// Returns false after showing its own error box, so callers only need to react to the
         /// result. Empty text passes every check.
         /// </summary>
-        private bool ProcessAGroup(string str, string item)
+        internal static bool ProcessAGroup(string str, string item)
         {
             int found = str.IndexOf("'", 0, str.Length);
             if (found > -1)

@@ -1,0 +1,159 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Scheduler
+{
+	/// <summary>
+	/// Shows the progress while a timetable job runs on a background worker. Job 1 is
+	/// frmSchedule.startGeneratingSchedule. The dialog closes with OK when the job ends by itself,
+	/// and with Cancel when the user cancelled: Cancel (or closing the window) only asks the job
+	/// to stop, and the dialog waits for it to stop, so the caller finds a finished partial result.
+	/// </summary>
+	public class frmProcessing : System.Windows.Forms.Form
+	{
+		private int processType;
+		private frmSchedule theSchedule;
+		private bool jobDone = false;
+
+		private System.ComponentModel.BackgroundWorker worker;
+		private System.Windows.Forms.Label MessageLbl;
+		private System.Windows.Forms.ProgressBar Progress;
+		private System.Windows.Forms.Button CancelBtn;
+
+		public frmProcessing(int aType, frmSchedule aSchedule, string aMessage)
+		{
+			InitializeComponent();
+
+			processType = aType;
+			theSchedule = aSchedule;
+			if (!aMessage.Equals(""))
+			{
+				MessageLbl.Text = aMessage;
+			}
+		}
+
+		private void frmProcessing_Shown(object sender, System.EventArgs e)
+		{
+			worker.RunWorkerAsync();
+		}
+
+		private void worker_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bg = (BackgroundWorker)sender;
+			if (processType == 1)
+			{
+				theSchedule.startGeneratingSchedule(bg);
+			}
+			e.Cancel = bg.CancellationPending;
+		}
+
+		private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			Progress.Value = e.ProgressPercentage;
+		}
+
+		private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			jobDone = true;
+			if (e.Error != null)
+			{
+				MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				DialogResult = DialogResult.Cancel;
+			}
+			else if (e.Cancelled)
+			{
+				DialogResult = DialogResult.Cancel;
+			}
+			else
+			{
+				Progress.Value = Progress.Maximum;
+				DialogResult = DialogResult.OK;
+			}
+			this.Close();
+		}
+
+		private void CancelBtn_Click(object sender, System.EventArgs e)
+		{
+			worker.CancelAsync();
+			CancelBtn.Enabled = false;
+			MessageLbl.Text = "Cancelling...";
+		}
+
+		/// <summary>
+		/// While the job runs, closing the window counts as Cancel and waits for the job.
+		/// </summary>
+		private void frmProcessing_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (!jobDone)
+			{
+				e.Cancel = true;
+				CancelBtn_Click(sender, e);
+			}
+		}
+
+		#region Windows Form Designer generated code
+
+		private void InitializeComponent()
+		{
+			this.worker = new System.ComponentModel.BackgroundWorker();
+			this.MessageLbl = new System.Windows.Forms.Label();
+			this.Progress = new System.Windows.Forms.ProgressBar();
+			this.CancelBtn = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// worker
+			// 
+			this.worker.WorkerReportsProgress = true;
+			this.worker.WorkerSupportsCancellation = true;
+			this.worker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.worker_DoWork);
+			this.worker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.worker_ProgressChanged);
+			this.worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.worker_RunWorkerCompleted);
+			// 
+			// MessageLbl
+			// 
+			this.MessageLbl.Location = new System.Drawing.Point(12, 12);
+			this.MessageLbl.Name = "MessageLbl";
+			this.MessageLbl.Size = new System.Drawing.Size(340, 16);
+			this.MessageLbl.TabIndex = 0;
+			this.MessageLbl.Text = "Generating the timetable. Please wait...";
+			// 
+			// Progress
+			// 
+			this.Progress.Location = new System.Drawing.Point(12, 34);
+			this.Progress.Name = "Progress";
+			this.Progress.Size = new System.Drawing.Size(340, 20);
+			this.Progress.TabIndex = 1;
+			// 
+			// CancelBtn
+			// 
+			this.CancelBtn.Location = new System.Drawing.Point(280, 64);
+			this.CancelBtn.Name = "CancelBtn";
+			this.CancelBtn.Size = new System.Drawing.Size(72, 24);
+			this.CancelBtn.TabIndex = 2;
+			this.CancelBtn.Text = "Cancel";
+			this.CancelBtn.Click += new System.EventHandler(this.CancelBtn_Click);
+			// 
+			// frmProcessing
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(364, 98);
+			this.ControlBox = false;
+			this.Controls.Add(this.MessageLbl);
+			this.Controls.Add(this.Progress);
+			this.Controls.Add(this.CancelBtn);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "frmProcessing";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "Processing";
+			this.Shown += new System.EventHandler(this.frmProcessing_Shown);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmProcessing_FormClosing);
+			this.ResumeLayout(false);
+		}
+		#endregion
+	}
+}
