@@ -156,17 +156,23 @@ namespace Scheduler
 
 		private void RemoveTimeBtn_Click(object sender, System.EventArgs e)
 		{
-			while (TimeList.SelectedItems.Count > 0)
+			for (int i = TimeList.Items.Count - 1; i >= 0; i--)
 			{
-				TimeList.SelectedItems[0].Remove();
+				if (TimeList.Items[i].Selected)
+				{
+					TimeList.Items.RemoveAt(i);
+				}
 			}
 		}
 
 		private void RemoveRoomBtn_Click(object sender, System.EventArgs e)
 		{
-			while (RoomList.SelectedItems.Count > 0)
+			for (int i = RoomList.Items.Count - 1; i >= 0; i--)
 			{
-				RoomList.SelectedItems[0].Remove();
+				if (RoomList.Items[i].Selected)
+				{
+					RoomList.Items.RemoveAt(i);
+				}
 			}
 		}
 

@@ -54,13 +54,23 @@ namespace Scheduler
 
 		private void OkBtn_Click(object sender, System.EventArgs e)
 		{
-			if (SectionList.SelectedItems.Count == 0)
+			ListViewItem selectedItem = null;
+			for (int i = 0; i < SectionList.Items.Count; i++)
+			{
+				if (SectionList.Items[i].Selected)
+				{
+					selectedItem = SectionList.Items[i];
+					break;
+				}
+			}
+
+			if (selectedItem == null)
 			{
 				MessageBox.Show("Please select a section.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 
-			this.theSection = (clsSection)SectionList.SelectedItems[0].Tag;
+			this.theSection = (clsSection)selectedItem.Tag;
 			DialogResult = DialogResult.OK;
 			this.Close();
 		}
