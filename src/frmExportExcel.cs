@@ -697,14 +697,14 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// With an empty break list this returns true. Each entry is cast to BreakTime, so any
+		/// With an empty break list this returns true. Each entry is cast to clsBreakTime, so any
 		/// other type throws InvalidCastException.
 		/// </summary>
 		private Boolean checkBreakTime()
 		{
 			for(int i = 0; i < newBreak.Count; i++)
 			{
-				BreakTime aBreak = (BreakTime)newBreak[i];
+				clsBreakTime aBreak = (clsBreakTime)newBreak[i];
 				// This assumes EndTime is not before StartTime. A break of 60 to 90 gives 30.
 				int breakDuration = aBreak.EndTime - aBreak.StartTime;
 				if(breakDuration % TimeGap != 0)

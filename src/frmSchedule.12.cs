@@ -502,16 +502,16 @@ namespace Scheduler
         {
             string aHeader;
             int i, j, totalslot;
-            A.d aBreakTime;
+            clsBreakTime aBreakTime;
             bool hasBreak = false;
             grd.Columns.Add("Room", 80, HorizontalAlignment.Left);
             ArrayList BreakList = new ArrayList();
             for (i = 0; i < GeneralData.theBreakTime.Count; i++)
             {
-                aBreakTime = (A.d)GeneralData.theBreakTime[i];
+                aBreakTime = (clsBreakTime)GeneralData.theBreakTime[i];
                 // A break applies when its day name matches exactly or when it is set to "All
                 // Days".
-                if ((aBreakTime.dcm.Equals(day)) || (aBreakTime.dcm.Equals("All Days")))
+                if ((aBreakTime.Day.Equals(day)) || (aBreakTime.Day.Equals("All Days")))
                 {
                     BreakList.Add(aBreakTime);
                 }
@@ -524,12 +524,12 @@ namespace Scheduler
                 j = i + GeneralData.DurationPerSlot;
                 for (int pos = 0; pos < BreakList.Count; pos++)
                 {
-                    aBreakTime = (A.d)BreakList[pos];
+                    aBreakTime = (clsBreakTime)BreakList[pos];
                     // A break that starts inside the slot about to be placed makes the cursor jump
                     // to the break's end. No column is added on that pass.
-                    if ((aBreakTime.dck >= i) && (aBreakTime.dck < j))
+                    if ((aBreakTime.StartTime >= i) && (aBreakTime.StartTime < j))
                     {
-                        i = aBreakTime.dcl;
+                        i = aBreakTime.EndTime;
                         hasBreak = true;
                         break;
                     }

@@ -641,12 +641,12 @@ namespace Scheduler
 			ArrayList strArray = new ArrayList();
 			string s = "";
 			int i, q, j;
-			BreakTime bTime;
+			clsBreakTime bTime;
 			bool monOK = false;
 			ArrayList tempList = new ArrayList();
 			for(i=0;i <GeneralData.theBreakTime.Count ; i++)
 			{
-				bTime = (BreakTime)GeneralData.theBreakTime[i];
+				bTime = (clsBreakTime)GeneralData.theBreakTime[i];
 				if(bTime.Day.Equals(day) || bTime.Day.Equals("All Days"))
 				{
 					tempList.Add(bTime);
@@ -659,7 +659,7 @@ namespace Scheduler
 				q = i + GeneralData.DurationPerSlot;
 				for(j = 0;j < tempList.Count; j++)
 				{
-					bTime = (BreakTime)tempList[j];
+					bTime = (clsBreakTime)tempList[j];
 					if(bTime.StartTime >= i && bTime.StartTime < q)
 					{
 						s = NormalTime(bTime.StartTime) + " - " + NormalTime(bTime.StartTime + (bTime.EndTime - bTime.StartTime));

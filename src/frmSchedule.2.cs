@@ -842,12 +842,12 @@ namespace Scheduler
             for (i = 0; i < GeneralData.theBreakTime.Count; i++)
             {
                 var aBreak = (clsBreakTime)GeneralData.theBreakTime[i];
-                string pBreakStart = displayTime(BreakStartHour, BreakStartMinute, BreakStartAMPM, aBreak.BreakStart);
-                string pBreakEnd = displayTime(BreakEndHour, BreakEndMinute, BreakEndAMPM, aBreak.BreakEnd);
+                string pBreakStart = displayTime(BreakStartHour, BreakStartMinute, BreakStartAMPM, aBreak.StartTime);
+                string pBreakEnd = displayTime(BreakEndHour, BreakEndMinute, BreakEndAMPM, aBreak.EndTime);
                 var aItem = new ListViewItem(pBreakStart, 0);
                 aItem.SubItems.Add(pBreakEnd);
-                aItem.SubItems.Add(aBreak.BreakDay);
-                aItem.SubItems.Add(aBreak.BreakTitle);
+                aItem.SubItems.Add(aBreak.Day);
+                aItem.SubItems.Add(aBreak.Description);
                 BreakTimeList.Items.AddRange(new ListViewItem[] { aItem });
             }
             // With the custom setting off, the custom controls and the date list stay disabled.

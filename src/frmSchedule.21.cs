@@ -332,7 +332,7 @@ namespace Scheduler
             ListView result = new ListView();
             String temp = "";
             int i, tempValue2;
-            clsBreakTimeError errorMsg;
+            clsBreakTime errorMsg;
             bool found = false;
             string adjustHeaderName = "Room";
 
@@ -348,7 +348,7 @@ namespace Scheduler
 
             for (i = 0; i < GeneralData.theBreakTime.Count; i++)
             {
-                errorMsg = (clsBreakTimeError)GeneralData.theBreakTime[i];
+                errorMsg = (clsBreakTime)GeneralData.theBreakTime[i];
                 if (errorMsg.Day.Equals(day) || errorMsg.Day.Equals("All Days"))
                 {
                     errorList.Add(errorMsg);
@@ -362,7 +362,7 @@ namespace Scheduler
                 tempValue2 = i + GeneralData.DurationPerSlot;
                 for (int x = 0; x < errorList.Count; x++)
                 {
-                    errorMsg = (clsBreakTimeError)errorList[x];
+                    errorMsg = (clsBreakTime)errorList[x];
                     if (errorMsg.StartTime >= i && errorMsg.StartTime < tempValue2)
                     {
                         int diff = errorMsg.EndTime - errorMsg.StartTime;
@@ -534,7 +534,7 @@ namespace Scheduler
         {
             int i, j, x, y, duration;
             string header, cell, courseGroupName, courseData, temp;
-            clsBreakTimeError timeError;
+            clsBreakTime timeError;
             clsCourseGroup courseGroup;
             ListViewItem firstRow = null;
             ListViewItem row;
@@ -574,7 +574,7 @@ namespace Scheduler
                         else
                         {
                             courseData = "BREAK%^&";
-                            timeError = (clsBreakTimeError)dcdlist[y];
+                            timeError = (clsBreakTime)dcdlist[y];
                             duration = getBreakDuration(timeError);
                             if (y < dcdlist.Count && bnh.showBreakDescription)
                                 courseData += timeError.Description;
@@ -599,7 +599,7 @@ namespace Scheduler
                     for (; x < timeSlot.Columns.Count; x++)
                     {
                         courseData = "BREAK%^&";
-                        timeError = (clsBreakTimeError)dcdlist[y];
+                        timeError = (clsBreakTime)dcdlist[y];
                         duration = getBreakDuration(timeError);
                         if (y < dcdlist.Count && bnh.showBreakDescription)
                             courseData += timeError.Description;
@@ -626,7 +626,7 @@ namespace Scheduler
         {
             int i, x, y, duration;
             string header, cell, courseData, temp;
-            clsBreakTimeError timeError;
+            clsBreakTime timeError;
             ListViewItem firstRow = null;
             ListViewItem row;
             clsLecturer lecturer = lecturerList.FirstNode();
@@ -650,7 +650,7 @@ namespace Scheduler
                         else
                         {
                             courseData = "BREAK%^&";
-                            timeError = (clsBreakTimeError)dcdlist[y];
+                            timeError = (clsBreakTime)dcdlist[y];
                             duration = getBreakDuration(timeError);
                             if (y < dcdlist.Count && bnh.showBreakDescription)
                                 courseData += timeError.Description;
@@ -670,7 +670,7 @@ namespace Scheduler
                     for (; x < timeSlot.Columns.Count; x++)
                     {
                         courseData = "BREAK%^&";
-                        timeError = (clsBreakTimeError)dcdlist[y];
+                        timeError = (clsBreakTime)dcdlist[y];
                         duration = getBreakDuration(timeError);
                         if (y < dcdlist.Count && bnh.showBreakDescription)
                             courseData += timeError.Description;
@@ -736,7 +736,7 @@ namespace Scheduler
         /// slots, which matches the single column made for it in createTimeSlot. Example: 120
         /// minutes with 60-minute slots gives 2.
         /// </summary>
-        private int getBreakDuration(clsBreakTimeError timeError)
+        private int getBreakDuration(clsBreakTime timeError)
         {
             int duration = 1;
             int diff = timeError.EndTime - timeError.StartTime;
@@ -762,7 +762,7 @@ namespace Scheduler
             ListViewItem row;
             clsSlot slot;
             clsRoom room;
-            clsBreakTimeError timeError;
+            clsBreakTime timeError;
             ArrayList roomSection = null;
             Color foreColor = new Color();
             Color backColor = new Color();
@@ -805,7 +805,7 @@ namespace Scheduler
                         else
                         {
                             breakData = "BREAK%^&";
-                            timeError = (clsBreakTimeError)dcdlist[breakIndex];
+                            timeError = (clsBreakTime)dcdlist[breakIndex];
                             duration = getBreakDuration(timeError);
                             if (breakIndex < dcdlist.Count && bnh.showBreakDescription)
                                 breakData += timeError.Description;
@@ -825,7 +825,7 @@ namespace Scheduler
                     for (; x < timeSlot.Columns.Count; x++)
                     {
                         breakData = "BREAK%^&";
-                        timeError = (clsBreakTimeError)dcdlist[breakIndex];
+                        timeError = (clsBreakTime)dcdlist[breakIndex];
                         duration = getBreakDuration(timeError);
                         if (breakIndex < dcdlist.Count && bnh.showBreakDescription)
                             breakData += timeError.Description;

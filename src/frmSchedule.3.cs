@@ -684,14 +684,14 @@ namespace Scheduler
 
                 updateString = "INSERT INTO ScheduleBreakTime (ScheduleID, BreakFrom, BreakTo, ApplyTo, Description) VALUES ("
                 + scheduleID.ToString() + ", "
-                + theTime.breakFrom + ", "
-                + theTime.breakTo + ", ?, ?)";
+                + theTime.StartTime + ", "
+                + theTime.EndTime + ", ?, ?)";
 
                 // The command object is shared by every statement, so parameters from the previous
                 // row must be cleared before new ones are added.
                 objUpdateCommand.CommandText = updateString;
                 objUpdateCommand.Parameters.Clear();
-                AddTextParameter(objUpdateCommand, theTime.dayAffectedS);
+                AddTextParameter(objUpdateCommand, theTime.Day);
                 AddTextParameter(objUpdateCommand, theTime.Description);
                 objUpdateCommand.ExecuteScalar();
             }

@@ -566,11 +566,11 @@ namespace Scheduler
 			for (i = 0; i < GeneralData.theBreakTime.Count; i++)
 			{
 				
-				timeSlot aSlot = (timeSlot) GeneralData.theBreakTime[i];
+				clsBreakTime aSlot = (clsBreakTime) GeneralData.theBreakTime[i];
 				
-				aString = "ScheduleBreakTime," + asw + "," + aSlot.startTime +
+				aString = "ScheduleBreakTime," + asw + "," + aSlot.StartTime +
 					"," +
-					aSlot.endTime + "," + aSlot.dayName + "," + aSlot.isCustomDay;
+					aSlot.EndTime + "," + aSlot.Day + "," + aSlot.Description;
 					
 				SaveFile.WriteLine(aString);
 				

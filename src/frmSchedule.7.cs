@@ -1,6 +1,6 @@
 namespace Scheduler
 {
-    using Scheduler.A;
+    using A;
     using System;
     using System.Collections;
     using System.IO;
@@ -1024,16 +1024,16 @@ namespace Scheduler
             int count = 0;
             int breakSlots = 0;
             int breakStart = 0;
-            DayColumnTimeStruct breakTime;
+            clsBreakTime breakTime;
             bool flag = false;
             view.Columns.Add("Time", 80, HorizontalAlignment.Left);
             ArrayList list = new ArrayList();
             for (index = 0; index < this.GeneralData.theBreakTime.Count; index++)
             {
-                breakTime = (DayColumnTimeStruct) this.GeneralData.theBreakTime[index];
+                breakTime = (clsBreakTime) this.GeneralData.theBreakTime[index];
                 // Only breaks for this day or for "All Days" apply. theDay must equal the tab text
                 // used in the break data.
-                if (breakTime.dcm.Equals(theDay) || breakTime.dcm.Equals("All Days"))
+                if (breakTime.Day.Equals(theDay) || breakTime.Day.Equals("All Days"))
                 {
                     list.Add(breakTime);
                 }
@@ -1044,19 +1044,19 @@ namespace Scheduler
                 int slotEnd = index + this.GeneralData.DurationPerSlot;
                 for (breakIndex = 0; breakIndex < list.Count; breakIndex++)
                 {
-                    breakTime = (DayColumnTimeStruct) list[breakIndex];
+                    breakTime = (clsBreakTime) list[breakIndex];
                     // A break that starts inside the current slot replaces it. The walk then jumps
                     // to the break's end, so any slot interval after the break is not added.
-                    if ((breakTime.dck >= index) && (breakTime.dck < slotEnd))
+                    if ((breakTime.StartTime >= index) && (breakTime.StartTime < slotEnd))
                     {
-                        int breakLength = breakTime.dcl - breakTime.dck;
+                        int breakLength = breakTime.EndTime - breakTime.StartTime;
                         // A break that is a whole number of slots long is split into slot-sized
                         // columns. For example, a 60-minute break with 30-minute slots gives two
                         // columns. Otherwise it becomes one column that spans the whole break.
                         if ((breakLength % this.GeneralData.DurationPerSlot) == 0)
                         {
                             breakSlots = breakLength / this.GeneralData.DurationPerSlot;
-                            breakStart = breakTime.dck;
+                            breakStart = breakTime.StartTime;
                             for (count = 0; count < breakSlots; count++)
                             {
                                 theText = this.cbe(breakStart) + " - " + this.cbe(breakStart + this.GeneralData.DurationPerSlot);
@@ -1066,10 +1066,10 @@ namespace Scheduler
                         }
                         else
                         {
-                            theText = this.cbe(breakTime.dck) + " - " + this.cbe(breakTime.dck + (breakTime.dcl - breakTime.dck));
+                            theText = this.cbe(breakTime.StartTime) + " - " + this.cbe(breakTime.StartTime + (breakTime.EndTime - breakTime.StartTime));
                             view.Columns.Add(theText, 120, HorizontalAlignment.Left);
                         }
-                        index = breakTime.dcl;
+                        index = breakTime.EndTime;
                         flag = true;
                         break;
                     }

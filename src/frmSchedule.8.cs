@@ -23,7 +23,7 @@ namespace Scheduler
             string str1 = "";
             string str2;
             int i1, i2;
-            A.d breakData;
+            clsBreakTime breakData;
 
             bool breakAssigned = false;
 
@@ -34,10 +34,10 @@ namespace Scheduler
 
             for (int x = 0; x < GeneralData.theBreakTime.Count; x++)
             {
-                breakData = (A.d)GeneralData.theBreakTime[x];
+                breakData = (clsBreakTime)GeneralData.theBreakTime[x];
 
                 // A break that applies to "All Days" counts on every day.
-                if (breakData.dcm.Equals(day) || breakData.dcm.Equals("All Days"))
+                if (breakData.Day.Equals(day) || breakData.Day.Equals("All Days"))
                 {
                     dayBreakList.Add(breakData);
                 }
@@ -54,14 +54,14 @@ namespace Scheduler
                 //Check to see if the given time is the break time
                 for (int i = 0; i < dayBreakList.Count; i++)
                 {
-                    breakData = (A.d)dayBreakList[i];
+                    breakData = (clsBreakTime)dayBreakList[i];
 
                     // A break is placed in the slot it starts in. The time then jumps to the
                     // break's end, so the normal interval between slots is not added after a
                     // break.
-                    if (breakData.dck >= i1 && breakData.dck < i2)
+                    if (breakData.StartTime >= i1 && breakData.StartTime < i2)
                     {
-                        int breakDuration = breakData.dcl - breakData.dck;
+                        int breakDuration = breakData.EndTime - breakData.StartTime;
 
                         // A break that divides evenly into slots becomes one column per slot. For
                         // example, with 30-minute slots a 60-minute break gives two columns.
@@ -70,7 +70,7 @@ namespace Scheduler
                         {
                             int numberOfSubslot = breakDuration / GeneralData.DurationPerSlot;
                             int j;
-                            int currTime = breakData.dck;
+                            int currTime = breakData.StartTime;
 
                             for (j = 0; j < numberOfSubslot; j++)
                             {
@@ -83,12 +83,12 @@ namespace Scheduler
                         }
                         else
                         {
-                            str1 = cbe(breakData.dck) + " - " + cbe(breakData.dck + (breakData.dcl - breakData.dck));
+                            str1 = cbe(breakData.StartTime) + " - " + cbe(breakData.StartTime + (breakData.EndTime - breakData.StartTime));
                             tempListView.Columns.Add(str1, 120, HorizontalAlignment.Left);
                             counter++;
                         }
 
-                        i1 = breakData.dcl;
+                        i1 = breakData.EndTime;
                         breakAssigned = true;
                         break;
                     }

@@ -4,7 +4,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Windows.Forms;
-using Scheduler.A;
+using A;
 
 #endregion
 
@@ -96,7 +96,7 @@ namespace Scheduler {
 
             var theBreakTime = new ArrayList();
             for (int i = 0; i < GeneralData.theBreakTime.Count; i++) {
-                var t = (Breaktime) GeneralData.theBreakTime[i];
+                var t = (clsBreakTime) GeneralData.theBreakTime[i];
                 // Breaks marked "All Days" apply to every day, together with the breaks named for
                 // this day.
                 if (t.Day.Equals(day) || t.Day.Equals("All Days")) {
@@ -112,7 +112,7 @@ namespace Scheduler {
             while (startTime < GeneralData.EndTime) {
                 int estartTime = startTime + GeneralData.DurationPerSlot;
                 for (int i = 0; i < theBreakTime.Count; i++) {
-                    var t = (Breaktime) theBreakTime[i];
+                    var t = (clsBreakTime) theBreakTime[i];
                     if (t.StartTime >= startTime && t.StartTime < estartTime) {
                         int theDuration = t.EndTime - t.StartTime;
                         if (theDuration%GeneralData.DurationPerSlot == 0) {
@@ -169,7 +169,7 @@ namespace Scheduler {
 
             var theBreakTime = new ArrayList();
             for (int i = 0; i < GeneralData.theBreakTime.Count; i++) {
-                var t = (Breaktime) GeneralData.theBreakTime[i];
+                var t = (clsBreakTime) GeneralData.theBreakTime[i];
                 if (t.Day.Equals(day) || t.Day.Equals("All Days")) {
                     theBreakTime.Add(t);
                 }
@@ -183,7 +183,7 @@ namespace Scheduler {
             while (startTime < GeneralData.EndTime) {
                 int estartTime = startTime + GeneralData.DurationPerSlot;
                 for (int i = 0; i < theBreakTime.Count; i++) {
-                    var t = (Breaktime) theBreakTime[i];
+                    var t = (clsBreakTime) theBreakTime[i];
                     if (t.StartTime >= startTime && t.StartTime < estartTime) {
                         int theDuration = t.EndTime - t.StartTime;
                         if (theDuration%GeneralData.DurationPerSlot == 0) {
@@ -638,7 +638,7 @@ namespace Scheduler {
         private ArrayList GetBreakList(string theDay) {
             ArrayList tempList = new ArrayList();
             for (int i = 0; i < GeneralData.theBreakTime.Count; i++) {
-                var t = (Breaktime) GeneralData.theBreakTime[i];
+                var t = (clsBreakTime) GeneralData.theBreakTime[i];
                 if (t.Day.Equals(theDay) || t.Day.Equals("All Days")) {
                     tempList.Add(t);
                 }
@@ -659,7 +659,7 @@ namespace Scheduler {
                 int first = startTime + baz;
                 int k;
                 for (k = 0; k < (t1.Count); k++) {
-                    var t2 = (Breaktime) t1[k];
+                    var t2 = (clsBreakTime) t1[k];
                     if (t2.StartTime >= startTime && t2.StartTime < first) {
                         int tempFirstCol = i;
                         int tempStartTime = t2.StartTime;
