@@ -184,17 +184,14 @@ namespace Scheduler
 
                 TreeNode aSectionItem = new TreeNode(aSectionName, 3, 3);
 
-                // Here lock is applied before sectionColor, so any base colour the switch knows
-                // replaces the lock look. This differs from helpBuildGroupTree, where lock wins
-                // over the base colour.
+                FormatItemColor(aSectionItem, childSection.theSection.sectionColor);
+
+                // As in helpBuildGroupTree, lock is applied after the base colour, so a locked
+                // section shows as locked.
                 if (childSection.theSection.isLock == true)
                 {
                     FormatItemColor(aSectionItem, 1);
                 }
-
-                // An unknown colour value falls to the default case and leaves the earlier colour
-                // in place, so only then does the lock look survive.
-                FormatItemColor(aSectionItem, childSection.theSection.sectionColor);
 
                 if (childSection.theSection.HideOutput == true)
                 {
