@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 
 
-namespace printer
+namespace Scheduler
 {
 	partial class clsPrintDocument:PrintDocument
 	{
@@ -118,6 +118,163 @@ namespace printer
 				return;
 			}
 			this.printNormalMode(lvTemplate, e, bounds2);
+		}
+
+		/// <summary>
+		/// Sets the page area inside the margins and splits pageSetupList's columns into the
+		/// templates of columnListViews, each as wide as the page fits; every template starts
+		/// with the first column (the row titles). In printFormat 1 a schedule (printType 1)
+		/// prints in slot columns, a timetable in 2D.
+		/// </summary>
+		private void setColumnType()
+		{
+			Rectangle area = this.DefaultPageSettings.Bounds;
+			Margins margins = this.DefaultPageSettings.Margins;
+			pageLeft = area.Left + margins.Left;
+			pageTop = area.Top + margins.Top;
+			pageWidth = area.Width - margins.Left - margins.Right;
+			pageHeight = area.Height - margins.Top - margins.Bottom - bottomMargin;
+			printSlotColumn = (printer.printType == 1);
+			totalColumn = pageSetupList.Columns.Count;
+			columnListViews = new ArrayList();
+			ListView template = newTemplate();
+			int used = pageSetupList.Columns[0].Width;
+			for (int i = 1; i < totalColumn; i++)
+			{
+				int width = pageSetupList.Columns[i].Width;
+				if ((used + width > pageWidth) && (template.Columns.Count > 1))
+				{
+					template = newTemplate();
+					used = pageSetupList.Columns[0].Width;
+				}
+				addTemplateColumn(template, i, width);
+				used = used + width;
+			}
+		}
+
+		private ListView newTemplate()
+		{
+			ListView template = new ListView();
+			addTemplateColumn(template, 0, pageSetupList.Columns[0].Width);
+			columnListViews.Add(template);
+			return template;
+		}
+
+		// the column's Tag is its index in pageSetupList
+		private void addTemplateColumn(ListView template, int index, int width)
+		{
+			ColumnHeader column = template.Columns.Add(pageSetupList.Columns[index].Text, width);
+			column.Tag = index;
+		}
+
+		/// <summary>
+		/// Draws the title lines centred from the top of the page area and returns the height
+		/// they take, with topMargin below them.
+		/// </summary>
+		private int findTitleHeight(PrintPageEventArgs e, int x, int y, int width)
+		{
+			StringFormat centre = new StringFormat(flags);
+			centre.Alignment = StringAlignment.Center;
+			int height = 0;
+			for (int i = 0; i < totalTitleLine; i++)
+			{
+				string line = (string)theTitleObject[i];
+				SizeF size = e.Graphics.MeasureString(line, printHeaderFont, width, centre);
+				int lineHeight = (int)size.Height;
+				if (lineHeight == 0)
+					lineHeight = (int)printHeaderFont.GetHeight(e.Graphics);
+				e.Graphics.DrawString(line, printHeaderFont, printColor, new RectangleF(x, y + height, width, lineHeight), centre);
+				height = height + lineHeight;
+			}
+			return height + topMargin;
+		}
+
+		// the rows of the template's columns, one text line each
+		private void printNormalMode(ListView lvTemplate, PrintPageEventArgs e, Rectangle bounds)
+		{
+			printRows(lvTemplate, e, bounds, 1, (int)printFont.GetHeight(e.Graphics) + 4);
+		}
+
+		// the rows of the template's slot columns, colHeight each, so a slot's lines fit
+		private void PrintColumnSlot(ListView lvTemplate, PrintPageEventArgs e, Rectangle bounds)
+		{
+			printRows(lvTemplate, e, bounds, 1, colHeight);
+		}
+
+		// every column of pageSetupList on one page width, scaled down to fit
+		private void print2DMode(PrintPageEventArgs e, Rectangle bounds)
+		{
+			ListView whole = new ListView();
+			int used = 0;
+			for (int i = 0; i < pageSetupList.Columns.Count; i++)
+			{
+				addTemplateColumn(whole, i, pageSetupList.Columns[i].Width);
+				used = used + pageSetupList.Columns[i].Width;
+			}
+			float scale = 1;
+			if (used > bounds.Width)
+				scale = (float)bounds.Width / used;
+			columnListViewCounter = columnListViews.Count - 1;
+			printRows(whole, e, bounds, scale, colHeight);
+		}
+
+		/// <summary>
+		/// Prints the header and, from totalPrinted on, the rows of pageSetupList that fit, in the
+		/// template's columns. Break cells ("BREAK%^&", description, "^^^", slots) are shaded and
+		/// show their description. Once every row is out, the next template starts on a new page.
+		/// </summary>
+		private void printRows(ListView template, PrintPageEventArgs e, Rectangle bounds, float scale, int rowHeight)
+		{
+			Graphics g = e.Graphics;
+			Pen pen = new Pen(borderColor);
+			int headerHeight = (int)printHeaderFont.GetHeight(g) + 4;
+			int y = bounds.Y;
+			printCells(g, pen, template, null, bounds.X, y, scale, headerHeight);
+			y = y + headerHeight;
+			while ((totalPrinted < pageSetupList.Items.Count) && (y + rowHeight <= bounds.Bottom))
+			{
+				printCells(g, pen, template, pageSetupList.Items[totalPrinted], bounds.X, y, scale, rowHeight);
+				y = y + rowHeight;
+				totalPrinted++;
+			}
+			if (totalPrinted >= pageSetupList.Items.Count)
+			{
+				totalPrinted = 0;
+				columnListViewCounter++;
+			}
+			e.HasMorePages = (columnListViewCounter < columnListViews.Count);
+		}
+
+		// one row of cells; a null item prints the column headers
+		private void printCells(Graphics g, Pen pen, ListView template, ListViewItem item, int x, int y, float scale, int height)
+		{
+			for (int i = 0; i < template.Columns.Count; i++)
+			{
+				ColumnHeader column = template.Columns[i];
+				int width = (int)(column.Width * scale);
+				Rectangle cell = new Rectangle(x, y, width, height);
+				string text = column.Text;
+				Font font = printHeaderFont;
+				if (item != null)
+				{
+					int index = (int)column.Tag;
+					text = "";
+					if (index < item.SubItems.Count)
+						text = item.SubItems[index].Text;
+					font = printFont;
+					if (text.StartsWith(breakString))
+					{
+						g.FillRectangle(Brushes.Gainsboro, cell);
+						text = text.Substring(breakString.Length);
+						if (text.IndexOf("^^^") != -1)
+							text = text.Substring(0, text.IndexOf("^^^"));
+					}
+				}
+				g.DrawString(text, font, printColor, cell, flags);
+				if (printBorder)
+					g.DrawRectangle(pen, cell);
+				x = x + width;
+			}
 		}
     }
 }
