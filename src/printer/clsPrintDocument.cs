@@ -214,6 +214,7 @@ namespace Scheduler
 			float scale = 1;
 			if (used > bounds.Width)
 				scale = (float)bounds.Width / used;
+			// one run over the rows: the last template's turn, so the run ends the print
 			columnListViewCounter = columnListViews.Count - 1;
 			printRows(whole, e, bounds, scale, colHeight);
 		}
@@ -231,7 +232,9 @@ namespace Scheduler
 			int y = bounds.Y;
 			printCells(g, pen, template, null, bounds.X, y, scale, headerHeight);
 			y = y + headerHeight;
-			while ((totalPrinted < pageSetupList.Items.Count) && (y + rowHeight <= bounds.Bottom))
+			int firstRow = y;
+			// a page takes at least one row, so a row higher than the page still ends the run
+			while ((totalPrinted < pageSetupList.Items.Count) && ((y + rowHeight <= bounds.Bottom) || (y == firstRow)))
 			{
 				printCells(g, pen, template, pageSetupList.Items[totalPrinted], bounds.X, y, scale, rowHeight);
 				y = y + rowHeight;
