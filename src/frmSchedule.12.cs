@@ -200,9 +200,9 @@ namespace Scheduler
         }
         private void ccx()
         {
-            for (int i = 0; i < azv.Count; i++)
+            for (int i = 0; i < slotExcluded.Count; i++)
             {
-                int aNodeExc = (int)azv[i];
+                int aNodeExc = (int)slotExcluded[i];
                 this.FormatItemAtSchedule(aNodeExc, 3, false);
             }
         }
@@ -1367,9 +1367,9 @@ namespace Scheduler
         {
             int pos;
 
-            for (pos = 0; pos < azv.Count; pos++)
+            for (pos = 0; pos < slotExcluded.Count; pos++)
             {
-                int aTime = (int)azv[pos];
+                int aTime = (int)slotExcluded[pos];
                 this.cef(aTime, availablePos, duration, courseSlot);
             }
         }

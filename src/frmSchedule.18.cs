@@ -401,8 +401,8 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// incExcStatus true: the slot is taken out of azv unless it holds a locked section. False:
-        /// the slot is added to azv, but only if it has no courses and no overlaps. azv is kept
+        /// incExcStatus true: the slot is taken out of slotExcluded unless it holds a locked section. False:
+        /// the slot is added to slotExcluded, but only if it has no courses and no overlaps. slotExcluded is kept
         /// sorted and free of duplicates by removing before adding.
         /// </summary>
         private void SelectSlotForExcluding(int i, bool incExcStatus)
@@ -414,7 +414,7 @@ namespace Scheduler
             {
                 if (theSec == null || theSec.isLock == false)
                 {
-                    RemoveSlotFromList(i, azv);
+                    RemoveSlotFromList(i, slotExcluded);
                     FormatItemAtSchedule(i, 4, false);
                 }
             }
@@ -423,9 +423,9 @@ namespace Scheduler
                 if (theSlot1.TotalCourse() == 0 && theSlot1.TotalOverlapCourse() == 0)
                 {
                     FormatItemAtSchedule(i, 3, false);
-                    RemoveSlotFromList(i, azv);
-                    azv.Add(i);
-                    azv.Sort();
+                    RemoveSlotFromList(i, slotExcluded);
+                    slotExcluded.Add(i);
+                    slotExcluded.Sort();
                 }
             }
         }

@@ -326,11 +326,11 @@ namespace Scheduler
 				if(allow)
 				{
 					setSlotItemFormat(row, columnIdx, 3);
-					// Removes the slot index before adding it again, so azv keeps no duplicates.
-					// The sort keeps azv in ascending order.
-					removeSlotFromList(slotIdx, azv);
-					azv.Add(slotIdx);
-					azv.Sort();
+					// Removes the slot index before adding it again, so slotExcluded keeps no duplicates.
+					// The sort keeps slotExcluded in ascending order.
+					removeSlotFromList(slotIdx, slotExcluded);
+					slotExcluded.Add(slotIdx);
+					slotExcluded.Sort();
 					MakeDirty();
 				}
 			}
@@ -431,9 +431,9 @@ namespace Scheduler
 					if(section == null || !section.isLock)
 					{
 						setSlotItemFormat(row, columnIdx, 4);
-						// Including a slot only removes it from azv. Nothing is added to another
+						// Including a slot only removes it from slotExcluded. Nothing is added to another
 						// list.
-						removeSlotFromList(slotIdx, azv);
+						removeSlotFromList(slotIdx, slotExcluded);
 						MakeDirty();
 					}
 				}

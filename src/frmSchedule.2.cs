@@ -103,7 +103,7 @@ namespace Scheduler
             theExcelColumnWorkload = new ArrayList();
             InitExcelColumnWorkload();
             processDayValue();
-            completeSetup();
+            DoCheckPostLoad();
             Cursor.Current = Cursors.Default;
         }
 
@@ -236,10 +236,10 @@ namespace Scheduler
                 CreateBlankSchedule(false, false, true);
             prepareArrayListConstraint(theGroupTree.rootNode); //read data into treeview
             prepareArrayListConstraintRoot();
-            display(true);
-            prepareArrayListWorkloadMode();
+            showList(true);
+            refreshLecturerList();
             displayColumn();
-            drawTable();
+            RefreshRoomListView();
 
             // Sections are placed on the day grid only when the schedule has been both created and
             // generated.
@@ -249,7 +249,7 @@ namespace Scheduler
                 // placed in the day schedules.
                 theSectionList.AddSectionToSchedule(DayScheduleList, roomList, GeneralData);
                 drawSchedule();
-                reactToViewOccupyButton();
+                updateViewAlert();
             }
         }
 
@@ -317,11 +317,11 @@ namespace Scheduler
                     // The first stored slot is the start slot of the section; a section with no
                     // slot is not drawn at all.
                     int pTimeSlot = (int)pSection.theSlot[0];
-                    setSlotCount(pTimeSlot, true);
+                    updateTabPageTotalCourse(pTimeSlot, true);
                     var psc = (clsSlot)slotList[pTimeSlot];
                     psc.AddCourse(pSection);
-                    int pDayPosition = GetDayPosition(pTimeSlot);
-                    int pTimePosition = GetTimePosition(pTimeSlot);
+                    int pDayPosition = getTabPageIndex(pTimeSlot);
+                    int pTimePosition = getTabIndex(pTimeSlot);
                     var pSchedule = (clsSchedule)theIntConstraint.getItem(pDayPosition);
                     pSchedule.totalInDay = pSchedule.totalInDay + 1;
                     int pIntegerHolder =
@@ -333,17 +333,17 @@ namespace Scheduler
                     // is added to the day and time totals.
                     if (pSection.sectionDuration > GeneralData.DurationPerSlot)
                     {
-                        int newchecker = IsValidDuration(pSection.sectionDuration);
+                        int newchecker = CountLinkedSlots(pSection.sectionDuration);
                         // i is reused here; the day loop above has already finished with it.
                         i = 1;
                         for (; i < newchecker; i++)
                         {
-                            int pNewTimeSlot = GetNextTimeSlotEnd(pTimeSlot);
+                            int pNewTimeSlot = NextLinkedSlot(pTimeSlot);
                             // When there is no next slot, pTimeSlot stays the same, so any
                             // remaining passes look up the same slot again.
                             if (pNewTimeSlot != -1)
                             {
-                                setSlotCount(pNewTimeSlot, true);
+                                updateTabPageTotalCourse(pNewTimeSlot, true);
                                 psc = (clsSlot)slotList[pNewTimeSlot];
                                 psc.AddOverlapCourse(pSection);
                                 // add the section in the next timeslot as well
@@ -565,11 +565,11 @@ namespace Scheduler
                     // a locked section occupies all the slots of its duration
                     int pLockedSlot = pSlot;
                     // A locked section reserves every slot its duration covers.
-                    int pTotalSlot = IsValidDuration(aSection.sectionDuration);
+                    int pTotalSlot = CountLinkedSlots(aSection.sectionDuration);
                     for (int i = 0; i < pTotalSlot; i++)
                     {
                         theSelectedSlotList.Add(pLockedSlot);
-                        int pNextSlot = GetNextTimeSlotEnd(pLockedSlot);
+                        int pNextSlot = NextLinkedSlot(pLockedSlot);
                         // At the last slot there is no next slot, so the same slot number is added
                         // again for each remaining pass.
                         if (pNextSlot != -1)
@@ -728,8 +728,8 @@ namespace Scheduler
                 GeneralData.DayToInclude[6] = myReader.GetBoolean(12);
                 // The custom dates are stored as integers and turned into ticks before the
                 // DateTime is built.
-                GeneralData.CustomFrom = new DateTime(convertLongToTicks(myReader.GetInt32(13)));
-                GeneralData.CustomTo = new DateTime(convertLongToTicks(myReader.GetInt32(14)));
+                GeneralData.CustomFrom = new DateTime(multiplyByBillion(myReader.GetInt32(13)));
+                GeneralData.CustomTo = new DateTime(multiplyByBillion(myReader.GetInt32(14)));
                 GeneralData.CustomDateAdded = myReader.GetBoolean(15);
                 GeneralData.LecturerTimeSlotConflict = myReader.GetBoolean(16);
             }
@@ -741,7 +741,7 @@ namespace Scheduler
             while (myReader.Read())
             {
                 // Custom date checks are kept in row order, which must match the order of the
-                // dates that fillCustomDate produces.
+                // dates that AddCustomDays produces.
                 GeneralData.AddCustomDateCheck(myReader.GetBoolean(1));
             }
             myReader.Close();
@@ -797,10 +797,10 @@ namespace Scheduler
         {
             int i;
             var tempList = new ArrayList();
-            displayTime(StartHour, StartMinute, StartAMPM, GeneralData.StartTime);
-            displayTime(EndHour, EndMinute, EndAMPM, GeneralData.EndTime);
-            displayDuration(DurationHour, DurationMinute, GeneralData.DurationPerSlot);
-            displayDuration(IntervalHour, IntervalMinute, GeneralData.IntervalBetweenSlot);
+            FormatTime(StartHour, StartMinute, StartAMPM, GeneralData.StartTime);
+            FormatTime(EndHour, EndMinute, EndAMPM, GeneralData.EndTime);
+            SetHourMinute(DurationHour, DurationMinute, GeneralData.DurationPerSlot);
+            SetHourMinute(IntervalHour, IntervalMinute, GeneralData.IntervalBetweenSlot);
             AllDayMonday.Checked = GeneralData.DayToInclude[0];
             AllDayTuesday.Checked = GeneralData.DayToInclude[1];
             AllDayWednesday.Checked = GeneralData.DayToInclude[2];
@@ -830,7 +830,7 @@ namespace Scheduler
                     tempList.Add((bool)GeneralData.CustomDateCheck[i]);
                 CustomDate.Items.Clear();
                 GeneralData.CustomDateCheck.Clear();
-                fillCustomDate();
+                AddCustomDays();
                 for (i = 0; i < CustomDate.Items.Count; i++)
                 {
                     CustomDate.SetItemChecked(i, (bool)tempList[i]);
@@ -842,8 +842,8 @@ namespace Scheduler
             for (i = 0; i < GeneralData.theBreakTime.Count; i++)
             {
                 var aBreak = (clsBreakTime)GeneralData.theBreakTime[i];
-                string pBreakStart = displayTime(BreakStartHour, BreakStartMinute, BreakStartAMPM, aBreak.BreakStart);
-                string pBreakEnd = displayTime(BreakEndHour, BreakEndMinute, BreakEndAMPM, aBreak.BreakEnd);
+                string pBreakStart = FormatTime(BreakStartHour, BreakStartMinute, BreakStartAMPM, aBreak.BreakStart);
+                string pBreakEnd = FormatTime(BreakEndHour, BreakEndMinute, BreakEndAMPM, aBreak.BreakEnd);
                 var aItem = new ListViewItem(pBreakStart, 0);
                 aItem.SubItems.Add(pBreakEnd);
                 aItem.SubItems.Add(aBreak.BreakDay);
@@ -988,7 +988,7 @@ namespace Scheduler
                 // first; declining aborts the save and returns 0.
                 if (ClearSchedule)
                 {
-                    if (!ConfirmClearAllAssignment())
+                    if (!ccu())
                     {
                         doContinue = false;
                     }

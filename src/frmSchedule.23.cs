@@ -532,7 +532,7 @@ namespace Scheduler
 
         }
         /// <summary>
-        /// Takes a snapshot of every placed section (type 1) and every entry of azv (type 2) as
+        /// Takes a snapshot of every placed section (type 1) and every entry of slotExcluded (type 2) as
         /// day, time and room text, so positions can be mapped back once the room layout changes.
         /// The snapshot is only taken while bsz is empty, so repeated calls before room_Transform
         /// keep the first snapshot.
@@ -564,9 +564,9 @@ namespace Scheduler
                     }
                 }
                 int x;
-                for (x = 0; x < azv.Count; x++)
+                for (x = 0; x < slotExcluded.Count; x++)
                 {
-                    rsl = (int)azv[x];
+                    rsl = (int)slotExcluded[x];
                     daystr = getDayString(rsl);
                     timestr = getTimeSlotText(rsl);
                     roomstr = getRoomText(rsl);
@@ -580,7 +580,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Rebuilds azv and azm from the snapshot in bsz, then clears bsz so the next room change
+        /// Rebuilds slotExcluded and azm from the snapshot in bsz, then clears bsz so the next room change
         /// takes a fresh snapshot.
         /// </summary>
         private void room_Transform()
@@ -590,7 +590,7 @@ namespace Scheduler
                 A.k rmdc;
                 int oldRoomCode, index, x, k;
 
-                azv.Clear();
+                slotExcluded.Clear();
                 azm.Clear();
                 int loopx;
                 for (loopx = 0; loopx < bsz.Count; loopx++)
@@ -625,7 +625,7 @@ namespace Scheduler
                         }
                         else if (rmdc.eso == 2) //slot
                         {
-                            azv.Add(oldRoomCode);
+                            slotExcluded.Add(oldRoomCode);
                         }
                     }
                     else
@@ -641,7 +641,7 @@ namespace Scheduler
                 }
                 // Both lists are sorted after rebuilding, so their order does not depend on the
                 // order of the snapshot.
-                azv.Sort();
+                slotExcluded.Sort();
                 azm.Sort();
 
                 //done clear

@@ -283,16 +283,16 @@ namespace Scheduler
                     break;
                 case 2:
                     Cursor.Current = Cursors.WaitCursor;
-                    calculateAndSend();
+                    showReport();
                     Cursor.Current = Cursors.Default;
                     return;
                 case 3:
                     showList(true);
-                    updateContainerCourseList();
+                    ShowContainerCourseList();
                     return;
                 case 4:
                     showList(false);
-                    updateContainerCourseList();
+                    ShowContainerCourseList();
                     break;
             }
         }
@@ -345,7 +345,7 @@ namespace Scheduler
                         }
                         else
                         {
-                            editGroup((clsGroup)(groupTree.SelectedNode.Tag));
+                            SetGroupConstraint((clsGroup)(groupTree.SelectedNode.Tag));
                         }
                     }
                     undoCut();
@@ -354,7 +354,7 @@ namespace Scheduler
                 case 3:
                     if (groupTree.Focused && groupTree.SelectedNode != null)
                     {
-                        DeleteGroupButtonClick();
+                        DeleteCourseGroupItem();
                         undoCut();
                         myUndoCopy.undoCopy();
                         groupTree.Focus();
@@ -414,7 +414,7 @@ namespace Scheduler
         private void RefreshGroupTreeButtonClick()
         {
             coursegroupCollection.RefreshGroupTree(groupTree);
-            updateContainerCourseList();
+            ShowContainerCourseList();
         }
 
         /// <summary>
@@ -629,9 +629,9 @@ namespace Scheduler
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            // View_Day runs before the row is built; CustomAdded is true only when timeListView
+            // ccs runs before the row is built; CustomAdded is true only when timeListView
             // has items after that call.
-            View_Day();
+            ccs();
 
             bool CustomAdded = false;
             if (timeListView.Items.Count != 0)
@@ -640,7 +640,7 @@ namespace Scheduler
             }
 
             // Numbers and bools are concatenated straight into the SQL text; a bool appears as
-            // True or False. The custom dates are stored as the value getDayCount returns for
+            // True or False. The custom dates are stored as the value divideByBillion returns for
             // their Ticks, not as dates.
             updateString = "INSERT INTO ScheduleGeneralData (ScheduleID, TimeSlot_Start, TimeSlot_End, TimeSlot_Duration, TimeSlot_Interval, "
             + "DayToInclude, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, CustomFrom, CustomTo, CustomAdded, LecturerTimeSlotConflict) VALUES ("
@@ -657,8 +657,8 @@ namespace Scheduler
             + GeneralData.DayToInclude[4] + ", "
             + GeneralData.DayToInclude[5] + ", "
             + GeneralData.DayToInclude[6] + ", "
-            + getDayCount(GeneralData.CustomFrom.Ticks) + ", "
-            + getDayCount(GeneralData.CustomTo.Ticks) + ", "
+            + divideByBillion(GeneralData.CustomFrom.Ticks) + ", "
+            + divideByBillion(GeneralData.CustomTo.Ticks) + ", "
             + CustomAdded + ", "
             + GeneralData.LecturerTimeSlotConflict + ")";
 

@@ -36,8 +36,8 @@ namespace Scheduler
 				
 				// A row matches on either the lecturer name (column 1) or the lecturer code
 				// (column 2).
-				if ((IsMatchToLecturer(aString, aLecturerName, ExactMatch) == true) ||
-				    (IsMatchToLecturer(aString, aLecturerCode, ExactMatch) == true))
+				if ((CourseSearchMatch(aString, aLecturerName, ExactMatch) == true) ||
+				    (CourseSearchMatch(aString, aLecturerCode, ExactMatch) == true))
 				{
 					// Storing the hit in bay makes the next call continue from this row.
 					bay = currentIndex;
@@ -145,7 +145,7 @@ namespace Scheduler
 				
 				aSection = currentSection.theSection;
 				
-				aDay = GetSectionDay(aSection);
+				aDay = saveSectionTimeSlot(aSection);
 				
 				if (aSection.sectionGroupView != null)
 				{
@@ -403,7 +403,7 @@ namespace Scheduler
 			string aChecked;
 			
 			// Writes the integer Tag of every item in bjy, e.g. "CrossCheckFiles,3,7". On load,
-			// each value is passed to CheckCrossCheckFile.
+			// each value is passed to AddCrossCheckSchedule.
 			for (int i = 0; i < bjy.Items.Count; i++)
 			{
 				
@@ -514,9 +514,9 @@ namespace Scheduler
 			string aString = "";
 			int aTempData;
 			
-			for (int i = 0; i < azv.Count; i++)
+			for (int i = 0; i < slotExcluded.Count; i++)
 			{
-				aTempData = (int) azv[i];
+				aTempData = (int) slotExcluded[i];
 				aString = "ScheduleExcludedSlot," + asw + "," + aTempData.ToString();
 				SaveFile.WriteLine(aString);
 			}
@@ -530,7 +530,7 @@ namespace Scheduler
 			string aString = "";
 			// The schedule data is refreshed before GeneralData is written, so the file holds the
 			// current settings.
-			UpdateScheduleData();
+			ccs();
 			
 			bool isFirstTablePage = true;
 			
@@ -550,8 +550,8 @@ namespace Scheduler
 				GeneralData.DayToInclude[2] + "," + GeneralData.DayToInclude[3] + "," +
 				GeneralData.DayToInclude[4] + "," + GeneralData.DayToInclude[5] + "," +
 				GeneralData.DayToInclude[6] + "," +
-				CalculateRealTicks(GeneralData.CustomFrom.Ticks) + "," +
-				CalculateRealTicks(GeneralData.CustomTo.Ticks) + "," + isFirstTablePage
+				divideByBillion(GeneralData.CustomFrom.Ticks) + "," +
+				divideByBillion(GeneralData.CustomTo.Ticks) + "," + isFirstTablePage
 				 + "," + GeneralData.LecturerTimeSlotConflict + "," +
 				GeneralData.doNotCrossCheck + "," + GeneralData.scheduleQuality.ToString();
 
@@ -605,10 +605,10 @@ namespace Scheduler
 			
 			bool saveData = true;
 			
-			// When bah is set, the data must pass ReviewDataChecking before anything is written.
+			// When bah is set, the data must pass cct before anything is written.
 			if (bah == true)
 			{
-				if (ReviewDataChecking() == false)
+				if (cct() == false)
 				{
 					saveData = false;
 				}
@@ -717,7 +717,7 @@ namespace Scheduler
 				asx = aString;
 				
 				aString = LoadText.ReadLine();
-				ReadScheduleIdentity(aString);
+				loadScheduleCreatedGenerated(aString);
 				
 				aString = LoadText.ReadLine();
 				
@@ -732,14 +732,14 @@ namespace Scheduler
 				{
 					
 					aString = LoadText.ReadLine();
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 					
 					if (aHeader.Equals("ScheduleRoom") == true)
 					{
-						aString = RemoveFirstWord(aString, ",");
-						// Only the "ScheduleRoom" field is removed here. ReadRoom still gets the
+						aString = getRemainingToken(aString, ",");
+						// Only the "ScheduleRoom" field is removed here. loadRoom still gets the
 						// schedule id (asw) as its first field.
-						ReadRoom(aString);
+						loadRoom(aString);
 					}
 					else
 					{
@@ -754,16 +754,16 @@ namespace Scheduler
 				}
 				
 				aString = LoadText.ReadLine();
-				aHeader = SeparateWord(aString, ",");
+				aHeader = getFirstToken(aString, ",");
 				
 				if (aHeader.Equals("ScheduleGeneralData") == false)
 				{
 					return false;
 				}
 				
-				aString = RemoveFirstWord(aString, ",");
-				// ReadOtherConfiguration also gets the saved schedule id as its first field.
-				ReadOtherConfiguration(aString);
+				aString = getRemainingToken(aString, ",");
+				// LoadGeneralData also gets the saved schedule id as its first field.
+				LoadGeneralData(aString);
 				aString = LoadText.ReadLine();
 				
 				if (aString.Equals("ScheduleBreakTime") == false)
@@ -775,16 +775,16 @@ namespace Scheduler
 				{
 					
 					aString = LoadText.ReadLine();
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 					
 					if (aHeader.Equals("ScheduleBreakTime") == true)
 					{
 						
 						// Two fields are removed, the row tag and the schedule id, so the
 						// break-time reader starts at the start time.
-						aString = RemoveFirstWord(aString, ",");
-						aString = RemoveFirstWord(aString, ",");
-						ReadBreakTimeData(aString);
+						aString = getRemainingToken(aString, ",");
+						aString = getRemainingToken(aString, ",");
+						loadBreakTime(aString);
 						
 						
 					}
@@ -804,14 +804,14 @@ namespace Scheduler
 				{
 					
 					aString = LoadText.ReadLine();
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 					
 					if (aHeader.Equals("ScheduleCustomDate") == true)
 					{
 						
-						aString = RemoveFirstWord(aString, ",");
-						aString = RemoveFirstWord(aString, ",");
-						ReadCustomDateData(aString);
+						aString = getRemainingToken(aString, ",");
+						aString = getRemainingToken(aString, ",");
+						loadCustomDateCheck(aString);
 						
 					}
 					else
@@ -830,14 +830,14 @@ namespace Scheduler
 				{
 					
 					aString = LoadText.ReadLine();
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 					
 					if (aHeader.Equals("ScheduleExcludedSlot") == true)
 					{
 						
-						aString = RemoveFirstWord(aString, ",");
-						aString = RemoveFirstWord(aString, ",");
-						ReadResetTime(aString);
+						aString = getRemainingToken(aString, ",");
+						aString = getRemainingToken(aString, ",");
+						loadStaticSlot(aString);
 						
 					}
 					else
@@ -848,10 +848,10 @@ namespace Scheduler
 				}
 
 				// Excluded slots are kept sorted after loading, whatever order the file had.
-				azv.Sort();
+				slotExcluded.Sort();
 				RefreshExcludedSlotList();
 				// Clearing bah marks the loaded data as needing no review, and ExportSchedule then
-				// skips ReviewDataChecking.
+				// skips cct.
 				bah = false;
 				
 				if (ScheduleCreated == true)
@@ -868,7 +868,7 @@ namespace Scheduler
 
 				// The line returned must be "SectionLecturer", the marker that starts the lecturer
 				// block.
-				aString = LoadFullSectionGroup(LoadText);
+				aString = loadGrouping(LoadText);
 
 				if (aString.Equals("SectionLecturer") == false)
 				{
@@ -891,7 +891,7 @@ namespace Scheduler
 				SetCombinedSection();
 				UpdateLecturerBasedOnSectionList(true);
 				FindSectionWithNoLecturer();
-				LinkLocking();
+				ccy();
 				UpdateDayNameForCombinedSection();
 				
 				LinkTempSectionToOwner();
@@ -906,9 +906,9 @@ namespace Scheduler
 					axo.AddSectionToSchedule(DayScheduleList, roomList,
 					                         GeneralData);
 					                         
-					ShowUnPlacedSection();
+					cdq();
 					
-					RefreshLecturerTreeData();
+					refreshLecturerList();
 					
 				}
 				
@@ -944,7 +944,7 @@ namespace Scheduler
 		private void LinkTempSectionToOwner()
 		{
 			
-			// Calls LockUnlockSelected again for each section whose isLock flag is set, so loaded
+			// Calls LockSectionContainer again for each section whose isLock flag is set, so loaded
 			// or reset sections regain their locks.
 			for (clsSection currentSection = axo.FirstNode(); currentSection != null;
 			     currentSection = currentSection.nextNode)
@@ -952,7 +952,7 @@ namespace Scheduler
 				
 				if (currentSection.isLock == true)
 				{
-					LockUnlockSelected(currentSection, true);
+					LockSectionContainer(currentSection, true);
 				}
 				
 			}
@@ -1028,144 +1028,144 @@ namespace Scheduler
 					// Each line loses its "PrintData," prefix. The rest, which may contain commas,
 					// becomes the value.
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.printHeaderLine1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.printHeaderLine2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.printHeaderLine3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.printHeaderLine4 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customHeader1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customHeader2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customHeader3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterLeft1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterLeft2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterLeft3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterLeft4 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterLeft5 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterCenter1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterCenter2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterCenter3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterCenter4 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterCenter5 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterRight1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterRight2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterRight3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterRight4 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					bnh.customFooterRight5 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					string aValue = SeparateWord(aString, ",");
+					string aValue = getFirstToken(aString, ",");
 					
 					bnh.fontSize = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
 					bnh.alignment = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
 					bnh.customOrder = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
 					bnh.customFooterPosition = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
 					bnh.customHeaderFontSize = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
 					bnh.customFooterFontSize = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					bnh.imagePath = aValue;
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
 					// An empty field leaves the current bqm text unchanged.
 					if (aValue.Equals("") == false)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 						bqm.Text = aValue;
 					}
 
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 
 					if (aValue.Equals("") == false)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 						bnh.textBeforeTitle = aValue;
 					}
 					
@@ -1215,16 +1215,16 @@ namespace Scheduler
 				{
 					firstString = LoadText.ReadLine();
 
-					firstString = RemoveFirstWord(firstString, ",");
+					firstString = getRemainingToken(firstString, ",");
 
 					// The loop runs until the remaining text is empty, so the "CrossCheckFiles"
 					// line with no values checks nothing.
 					while (!firstString.Equals(""))
 					{
-						string aString1 = SeparateWord(firstString, ",");
-						firstString = RemoveFirstWord(firstString, ",");
+						string aString1 = getFirstToken(firstString, ",");
+						firstString = getRemainingToken(firstString, ",");
 						currentIndex = Convert.ToInt32(aString1);
-						CheckCrossCheckFile(currentIndex);
+						AddCrossCheckSchedule(currentIndex);
 						
 					}
 				}
@@ -1249,21 +1249,21 @@ namespace Scheduler
 			if (!LoadText.EndOfStream)
 			{
 				aString = LoadText.ReadLine();
-				aHeader = SeparateWord(aString, ",");
+				aHeader = getFirstToken(aString, ",");
 
 				// The names line creates one course group per name, in file order. The three lines
 				// after it are applied to bcl by that position.
 				if (aHeader.Equals("SectionGrouping") == true)
 				{
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 
 					while (!aString.Equals(""))
 					{
-						aHeader = SeparateWord(aString, ",");
-						aString = RemoveFirstWord(aString, ",");
+						aHeader = getFirstToken(aString, ",");
+						aString = getRemainingToken(aString, ",");
 
 						currentCourseGroup = new clsCourseGroup(aHeader);
-						AddLectureCourseGroup(currentCourseGroup);
+						InsertCourseGroupSorted(currentCourseGroup);
 
 					}
 
@@ -1278,11 +1278,11 @@ namespace Scheduler
 				aString = LoadText.ReadLine();
 				if(!aString.Equals("*EOF*"))
 				{
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 
 					if (aHeader.Equals("SectionGroupingHide") == true)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 
 						noOfSection = 0;
 
@@ -1291,8 +1291,8 @@ namespace Scheduler
 							// The nth value goes to bcl[n], so this assumes bcl holds the groups
 							// in the same order as the names line.
 							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
-							aHeader = SeparateWord(aString, ",");
-							aString = RemoveFirstWord(aString, ",");
+							aHeader = getFirstToken(aString, ",");
+							aString = getRemainingToken(aString, ",");
 
 							if (aHeader.Equals("True") == true)
 							{
@@ -1321,19 +1321,19 @@ namespace Scheduler
 				aString = LoadText.ReadLine();
 				if(!aString.Equals("*EOF*"))
 				{
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 
 					if (aHeader.Equals("SectionGroupingTimeConstraint") == true)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 
 						noOfSection = 0;
 
 						while (!aString.Equals(""))
 						{
 							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
-							aHeader = SeparateWord(aString, ",");
-							aString = RemoveFirstWord(aString, ",");
+							aHeader = getFirstToken(aString, ",");
+							aString = getRemainingToken(aString, ",");
 							int aValue = Convert.ToInt32(aHeader);
 							currentCourseGroup.timeConstraint = aValue;
 
@@ -1355,19 +1355,19 @@ namespace Scheduler
 				aString = LoadText.ReadLine();
 				if(!aString.Equals("*EOF*"))
 				{
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 
 					if (aHeader.Equals("SectionGroupingIgnoreConstraint") == true)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 
 						noOfSection = 0;
 
 						while (!aString.Equals(""))
 						{
 							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
-							aHeader = SeparateWord(aString, ",");
-							aString = RemoveFirstWord(aString, ",");
+							aHeader = getFirstToken(aString, ",");
+							aString = getRemainingToken(aString, ",");
 							bool aValue = Convert.ToBoolean(aHeader);
 							currentCourseGroup.ignoreConflict = aValue;
 
@@ -1403,27 +1403,27 @@ namespace Scheduler
 			while (!(aString.Equals("*EOF*") || aString.Equals("SectionGrouping")))
 			{
 				aString = LoadText.ReadLine();
-				aHeader = SeparateWord(aString, ",");
+				aHeader = getFirstToken(aString, ",");
 
 				if (aHeader.Equals("SectionLecturer") == true)
 				{
 					// Both the row tag and the schedule id are removed, so the reader starts at
 					// the lecturer name.
-					aString = RemoveFirstWord(aString, ",");
-					aString = RemoveFirstWord(aString, ",");
-					ReadLecturerData(aString);
+					aString = getRemainingToken(aString, ",");
+					aString = getRemainingToken(aString, ",");
+					loadLecturers(aString);
 				}
 				else if (aHeader.Equals("SectionLecturerSpecificRoom") == true)
 				{
-					aString = RemoveFirstWord(aString, ",");
-					aString = RemoveFirstWord(aString, ",");
-					ReadSpecificRoomData(aString);
+					aString = getRemainingToken(aString, ",");
+					aString = getRemainingToken(aString, ",");
+					loadSpecificRoom(aString);
 				}
 				else if (aHeader.Equals("SectionLecturerSpecificSlot") == true)
 				{
-					aString = RemoveFirstWord(aString, ",");
-					aString = RemoveFirstWord(aString, ",");
-					ReadSpecificSlotData(aString);
+					aString = getRemainingToken(aString, ",");
+					aString = getRemainingToken(aString, ",");
+					loadSpecificSlot(aString);
 				}
 			}
 		}

@@ -581,7 +581,7 @@ namespace Scheduler
 
         private void loadStaticSlot(string data)
         {
-            azv.Add(Convert.ToInt32(data));
+            slotExcluded.Add(Convert.ToInt32(data));
         }
 
         private void LoadGeneralData(string data)
