@@ -611,8 +611,8 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Stores the colour, then repaints every slot the section spans. The count comes from cgh
-        /// on its duration, and the walk steps from slot to slot with cgf.
+        /// Stores the colour, then repaints every slot the section spans. The count comes from CountLinkedSlots
+        /// on its duration, and the walk steps from slot to slot with NextLinkedSlot.
         /// </summary>
         public void HighLightSection(clsSection aSection, int theColor)
         {
@@ -620,7 +620,7 @@ namespace Scheduler
             if (aSection.theSlot.Count > 0)
             {
                 int slotIndex = (int)aSection.theSlot[0];
-                int slotCount = cgh(aSection.sectionDuration);
+                int slotCount = CountLinkedSlots(aSection.sectionDuration);
                 for (int count = 0; count < slotCount; count++)
                 {
                     FormatItemAtSchedule(slotIndex, theColor, false);
@@ -641,8 +641,8 @@ namespace Scheduler
                         axp.FormatSectionColor(aSection.sectionParent, aSection, 12);
                         clh(aSection.ItemAtCourseGroupTreeView, 12);
                     }
-                    int nextSlot = cgf(slotIndex);
-                    // When cgf returns -1 the index stays put, so any remaining iterations repaint
+                    int nextSlot = NextLinkedSlot(slotIndex);
+                    // When NextLinkedSlot returns -1 the index stays put, so any remaining iterations repaint
                     // that same slot again.
                     if (nextSlot != -1)
                         slotIndex = nextSlot;
@@ -689,13 +689,13 @@ namespace Scheduler
         private void HideSectionSlots(clsSection aSection, bool hide)
         {
             int slotIndex = (int)aSection.theSlot[0];
-            int slotCount = cgh(aSection.sectionDuration);
+            int slotCount = CountLinkedSlots(aSection.sectionDuration);
             for (int count = 0; count < slotCount; count++)
             {
                 clsSlot slot = (clsSlot)slotList[slotIndex];
                 if (slot != null && slot.TotalCourse() > 0)
                     cjj(slot, hide, aSection);
-                int nextSlot = cgf(slotIndex);
+                int nextSlot = NextLinkedSlot(slotIndex);
                 if (nextSlot != -1)
                     slotIndex = nextSlot;
             }

@@ -540,7 +540,7 @@ namespace Scheduler
                     // A final slot that would run past EndTime is dropped.
                     if ((i + GeneralData.DurationPerSlot) <= GeneralData.EndTime)
                     {
-                        aHeader = cbe(i) + " - " + cbe(i + GeneralData.DurationPerSlot);
+                        aHeader = FormatTime(i) + " - " + FormatTime(i + GeneralData.DurationPerSlot);
                         grd.Columns.Add(aHeader, 120, HorizontalAlignment.Left);
                         totalslot++;
                     }
@@ -1006,7 +1006,7 @@ namespace Scheduler
                     {
                         // Every room at each time is removed except the one at offset time from
                         // the day's start.
-                        int aValue = this.chp(pos, pos3, pos2 + 1);
+                        int aValue = this.getSlotByIndex(pos, pos3, pos2 + 1);
                         if (aValue != removePos)
                         {
                             this.cdx(aValue, posList);
@@ -1105,12 +1105,12 @@ namespace Scheduler
 
             if (beforeDuration > GeneralData.DurationPerSlot)
             {
-                int totalSlot = this.cgh(beforeDuration), pos5;
+                int totalSlot = this.CountLinkedSlots(beforeDuration), pos5;
                 // Walks back over the slots the earlier part of the section uses. -1 means no
                 // earlier slot, and the position is then held.
                 for (pos5 = 1; pos5 < totalSlot; pos5++)
                 {
-                    int tempPos3 = this.cgf(currSlot);
+                    int tempPos3 = this.NextLinkedSlot(currSlot);
                     if (tempPos3 != -1)
                     {
                         currSlot = tempPos3;
@@ -1118,7 +1118,7 @@ namespace Scheduler
                 }
             }
 
-            int subSlot = this.cgh(afterDuration) - 1;
+            int subSlot = this.CountLinkedSlots(afterDuration) - 1;
             pos = currSlot / roomList.TotalRoom() + subSlot;
 
             // Ends one column after the section's last column if that column exists. Otherwise it
@@ -1155,7 +1155,7 @@ namespace Scheduler
             int pos, pos2;
             int startSec = -1, endSec = -1;
 
-            int subSlot = this.cgh(frequency);
+            int subSlot = this.CountLinkedSlots(frequency);
             int pos3 = 0;
 
             int tempPos3;
@@ -1177,10 +1177,10 @@ namespace Scheduler
             int subSlot3 = currSlot;
             if (beforeDuration > GeneralData.DurationPerSlot)
             {
-                int totalSlot = this.cgh(beforeDuration);
+                int totalSlot = this.CountLinkedSlots(beforeDuration);
                 for (pos6 = 1; pos6 < totalSlot; pos6++)
                 {
-                    int tempPos4 = this.cgf(subSlot3);
+                    int tempPos4 = this.NextLinkedSlot(subSlot3);
                     if (tempPos4 != -1)
                     {
                         subSlot3 = tempPos4;
@@ -1240,7 +1240,7 @@ namespace Scheduler
             int dayEnd = 0;
 
             int subSlot;
-            subSlot = this.cgh(duration);
+            subSlot = this.CountLinkedSlots(duration);
 
             for (pos = 0; pos < DayScheduleList.Count; pos++)
             {
@@ -1269,7 +1269,7 @@ namespace Scheduler
                     while (tempPos != -1)
                     {
                         pos3 = tempPos;
-                        tempPos = this.cgf(tempPos);
+                        tempPos = this.NextLinkedSlot(tempPos);
 
 
                         if (this.cdw(tempPos, 0, availablePos.Count - 1, availablePos) == -1 && tempPos != -1)
@@ -1296,7 +1296,7 @@ namespace Scheduler
         private void cef(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int subSlot;
-            subSlot = this.cgh(duration);
+            subSlot = this.CountLinkedSlots(duration);
 
             int counter = 1;
             int pos;
@@ -1304,7 +1304,7 @@ namespace Scheduler
             int timeSlot = this.cim(currSlot);
             // endPos is the first-day position for this slot's room row. The loop walks back one
             // column at a time to that point.
-            int endPos = this.chp(dayPos, 0, 1) + timeSlot;
+            int endPos = this.getSlotByIndex(dayPos, 0, 1) + timeSlot;
 
             for (counter = 1; currSlot >= endPos; currSlot -= roomList.TotalRoom())
             {

@@ -254,7 +254,7 @@ namespace Scheduler
 				else
 				{
 					// Days are tried in random order. ceq narrows a copy to the day returned by
-					// chp, and the first day that has a candidate wins.
+					// getSlotByIndex, and the first day that has a candidate wins.
 					for(j=0;j<DayScheduleList.Count;j++)
 					{
 						tempList.Add(j);
@@ -265,7 +265,7 @@ namespace Scheduler
 						k=(int)tempList[j];
 						tempList.RemoveAt(j);
 
-						l=chp(k,0,1);
+						l=getSlotByIndex(k,0,1);
 						tempList1=new ArrayList(e);
 						ceq(l,tempList1);
 					
@@ -296,7 +296,7 @@ namespace Scheduler
 						k=(int)tempList[j];
 						tempList.RemoveAt(j);
 
-						l=chp(k,0,1);
+						l=getSlotByIndex(k,0,1);
 						tempList1=new ArrayList(e);
 						ceq(l,tempList1);
 					

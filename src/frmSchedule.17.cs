@@ -178,7 +178,7 @@ namespace Scheduler
                 // The end time is everything after character 9 in the header of the last column
                 // the section's duration covers. Headers shorter than these lengths throw.
                 string startTime = dayView.Columns[column + 1].Text.Substring(0, 8);
-                int blockWidth = this.cgh(aSection.sectionDuration);
+                int blockWidth = this.CountLinkedSlots(aSection.sectionDuration);
                 string endTime = dayView.Columns[column + blockWidth].Text.Substring(9);
                 timeText = this.auj.TabPages[day].Text + " [" + startTime + endTime + "]";
                 roomText = this.roomList.GetRoomCode(this.cim(slot));

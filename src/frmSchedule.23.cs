@@ -597,7 +597,7 @@ namespace Scheduler
                 {
                     rmdc = (A.k)bsz[loopx];
                     //set to original first, then check slot valid               
-                    oldRoomCode = chp(rmdc.esm, rmdc.esl, rmdc.esn);
+                    oldRoomCode = getSlotByIndex(rmdc.esm, rmdc.esl, rmdc.esn);
 
                     if (oldRoomCode != -1) //valid
                     {
@@ -609,12 +609,12 @@ namespace Scheduler
                             if (rmdc.esp.isLock)
                             {
                                 index = oldRoomCode;
-                                k = cgh(rmdc.esp.sectionDuration);
+                                k = CountLinkedSlots(rmdc.esp.sectionDuration);
                                 for (x = 0; x < k; x++)
                                 {
                                     azm.Add(index);
                                     //change to next time slot
-                                    int adelement = cgf(index);
+                                    int adelement = NextLinkedSlot(index);
                                     if (adelement != -1)
                                     {
                                         index = adelement;

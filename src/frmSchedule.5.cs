@@ -15,8 +15,8 @@ namespace Scheduler
             // Record layout: code, time flag, room flag, then optional hide flag, spread option,
             // spread size and lecturer code. Older files stop early, so each optional field falls
             // back to a default.
-            string lecturerCode = getParam(data, ",").Trim();
-            data = removeHeader(data, ",");
+            string lecturerCode = getFirstToken(data, ",").Trim();
+            data = getRemainingToken(data, ",");
 
             clsLecturer selectedLecturer = lecturerList.getLecturer(lecturerCode);
             // A lecturer code not found in the list skips the whole record, so lecturers must be
@@ -24,55 +24,55 @@ namespace Scheduler
             if (selectedLecturer != null)
             {
                 bool timePreference;
-                timePreference = Convert.ToBoolean(getParam(data, ","));
-                data = removeHeader(data, ",");
+                timePreference = Convert.ToBoolean(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
                 selectedLecturer.TimePreference = timePreference;
 
                 bool roomPreference;
-                roomPreference = Convert.ToBoolean(getParam(data, ","));
-                data = removeHeader(data, ",");
+                roomPreference = Convert.ToBoolean(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
                 selectedLecturer.RoomPreference = roomPreference;
 
                 bool hideLecturer;
                 // Older files end after the room flag; a missing hide flag counts as false.
                 if (!data.Equals(""))
                 {
-                    hideLecturer = Convert.ToBoolean(getParam(data, ","));
+                    hideLecturer = Convert.ToBoolean(getFirstToken(data, ","));
                 }
                 else
                 {
                     hideLecturer = false;
                 }
-                data = removeHeader(data, ",");
+                data = getRemainingToken(data, ",");
                 selectedLecturer.hideLecturer = hideLecturer;
 
                 // An empty field means an older file, so the default is used and the cursor is not
                 // advanced.
-                string nodeCount = getParam(data, ",");//for old xml old schedule
+                string nodeCount = getFirstToken(data, ",");//for old xml old schedule
 
                 if (!nodeCount.Equals(""))
                 {
-                    data = removeHeader(data, ",");
+                    data = getRemainingToken(data, ",");
                     selectedLecturer.spreadOption = Convert.ToInt32(nodeCount);
                 }
                 else
                     selectedLecturer.spreadOption = 0;
 
-                nodeCount = getParam(data, ",");//for old xml old schedule
+                nodeCount = getFirstToken(data, ",");//for old xml old schedule
 
                 if (!nodeCount.Equals(""))
                 {
-                    data = removeHeader(data, ",");
+                    data = getRemainingToken(data, ",");
                     selectedLecturer.spreadSize = Convert.ToInt32(nodeCount);
                 }
                 else
                     selectedLecturer.spreadSize = 1;
 
-                nodeCount = getParam(data, ",");//for old xml old schedule
+                nodeCount = getFirstToken(data, ",");//for old xml old schedule
 
                 if (!nodeCount.Equals(""))
                 {
-                    data = removeHeader(data, ",");
+                    data = getRemainingToken(data, ",");
                     selectedLecturer.LecturerCode = nodeCount;
                 }
                 else
@@ -84,25 +84,25 @@ namespace Scheduler
 
         private void loadSpecificRoom(string data)
         {
-            string lecturerCode = getParam(data, ",");
-            data = removeHeader(data, ",");
+            string lecturerCode = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             clsLecturer selectedLecturer = lecturerList.getLecturer(lecturerCode);
             if (selectedLecturer != null)
             {
-                string specificRoomCode = getParam(data, ",");
-                data = removeHeader(data, ",");
+                string specificRoomCode = getFirstToken(data, ",");
+                data = getRemainingToken(data, ",");
 
                 // The room code, inclusion flag and priority lists are parallel: one entry is
                 // added to each per record, so index i in each refers to the same wish.
                 selectedLecturer.theSpecificRoom.Add(specificRoomCode);
 
-                bool inclusion = Convert.ToBoolean(getParam(data, ","));
-                data = removeHeader(data, ",");
+                bool inclusion = Convert.ToBoolean(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
 
                 selectedLecturer.theRoomInclusion.Add(inclusion);
 
-                int priority = Convert.ToInt32(getParam(data, ","));
-                data = removeHeader(data, ",");
+                int priority = Convert.ToInt32(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
 
                 selectedLecturer.RoomPriority.Add(priority);
 
@@ -112,29 +112,29 @@ namespace Scheduler
 
         private void loadSpecificSlot(string data)
         {
-            string lecturerCode = getParam(data, ",");
-            data = removeHeader(data, ",");
+            string lecturerCode = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             clsLecturer selectedLecturer = lecturerList.getLecturer(lecturerCode);
             if (selectedLecturer != null)
             {
-                string day = getParam(data, ",");
-                data = removeHeader(data, ",");
+                string day = getFirstToken(data, ",");
+                data = getRemainingToken(data, ",");
 
                 // Day, time, inclusion and priority are added together so the four lists stay in
                 // step by index.
                 selectedLecturer.theSpecificDay.Add(day);
 
-                string time = getParam(data, ",");
-                data = removeHeader(data, ",");
+                string time = getFirstToken(data, ",");
+                data = getRemainingToken(data, ",");
 
                 selectedLecturer.theSpecificTime.Add(time);
-                bool inclusion = Convert.ToBoolean(getParam(data, ","));
-                data = removeHeader(data, ",");
+                bool inclusion = Convert.ToBoolean(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
 
                 selectedLecturer.theTimeInclusion.Add(inclusion);
 
-                int priority = Convert.ToInt32(getParam(data, ","));
-                data = removeHeader(data, ",");
+                int priority = Convert.ToInt32(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
 
                 selectedLecturer.TimePriority.Add(priority);
                
@@ -151,12 +151,12 @@ namespace Scheduler
             clsGroup currentNode=null;
             clsGroup tempNode=null;
             // Reads lines until the "SectionLecturer" marker and returns it, so the caller resumes
-            // with that line; a null line from end of file will throw in getParam or Equals.
+            // with that line; a null line from end of file will throw in getFirstToken or Equals.
             while (!data.Equals("SectionLecturer"))
             {
 
                 data = fileread.ReadLine();
-                header = getParam(data, ",");
+                header = getFirstToken(data, ",");
 
                 if(header.Equals("SectionGrouping"))
                 {
@@ -167,8 +167,8 @@ namespace Scheduler
 
                     // Two leading fields are dropped here, the record tag and one more, before
                     // extractGrouping reads the group fields.
-                    data = removeHeader(data, ",");
-                    data = removeHeader(data, ",");
+                    data = getRemainingToken(data, ",");
+                    data = getRemainingToken(data, ",");
                     currentNode = extractGrouping(data);
 
                     // The first grouping with no parent becomes the root; every later one is
@@ -184,32 +184,32 @@ namespace Scheduler
                     && currentNode != null)
                 {
                
-                    data = removeHeader(data, ",");
-                    data = removeHeader(data, ",");
+                    data = getRemainingToken(data, ",");
+                    data = getRemainingToken(data, ",");
                     loadSpecificSlotForGroup(data, currentNode);
                 }
                 else if (header.Equals("SectionGroupingSpecificRoom")
                     && currentNode != null)
                 {
                    
-                    data = removeHeader(data, ",");
-                    data = removeHeader(data, ",");
+                    data = getRemainingToken(data, ",");
+                    data = getRemainingToken(data, ",");
                     loadSpecificRoomForGroup(data, currentNode);
                 }
                 else if (header.Equals("SectionGroupingOrderConstraint")
                     && currentNode != null)
                 {
                    
-                    data = removeHeader(data, ",");
-                    data = removeHeader(data, ",");
+                    data = getRemainingToken(data, ",");
+                    data = getRemainingToken(data, ",");
                     loadOrderConstraintForGroup(data, currentNode);
                 }
                 else if (header.Equals("ScheduleSection")
                     && currentNode != null)
                 {
 
-                    data = removeHeader(data, ",");
-                    data = removeHeader(data, ",");
+                    data = getRemainingToken(data, ",");
+                    data = getRemainingToken(data, ",");
                     loadScheduleSection(data, currentNode);
 
                 }
@@ -241,25 +241,25 @@ namespace Scheduler
             // Field order is fixed: code, name, section, room type, lecturer, size, duration,
             // frequency, group, slot list, lock, then optional fields that older files omit.
             clsSection newSection = new clsSection(0);
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             newSection.CourseCode = theInfo;
 
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             newSection.CourseName = theInfo;
 
 
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             newSection.sectionName = theInfo;
 
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             newSection.roomType = theInfo;
 
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             clsLecturer tempLecturer = new clsLecturer(theInfo);
 
 
@@ -273,34 +273,34 @@ namespace Scheduler
                 newSection.theLecturer = tempLecturer;
             }
 
-            theInfoData = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            theInfoData = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             newSection.sectionSize = theInfoData;
 
-            theInfoData = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            theInfoData = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             newSection.sectionDuration = theInfoData;
 
-            theInfoData = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            theInfoData = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             newSection.frequencyPerWeek = theInfoData;
 
-            theInfoData = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            theInfoData = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             newSection.sectionGroup = theInfoData;
 
 
 
 
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             // The slot field holds "|"-separated slot numbers; it is parsed after the other fields
             // so that isLock and sectionDuration are already set.
             string staticSlot = theInfo;
 
-            theInfoDataBoolean = Convert.ToBoolean(getParam(data, ","));
+            theInfoDataBoolean = Convert.ToBoolean(getFirstToken(data, ","));
             newSection.isLock = theInfoDataBoolean;
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
 
             // Each optional field defaults when the rest of the line is empty: HideOutput false,
             // colour 0, ExcludeSection false, group name the text "null", classType and
@@ -309,40 +309,40 @@ namespace Scheduler
                 theInfoDataBoolean = false;
 
             else
-                theInfoDataBoolean = Convert.ToBoolean(getParam(data, ","));
+                theInfoDataBoolean = Convert.ToBoolean(getFirstToken(data, ","));
 
 
             newSection.HideOutput = theInfoDataBoolean;
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
 
             if (data.Equals(""))
                 theInfoData = 0;
             else
-                theInfoData = Convert.ToInt32(getParam(data, ","));
+                theInfoData = Convert.ToInt32(getFirstToken(data, ","));
 
             newSection.sectionColor = theInfoData;
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
 
             if (data.Equals(""))
                 theInfoDataBoolean = false;
             else
-                theInfoDataBoolean = Convert.ToBoolean(getParam(data, ","));
+                theInfoDataBoolean = Convert.ToBoolean(getFirstToken(data, ","));
 
             newSection.ExcludeSection = theInfoDataBoolean;
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
 
             if (data.Equals(""))
                 theInfo = "null";
             else
-                theInfo = getParam(data, ",");
+                theInfo = getFirstToken(data, ",");
 
             newSection.tempGroupName = theInfo;
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
 
             if (!data.Equals(""))
             {
-                theInfo = getParam(data, ",");
-                data = removeHeader(data, ",");
+                theInfo = getFirstToken(data, ",");
+                data = getRemainingToken(data, ",");
                 newSection.classType = theInfo;
             }
             else
@@ -350,8 +350,8 @@ namespace Scheduler
 
             if (!data.Equals(""))
             {
-                theInfo = getParam(data, ",");
-                data = removeHeader(data, ",");
+                theInfo = getFirstToken(data, ",");
+                data = getRemainingToken(data, ",");
                 newSection.errorMessage = theInfo;
             }
             else
@@ -362,27 +362,27 @@ namespace Scheduler
             string temp = "";
             while (!staticSlot.Equals(""))
             {
-                temp = getParam(staticSlot, "|");
+                temp = getFirstToken(staticSlot, "|");
 
                 // "-1" ends the slot list early; slots after it are ignored.
                 if (temp.Equals("-1"))
                     break;
 
-                staticSlot = removeHeader(staticSlot, "|");
+                staticSlot = getRemainingToken(staticSlot, "|");
                 int intSlot = Convert.ToInt32(temp);
 
                 newSection.theSlot.Add(intSlot);
 
                 // A locked section reserves every slot it covers. Example: duration 3 starting at
-                // slot 10 adds 10 and the next two slots from findNextSlot.
+                // slot 10 adds 10 and the next two slots from NextLinkedSlot.
                 if (newSection.isLock == true)
                 {
                     int slotID = intSlot;
-                    int duration = getDuration(newSection.sectionDuration);
+                    int duration = CountLinkedSlots(newSection.sectionDuration);
                     for (int i = 0; i < duration; i++)//to calculate the number of slot the course occupy
                     {
                         azm.Add(slotID);
-                        int nextSlot = findNextSlot(slotID);
+                        int nextSlot = NextLinkedSlot(slotID);
 
                         // When no next slot exists, the same slot is added again for the remaining
                         // duration, so azm can hold duplicates.
@@ -405,7 +405,7 @@ namespace Scheduler
             // failed to place.
             if ((!newSection.errorMessage.Equals("")) && (newSection.theSlot.Count == 0))
             {
-                showMessage(newSection, 0, 0, newSection.errorMessage);
+                cdm(newSection, 0, 0, newSection.errorMessage);
             }
         }
 
@@ -413,19 +413,19 @@ namespace Scheduler
         {
             // The first field is dropped; the caller has already removed two, so three leading
             // fields come before the day.
-            data = removeHeader(data, ",");
-            string day = getParam(data, ",");
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
+            string day = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
 
             currentNode.theSpecificDay.Add(day);
 
-            string time = getParam(data, ",");
-            data = removeHeader(data, ",");
+            string time = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
 
             currentNode.theSpecificTime.Add(time);
 
             // A missing inclusion field means the file predates it and counts as "Inc".
-            string inclusion = getParam(data, ",");
+            string inclusion = getFirstToken(data, ",");
 
             if (!inclusion.Equals(""))
             {
@@ -441,10 +441,10 @@ namespace Scheduler
 
         private void loadSpecificRoomForGroup(string data, clsGroup currentNode)
         {
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
 
-            string specificRoomCode = getParam(data, ",");
-            data = removeHeader(data, ",");
+            string specificRoomCode = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
 
             currentNode.theSpecificRoom.Add(specificRoomCode);
 
@@ -453,9 +453,9 @@ namespace Scheduler
 
         private void loadOrderConstraintForGroup(string data, clsGroup currentNode)
         {
-            data = removeHeader(data, ",");
-            string section = getParam(data, ",");
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
+            string section = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
 
             currentNode.OrderConstraintList.Add(section);
         }
@@ -466,23 +466,23 @@ namespace Scheduler
         /// </summary>
         private clsGroup extractGrouping(string data)
         {
-            int temp = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            int temp = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             int groupId;
             bool isRoot;
 
 
-            string groupName = getParam(data, ",");
-            data = removeHeader(data, ",");
-            groupId = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            string groupName = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
+            groupId = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
 
 
             clsGroup theGroup = new clsGroup(temp, groupName, groupId);
 
 
-            temp = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            temp = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
 
             // Stored constraint value 5 is read back as 2, so 5 never reaches TimeSlotConstraint.
             if (temp == 5)
@@ -491,25 +491,25 @@ namespace Scheduler
             theGroup.TimeSlotConstraint = temp;
 
 
-            temp = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            temp = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.RoomConstraint = temp;
 
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.SpecificTimeSlot = isRoot;
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.SpecificRoom = isRoot;
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.IgnoreCapacityConstraint = isRoot;
 
-            groupName = getParam(data, ",");
-            data = removeHeader(data, ",");
+            groupName = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             theGroup.GapBetweenCourses = groupName;
 
             // "Auto" is turned into "1" on load, so GapBetweenCourses always holds a number string
@@ -518,38 +518,38 @@ namespace Scheduler
                 theGroup.GapBetweenCourses = "1";
 
 
-            temp = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            temp = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.ScheduleMode = temp;
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.AdjacentSlot = isRoot;
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.TimeGapLecturer = isRoot;
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.TimeMandatory = isRoot;
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.SpecificTimeMandatory = isRoot;
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.SpecificRoomMandatory = isRoot;
 
-            isRoot = Convert.ToBoolean(getParam(data, ","));
-            data = removeHeader(data, ",");
+            isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
             theGroup.OrderMandatory = isRoot;
 
             if (!data.Equals(""))
             {
-                isRoot = Convert.ToBoolean(getParam(data, ","));
-                data = removeHeader(data, ",");
+                isRoot = Convert.ToBoolean(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
                 theGroup.SpanAcrossBreak = isRoot;
             }
             else
@@ -559,8 +559,8 @@ namespace Scheduler
 
             if (!data.Equals(""))
             {
-                temp = Convert.ToInt32(getParam(data, ","));
-                data = removeHeader(data, ",");
+                temp = Convert.ToInt32(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
                 theGroup.distributionPriority = temp;
             }
             else
@@ -568,8 +568,8 @@ namespace Scheduler
 
             if (!data.Equals(""))
             {
-                temp = Convert.ToInt32(getParam(data, ","));
-                data = removeHeader(data, ",");
+                temp = Convert.ToInt32(getFirstToken(data, ","));
+                data = getRemainingToken(data, ",");
                 theGroup.optimizeRoom = temp;
             }
             else
@@ -591,90 +591,90 @@ namespace Scheduler
 
             // The record tag is dropped first; the seven day flags that follow are indexed 0 to 6
             // in file order.
-            data = removeHeader(data, ",");
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.StartTime = Convert.ToInt32(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.EndTime = Convert.ToInt32(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.DurationPerSlot = Convert.ToInt32(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.IntervalBetweenSlot = Convert.ToInt32(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.IsCustom = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.DayToInclude[0] = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.DayToInclude[1] = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.DayToInclude[2] = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.DayToInclude[3] = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.DayToInclude[4] = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.DayToInclude[5] = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.DayToInclude[6] = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
-            // Dates are stored as numbers and turned into ticks through convertNumberToDate before
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
+            // Dates are stored as numbers and turned into ticks through multiplyByBillion before
             // building the DateTime.
-            GeneralData.CustomFrom = new DateTime(convertNumberToDate(Convert.ToInt32(theData)));
+            GeneralData.CustomFrom = new DateTime(multiplyByBillion(Convert.ToInt32(theData)));
 
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
-            GeneralData.CustomTo = new DateTime(convertNumberToDate(Convert.ToInt32(theData)));
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
+            GeneralData.CustomTo = new DateTime(multiplyByBillion(Convert.ToInt32(theData)));
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.CustomDateAdded = Convert.ToBoolean(theData);
 
-            theData = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theData = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             GeneralData.LecturerTimeSlotConflict = Convert.ToBoolean(theData);
 
 
             // A missing doNotCrossCheck defaults to true and a missing quality to 2; the quality
             // radio button is set only when the value was present in the file.
-            theData = getParam(data, ",");
+            theData = getFirstToken(data, ",");
             if (!theData.Equals(""))
             {
-                data = removeHeader(data, ",");
+                data = getRemainingToken(data, ",");
                 GeneralData.doNotCrossCheck = Convert.ToBoolean(theData);
             }
             else
                 GeneralData.doNotCrossCheck = true;
 
-            theData = getParam(data, ",");
+            theData = getFirstToken(data, ",");
             if (!theData.Equals(""))
             {
-                data = removeHeader(data, ",");
+                data = getRemainingToken(data, ",");
                 GeneralData.scheduleQuality = Convert.ToInt32(theData);
                 readSettingScheduleQuality();
             }
@@ -703,25 +703,25 @@ namespace Scheduler
         private void loadBreakTime(string data)
         {
 
-            int numberDay = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            int numberDay = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
 
-            int fromTime = Convert.ToInt32(getParam(data, ","));
-            data = removeHeader(data, ",");
+            int fromTime = Convert.ToInt32(getFirstToken(data, ","));
+            data = getRemainingToken(data, ",");
 
-            string breakName = getParam(data, ",");
-            data = removeHeader(data, ",");
+            string breakName = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
 
-            string minutesDuration = getParam(data, ",");
-            data = removeHeader(data, ",");
+            string minutesDuration = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
 
             GeneralData.AddBreakTime(minutesDuration, numberDay, fromTime, breakName);
         }
 
         private void loadCustomDateCheck(string data)
         {
-            string customDateCheck = getParam(data, ",");
-            data = removeHeader(data, ",");
+            string customDateCheck = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
 
             GeneralData.AddCustomDateCheck(Convert.ToBoolean(customDateCheck));
 
@@ -729,34 +729,34 @@ namespace Scheduler
 
         private void loadRoom(string data)
         {
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
             string theInfo;
 
 
 
-            string code = getParam(data, ",");
-            data = removeHeader(data, ",");
-            string name = getParam(data, ",");
-            data = removeHeader(data, ",");
+            string code = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
+            string name = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             clsRoom newRoom = new clsRoom(0, code, name);
 
 
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             newRoom.RoomType = theInfo;
 
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             newRoom.RoomCapacity = Convert.ToInt32(theInfo);
 
-            theInfo = getParam(data, ",");
-            data = removeHeader(data, ",");
+            theInfo = getFirstToken(data, ",");
+            data = getRemainingToken(data, ",");
             newRoom.RoomDescription = theInfo;
 
             if (!data.Equals(""))
             {
-                theInfo = getParam(data, ",");
-                data = removeHeader(data, ",");
+                theInfo = getFirstToken(data, ",");
+                data = getRemainingToken(data, ",");
 
                 // Only the exact text "True" hides the room; any other value, including "true",
                 // shows it.
@@ -769,8 +769,8 @@ namespace Scheduler
 
             if (!data.Equals(""))
             {
-                theInfo = getParam(data, ",");
-                data = removeHeader(data, ",");
+                theInfo = getFirstToken(data, ",");
+                data = getRemainingToken(data, ",");
 
                 // A room group named in the file is created on first use, so every room with the
                 // same name shares one group object.
@@ -778,11 +778,11 @@ namespace Scheduler
                     newRoom.roomGroup = null;
                 else
                 {
-                    clsRoomGroup roomGroup = getRoomGroup(theInfo);
+                    clsRoomGroup roomGroup = cxq(theInfo);
                     if (roomGroup == null)
                     {
                         roomGroup = new clsRoomGroup(theInfo);
-                        AddRoomGroup(roomGroup);
+                        cxs(roomGroup);
 
                     }
 
@@ -798,23 +798,23 @@ namespace Scheduler
         private void loadScheduleCreatedGenerated(string data)
         {
             string createGenerate;
-            createGenerate = getParam(data, ",");
+            createGenerate = getFirstToken(data, ",");
             if (createGenerate.Equals("True"))
                 ScheduleCreated = true;
             else
                 ScheduleCreated = false;
 
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
 
-            createGenerate = getParam(data, ",");
+            createGenerate = getFirstToken(data, ",");
             if (createGenerate.Equals("True"))
                 ScheduleGenerated = true;
             else
                 ScheduleGenerated = false;
 
-            data = removeHeader(data, ",");
+            data = getRemainingToken(data, ",");
 
-            string numberDay = getParam(data, ",");
+            string numberDay = getFirstToken(data, ",");
 
 
             ayk = Convert.ToInt32(numberDay);
@@ -896,7 +896,7 @@ namespace Scheduler
                         if (!output.Equals(""))
                             output = output + " | ";
 
-                        sectionInfo = rethreadToString(selectedSection);
+                        sectionInfo = AddAllNames(selectedSection);
                         output = output + sectionInfo;
                     }
                 }
@@ -947,7 +947,7 @@ namespace Scheduler
                         if (!output.Equals(""))
                             output = output + " | ";
 
-                        sectionInfo = rethreadToString(selectedSection);
+                        sectionInfo = AddAllNames(selectedSection);
                         output = output + sectionInfo;
                     }
                 }

@@ -10,14 +10,14 @@ namespace Scheduler
     {
         /// <summary>
         /// Only a TimeFormat of 1 writes any pages. Any other value still writes the files made by
-        /// bwv and bwu, then reports success.
+        /// createStylesCSS and createMenuJS, then reports success.
         /// </summary>
         public void ExportScheduleToWeb(string thePath, int TimeFormat, int TimeGap, bool includeSummary, bool TimeStructureFormat, ArrayList exportType, string fontSize)
         {
-            string fileName = this.bww(thePath);
+            string fileName = this.createFolder(thePath);
             string path = thePath + @"\" + fileName;
-            this.bwv(path, fontSize);
-            this.bwu(path);
+            this.createStylesCSS(path, fontSize);
+            this.createMenuJS(path);
             // Set when any text or master build fails. It then picks the warning message, and it
             // stops the grouped master pages under exportType[3] if an earlier step failed.
             bool flag = false;
@@ -34,14 +34,14 @@ namespace Scheduler
                     // position 2 page for that kind.
                     if (this.ExportScheduleToText(1, 1, TimeStructureFormat, tempDayScheduleList, true, false))
                     {
-                        this.bxs(path, tempDayScheduleList, 1, includeSummary, exportType, 1);
+                        this.ExportTimetableHtml(path, tempDayScheduleList, 1, includeSummary, exportType, 1);
                         // A new list is needed because the builder appends to the list it is
                         // given. Reusing the old one would mix the position 1 views into the
                         // position 2 page.
                         tempDayScheduleList = new ArrayList();
                         if (this.ExportScheduleToText(1, 2, TimeStructureFormat, tempDayScheduleList, true, false))
                         {
-                            this.bxs(path, tempDayScheduleList, 1, includeSummary, exportType, 2);
+                            this.ExportTimetableHtml(path, tempDayScheduleList, 1, includeSummary, exportType, 2);
                         }
                         else
                         {
@@ -58,11 +58,11 @@ namespace Scheduler
                     ArrayList tempList2 = new ArrayList();
                     if (this.ExportScheduleToText(2, 1, TimeStructureFormat, tempList2, true, false))
                     {
-                        this.bxs(path, tempList2, 2, includeSummary, exportType, 1);
+                        this.ExportTimetableHtml(path, tempList2, 2, includeSummary, exportType, 1);
                         tempList2 = new ArrayList();
                         if (this.ExportScheduleToText(2, 2, TimeStructureFormat, tempList2, true, false))
                         {
-                            this.bxs(path, tempList2, 2, includeSummary, exportType, 2);
+                            this.ExportTimetableHtml(path, tempList2, 2, includeSummary, exportType, 2);
                         }
                         else
                         {
@@ -79,11 +79,11 @@ namespace Scheduler
                     ArrayList tempList3 = new ArrayList();
                     if (this.ExportScheduleToText(3, 1, TimeStructureFormat, tempList3, true, false))
                     {
-                        this.bxs(path, tempList3, 3, includeSummary, exportType, 1);
+                        this.ExportTimetableHtml(path, tempList3, 3, includeSummary, exportType, 1);
                         tempList3 = new ArrayList();
                         if (this.ExportScheduleToText(3, 2, TimeStructureFormat, tempList3, true, false))
                         {
-                            this.bxs(path, tempList3, 3, includeSummary, exportType, 2);
+                            this.ExportTimetableHtml(path, tempList3, 3, includeSummary, exportType, 2);
                         }
                         else
                         {
@@ -100,11 +100,11 @@ namespace Scheduler
                     ArrayList masterList = new ArrayList();
                     if (this.ExportScheduleToTextMaster(true, false, 1, TimeStructureFormat, masterList, false))
                     {
-                        this.bxr(path, masterList, false, exportType, 1, 1);
+                        this.ExportMasterTimetableHtml(path, masterList, false, exportType, 1, 1);
                         masterList = new ArrayList();
                         if (this.ExportScheduleToTextMaster(true, false, 2, TimeStructureFormat, masterList, false))
                         {
-                            this.bxr(path, masterList, false, exportType, 1, 2);
+                            this.ExportMasterTimetableHtml(path, masterList, false, exportType, 1, 2);
                         }
                         else
                         {
@@ -117,15 +117,15 @@ namespace Scheduler
                     }
                     // Grouped master pages are built only when no earlier export has failed,
                     // including the individual ones above. Their results are not checked again,
-                    // because the ungrouped build has already passed the same slot check in bwt.
+                    // because the ungrouped build has already passed the same slot check in checkListViewColumns.
                     if (!flag)
                     {
                         masterList = new ArrayList();
                         this.ExportScheduleToTextMaster(true, true, 1, TimeStructureFormat, masterList, false);
-                        this.bxr(path, masterList, true, exportType, 1, 1);
+                        this.ExportMasterTimetableHtml(path, masterList, true, exportType, 1, 1);
                         masterList = new ArrayList();
                         this.ExportScheduleToTextMaster(true, true, 2, TimeStructureFormat, masterList, false);
-                        this.bxr(path, masterList, true, exportType, 1, 2);
+                        this.ExportMasterTimetableHtml(path, masterList, true, exportType, 1, 2);
                     }
                 }
                 if ((bool) exportType[4])
@@ -134,47 +134,47 @@ namespace Scheduler
                     // ungrouped and grouped, each at positions 1 and 2.
                     ArrayList roomMasterList = new ArrayList();
                     this.BuildMasterByRoom(1, false, false, TimeStructureFormat, roomMasterList);
-                    this.bxr(path, roomMasterList, false, exportType, 2, 1);
+                    this.ExportMasterTimetableHtml(path, roomMasterList, false, exportType, 2, 1);
                     roomMasterList = new ArrayList();
                     this.BuildMasterByRoom(2, false, false, TimeStructureFormat, roomMasterList);
-                    this.bxr(path, roomMasterList, false, exportType, 2, 2);
+                    this.ExportMasterTimetableHtml(path, roomMasterList, false, exportType, 2, 2);
                     roomMasterList = new ArrayList();
                     // Grouped masters pass true both for including ungrouped sections and for
                     // organizing by group. The page then gets one view per course group, plus a
                     // final view for ungrouped sections.
                     this.BuildMasterByRoom(1, true, true, TimeStructureFormat, roomMasterList);
-                    this.bxr(path, roomMasterList, true, exportType, 2, 1);
+                    this.ExportMasterTimetableHtml(path, roomMasterList, true, exportType, 2, 1);
                     roomMasterList = new ArrayList();
                     this.BuildMasterByRoom(2, true, true, TimeStructureFormat, roomMasterList);
-                    this.bxr(path, roomMasterList, true, exportType, 2, 2);
+                    this.ExportMasterTimetableHtml(path, roomMasterList, true, exportType, 2, 2);
                 }
                 if ((bool) exportType[5])
                 {
                     ArrayList lecturerMasterList = new ArrayList();
                     this.BuildMasterByLecturer(1, false, false, TimeStructureFormat, lecturerMasterList);
-                    this.bxr(path, lecturerMasterList, false, exportType, 3, 1);
+                    this.ExportMasterTimetableHtml(path, lecturerMasterList, false, exportType, 3, 1);
                     lecturerMasterList = new ArrayList();
                     this.BuildMasterByLecturer(2, false, false, TimeStructureFormat, lecturerMasterList);
-                    this.bxr(path, lecturerMasterList, false, exportType, 3, 2);
+                    this.ExportMasterTimetableHtml(path, lecturerMasterList, false, exportType, 3, 2);
                     lecturerMasterList = new ArrayList();
                     this.BuildMasterByLecturer(1, true, true, TimeStructureFormat, lecturerMasterList);
-                    this.bxr(path, lecturerMasterList, true, exportType, 3, 1);
+                    this.ExportMasterTimetableHtml(path, lecturerMasterList, true, exportType, 3, 1);
                     lecturerMasterList = new ArrayList();
                     this.BuildMasterByLecturer(2, true, true, TimeStructureFormat, lecturerMasterList);
-                    this.bxr(path, lecturerMasterList, true, exportType, 3, 2);
+                    this.ExportMasterTimetableHtml(path, lecturerMasterList, true, exportType, 3, 2);
                 }
                 if ((bool) exportType[6])
                 {
                     ArrayList groupMasterList = new ArrayList();
                     this.BuildMasterByGroup(1, TimeStructureFormat, groupMasterList);
-                    this.bxr(path, groupMasterList, false, exportType, 4, 1);
+                    this.ExportMasterTimetableHtml(path, groupMasterList, false, exportType, 4, 1);
                     groupMasterList = new ArrayList();
                     this.BuildMasterByGroup(2, TimeStructureFormat, groupMasterList);
-                    this.bxr(path, groupMasterList, false, exportType, 4, 2);
+                    this.ExportMasterTimetableHtml(path, groupMasterList, false, exportType, 4, 2);
                 }
                 if ((bool) exportType[7])
                 {
-                    this.bxt(path, exportType);
+                    this.ExportLecturerSummaryHtml(path, exportType);
                 }
             }
             // Both messages use the same title. Only the text and the icon show that part of the
@@ -204,7 +204,7 @@ namespace Scheduler
                 {
                     if (this.ExportScheduleToText(ExportType, TimeSlotPosition, TimeStructureFormat, arrayList, false, true))
                     {
-                        this.bxu(thePath, arrayList, ExportType, includeSummary);
+                        this.ExportTimetableText(thePath, arrayList, ExportType, includeSummary);
                     }
                 }
                 else if (ExportFormat == 2)
@@ -271,11 +271,11 @@ namespace Scheduler
             for (index = 0; index < this.DayScheduleList.Count; index++)
             {
                 dayView = (ListView) this.DayScheduleList[index];
-                tempDayScheduleList.Add(this.bye(dayView, index, this.auj.TabPages[index].Text));
+                tempDayScheduleList.Add(this.ChangeTimeSlot(dayView, index, this.auj.TabPages[index].Text));
             }
-            // Every day must pass bwt. After that, the first converted day serves as the column
+            // Every day must pass checkListViewColumns. After that, the first converted day serves as the column
             // template and data holder for all days.
-            flag = this.bwt(tempDayScheduleList);
+            flag = this.checkListViewColumns(tempDayScheduleList);
             if (flag)
             {
                 dayView = (ListView) tempDayScheduleList[0];
@@ -284,7 +284,7 @@ namespace Scheduler
                 tempDayScheduleList.Clear();
                 if (OrganizeByGroup)
                 {
-                    // One view per course group, with columns copied from the template. bxw
+                    // One view per course group, with columns copied from the template. FillMasterTimetable
                     // receives the group index.
                     for (index = 0; index < this.bcl.Count; index++)
                     {
@@ -293,7 +293,7 @@ namespace Scheduler
                         {
                             groupView.Columns.Add(dayView.Columns[column].Text);
                         }
-                        this.bxw(groupView, index);
+                        this.FillMasterTimetable(groupView, index);
                         tempDayScheduleList.Add(groupView);
                     }
                     // The ungrouped view reuses the template view itself, filled with index
@@ -301,42 +301,42 @@ namespace Scheduler
                     // columns.
                     if (IncludeUngroup)
                     {
-                        this.bxw(dayView, this.bcl.Count);
+                        this.FillMasterTimetable(dayView, this.bcl.Count);
                         tempDayScheduleList.Add(dayView);
                     }
                 }
                 else
                 {
                     // Index -1 means all sections in one view.
-                    this.bxw(dayView, -1);
+                    this.FillMasterTimetable(dayView, -1);
                     tempDayScheduleList.Add(dayView);
                 }
-                // Position 1 rotates every view with byj and returns early. byd is then never
+                // Position 1 passes every view through AdjustColumns and returns early. ChangeDayManual is then never
                 // applied; it runs only in the position 2 path.
                 if (TimeSlotPosition == 1)
                 {
                     for (index = 0; index < tempDayScheduleList.Count; index++)
                     {
                         dayView = (ListView) tempDayScheduleList[index];
-                        ListView rotatedView = this.byj(dayView);
+                        ListView rotatedView = this.AdjustColumns(dayView);
                         tempDayScheduleList[index] = rotatedView;
                     }
                     if (!TimeStructureFormat)
                     {
-                        this.byc(tempDayScheduleList);
+                        this.ChangeDayReverse(tempDayScheduleList);
                     }
                     return flag;
                 }
                 for (index = 0; index < tempDayScheduleList.Count; index++)
                 {
                     dayView = (ListView) tempDayScheduleList[index];
-                    this.byi(dayView);
+                    this.RemoveExtraName2(dayView);
                 }
                 if (!TimeStructureFormat)
                 {
-                    this.byc(tempDayScheduleList);
+                    this.ChangeDayReverse(tempDayScheduleList);
                 }
-                this.byd(tempDayScheduleList);
+                this.ChangeDayManual(tempDayScheduleList);
             }
             else
             {
@@ -353,7 +353,7 @@ namespace Scheduler
 
         /// <summary>
         /// Writes the master views as comma-separated text. Each view gets a title line, a header
-        /// line from bvj, then one line per row. The file ends with a single EndOfData line after
+        /// line from GetHeaderString, then one line per row. The file ends with a single EndOfData line after
         /// the last view. An existing file at thePath is overwritten.
         /// </summary>
         private void WriteMasterTextFile(string thePath, ArrayList masterList, bool IncludeGroup, bool IncludeUngroup, int type)
@@ -401,7 +401,7 @@ namespace Scheduler
                 if ((group == null) || !group.hideOutput)
                 {
                     writer.WriteLine(sectionsNameList);
-                    string headerLine = this.bvj(view);
+                    string headerLine = this.GetHeaderString(view);
                     writer.WriteLine(headerLine);
                     for (int k = 0; k < view.Items.Count; k++)
                     {
@@ -455,17 +455,17 @@ namespace Scheduler
                     for (int i = 0; i < this.DayScheduleList.Count; i++)
                     {
                         ListView view = (ListView) this.DayScheduleList[i];
-                        dayViews.Add(this.byf(view, i, this.auj.TabPages[i].Text, k));
+                        dayViews.Add(this.ChangeTimeSlot(view, i, this.auj.TabPages[i].Text, k));
                     }
-                    // byc runs before byd, and both run before the days are combined. They change
+                    // ChangeDayReverse runs before ChangeDayManual, and both run before the days are combined. They change
                     // the per-day views, so CombineDayViews sees their result.
                     if (!TimeStructureFormat)
                     {
-                        this.byc(dayViews);
+                        this.ChangeDayReverse(dayViews);
                     }
                     if (TimeSlotPosition == 2)
                     {
-                        this.byd(dayViews);
+                        this.ChangeDayManual(dayViews);
                     }
                     this.CombineDayViews(dayViews, TimeSlotPosition, "Room", 1);
                     // CombineDayViews leaves exactly one combined view in dayViews. That is why
@@ -478,15 +478,15 @@ namespace Scheduler
                     for (int j = 0; j < this.DayScheduleList.Count; j++)
                     {
                         ListView ungroupedView = (ListView) this.DayScheduleList[j];
-                        dayViews.Add(this.byf(ungroupedView, j, this.auj.TabPages[j].Text, this.bcl.Count));
+                        dayViews.Add(this.ChangeTimeSlot(ungroupedView, j, this.auj.TabPages[j].Text, this.bcl.Count));
                     }
                     if (!TimeStructureFormat)
                     {
-                        this.byc(dayViews);
+                        this.ChangeDayReverse(dayViews);
                     }
                     if (TimeSlotPosition == 2)
                     {
-                        this.byd(dayViews);
+                        this.ChangeDayManual(dayViews);
                     }
                     this.CombineDayViews(dayViews, TimeSlotPosition, "Room", 1);
                     tempList.Add(dayViews[0]);
@@ -498,15 +498,15 @@ namespace Scheduler
                 for (int m = 0; m < this.DayScheduleList.Count; m++)
                 {
                     ListView allView = (ListView) this.DayScheduleList[m];
-                    dayViews.Add(this.byf(allView, m, this.auj.TabPages[m].Text, -1));
+                    dayViews.Add(this.ChangeTimeSlot(allView, m, this.auj.TabPages[m].Text, -1));
                 }
                 if (!TimeStructureFormat)
                 {
-                    this.byc(dayViews);
+                    this.ChangeDayReverse(dayViews);
                 }
                 if (TimeSlotPosition == 2)
                 {
-                    this.byd(dayViews);
+                    this.ChangeDayManual(dayViews);
                 }
                 this.CombineDayViews(dayViews, TimeSlotPosition, "Room", 1);
                 tempList.Add(dayViews[0]);
@@ -567,9 +567,9 @@ namespace Scheduler
                         // of the linked list. Sections with no assigned slot are skipped.
                         if ((needToExit && !section.HideOutput) && (section.theSlot.Count > 0))
                         {
-                            // cgh turns a duration into a count of consecutive slots. cgf moves to
+                            // CountLinkedSlots turns a duration into a count of consecutive slots. NextLinkedSlot moves to
                             // the next slot; when it returns -1 the same slot is repeated.
-                            int slotCount = this.cgh(section.sectionDuration);
+                            int slotCount = this.CountLinkedSlots(section.sectionDuration);
                             int slot = (int) section.theSlot[0];
                             for (int count = 0; count < slotCount; count++)
                             {
@@ -618,7 +618,7 @@ namespace Scheduler
                                         break;
                                     }
                                 }
-                                string sectionText = this.byo(section);
+                                string sectionText = this.AddAllNames(section);
                                 string colorCode = "";
                                 // The color is padded to two digits, so for values 0 to 99 the
                                 // marker "~#$%^" plus color is exactly 7 characters. All the
@@ -647,7 +647,7 @@ namespace Scheduler
                                     // the last section's color.
                                     view.Items[rowIndex].SubItems[column].Text = existingText.Substring(0, existingText.Length - 7) + " | " + sectionText;
                                 }
-                                int nextSlot = this.cgf(slot);
+                                int nextSlot = this.NextLinkedSlot(slot);
                                 if (nextSlot != -1)
                                 {
                                     slot = nextSlot;
@@ -690,11 +690,11 @@ namespace Scheduler
             this.FillGroupSchedule(TempList);
             if (!TimeStructureFormat)
             {
-                this.byc(TempList);
+                this.ChangeDayReverse(TempList);
             }
             if (TimeSlotPosition == 2)
             {
-                this.byd(TempList);
+                this.ChangeDayManual(TempList);
             }
             // Mode 2 means no rows or columns are hidden for rooms.
             this.CombineDayViews(TempList, TimeSlotPosition, "Groups", 2);
@@ -703,7 +703,7 @@ namespace Scheduler
 
         /// <summary>
         /// Same layout and order of steps as BuildMasterByRoom, but one row per visible lecturer.
-        /// FillLecturerSchedule must run before byc and byd so that they see the filled cells.
+        /// FillLecturerSchedule must run before ChangeDayReverse and ChangeDayManual so that they see the filled cells.
         /// </summary>
         private void BuildMasterByLecturer(int TimeSlotPosition, bool IncludeUngroup, bool OrganizeByGroup, bool TimeStructureFormat, ArrayList tempList)
         {
@@ -716,18 +716,18 @@ namespace Scheduler
                     for (int i = 0; i < this.DayScheduleList.Count; i++)
                     {
                         ListView view = (ListView) this.DayScheduleList[i];
-                        dayViews.Add(this.bxp(view, i, this.auj.TabPages[i].Text));
+                        dayViews.Add(this.CreateLecturerDayListView(view, i, this.auj.TabPages[i].Text));
                     }
                     // k selects course group k. bcl.Count below means ungrouped sections only, and
                     // -1 means all sections.
                     this.FillLecturerSchedule(dayViews, k);
                     if (!TimeStructureFormat)
                     {
-                        this.byc(dayViews);
+                        this.ChangeDayReverse(dayViews);
                     }
                     if (TimeSlotPosition == 2)
                     {
-                        this.byd(dayViews);
+                        this.ChangeDayManual(dayViews);
                     }
                     this.CombineDayViews(dayViews, TimeSlotPosition, "Lecturer", 0);
                     tempList.Add(dayViews[0]);
@@ -738,16 +738,16 @@ namespace Scheduler
                     for (int j = 0; j < this.DayScheduleList.Count; j++)
                     {
                         ListView ungroupedView = (ListView) this.DayScheduleList[j];
-                        dayViews.Add(this.bxp(ungroupedView, j, this.auj.TabPages[j].Text));
+                        dayViews.Add(this.CreateLecturerDayListView(ungroupedView, j, this.auj.TabPages[j].Text));
                     }
                     this.FillLecturerSchedule(dayViews, this.bcl.Count);
                     if (!TimeStructureFormat)
                     {
-                        this.byc(dayViews);
+                        this.ChangeDayReverse(dayViews);
                     }
                     if (TimeSlotPosition == 2)
                     {
-                        this.byd(dayViews);
+                        this.ChangeDayManual(dayViews);
                     }
                     this.CombineDayViews(dayViews, TimeSlotPosition, "Lecturer", 0);
                     tempList.Add(dayViews[0]);
@@ -759,16 +759,16 @@ namespace Scheduler
                 for (int m = 0; m < this.DayScheduleList.Count; m++)
                 {
                     ListView allView = (ListView) this.DayScheduleList[m];
-                    dayViews.Add(this.bxp(allView, m, this.auj.TabPages[m].Text));
+                    dayViews.Add(this.CreateLecturerDayListView(allView, m, this.auj.TabPages[m].Text));
                 }
                 this.FillLecturerSchedule(dayViews, -1);
                 if (!TimeStructureFormat)
                 {
-                    this.byc(dayViews);
+                    this.ChangeDayReverse(dayViews);
                 }
                 if (TimeSlotPosition == 2)
                 {
-                    this.byd(dayViews);
+                    this.ChangeDayManual(dayViews);
                 }
                 this.CombineDayViews(dayViews, TimeSlotPosition, "Lecturer", 0);
                 tempList.Add(dayViews[0]);
@@ -888,8 +888,8 @@ namespace Scheduler
                     }
                 }
             }
-            // byg runs on the combined view only.
-            this.byg(combinedView);
+            // RemoveExtraName runs on the combined view only.
+            this.RemoveExtraName(combinedView);
             TempList.Add(combinedView);
         }
 
@@ -933,7 +933,7 @@ namespace Scheduler
                         }
                         if (((section.HideOutput == false) && flag) && (section.theSlot.Count > 0))
                         {
-                            int slotCount = this.cgh(section.sectionDuration);
+                            int slotCount = this.CountLinkedSlots(section.sectionDuration);
                             int slot = (int) section.theSlot[0];
                             for (int count = 0; count < slotCount; count++)
                             {
@@ -971,7 +971,7 @@ namespace Scheduler
                                         break;
                                     }
                                 }
-                                string sectionText = this.byo(section);
+                                string sectionText = this.AddAllNames(section);
                                 string colorCode = "";
                                 if (section.sectionColor < 10)
                                 {
@@ -992,7 +992,7 @@ namespace Scheduler
                                     string existingText = view.Items[rowIndex].SubItems[column].Text;
                                     view.Items[rowIndex].SubItems[column].Text = existingText.Substring(0, existingText.Length - 7) + " | " + sectionText;
                                 }
-                                int nextSlot = this.cgf(slot);
+                                int nextSlot = this.NextLinkedSlot(slot);
                                 if (nextSlot != -1)
                                 {
                                     slot = nextSlot;
@@ -1059,14 +1059,14 @@ namespace Scheduler
                             breakStart = breakTime.dck;
                             for (count = 0; count < breakSlots; count++)
                             {
-                                theText = this.cbe(breakStart) + " - " + this.cbe(breakStart + this.GeneralData.DurationPerSlot);
+                                theText = this.FormatTime(breakStart) + " - " + this.FormatTime(breakStart + this.GeneralData.DurationPerSlot);
                                 view.Columns.Add(theText, 120, HorizontalAlignment.Left);
                                 breakStart += this.GeneralData.DurationPerSlot;
                             }
                         }
                         else
                         {
-                            theText = this.cbe(breakTime.dck) + " - " + this.cbe(breakTime.dck + (breakTime.dcl - breakTime.dck));
+                            theText = this.FormatTime(breakTime.dck) + " - " + this.FormatTime(breakTime.dck + (breakTime.dcl - breakTime.dck));
                             view.Columns.Add(theText, 120, HorizontalAlignment.Left);
                         }
                         index = breakTime.dcl;
@@ -1080,7 +1080,7 @@ namespace Scheduler
                     // advances, so the loop ends.
                     if ((index + this.GeneralData.DurationPerSlot) <= this.GeneralData.EndTime)
                     {
-                        theText = this.cbe(index) + " - " + this.cbe(index + this.GeneralData.DurationPerSlot);
+                        theText = this.FormatTime(index) + " - " + this.FormatTime(index + this.GeneralData.DurationPerSlot);
                         view.Columns.Add(theText, 120, HorizontalAlignment.Left);
                     }
                     index = (index + this.GeneralData.DurationPerSlot) + this.GeneralData.IntervalBetweenSlot;

@@ -74,7 +74,7 @@ namespace Scheduler
 
                             for (j = 0; j < numberOfSubslot; j++)
                             {
-                                str1 = cbe(currTime) + " - " + cbe(currTime + GeneralData.DurationPerSlot);
+                                str1 = FormatTime(currTime) + " - " + FormatTime(currTime + GeneralData.DurationPerSlot);
                                 tempListView.Columns.Add(str1, 120, HorizontalAlignment.Left);
                                 counter++;
 
@@ -83,7 +83,7 @@ namespace Scheduler
                         }
                         else
                         {
-                            str1 = cbe(breakData.dck) + " - " + cbe(breakData.dck + (breakData.dcl - breakData.dck));
+                            str1 = FormatTime(breakData.dck) + " - " + FormatTime(breakData.dck + (breakData.dcl - breakData.dck));
                             tempListView.Columns.Add(str1, 120, HorizontalAlignment.Left);
                             counter++;
                         }
@@ -101,7 +101,7 @@ namespace Scheduler
                     // advances, so the loop ends.
                     if (i1 + GeneralData.DurationPerSlot <= GeneralData.EndTime)
                     {
-                        str1 = cbe(i1) + " - " + cbe(i1 + GeneralData.DurationPerSlot);
+                        str1 = FormatTime(i1) + " - " + FormatTime(i1 + GeneralData.DurationPerSlot);
                         tempListView.Columns.Add(str1, 120, HorizontalAlignment.Left);
                         counter++;
                     }
@@ -309,43 +309,43 @@ namespace Scheduler
                 fs = new FileStream(folderLocation + "\\" + removedSpaceTitle + locString + ".htm", FileMode.Create);
                 sw = new StreamWriter(fs);
 
-                bxe(sw, "Timetable for " + asx + " - " + titleTest);
-                bxf(sw, timeSlotList);
+                createHeader(sw, "Timetable for " + asx + " - " + titleTest);
+                createMenu(sw, timeSlotList);
 
                 //Add color
                 if (groupSchedule)
                 {
-                    bxg(sw, groupedTitle);
+                    createCourseGroupingMenu(sw, groupedTitle);
                 }
 
                 // Every page links to its top-layout file (no suffix) and its left-layout file
                 // ("L" suffix), so both layouts must be exported with the same names to keep the
                 // links working.
-                bxa(sw, "Time Format: <a href=\"" + removedSpaceTitle + ".htm \">Top</a> | <a href=\"" + removedSpaceTitle + "L.htm\">Left</a>", "links");
-                bxa(sw, titleTest, "title");
-                bwy(sw, "0", "0", "0", "border");
-                bxb(sw, "");
+                createMessage(sw, "Time Format: <a href=\"" + removedSpaceTitle + ".htm \">Top</a> | <a href=\"" + removedSpaceTitle + "L.htm\">Left</a>", "links");
+                createMessage(sw, titleTest, "title");
+                createNewTable(sw, "0", "0", "0", "border");
+                createNewRow(sw, "");
                 sw.Write("<td>"); //start table's cell
-                bwy(sw, "0", "1", "2", "");
-                bxb(sw, "white");
+                createNewTable(sw, "0", "1", "2", "");
+                createNewRow(sw, "white");
 
                 for (numberOfColumn = 0; numberOfColumn < tempListView.Columns.Count; numberOfColumn++)
                 {
                     if (tempListView.Columns[numberOfColumn].Text.Equals("xxxxxxxxxx") || tempListView.Columns[numberOfColumn].Text.Equals(""))
                     {
-                        bwz(sw, "&nbsp;", "DarkBlue");
+                        createTD(sw, "&nbsp;", "DarkBlue");
                     }
                     else
                     {
-                        bwz(sw, bvi(tempListView.Columns[numberOfColumn].Text), "DarkBlue");
+                        createTD(sw, RemoveSpaceBetweenMeridiem(tempListView.Columns[numberOfColumn].Text), "DarkBlue");
                     }
                 }
 
-                bxc(sw);
+                createCloseRow(sw);
 
                 for (numberOfColumn = 0; numberOfColumn < tempListView.Items.Count; numberOfColumn++)
                 {
-                    bxb(sw, "white");
+                    createNewRow(sw, "white");
 
                     for (numberOfLecturerList = 0; numberOfLecturerList < tempListView.Columns.Count; numberOfLecturerList++)
                     {
@@ -379,17 +379,17 @@ namespace Scheduler
                             }
                         }
 
-                        bwz(sw, cellString, colorStr);
+                        createTD(sw, cellString, colorStr);
                     }
 
-                    bxc(sw);
+                    createCloseRow(sw);
                 }
 
-                bxd(sw);
+                createCloseTable(sw);
                 sw.Write("</td>"); //close table's cell
-                bxc(sw);
-                bxd(sw);
-                bwx(sw);
+                createCloseRow(sw);
+                createCloseTable(sw);
+                createFooter(sw);
                 sw.Close();
             }
 
@@ -485,33 +485,33 @@ namespace Scheduler
 
                     tempListView = (ListView)listViewList[listViewNumber];
 
-                    bxe(sw, "Timetable for " + asx + titleString + " - " + title);
-                    bxf(sw, timeSlotList);
-                    bxa(sw, "Time Format: <a href=\"" + suffix + fileNumber + ".htm \">Top</a> | <a href=\"" + suffix + fileNumber + "L.htm\">Left</a>", "links");
-                    bxa(sw, title, "title");
-                    bwy(sw, "0", "0", "0", "border");
-                    bxb(sw, "");
+                    createHeader(sw, "Timetable for " + asx + titleString + " - " + title);
+                    createMenu(sw, timeSlotList);
+                    createMessage(sw, "Time Format: <a href=\"" + suffix + fileNumber + ".htm \">Top</a> | <a href=\"" + suffix + fileNumber + "L.htm\">Left</a>", "links");
+                    createMessage(sw, title, "title");
+                    createNewTable(sw, "0", "0", "0", "border");
+                    createNewRow(sw, "");
                     sw.Write("<td>"); //start table's cell
-                    bwy(sw, "0", "1", "2", "");
-                    bxb(sw, "white");
+                    createNewTable(sw, "0", "1", "2", "");
+                    createNewRow(sw, "white");
 
                     for (numberOfColumn = 0; numberOfColumn < tempListView.Columns.Count; numberOfColumn++)
                     {
                         if (tempListView.Columns[numberOfColumn].Text.Equals("xxxxxxxxxx") || tempListView.Columns[numberOfColumn].Text.Equals(""))
                         {
-                            bwz(sw, "&nbsp;", "DarkBlue");
+                            createTD(sw, "&nbsp;", "DarkBlue");
                         }
                         else
                         {
-                            bwz(sw, bvi(tempListView.Columns[numberOfColumn].Text), "DarkBlue");
+                            createTD(sw, RemoveSpaceBetweenMeridiem(tempListView.Columns[numberOfColumn].Text), "DarkBlue");
                         }
                     }
 
-                    bxc(sw);
+                    createCloseRow(sw);
 
                     for (numberOfColumn = 0; numberOfColumn < tempListView.Items.Count; numberOfColumn++)
                     {
-                        bxb(sw, "white");
+                        createNewRow(sw, "white");
 
                         for (numberOfRow = 0; numberOfRow < tempListView.Columns.Count; numberOfRow++)
                         {
@@ -543,18 +543,18 @@ namespace Scheduler
                                 }
                             }
 
-                            bwz(sw, cellString, colorStr);
+                            createTD(sw, cellString, colorStr);
                         }
 
-                        bxc(sw);
+                        createCloseRow(sw);
                     }
 
-                    bxd(sw);
+                    createCloseTable(sw);
                     sw.Write("</td>"); //close table's cell
 
-                    bxc(sw);
-                    bxd(sw);
-                    bwx(sw);
+                    createCloseRow(sw);
+                    createCloseTable(sw);
+                    createFooter(sw);
 
                     fileNumber++;
                     sw.Close();
@@ -591,28 +591,28 @@ namespace Scheduler
             title = "Summarized Lecturers Teaching Assignment";
             returnTitle = title;
 
-            bxe(sw, "Timetable for " + asx + " - " + title);
-            bxf(sw, listViewList);
-            bxa(sw, returnTitle, "title");
-            bwy(sw, "0", "0", "0", "border");
-            bxb(sw, "");
+            createHeader(sw, "Timetable for " + asx + " - " + title);
+            createMenu(sw, listViewList);
+            createMessage(sw, returnTitle, "title");
+            createNewTable(sw, "0", "0", "0", "border");
+            createNewRow(sw, "");
             sw.Write("<td>"); //start table's cell
-            bwy(sw, "0", "1", "2", "");
-            bxb(sw, "white");
+            createNewTable(sw, "0", "1", "2", "");
+            createNewRow(sw, "white");
 
             for (numberOfColumn = 0; numberOfColumn < tempListView.Columns.Count; numberOfColumn++)
             {
                 if (tempListView.Columns[numberOfColumn].Text.Equals("xxxxxxxxxx") || tempListView.Columns[numberOfColumn].Text.Equals(""))
                 {
-                    bwz(sw, "&nbsp;", "DarkBlue");
+                    createTD(sw, "&nbsp;", "DarkBlue");
                 }
                 else
                 {
-                    bwz(sw, bvi(tempListView.Columns[numberOfColumn].Text), "DarkBlue");
+                    createTD(sw, RemoveSpaceBetweenMeridiem(tempListView.Columns[numberOfColumn].Text), "DarkBlue");
                 }
             }
 
-            bxc(sw);
+            createCloseRow(sw);
 
             // Summarized Lecture Group List
 
@@ -637,7 +637,7 @@ namespace Scheduler
                     if (!hideLecturer)
                     {
                         getTotal = false;
-                        bxb(sw, "white");
+                        createNewRow(sw, "white");
 
                         for (numberOfRow = 0; numberOfRow < tempListView.Items[numberOfColumn].SubItems.Count; numberOfRow++)
                         {
@@ -679,27 +679,27 @@ namespace Scheduler
                                 linkCounter++;
                             }
 
-                            bwz(sw, cellString, "white");
+                            createTD(sw, cellString, "white");
                         }
 
                         //Add extra cell if needed
                         for (; numberOfRow < tempListView.Columns.Count; numberOfRow++)
                         {
                             cellString = "&nbsp;";
-                            bwz(sw, cellString, "white");
+                            createTD(sw, cellString, "white");
                         }
 
-                        bxc(sw);
+                        createCloseRow(sw);
                     }
                 }
             }
 
-            bxd(sw);
+            createCloseTable(sw);
             sw.Write("</td>"); //close table's cell
 
-            bxc(sw);
-            bxd(sw);
-            bwx(sw);
+            createCloseRow(sw);
+            createCloseTable(sw);
+            createFooter(sw);
 
             sw.Close();
 
@@ -762,7 +762,7 @@ namespace Scheduler
                     sw.WriteLine(lecturerName);
 
                     tempListView = (ListView)listViewList[numberOfListView];
-                    consolidatedString = bvj(tempListView);
+                    consolidatedString = GetHeaderString(tempListView);
                     sw.WriteLine(consolidatedString);
 
                     //the section data
@@ -804,7 +804,7 @@ namespace Scheduler
                         if (includeLecturerList)
                         {
                             sw.WriteLine("SummaryLecturerList");
-                            byx(sw);
+                            PrintSummaryForLecturer(sw);
                         }
                     }
 
@@ -830,13 +830,13 @@ namespace Scheduler
             for (i = 0; i < DayScheduleList.Count; i++)
             {
                 tempListView = (ListView)DayScheduleList[i];
-                tempDayScheduleList.Add(byf(tempListView, i, auj.TabPages[i].Text, -1));
+                tempDayScheduleList.Add(ChangeTimeSlot(tempListView, i, auj.TabPages[i].Text, -1));
             }
 
             //Every day must share the same time slots for the room and lecturer formats
             if (ExportType != 1)
             {
-                sameTimeSlot = bwt(tempDayScheduleList);
+                sameTimeSlot = checkListViewColumns(tempDayScheduleList);
             }
 
             if (sameTimeSlot)
@@ -845,7 +845,7 @@ namespace Scheduler
 
                 if (ExportType == 2)
                 {
-                    byb(tempDayScheduleList);
+                    ChangeDaySchedule(tempDayScheduleList);
                 }
                 else if (ExportType == 3)
                 {
@@ -859,7 +859,7 @@ namespace Scheduler
                         for (i = 0; i < tempDayScheduleList.Count; i++)
                         {
                             tempListView = (ListView)tempDayScheduleList[i];
-                            newListView = byj(tempListView);
+                            newListView = AdjustColumns(tempListView);
                             tempDayScheduleList[i] = newListView;
                         }
                     }
@@ -868,13 +868,13 @@ namespace Scheduler
                         for (i = 0; i < tempDayScheduleList.Count; i++)
                         {
                             tempListView = (ListView)tempDayScheduleList[i];
-                            byi(tempListView);
+                            RemoveExtraName2(tempListView);
                         }
                     }
 
                     if (!TimeStructureFormat)
                     {
-                        byc(tempDayScheduleList);
+                        ChangeDayReverse(tempDayScheduleList);
                     }
                 }
                 else
@@ -882,15 +882,15 @@ namespace Scheduler
                     for (i = 0; i < tempDayScheduleList.Count; i++)
                     {
                         tempListView = (ListView)tempDayScheduleList[i];
-                        byi(tempListView);
+                        RemoveExtraName2(tempListView);
                     }
 
                     if (!TimeStructureFormat)
                     {
-                        byc(tempDayScheduleList);
+                        ChangeDayReverse(tempDayScheduleList);
                     }
 
-                    byd(tempDayScheduleList);
+                    ChangeDayManual(tempDayScheduleList);
                 }
 
                 return true;
@@ -934,7 +934,7 @@ namespace Scheduler
         /// <summary>
         /// Builds the master view rows for every day. A groupIndex of -1 shows all sections. An
         /// index inside bcl keeps only that course group's sections. An index equal to bcl.Count
-        /// passes a null group with the filter on to bws.
+        /// passes a null group with the filter on to returnSectionLabel.
         /// </summary>
         private void FillMasterTimetable(ListView masterListView, int groupIndex)
         {
@@ -986,8 +986,8 @@ namespace Scheduler
                     {
                         for (roomIndex = 0; roomIndex < dayListView.Items.Count; roomIndex++)
                         {
-                            slotPosition = chp(day, roomIndex, dayColumn);
-                            slotText = bws(slotPosition, courseGroup, groupFilter);
+                            slotPosition = getSlotByIndex(day, roomIndex, dayColumn);
+                            slotText = returnSectionLabel(slotPosition, courseGroup, groupFilter);
 
                             if (!slotText.Equals("xxxxxxxxxx"))
                             {
@@ -1011,7 +1011,7 @@ namespace Scheduler
                                         // this exact group object are kept.
                                         if (ReferenceEquals(section.sectionGroupView, courseGroup))
                                         {
-                                            sectionText = byo(section);
+                                            sectionText = AddAllNames(section);
 
                                             if (cellText.Equals(""))
                                             {
@@ -1032,7 +1032,7 @@ namespace Scheduler
 
                                         if (ReferenceEquals(section.sectionGroupView, courseGroup))
                                         {
-                                            sectionText = byo(section);
+                                            sectionText = AddAllNames(section);
 
                                             if (cellText.Equals(""))
                                             {
@@ -1332,7 +1332,7 @@ namespace Scheduler
         /// Rebuilds the list in place as one view per lecturer, with a row per day and the shared
         /// time columns. The incoming day views are copied first because the list is cleared and
         /// refilled. Column headers come only from the first day, so every day is expected to have
-        /// the same columns. This holds when bwt has passed in ExportScheduleToText.
+        /// the same columns. This holds when checkListViewColumns has passed in ExportScheduleToText.
         /// </summary>
         private void BuildLecturerScheduleList(ArrayList dayScheduleList)
         {
@@ -1389,8 +1389,8 @@ namespace Scheduler
                     if (!section.HideOutput && section.theSlot.Count > 0)
                     {
                         // Number of consecutive slots the section spans. Only the first entry of
-                        // theSlot is read; the rest are reached through cgf.
-                        int numberOfSlot = cgh(section.sectionDuration);
+                        // theSlot is read; the rest are reached through NextLinkedSlot.
+                        int numberOfSlot = CountLinkedSlots(section.sectionDuration);
                         slotPosition = (int)section.theSlot[0];
 
                         for (k = 0; k < numberOfSlot; k++)
@@ -1450,7 +1450,7 @@ namespace Scheduler
                             }
 
                             int nextSlot;
-                            string sectionText = byo(section);
+                            string sectionText = AddAllNames(section);
                             string existingText, colorCode;
 
                             if (section.sectionColor < 10)
@@ -1484,10 +1484,10 @@ namespace Scheduler
                                 lecturerListView.Items[day].SubItems[column].Text = existingText.Substring(0, existingText.Length - 7) + " | " + sectionText;
                             }
 
-                            // Moves to the next slot this section occupies. When cgf returns -1
+                            // Moves to the next slot this section occupies. When NextLinkedSlot returns -1
                             // the position stays the same, and the remaining loop passes write
                             // into that same slot again.
-                            nextSlot = cgf(slotPosition);
+                            nextSlot = NextLinkedSlot(slotPosition);
 
                             if (nextSlot != -1)
                             {
