@@ -405,7 +405,7 @@ namespace Scheduler
             // failed to place.
             if ((!newSection.errorMessage.Equals("")) && (newSection.theSlot.Count == 0))
             {
-                cdm(newSection, 0, 0, newSection.errorMessage);
+                recordFailure(newSection, 0, 0, newSection.errorMessage);
             }
         }
 
