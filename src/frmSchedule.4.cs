@@ -888,7 +888,7 @@ namespace Scheduler
 				// Order matters: sections join their course groups and combined sections first,
 				// then lecturers, locks and day names are resolved on the linked data.
 				LinkSectionToGroup();
-				SetCombinedSection();
+				drawSchedule();
 				UpdateLecturerBasedOnSectionList(true);
 				FindSectionWithNoLecturer();
 				ccy();
