@@ -433,11 +433,11 @@ namespace Scheduler
                         ListView t = (ListView)lv[k];
                         if (TimeSlotPosition == 1) //if the time slot is at the most left
                         {
-                            ListView t2 = byj(t); //format it for printing, not important.
+                            ListView t2 = AdjustColumns(t); //format it for printing, not important.
                             lv[k] = t2;
                         }
                         else
-                            byi(t);
+                            RemoveExtraName2(t);
                     }
                 }
                 else //if it is class level export
@@ -463,12 +463,12 @@ namespace Scheduler
                 if (!TimeStructureFormat)
                 {
                     //check for one slot -> one non-greedy algo
-                    byc(lv);
+                    ChangeDayReverse(lv);
                 }
 
                 if (TimeSlotPosition == 2)
                 {
-                    byd(lv);
+                    ChangeDayManual(lv);
                 }
 
                 // The lecturer pointer walks the list in the same order as the views were built

@@ -158,7 +158,7 @@ namespace Scheduler {
 
         /// <summary>
         /// Builds the same slot headers as the overload above, then fills one row per room of
-        /// theView. Cell text comes from bws.
+        /// theView. Cell text comes from returnSectionLabel.
         /// </summary>
         private ListView ChangeTimeSlot(ListView theView, int daySeqNo, string day, int increment) {
             var newView = new ListView();
@@ -251,7 +251,7 @@ namespace Scheduler {
                     // tested against the next header.
                     if (dayComp.Equals(timeComp)) {
                         int part = getSlotByIndex(daySeqNo, i, j);
-                        text2 = bws(part, theGroup, allLoop);
+                        text2 = returnSectionLabel(part, theGroup, allLoop);
                         it2.SubItems.Add(text2);
                     } else {
                         it2.SubItems.Add("BREAK");
@@ -461,11 +461,11 @@ namespace Scheduler {
 
                 for (int j = 0; j < roomList.TotalRoom(); j++) {
                     // The extra iteration covers column 0, the room label. The cells at k > 0 come
-                    // from bws with no group filter.
+                    // from returnSectionLabel with no group filter.
                     for (int k = 0; k < GeneralData.TotalSlots(i) + 1; k++) {
                         int part = getSlotByIndex(i, j, k);
                         if (k > 0) {
-                            tempStr = bws(part, null, false);
+                            tempStr = returnSectionLabel(part, null, false);
                         } else {
                             tempStr = theDaylist.Items[j].SubItems[k].Text;
                         }
