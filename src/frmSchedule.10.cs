@@ -177,8 +177,8 @@ namespace Scheduler
             {
                 ret = (ListView)DayScheduleList[y2];
                 // Day views and tab pages are matched by position, so DayScheduleList and the tabs
-                // of auj must stay in the same order.
-                te32 = auj.TabPages[y2].Text;
+                // of TabDayList must stay in the same order.
+                te32 = TabDayList.TabPages[y2].Text;
                 lessonInThisDay.Clear();
                 lessonInThisDay = getLessonNoOfTheDay(te32);
                 lv = ret.Items[e];
@@ -276,7 +276,7 @@ namespace Scheduler
             ArrayList lessons = new ArrayList();
             for (k = 0; k < DayScheduleList.Count; k++)
             {
-                thePath = auj.TabPages[k].Text;
+                thePath = TabDayList.TabPages[k].Text;
                 lessons.Clear();
                 lessons = getLessonNoOfTheDay(thePath);
                 y2 = new ListViewItem(thePath);
@@ -405,7 +405,7 @@ namespace Scheduler
                         for (k = 0; k < DayScheduleList.Count; k++)
                         {
                             ListView dayView = (ListView)DayScheduleList[k];
-                            lv.Add(MergeCourse(dayView, k, auj.TabPages[k].Text));
+                            lv.Add(MergeCourse(dayView, k, TabDayList.TabPages[k].Text));
                         }
                     }
                     else if (ExportType == 2) //export at room level
@@ -444,14 +444,14 @@ namespace Scheduler
                 {
                     if (OrganizeByGroup) //export all the class seperat by the group tree
                     {
-                        for (j = 0; j < bcl.Count; j++)
+                        for (j = 0; j < courseGroupList.Count; j++)
                         {
                             lv.Add(getText(j));
                         }
 
                         if (IncludeUngroup)
                         {
-                            lv.Add(getText(bcl.Count));
+                            lv.Add(getText(courseGroupList.Count));
                         }
                     }
                     else
@@ -484,7 +484,7 @@ namespace Scheduler
                     {
                         if (ExportType == 1) //day export
                         {
-                            resultFileStream.WriteLine(auj.TabPages[k].Text);
+                            resultFileStream.WriteLine(TabDayList.TabPages[k].Text);
                         }
                         else if (ExportType == 2) //room export
                         {
@@ -515,7 +515,7 @@ namespace Scheduler
                     {
                         if (!OrganizeByGroup)
                         {
-                            aTitle = asx;
+                            aTitle = ScheduleName;
                         }
                         else if (k == lv.Count - 1 && IncludeUngroup == true)
                         {
@@ -523,7 +523,7 @@ namespace Scheduler
                         }
                         else
                         {
-                            cg = (clsCourseGroup)bcl[k];
+                            cg = (clsCourseGroup)courseGroupList[k];
                             if (cg.hideOutput)
                                 thisIsHidden = true;
                             aTitle = cg.Name;
@@ -733,13 +733,13 @@ namespace Scheduler
             else if (e.KeyCode.Equals(System.Windows.Forms.Keys.Space))
             {
                 int j = 0;
-                int k = atb.Items.Count;
+                int k = courseList.Items.Count;
                 ListViewItem lv = new ListViewItem("");
                 for (; j < k; j++)
                 {
-                    if (atb.Items[j].Selected)
+                    if (courseList.Items[j].Selected)
                     {
-                        lv = atb.Items[j];
+                        lv = courseList.Items[j];
                         break;
                     }
                 }
@@ -760,17 +760,17 @@ namespace Scheduler
             int total;
             clsSection s = null;
 
-            total = atb.Items.Count;
+            total = courseList.Items.Count;
             ListViewItem v = new ListViewItem("");
             for (; i < total; i++)
             {
-                s = (clsSection)atb.Items[i].Tag;
+                s = (clsSection)courseList.Items[i].Tag;
                 // Sections are matched by course code joined with the section name. If there is no
                 // match, the placeholder keeps Index -1 and nothing is removed.
                 temp = s.CourseCode + s.sectionName;
                 if (temp.Equals(title))
                 {
-                    v = atb.Items[i];
+                    v = courseList.Items[i];
                     break;
                 }
             }
@@ -784,13 +784,13 @@ namespace Scheduler
         private void RemoveSection()
         {
             int i = 0;
-            int total = atb.Items.Count;
+            int total = courseList.Items.Count;
             ListViewItem v = new ListViewItem("");
             for (; i < total; i++)
             {
-                if (atb.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    v = atb.Items[i];
+                    v = courseList.Items[i];
                     break;
                 }
             }
@@ -804,7 +804,7 @@ namespace Scheduler
         private void removeSectionAlg(ListViewItem v, int index, bool autoconfirm, bool retrieveOtherPane)
         {
             int selection, p, he;
-            int l1 = atb.Items.Count;
+            int l1 = courseList.Items.Count;
             if (autoconfirm)
             {
                 // A return value of 6 is DialogResult.Yes. Despite its name, autoconfirm true is
@@ -830,29 +830,29 @@ namespace Scheduler
                 // If the removed row shows the course heading and the next row is an unlabelled
                 // section of the same course, the heading and its two sub-columns move down so
                 // they are not lost.
-                if (v.Text != "" && index < l1 - 1 && atb.Items[index + 1].Text == "")
+                if (v.Text != "" && index < l1 - 1 && courseList.Items[index + 1].Text == "")
                 {
-                    atb.Items[index + 1].Text = v.Text;
-                    atb.Items[index + 1].SubItems[1].Text = v.SubItems[1].Text;
-                    atb.Items[index + 1].SubItems[2].Text = v.SubItems[2].Text;
+                    courseList.Items[index + 1].Text = v.Text;
+                    courseList.Items[index + 1].SubItems[1].Text = v.SubItems[1].Text;
+                    courseList.Items[index + 1].SubItems[2].Text = v.SubItems[2].Text;
                 }
                 v.Remove();
 
                 // Selection moves to the row that took the removed row's place, or to the new last
                 // row if the removed row was at the end.
-                if (he < atb.Items.Count)
+                if (he < courseList.Items.Count)
                 {
-                    atb.Items[he].Selected = true;
+                    courseList.Items[he].Selected = true;
 
                 }
                 else
-                    if (atb.Items.Count > 0)
-                        atb.Items[he - 1].Selected = true;
+                    if (courseList.Items.Count > 0)
+                        courseList.Items[he - 1].Selected = true;
 
                 /*************************************************************/
                 //delete it from section grouping    
 
-                axp.DeleteSection(s.sectionParent, s); //remove it from the sectionParent
+                theGroupTree.DeleteSection(s.sectionParent, s); //remove it from the sectionParent
                 // The section must be removed from the grouping structures before DeleteNode,
                 // since each step reads links held by s.
                 s.ItemAtCourseGroupTreeView.Remove(); //remove it from the ItemAtCourseGroupTreeView
@@ -871,7 +871,7 @@ namespace Scheduler
                 FormatItemAtSchedule(p, 2, true);
 
                 /**************************************************************/
-                axo.DeleteNode(s); //remove the section from the sectionlist
+                theSectionList.DeleteNode(s); //remove the section from the sectionlist
 
                 lecturerList.RefreshLecturerListView(axc);
                 MakeDirty();
@@ -1014,7 +1014,7 @@ namespace Scheduler
                 
                 // A locked section is unlocked during the move and then locked again, so its lock
                 // display follows the new position.
-                axp.SwapNode(t, (clsGroup)i.Tag);
+                theGroupTree.SwapNode(t, (clsGroup)i.Tag);
                 t.theSection.ItemAtTreeView = p;
 
                 if (t.theSection.isLock)
@@ -1028,7 +1028,7 @@ namespace Scheduler
 
                 setGroupSetAlive(s, false);
 
-                axp.SwapNode(s, u, q);
+                theGroupTree.SwapNode(s, u, q);
                 s.GroupItemInTreeView = p;
 
                 // Cloning makes new child nodes, so every descendant's tree link is reset to the
@@ -1136,19 +1136,19 @@ namespace Scheduler
         {
             System.Windows.Forms.TreeNode i;
             i = fetchDestination(e.X, e.Y, 0);
-            var screenPoint = ata.PointToScreen(ata.Location);
+            var screenPoint = groupTree.PointToScreen(groupTree.Location);
             // Scrolls the tree when the pointer is near its bottom or top edge. The message 277 is
             // sent with 1 or 0 as the scroll direction.
-            int p = screenPoint.Y + ata.Height - 55;
+            int p = screenPoint.Y + groupTree.Height - 55;
             int q = screenPoint.Y - 15;
 
             if (e.Y > p)
             {
-                btd(ata.Handle, 277, 1, 0);
+                btd(groupTree.Handle, 277, 1, 0);
             }
             if (e.Y < q)
             {
-                btd(ata.Handle, 277, 0, 0);
+                btd(groupTree.Handle, 277, 0, 0);
             }
 
             if (i != null)
@@ -1244,13 +1244,13 @@ namespace Scheduler
         private void treeView1_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
         {
             System.Windows.Forms.TreeNode q = (System.Windows.Forms.TreeNode)e.Item;
-            System.Drawing.Bitmap p = (Bitmap)this.atj.Images[2];
+            System.Drawing.Bitmap p = (Bitmap)this.imageList.Images[2];
 
             if (q.ImageIndex != 0)
             {
                 // Any pending cut or copy is cancelled before a drag starts.
                 undoCut();
-                ayb.undoCopy();
+                vparent.undoCopy();
                 axu = q;
                 this.DoDragDrop(p, System.Windows.Forms.DragDropEffects.All);
             }
@@ -1269,28 +1269,28 @@ namespace Scheduler
         /*open the selected section, or expand and collapse the selected group*/
         private void ExpandAndContractTree(object sender, System.EventArgs e)
         {
-            if (ata.SelectedNode != null)
+            if (groupTree.SelectedNode != null)
             {
-                if (ata.SelectedNode.SelectedImageIndex == 3)
+                if (groupTree.SelectedNode.SelectedImageIndex == 3)
                 {
-                    clsSectionInGroup s = (clsSectionInGroup)ata.SelectedNode.Tag;
+                    clsSectionInGroup s = (clsSectionInGroup)groupTree.SelectedNode.Tag;
                     EditASection(s.theSection);
-                    ata.Focus();
+                    groupTree.Focus();
                 }
                 else
                 {
-                    if (ata.SelectedNode.IsExpanded)
+                    if (groupTree.SelectedNode.IsExpanded)
                     {
-                        ata.SelectedNode.Collapse();
+                        groupTree.SelectedNode.Collapse();
                     }
                     else
                     {
-                        ata.SelectedNode.Expand();
+                        groupTree.SelectedNode.Expand();
                     }
-                    ColourCourseByGroupConstraints((clsGroup)ata.SelectedNode.Tag);
+                    ColourCourseByGroupConstraints((clsGroup)groupTree.SelectedNode.Tag);
                 }
                 undoCut();
-                ayb.undoCopy();
+                vparent.undoCopy();
             }
         }
 
@@ -1346,15 +1346,15 @@ namespace Scheduler
         /*This function handling the keyboard event in the treeView*/
         private void tvtKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (ata.Focused)
+            if (groupTree.Focused)
             {
                 if (e.KeyCode.Equals(Keys.Delete))
                 {
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     RemoveAGroup();
                     undoCut();
-                    ayb.undoCopy();
-                    ata.Focus();
+                    vparent.undoCopy();
+                    groupTree.Focus();
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 }
                 if (e.KeyCode.Equals(Keys.Space))
@@ -1364,13 +1364,13 @@ namespace Scheduler
                 if (e.KeyCode.Equals(Keys.Escape))
                 {
                     undoCut();
-                    ayb.undoCopy();
+                    vparent.undoCopy();
                 }
                 if (e.KeyCode.Equals(Keys.F2))
                 {
                     // Only group nodes can be renamed, matching treeView1_BeforeLabelEdit.
-                    if (ata.SelectedNode.SelectedImageIndex != 3 && ata.SelectedNode.SelectedImageIndex != 0)
-                        ata.SelectedNode.BeginEdit();
+                    if (groupTree.SelectedNode.SelectedImageIndex != 3 && groupTree.SelectedNode.SelectedImageIndex != 0)
+                        groupTree.SelectedNode.BeginEdit();
                 }
             }
         }

@@ -18,17 +18,17 @@ namespace Scheduler
         /// </summary>
         private void DetermineDoubleClick()
         {
-            if (ata.SelectedNode.SelectedImageIndex == 2 || ata.SelectedNode.SelectedImageIndex == 1)
+            if (groupTree.SelectedNode.SelectedImageIndex == 2 || groupTree.SelectedNode.SelectedImageIndex == 1)
             {
-                if (ata.SelectedNode.IsExpanded)
-                    ata.SelectedNode.Collapse();
+                if (groupTree.SelectedNode.IsExpanded)
+                    groupTree.SelectedNode.Collapse();
                 else
-                    ata.SelectedNode.Expand();
-                SetGroupConstraint((clsGroup)ata.SelectedNode.Tag);
+                    groupTree.SelectedNode.Expand();
+                SetGroupConstraint((clsGroup)groupTree.SelectedNode.Tag);
             }
-            else if (ata.SelectedNode.SelectedImageIndex == 3)
+            else if (groupTree.SelectedNode.SelectedImageIndex == 3)
             {
-                clsSectionInGroup sectionInGroup = (clsSectionInGroup)ata.SelectedNode.Tag;
+                clsSectionInGroup sectionInGroup = (clsSectionInGroup)groupTree.SelectedNode.Tag;
                 displaySectionInfo(sectionInGroup.theSection);
             }
         }
@@ -56,7 +56,7 @@ namespace Scheduler
             if (aGroup.parentNode != null)
             {
                 aGroup.GroupItemInTreeView.Remove();
-                axp.DeleteGroup(aGroup.parentNode, aGroup);
+                theGroupTree.DeleteGroup(aGroup.parentNode, aGroup);
             }
         }
 
@@ -66,9 +66,9 @@ namespace Scheduler
         /// </summary>
         private void DeleteCourseGroupItem()
         {
-            if (ata.SelectedNode != null && ata.SelectedNode.SelectedImageIndex != 3)
+            if (groupTree.SelectedNode != null && groupTree.SelectedNode.SelectedImageIndex != 3)
             {
-                clsGroup aGroup = (clsGroup)ata.SelectedNode.Tag;
+                clsGroup aGroup = (clsGroup)groupTree.SelectedNode.Tag;
                 DialogResult result = MessageBox.Show("Are you sure you would like to delete this group and all its children?", "Delete Group", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (result == DialogResult.Yes)
                 {
@@ -81,14 +81,14 @@ namespace Scheduler
                     }
                     else if (aGroup.parentNode != null)
                     {
-                        axp.DeleteGroup(aGroup.parentNode, aGroup);
-                        ata.SelectedNode.Remove();
+                        theGroupTree.DeleteGroup(aGroup.parentNode, aGroup);
+                        groupTree.SelectedNode.Remove();
                     }
                 }
             }
-            else if (ata.SelectedNode != null)
+            else if (groupTree.SelectedNode != null)
             {
-                clsSectionInGroup sectionInGroup = (clsSectionInGroup)ata.SelectedNode.Tag;
+                clsSectionInGroup sectionInGroup = (clsSectionInGroup)groupTree.SelectedNode.Tag;
                 sectionInGroup.theSection.ItemAtListView.Selected = true;
                 Cursor.Current = Cursors.WaitCursor;
                 string sectionKey = sectionInGroup.theSection.CourseCode + sectionInGroup.theSection.sectionName;
@@ -106,7 +106,7 @@ namespace Scheduler
         /// </summary>
         public void ShowContainerCourseList()
         {
-            clsSection section = axo.FirstNode();
+            clsSection section = theSectionList.FirstNode();
             bak.Items.Clear();
             if (ShowType.Equals("Not Assigned"))
                 bak.Columns[4].Width = 200;
@@ -256,9 +256,9 @@ namespace Scheduler
         private void ExpandSelectedRoomNode()
         {
             Cursor.Current = Cursors.WaitCursor;
-            bpc.Focus();
-            if (bpc.SelectedNode != null)
-                bpc.SelectedNode.ExpandAll();
+            LecturerTreeView.Focus();
+            if (LecturerTreeView.SelectedNode != null)
+                LecturerTreeView.SelectedNode.ExpandAll();
             Cursor.Current = Cursors.Default;
         }
 
@@ -276,7 +276,7 @@ namespace Scheduler
         private void ShowRoomManagement()
         {
             int totalRoom = roomList.TotalRoom();
-            frmRoomManagement roomManagement = new frmRoomManagement(bpc, roomList, this);
+            frmRoomManagement roomManagement = new frmRoomManagement(LecturerTreeView, roomList, this);
             roomManagement.ShowDialog();
             if (totalRoom != roomList.TotalRoom())
             {
@@ -308,10 +308,10 @@ namespace Scheduler
                     roomList.DeleteNode(room);
                 }
                 bpx.Items.Clear();
-                // Selection falls back to bco's tree node once all room nodes are gone.
-                bpc.SelectedNode = bco.theTreeNode;
+                // Selection falls back to rootRoomView's tree node once all room nodes are gone.
+                LecturerTreeView.SelectedNode = rootRoomView.theTreeNode;
                 RefreshRoomListView();
-                bpc.Focus();
+                LecturerTreeView.Focus();
                 bah = true;
                 MakeDirty();
             }
@@ -328,8 +328,8 @@ namespace Scheduler
         /// </summary>
         private void TreeView_MouseDown(object sender, MouseEventArgs e)
         {
-            ayl = e.X;
-            aym = e.Y;
+            _mouseX = e.X;
+            _mouseY = e.Y;
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace Scheduler
         /// </summary>
         private void HideGroupNode(bool hide)
         {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null)
             {
                 if (node.ImageIndex != 3)
@@ -372,26 +372,26 @@ namespace Scheduler
         {
             if (hide)
             {
-                axp.FormatSectionColor(aSection.sectionParent, aSection, 12);
+                theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, 12);
                 clh(aSection.ItemAtCourseGroupTreeView, 12);
                 return;
             }
             if (aSection.isLock)
             {
-                axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
+                theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, 1);
                 clh(aSection.ItemAtCourseGroupTreeView, 1);
             }
-            axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
+            theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
             clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
         }
 
         /// <summary>
         /// Image 13 is a course group, image 3 is a single section, and any other node applies to
-        /// every section in axo.
+        /// every section in theSectionList.
         /// </summary>
         private void HideCourseNode(bool hide)
         {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null)
             {
                 clsSection section;
@@ -427,7 +427,7 @@ namespace Scheduler
                 }
                 else
                 {
-                    for (section = axo.FirstNode(); section != null; section = section.nextNode)
+                    for (section = theSectionList.FirstNode(); section != null; section = section.nextNode)
                     {
                         if (section.theSlot.Count > 0)
                         {
@@ -450,7 +450,7 @@ namespace Scheduler
         /// </summary>
         private void ApplyCourseNodeSetting(bool setting)
         {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null)
             {
                 clsSection section;
@@ -471,7 +471,7 @@ namespace Scheduler
                 }
                 else
                 {
-                    for (section = axo.FirstNode(); section != null; section = section.nextNode)
+                    for (section = theSectionList.FirstNode(); section != null; section = section.nextNode)
                     {
                         if (!ckm(section, setting, true))
                             break;
@@ -484,7 +484,7 @@ namespace Scheduler
 
         private void HighlightCourseNode(int theColor)
         {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null)
             {
                 clsSection section;
@@ -504,7 +504,7 @@ namespace Scheduler
                 }
                 else
                 {
-                    for (section = axo.FirstNode(); section != null; section = section.nextNode)
+                    for (section = theSectionList.FirstNode(); section != null; section = section.nextNode)
                     {
                         HighLightSection(section, theColor);
                     }
@@ -522,7 +522,7 @@ namespace Scheduler
         {
             TreeNode node;
             if (aNode == null)
-                node = ata.GetNodeAt(ayl, aym);
+                node = groupTree.GetNodeAt(_mouseX, _mouseY);
             else
                 node = aNode;
 
@@ -607,7 +607,7 @@ namespace Scheduler
         /// </summary>
         public void ClearHighLight()
         {
-            HighlightGroupNode(0, ata.Nodes[0], false);
+            HighlightGroupNode(0, groupTree.Nodes[0], false);
         }
 
         /// <summary>
@@ -624,7 +624,7 @@ namespace Scheduler
                 for (int count = 0; count < slotCount; count++)
                 {
                     FormatItemAtSchedule(slotIndex, theColor, false);
-                    axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
+                    theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
                     clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
                     // On a clear (colour 0) the lock colour is applied after the plain one, and
                     // the hidden colour after that. So a section that is both locked and hidden
@@ -632,13 +632,13 @@ namespace Scheduler
                     if (theColor == 0 && aSection.isLock)
                     {
                         FormatItemAtSchedule(slotIndex, 1, false);
-                        axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
+                        theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, 1);
                         clh(aSection.ItemAtCourseGroupTreeView, 1);
                     }
                     if (theColor == 0 && aSection.HideOutput)
                     {
                         FormatItemAtSchedule(slotIndex, 12, false);
-                        axp.FormatSectionColor(aSection.sectionParent, aSection, 12);
+                        theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, 12);
                         clh(aSection.ItemAtCourseGroupTreeView, 12);
                     }
                     int nextSlot = cgf(slotIndex);
@@ -649,7 +649,7 @@ namespace Scheduler
                 }
                 return;
             }
-            axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
+            theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
             clh(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
         }
 
@@ -673,7 +673,7 @@ namespace Scheduler
             DialogResult result = MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             if (result == DialogResult.Yes)
             {
-                for (clsSection section = axo.FirstNode(); section != null; section = section.nextNode)
+                for (clsSection section = theSectionList.FirstNode(); section != null; section = section.nextNode)
                 {
                     if (section.theSlot.Count > 0)
                         HideSectionSlots(section, hideStatus);
@@ -751,24 +751,24 @@ namespace Scheduler
         /// </summary>
         private void OpenSelectedRoomNode()
         {
-            if (bpc.SelectedNode != null)
+            if (LecturerTreeView.SelectedNode != null)
             {
-                if (bpc.SelectedNode.SelectedImageIndex == 9)
+                if (LecturerTreeView.SelectedNode.SelectedImageIndex == 9)
                 {
-                    clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
+                    clsRoom room = (clsRoom)LecturerTreeView.SelectedNode.Tag;
                     czo(room);
                     room.ItemAtRoomGroupTreeView.Text = room.getRoomTextDisplay(bpn.Checked, bpq.Checked, bpp.Checked);
                     cxf(room);
                     RefreshScheduleGrid(false);
-                    bpc.Focus();
+                    LecturerTreeView.Focus();
                     return;
                 }
-                if (bpc.SelectedNode.IsExpanded)
+                if (LecturerTreeView.SelectedNode.IsExpanded)
                 {
-                    bpc.SelectedNode.Collapse();
+                    LecturerTreeView.SelectedNode.Collapse();
                     return;
                 }
-                bpc.SelectedNode.Expand();
+                LecturerTreeView.SelectedNode.Expand();
             }
         }
 
@@ -884,13 +884,13 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Rejects a zero-length or reversed range before it is stored. The row is added to awh
+        /// Rejects a zero-length or reversed range before it is stored. The row is added to BreakTimeList
         /// only when AddBreakTime accepts the break. A false return is reported as an overlap.
         /// </summary>
         private void cmdAddBreak_Click(object sender, EventArgs e)
         {
-            int startTime = ToMinutes((int)avn.Value, (int)avm.Value, avf.Text);
-            int endTime = ToMinutes((int)avj.Value, (int)avi.Value, ave.Text);
+            int startTime = ToMinutes((int)BreakStartHour.Value, (int)BreakStartMinute.Value, BreakStartAMPM.Text);
+            int endTime = ToMinutes((int)BreakEndHour.Value, (int)BreakEndMinute.Value, BreakEndAMPM.Text);
             if (startTime >= endTime)
             {
                 MessageBox.Show("Start time must be earlier than end time.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -899,13 +899,13 @@ namespace Scheduler
             if (GeneralData.AddBreakTime(avu.Text, startTime, endTime, avy.Text))
             {
                 // These calls also write the normalised values back into the time pickers.
-                string startText = FormatTime(avn, avm, avf, startTime);
-                string endText = FormatTime(avj, avi, ave, endTime);
+                string startText = FormatTime(BreakStartHour, BreakStartMinute, BreakStartAMPM, startTime);
+                string endText = FormatTime(BreakEndHour, BreakEndMinute, BreakEndAMPM, endTime);
                 ListViewItem item = new ListViewItem(startText, 0);
                 item.SubItems.Add(endText);
                 item.SubItems.Add(avy.Text);
                 item.SubItems.Add(avu.Text);
-                awh.Items.Add(item);
+                BreakTimeList.Items.Add(item);
                 MakeDirty();
                 bah = true;
                 return;
@@ -915,7 +915,7 @@ namespace Scheduler
 
         private void cmdRemoveBreak_Click(object sender, EventArgs e)
         {
-            awh.Focus();
+            BreakTimeList.Focus();
             RemoveSelectedBreak();
         }
 
@@ -931,18 +931,18 @@ namespace Scheduler
 
         /// <summary>
         /// The placeholder item is in no list, so its Index is -1 until a selected row replaces it.
-        /// The row position is passed to DeleteBreak, so awh must keep the same order as the stored
+        /// The row position is passed to DeleteBreak, so BreakTimeList must keep the same order as the stored
         /// break times.
         /// </summary>
         private void RemoveSelectedBreak()
         {
-            int itemCount = awh.Items.Count;
+            int itemCount = BreakTimeList.Items.Count;
             ListViewItem selectedItem = new ListViewItem("");
             for (int index = 0; index < itemCount; index++)
             {
-                if (awh.Items[index].Selected)
+                if (BreakTimeList.Items[index].Selected)
                 {
-                    selectedItem = awh.Items[index];
+                    selectedItem = BreakTimeList.Items[index];
                     break;
                 }
             }
@@ -956,10 +956,10 @@ namespace Scheduler
                     selectedItem.Remove();
                     // The selection moves to the row that took the removed one's place, or to the
                     // new last row when the last row was deleted.
-                    if (breakIndex < awh.Items.Count)
-                        awh.Items[breakIndex].Selected = true;
-                    else if (awh.Items.Count > 0)
-                        awh.Items[breakIndex - 1].Selected = true;
+                    if (breakIndex < BreakTimeList.Items.Count)
+                        BreakTimeList.Items[breakIndex].Selected = true;
+                    else if (BreakTimeList.Items.Count > 0)
+                        BreakTimeList.Items[breakIndex - 1].Selected = true;
                     MakeDirty();
                     bah = true;
                 }
@@ -974,7 +974,7 @@ namespace Scheduler
         private void CustomDayOption_CheckedChanged(object sender, EventArgs e)
         {
             DialogResult result;
-            if (awh.Items.Count != 0)
+            if (BreakTimeList.Items.Count != 0)
                 result = MessageBox.Show("The process will reset break infomation.\nAre you sure you would like to proceed?", "Add Custom Day", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             else
                 result = DialogResult.Yes;
@@ -982,21 +982,21 @@ namespace Scheduler
             if (result == DialogResult.Yes)
             {
                 ClearBreakTimes();
-                if (!awr.Checked)
+                if (!CustomSetting.Checked)
                 {
-                    aww.Enabled = false;
-                    awv.Enabled = false;
+                    CustomDateFrom.Enabled = false;
+                    CustomDateTo.Enabled = false;
                     GeneralData.IsCustom = false;
-                    awy.Enabled = false;
+                    CustomDate.Enabled = false;
                     awx.Enabled = false;
                     FillBreakDayList(false);
                 }
                 else
                 {
-                    aww.Enabled = true;
-                    awv.Enabled = true;
+                    CustomDateFrom.Enabled = true;
+                    CustomDateTo.Enabled = true;
                     GeneralData.IsCustom = true;
-                    awy.Enabled = true;
+                    CustomDate.Enabled = true;
                     awx.Enabled = true;
                     FillBreakDayList(true);
                 }
@@ -1007,18 +1007,18 @@ namespace Scheduler
 
         public void ActivateMainTab(int anIndex)
         {
-            ast.SelectedIndex = anIndex;
+            tabControlSchedular.SelectedIndex = anIndex;
         }
 
         private void ClearBreakTimes()
         {
             GeneralData.theBreakTime.Clear();
-            awh.Items.Clear();
+            BreakTimeList.Items.Clear();
         }
 
         /// <summary>
         /// In custom mode the day choices are built from the two date pickers, trimmed to whole
-        /// days. They appear only once some custom day has been added, whatever awy currently
+        /// days. They appear only once some custom day has been added, whatever CustomDate currently
         /// holds.
         /// </summary>
         private void FillBreakDayList(bool customDays)
@@ -1039,10 +1039,10 @@ namespace Scheduler
             }
             avy.Items.Clear();
             avy.Items.Add("All Days");
-            if (awy.Items.Count != 0)
+            if (CustomDate.Items.Count != 0)
             {
-                DateTime day = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
-                DateTime lastDay = new DateTime(awv.Value.Year, awv.Value.Month, awv.Value.Day);
+                DateTime day = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
+                DateTime lastDay = new DateTime(CustomDateTo.Value.Year, CustomDateTo.Value.Month, CustomDateTo.Value.Day);
                 for (; day <= lastDay; day = day.AddDays(1d))
                 {
                     avy.Items.Add(day.ToLongDateString());
@@ -1056,7 +1056,7 @@ namespace Scheduler
         /// </summary>
         private void TimeInterval_ValueChanged(object sender, EventArgs e)
         {
-            ayk = (int)ayh.Value;
+            scheduleAttempt = (int)NumAttempt.Value;
             bez.Checked = true;
         }
 
@@ -1068,7 +1068,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// awy items and GeneralData.CustomDateCheck are filled in step, one entry per day with
+        /// CustomDate items and GeneralData.CustomDateCheck are filled in step, one entry per day with
         /// both ends included. CustomDayList_ItemCheck relies on that shared index. Example: a
         /// range of 3 to 5 adds three checked days.
         /// </summary>
@@ -1076,18 +1076,18 @@ namespace Scheduler
         {
             // The full picker values are compared, including the time of day, while the loop below
             // uses dates only.
-            if (aww.Value <= awv.Value)
+            if (CustomDateFrom.Value <= CustomDateTo.Value)
             {
                 bool proceed = true;
-                DateTime day = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
-                DateTime lastDay = new DateTime(awv.Value.Year, awv.Value.Month, awv.Value.Day);
+                DateTime day = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
+                DateTime lastDay = new DateTime(CustomDateTo.Value.Year, CustomDateTo.Value.Month, CustomDateTo.Value.Day);
                 // An existing list is replaced, never merged, and only after the user confirms.
-                if (awy.Items.Count != 0)
+                if (CustomDate.Items.Count != 0)
                 {
                     DialogResult result = MessageBox.Show("The process will remove your current custom day configuration.\nAre you sure you would like to proceed?", "Add Custom Day", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (result == DialogResult.Yes)
                     {
-                        awy.Items.Clear();
+                        CustomDate.Items.Clear();
                         GeneralData.CustomDateCheck.Clear();
                     }
                     else
@@ -1100,7 +1100,7 @@ namespace Scheduler
                     for (; day <= lastDay; day = day.AddDays(1d))
                     {
                         GeneralData.AddCustomDateCheck(true);
-                        awy.Items.Add(day.ToLongDateString(), CheckState.Checked);
+                        CustomDate.Items.Add(day.ToLongDateString(), CheckState.Checked);
                     }
                     FillBreakDayList(true);
                     GeneralData.CustomDateAdded = true;
@@ -1268,7 +1268,7 @@ namespace Scheduler
             bool hasChildren = false;
             if (!aGroup.childList.ListIsEmpty())
                 hasChildren = true;
-            frmSetConstraint constraintForm = new frmSetConstraint(aGroup, roomList, DayScheduleList, auj, hasChildren);
+            frmSetConstraint constraintForm = new frmSetConstraint(aGroup, roomList, DayScheduleList, TabDayList, hasChildren);
             constraintForm.ShowDialog();
             if (constraintForm.DialogResult == DialogResult.OK)
             {
@@ -1326,7 +1326,7 @@ namespace Scheduler
                 clsLecturer lecturer = (clsLecturer)selectedItem.Tag;
                 if (lecturer != null)
                 {
-                    frmLecturerPreferences preferencesForm = new frmLecturerPreferences(lecturer, roomList, DayScheduleList, auj);
+                    frmLecturerPreferences preferencesForm = new frmLecturerPreferences(lecturer, roomList, DayScheduleList, TabDayList);
                     preferencesForm.ShowDialog();
                     if (preferencesForm.DialogResult == DialogResult.OK)
                         MakeDirty();
@@ -1340,7 +1340,7 @@ namespace Scheduler
         /// </summary>
         private void cmdCreateSchedule_Click(object sender, EventArgs e)
         {
-            if (awr.Checked && GeneralData.CustomDateCheck.Count == 0)
+            if (CustomSetting.Checked && GeneralData.CustomDateCheck.Count == 0)
             {
                 MessageBox.Show("Please add custom date to the list", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

@@ -12,22 +12,22 @@ namespace Scheduler
     {
         private void ccs()
         {
-            GeneralData.StartTime = cbd((int)auq.Value, (int)aur.Value, awg.Text);
-            GeneralData.EndTime = cbd((int)aux.Value, (int)auw.Value, auy.Text);
+            GeneralData.StartTime = cbd((int)StartHour.Value, (int)StartMinute.Value, StartAMPM.Text);
+            GeneralData.EndTime = cbd((int)EndHour.Value, (int)EndMinute.Value, EndAMPM.Text);
 
-            GeneralData.DurationPerSlot = cbb(avc, avb);
-            GeneralData.IntervalBetweenSlot = cbb(awe, awd);
+            GeneralData.DurationPerSlot = cbb(DurationHour, DurationMinute);
+            GeneralData.IntervalBetweenSlot = cbb(IntervalHour, IntervalMinute);
 
-            GeneralData.DayToInclude[0] = awj.Checked;
-            GeneralData.DayToInclude[1] = awo.Checked;
-            GeneralData.DayToInclude[2] = awk.Checked;
-            GeneralData.DayToInclude[3] = awn.Checked;
-            GeneralData.DayToInclude[4] = awp.Checked;
-            GeneralData.DayToInclude[5] = awl.Checked;
-            GeneralData.DayToInclude[6] = awm.Checked;
+            GeneralData.DayToInclude[0] = AllDayMonday.Checked;
+            GeneralData.DayToInclude[1] = AllDayTuesday.Checked;
+            GeneralData.DayToInclude[2] = AllDayWednesday.Checked;
+            GeneralData.DayToInclude[3] = AllDayThursday.Checked;
+            GeneralData.DayToInclude[4] = AllDayFriday.Checked;
+            GeneralData.DayToInclude[5] = AllDaySaturday.Checked;
+            GeneralData.DayToInclude[6] = AllDaySunday.Checked;
 
-            GeneralData.CustomFrom = aww.Value;
-            GeneralData.CustomTo = awv.Value;
+            GeneralData.CustomFrom = CustomDateFrom.Value;
+            GeneralData.CustomTo = CustomDateTo.Value;
         }
 
         private bool cct()
@@ -117,7 +117,7 @@ namespace Scheduler
                 czp();
                 Size containerSize;
                 // The margins leave room inside the tab container for its tab strip and borders.
-                containerSize = new Size(auj.Size.Width - 15, auj.Size.Height - 50);
+                containerSize = new Size(TabDayList.Size.Width - 15, TabDayList.Size.Height - 50);
                 buj(containerSize);
                 // Set before the refresh steps, so any later call with check true will prompt.
                 ScheduleCreated = true;
@@ -165,9 +165,9 @@ namespace Scheduler
             // + 1. Nothing clears Items here, so repeated calls add the entries again.
             bnb.Items.Add("All");
            
-                for (int i = 0; i < auj.TabPages.Count; i++)
+                for (int i = 0; i < TabDayList.TabPages.Count; i++)
                 {
-                    bnb.Items.Add(auj.TabPages[i].Text);
+                    bnb.Items.Add(TabDayList.TabPages[i].Text);
                 }
                 bnb.SelectedIndex = 0;
         }
@@ -193,9 +193,9 @@ namespace Scheduler
             bat.Items.Clear();
             bat.Items.Add("All Days");
             bat.Items.Add("Course Assignment");
-            for (int i = 0; i < auj.TabPages.Count; i++)
+            for (int i = 0; i < TabDayList.TabPages.Count; i++)
             {
-                bat.Items.Add(auj.TabPages[i].Text);
+                bat.Items.Add(TabDayList.TabPages[i].Text);
             }
         }
         private void ccx()
@@ -231,7 +231,7 @@ namespace Scheduler
                             aSection.ItemAtListView.BackColor = Color.LightGray;
 
                             // Modify color at module cross table
-                            axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
+                            theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, 1);
 
                             // Modify color at tree view
                             this.clh(aSection.ItemAtCourseGroupTreeView, 1);
@@ -374,7 +374,7 @@ namespace Scheduler
             {
                 // Always removes index 0, because the remaining tabs shift left after each
                 // removal. This assumes the day tabs are the only pages.
-                auj.TabPages.RemoveAt(0);
+                TabDayList.TabPages.RemoveAt(0);
             }
             DayScheduleList.Clear();
             // aya holds one list per day, parallel to DayScheduleList, so both are cleared
@@ -401,7 +401,7 @@ namespace Scheduler
                     {
                         theDay = (Day)pos;
                         aPage = cdc(theDay.ToString(), day, theDay.ToString());
-                        this.auj.Controls.AddRange(new Control[] { aPage });
+                        this.TabDayList.Controls.AddRange(new Control[] { aPage });
                         day++;
                     }
                 }
@@ -409,9 +409,9 @@ namespace Scheduler
             else
             {
                 // The time part is dropped so the comparison with toDate works on whole days.
-                currDate = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
-                fromDate = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
-                toDate = new DateTime(awv.Value.Year, awv.Value.Month, awv.Value.Day);
+                currDate = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
+                fromDate = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
+                toDate = new DateTime(CustomDateTo.Value.Year, CustomDateTo.Value.Month, CustomDateTo.Value.Day);
                 // stringPos counts every day from the start date, so CustomDateCheck needs one
                 // flag per day in the range. pos numbers only the flagged days, so it serves as
                 // the page index.
@@ -428,7 +428,7 @@ namespace Scheduler
                         // The long date string, not the tab text, is passed to cde, where it is
                         // matched against break-day names.
                         aPage = cdc(aStringDate, pos, currDate.ToLongDateString());
-                        this.auj.Controls.AddRange(new Control[] { aPage });
+                        this.TabDayList.Controls.AddRange(new Control[] { aPage });
                         pos++;
                     }
                 }
@@ -478,11 +478,11 @@ namespace Scheduler
             // The Tag holds the page index. cde and cdf read it to find this day's slot count and
             // offset.
             aLView.Tag = page;
-            aLView.MouseUp += new MouseEventHandler(this.chl);
-            aLView.MouseDown +=new MouseEventHandler(this.chm);
-            aLView.DoubleClick +=new EventHandler(this.cib);
-            aLView.SelectedIndexChanged +=new EventHandler(this.cho);
-            aLView.KeyUp +=new KeyEventHandler(this.cpe);
+            aLView.MouseUp += new MouseEventHandler(this.lstViewAtSchedule_MouseDown);
+            aLView.MouseDown +=new MouseEventHandler(this.lstViewAtSchedule_MouseDown);
+            aLView.DoubleClick +=new EventHandler(this.manualAddCourse_Click);
+            aLView.SelectedIndexChanged +=new EventHandler(this.lstViewAtSchedule_SelectedIndexChanged);
+            aLView.KeyUp +=new KeyEventHandler(this.daySchedule_KeyDown);
             
             
             // Columns must be built first, because cde records the day's slot count and cdf then
@@ -845,7 +845,7 @@ namespace Scheduler
         {
             // The total number of classes is compared with the total slot count, and the user
             // decides whether to continue when there are too few.
-            if (axo.GetTotalClass() <= this.cds())
+            if (theSectionList.GetTotalClass() <= this.cds())
             {
                 return true;
             }
@@ -883,9 +883,9 @@ namespace Scheduler
         private int cdu(string day)
         {
             int pos;
-            for (pos = 0; pos < auj.TabCount; pos++)
+            for (pos = 0; pos < TabDayList.TabCount; pos++)
             {
-                if (day.Equals(auj.TabPages[pos].Text))
+                if (day.Equals(TabDayList.TabPages[pos].Text))
                 {
                     return pos;
                 }

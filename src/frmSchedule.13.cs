@@ -402,10 +402,10 @@ namespace Scheduler
 			{
 				string day = "";
 				string timeSlot = "";
-				for(int q = 0 ; q < auj.TabCount ; q++)
+				for(int q = 0 ; q < TabDayList.TabCount ; q++)
 				{
 					ListView lv = (ListView)DayScheduleList[q];
-					day = auj.TabPages[q].Text;
+					day = TabDayList.TabPages[q].Text;
 					for(int r =1 ; r < lv.Columns.Count; r++)
 					{
 						timeSlot = lv.Columns[r].Text;
@@ -736,7 +736,7 @@ namespace Scheduler
 				while(cnt >= 0)
 				{
 					cStr = (string)s.theParent.OrderConstraintList[cnt];
-					sT = axo.GetNode(cStr);
+					sT = theSectionList.GetNode(cStr);
 					if(sT != null)
 					{
 						if(sT.theSlot.Count > 0)
@@ -764,7 +764,7 @@ namespace Scheduler
 				while(cnt < s.theParent.OrderConstraintList.Count)
 				{
 					cStr = (string)s.theParent.OrderConstraintList[cnt];
-					sT = axo.GetNode(cStr);
+					sT = theSectionList.GetNode(cStr);
 					if(sT != null)
 					{
 						if(sT.theSlot.Count > 0)
@@ -1087,13 +1087,13 @@ namespace Scheduler
 		{
 			int p;
 			int j = 0;
-			for(;j < auj.TabPages.Count; j++)
+			for(;j < TabDayList.TabPages.Count; j++)
 			{
-				if(auj.TabPages[j].Text.Equals(dN))
+				if(TabDayList.TabPages[j].Text.Equals(dN))
 					break;
 			}
 			
-			if(j < auj.TabPages.Count)
+			if(j < TabDayList.TabPages.Count)
 			{
 				int index;
 				ListView lv = (ListView)DayScheduleList[j];
@@ -1205,10 +1205,10 @@ namespace Scheduler
 			
 			if(l.theSpecificDay.Count > 0)
 			{
-				for(j = 0 ; j < auj.TabCount; j++)
+				for(j = 0 ; j < TabDayList.TabCount; j++)
 				{
 					lv = (ListView)DayScheduleList[j];
-					dN = auj.TabPages[j].Text;
+					dN = TabDayList.TabPages[j].Text;
 					for(p = 1;p < lv.Columns.Count; p++)
 					{
 						dN1 = lv.Columns[p].Text;
@@ -1222,10 +1222,10 @@ namespace Scheduler
 				for(k = 2;k > 0; k--)
 				{
 					ArrayList ret1 = new ArrayList(ret);
-					for(j = 0 ; j < auj.TabCount; j++)
+					for(j = 0 ; j < TabDayList.TabCount; j++)
 					{
 						lv = (ListView)DayScheduleList[j];
-						dN = auj.TabPages[j].Text;
+						dN = TabDayList.TabPages[j].Text;
 						for(p = 1;p < lv.Columns.Count; p++)
 						{
 							dN1 = lv.Columns[p].Text;
@@ -1240,10 +1240,10 @@ namespace Scheduler
 				}
 				if(k > 0)
 				{
-				for(j = 0 ; j < auj.TabCount; j++)
+				for(j = 0 ; j < TabDayList.TabCount; j++)
 					{
 						lv = (ListView)DayScheduleList[j];
-						dN = auj.TabPages[j].Text;
+						dN = TabDayList.TabPages[j].Text;
 						for(p = 1;p < lv.Columns.Count; p++)
 						{
 							dN1 = lv.Columns[p].Text;

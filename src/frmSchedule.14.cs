@@ -158,7 +158,7 @@ namespace Scheduler
 		/// </summary>
 		int PickRandomSlot(ArrayList e)
 		{
-			return (int)e[baj.Next(e.Count-1)];
+			return (int)e[random.Next(e.Count-1)];
 		}
 
 				/// <summary>
@@ -196,7 +196,7 @@ namespace Scheduler
 					int linkSize;
 					if(i.theSection.theLecturer.spreadOption==1)
 					{
-						linkSize=baj.Next(1,4);
+						linkSize=random.Next(1,4);
 					}
 					else
 					{
@@ -245,7 +245,7 @@ namespace Scheduler
 			// 199.
 			if(i.theParent.distributionPriority<100)
 			{
-				randomizer=baj.Next(0,100);
+				randomizer=random.Next(0,100);
 
 				if(randomizer<i.theParent.distributionPriority)
 				{
@@ -261,7 +261,7 @@ namespace Scheduler
 					}
 					while(tempList.Count>0)
 					{
-						j=baj.Next(tempList.Count-1);
+						j=random.Next(tempList.Count-1);
 						k=(int)tempList[j];
 						tempList.RemoveAt(j);
 
@@ -278,7 +278,7 @@ namespace Scheduler
 			}
 			else
 			{
-				randomizer=baj.Next(100,200);
+				randomizer=random.Next(100,200);
 
 				if(randomizer>i.theParent.distributionPriority)
 				{
@@ -292,7 +292,7 @@ namespace Scheduler
 					}
 					while(tempList.Count>0)
 					{
-						j=baj.Next(tempList.Count-1);
+						j=random.Next(tempList.Count-1);
 						k=(int)tempList[j];
 						tempList.RemoveAt(j);
 
@@ -311,7 +311,7 @@ namespace Scheduler
 			
 			// Reached when no day matched, and also after the random branch, whose pick is
 			// discarded above.
-			return (int)e[baj.Next(e.Count-1)];
+			return (int)e[random.Next(e.Count-1)];
 		}
 
 		int ChooseSlot(clsSectionInGroup e,ArrayList i)
@@ -906,7 +906,7 @@ namespace Scheduler
 							j=i;
 						
 						s=(string)n12.OrderConstraintList[j];
-						orderSection=axo.GetNode(s);
+						orderSection=theSectionList.GetNode(s);
 						if( orderSection!=null && !orderSection.ExcludeSection)
 						{
 							order=new clsSectionInGroup(orderSection,orderSection.sectionParent);
@@ -1336,7 +1336,7 @@ namespace Scheduler
 				this.ayi.Refresh();
 
 				
-				temp=ayb.OpenScheduleFile(j.ToString(),false);
+				temp=vparent.OpenScheduleFile(j.ToString(),false);
 				if(temp!=null)
 				{
 					this.bkk.Add(temp);
@@ -1381,7 +1381,7 @@ namespace Scheduler
 				Control.CheckForIllegalCrossThreadCalls=false;
 				// The undo snapshot is taken before anything is reset, so cancelling can restore
 				// the state from before the run.
-				axo.CreateUndoSlot();
+				theSectionList.CreateUndoSlot();
 				
 				this.cdn(this.ayg,this.bsm);
 				this.cad();
@@ -1422,7 +1422,7 @@ namespace Scheduler
 					else
 					{
 						cancel=true;
-						axo.LoadUndoSlot();
+						theSectionList.LoadUndoSlot();
 						this.cdn(this.bsm,this.ayg);
 					}
 				}
@@ -1433,7 +1433,7 @@ namespace Scheduler
 					Control.CheckForIllegalCrossThreadCalls=true;
 					
 					DateTime timeAfter=DateTime.Now;
-					axo.LoadArchivedSlot();
+					theSectionList.LoadArchivedSlot();
 					this.cdp();
 					this.cdq();
 					this.azh.Text=this.axt.ToString();
@@ -1460,18 +1460,18 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// Runs ayk attempts, each from a freshly shuffled slot list, archiving only a strictly
+		/// Runs scheduleAttempt attempts, each from a freshly shuffled slot list, archiving only a strictly
 		/// lower penalty than the best so far. It stops early at a penalty of 0 or on cancellation.
 		/// </summary>
 		public void startGeneratingSchedule(BackgroundWorker bg)
 		{
 			if(this.bsl==-1)
 			{
-				this.ayk=(int)this.ayh.Value;
+				this.scheduleAttempt=(int)this.NumAttempt.Value;
 			}
 			else
 			{
-				this.ayk=this.bsl;
+				this.scheduleAttempt=this.bsl;
 			}
 
 			this.aza.Items.Clear();
@@ -1487,7 +1487,7 @@ namespace Scheduler
 
 			chi(dummyList);
 
-			for(j=0;j<this.ayk;j++)
+			for(j=0;j<this.scheduleAttempt;j++)
 			{									
 							
 				if(this.ScheduleCreated)
@@ -1499,15 +1499,15 @@ namespace Scheduler
 				chi(tempList);
 				chj(tempList);
 
-				this.axp.rootNode.anchorChange=false;
-				this.axp.rootNode.mergeFail=false;
-				ScheduleGroupTree(this.axp.rootNode,tempList);
+				this.theGroupTree.rootNode.anchorChange=false;
+				this.theGroupTree.rootNode.mergeFail=false;
+				ScheduleGroupTree(this.theGroupTree.rootNode,tempList);
 
 
 				// The first attempt is always archived, so that axt has a baseline.
 				if(j==0)
 				{	
-					this.axo.ArchiveSlot();
+					this.theSectionList.ArchiveSlot();
 					this.axt=this.axr;
 					cdo();
 				}
@@ -1515,7 +1515,7 @@ namespace Scheduler
 				{
 					if(this.axr<this.axt)
 					{
-						this.axo.ArchiveSlot();
+						this.theSectionList.ArchiveSlot();
 						cdo();
 						this.axt=this.axr;
 					}
@@ -1527,7 +1527,7 @@ namespace Scheduler
 
 				// Progress runs from 0 to just under 100, and reaches 100 only after the last
 				// attempt ends.
-				bg.ReportProgress(j*100/this.ayk	);
+				bg.ReportProgress(j*100/this.scheduleAttempt	);
 				if(bg.CancellationPending)
 				{
 					return;
@@ -1557,18 +1557,18 @@ namespace Scheduler
 
 				if(totalValue==-1)
 				{
-					this.ayk=(int)this.ayh.Value;
+					this.scheduleAttempt=(int)this.NumAttempt.Value;
 				}
 				else
 				{
-					this.ayk=totalValue;
+					this.scheduleAttempt=totalValue;
 				}
 				this.aza.Items.Clear();
 				Cursor.Current=Cursors.WaitCursor;
 				
 				
 
-				cdh(ayk);
+				cdh(scheduleAttempt);
 				
 				
 				DateTime timeBefore=DateTime.Now;
@@ -1583,7 +1583,7 @@ namespace Scheduler
 				}
 
 
-				for(j=0;j<ayk;j++)
+				for(j=0;j<scheduleAttempt;j++)
 				{
 					if(this.ScheduleCreated)
 					{
@@ -1601,15 +1601,15 @@ namespace Scheduler
 						
 					this.bce.Text="";
 
-					this.axp.rootNode.anchorChange=false;
-					this.axp.rootNode.mergeFail=false;
-					ScheduleGroupTree(this.axp.rootNode,tempList);
+					this.theGroupTree.rootNode.anchorChange=false;
+					this.theGroupTree.rootNode.mergeFail=false;
+					ScheduleGroupTree(this.theGroupTree.rootNode,tempList);
 					
 					
 
 					if(j==0)
 					{	
-						this.axo.ArchiveSlot();
+						this.theSectionList.ArchiveSlot();
 						this.axt=this.axr;
 						cdo();
 						finalResultInString=this.bce.Text;
@@ -1618,7 +1618,7 @@ namespace Scheduler
 					{
 						if(this.axr<this.axt)
 						{
-							this.axo.ArchiveSlot();
+							this.theSectionList.ArchiveSlot();
 							cdo();
 							this.axt=this.axr;
 							finalResultInString=this.bce.Text;
@@ -1648,13 +1648,13 @@ namespace Scheduler
 
 				this.bce.Text=finalResultInString;
 				
-				this.axo.LoadArchivedSlot();
+				this.theSectionList.LoadArchivedSlot();
 				
 				this.cdp();
 				this.cdq();
 
 				this.btk();
-				this.axo.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
+				this.theSectionList.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
 
 				this.azh.Text=this.axt.ToString();
 				int finalResult=(int)(timeAfter-timeBefore).TotalSeconds;
@@ -1698,7 +1698,7 @@ namespace Scheduler
 			{
 				this.CreateBlankSchedule(false,true,refreshTree);
 				this.btk();
-				this.axo.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
+				this.theSectionList.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
 				this.bun(this.axq);
 				this.cjl();
 			}
@@ -1720,7 +1720,7 @@ namespace Scheduler
 				slot=new clsSlot(i);
 				this.slotList[i]=slot;
 			}
-			for(e=this.axo.FirstNode();e!=null;e=e.nextNode)
+			for(e=this.theSectionList.FirstNode();e!=null;e=e.nextNode)
 			{
 				if(!e.isLock)
 				{
@@ -1739,16 +1739,16 @@ namespace Scheduler
 				e.OrderRequired=false;
 				e.errorMessage="";
 			}
-			for(i=0;i<this.bcl.Count;i++)
+			for(i=0;i<this.courseGroupList.Count;i++)
 			{
-				n1=(clsCourseGroup)this.bcl[i];
+				n1=(clsCourseGroup)this.courseGroupList[i];
 				n1.sameTimeSlot=-1;
 			}
 			this.axr=0;
 			this.axs=0;
 			
 			this.cdg();
-			ClearAnchorSections(this.axp.rootNode);
+			ClearAnchorSections(this.theGroupTree.rootNode);
 			this.ayg.Items.Clear();
 			this.ayg.Tag=(int)0;
 			this.cjz();

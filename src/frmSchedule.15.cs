@@ -9,7 +9,7 @@ namespace Scheduler
     {
         //This function will reset the whole timetable
         //basically all variables will be set to its initial value.
-        //The courseList is walked from its first node to reset every section.
+        //The theSectionList is walked from its first node to reset every section.
         private void initTimeTable()
         {
             // Rebuilds every slot object and clears each section's placement, lock, visited flag
@@ -30,7 +30,7 @@ namespace Scheduler
                 slotList[loop] = slotClass;
             }
             //loop through the courses and initialize the courses info
-            for (currentCourse = courseList.FirstNode(); currentCourse != null; currentCourse = currentCourse.nextNode)
+            for (currentCourse = theSectionList.FirstNode(); currentCourse != null; currentCourse = currentCourse.nextNode)
             {
                 currentCourse.theSlot.Clear();
                 currentCourse.isLock = false;
@@ -41,7 +41,7 @@ namespace Scheduler
             //this is a recursive function to initialize all the
             //nodes in the course group tree.
             clsGroup root;
-            root = courseGroupTree.rootNode;
+            root = theGroupTree.rootNode;
             InitializeCourseGroup(root);
             lockList.Clear();
             includeList.Clear();
@@ -433,13 +433,13 @@ namespace Scheduler
             /// <summary>
             /// Applies the lock state to whatever node sits under the last recorded mouse position.
             /// Image index 13 is a course group, 3 is a single section, and any other node means
-            /// every section in courseList.
+            /// every section in theSectionList.
             /// </summary>
             private void setSectionStatusAtCourseTreeView_Down(bool lockStatus)
             {
                 int loop;
                 //get the clicked node
-                TreeNode theNode = courseListTreeView.GetNodeAt(_mouseX, _mouseY);
+                TreeNode theNode = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
                 if (theNode != null)
                 {
                     //check if is a course group
@@ -494,7 +494,7 @@ namespace Scheduler
                     else
                     {
                         //loop through the rest of the courses
-                        clsSection aCourse = courseList.FirstNode();
+                        clsSection aCourse = theSectionList.FirstNode();
                         while (aCourse != null)
                         {
                             if (aCourse.theSlot.Count > 0)
@@ -528,7 +528,7 @@ namespace Scheduler
 
             private void setAllSectionStatusAtCourseTreeView_Down(bool lockStatus)
             {
-                TreeNode theNode = tvRoomList.GetNodeAt(_mouseX, _mouseY);
+                TreeNode theNode = LecturerTreeView.GetNodeAt(_mouseX, _mouseY);
                 if (theNode != null)
                 {
                     if (theNode.ImageIndex != 3)
@@ -821,7 +821,7 @@ namespace Scheduler
 
                             item.BackColor = Color.LightGray;
 
-                            courseGroupTree.FormatSectionColor(course.sectionParent, course, 1);
+                            theGroupTree.FormatSectionColor(course.sectionParent, course, 1);
 
                             formatItemInCourseTreeView(course.ItemAtCourseGroupTreeView, 1);
 
@@ -834,7 +834,7 @@ namespace Scheduler
                         if (!course.HideOutput)
                         {
                             FormatItemAtSchedule(slotID, course.sectionColor, false);
-                            courseGroupTree.FormatSectionColor(course.sectionParent, course, course.sectionColor);
+                            theGroupTree.FormatSectionColor(course.sectionParent, course, course.sectionColor);
                             formatItemInCourseTreeView(course.ItemAtCourseGroupTreeView, course.sectionColor);
                            
                             
@@ -926,7 +926,7 @@ namespace Scheduler
             /// </summary>
             private void manualPutCourse_Down(clsSlot desiredSlot, ListViewItem desiredTimeSlotView, int columnID)
             {
-                frmManualAddCourse tempForm = new frmManualAddCourse(desiredSlot, courseList);
+                frmManualAddCourse tempForm = new frmManualAddCourse(desiredSlot, theSectionList);
                 tempForm.ShowDialog();
                 if (tempForm.DialogResult == DialogResult.OK)
                 {

@@ -27,7 +27,7 @@ namespace Scheduler
                 int slotID = (int)aSection.theSlot[0];
                 int index = getTabPageIndex(slotID);
 
-                return auj.TabPages[index].Text;
+                return TabDayList.TabPages[index].Text;
             }
 
             return "-";
@@ -82,19 +82,19 @@ namespace Scheduler
             // The tab Tag is expected to hold a boxed int course count. The cast fails if the Tag
             // was never set to an int.
             int i = getTabPageIndex(slotID);
-            int totalCourse = (int)auj.TabPages[i].Tag;
+            int totalCourse = (int)TabDayList.TabPages[i].Tag;
             // increaseBy picks the direction only: true adds one course and false removes one. The
             // count can go below zero if it is lowered more often than it is raised.
             if (increaseBy)
                 totalCourse++;
             else
                 totalCourse--;
-            auj.TabPages[i].Tag = totalCourse;
+            TabDayList.TabPages[i].Tag = totalCourse;
         }
 
         private void showReport()
         {
-            clsSection section = axo.FirstNode();
+            clsSection section = theSectionList.FirstNode();
             // The report data is cleared before the count starts, so bau counts only the sections
             // found to have a slot in this pass.
             clearReportData();
@@ -170,16 +170,16 @@ namespace Scheduler
             int labelPos = 30, dayInPixel;
             double dayInPercent;
 
-            // The denominator is the number of courses in the atb list, so each day's bar shows
+            // The denominator is the number of courses in the courseList list, so each day's bar shows
             // that day's share of all courses, not of the room capacity.
-            maxAvailable = atb.Items.Count;
+            maxAvailable = courseList.Items.Count;
 
             for (j = 0; j < bav.totalItem(); j++)
             {
                 clsSchedule theSchedule = (clsSchedule)bav.getItem(j);
                 counter = theSchedule.totalInDay;
                 // Worked example: 12 courses on a day out of 40 gives 0.3 * 180 = 54 px and 30%.
-                // An empty atb list divides by zero; as doubles this gives NaN or Infinity before
+                // An empty courseList list divides by zero; as doubles this gives NaN or Infinity before
                 // the cast to int.
                 dayInPixel = (int)(((double)counter / (double)maxAvailable) * 180);
                 dayInPercent = Math.Round((((double)counter / (double)maxAvailable) * 100.0), 0);
@@ -258,9 +258,9 @@ namespace Scheduler
             Label labelTotalSpace;
             Label labelNotUse;
 
-            // Total courses come from the atb list, while bau counts only sections that have a
+            // Total courses come from the courseList list, while bau counts only sections that have a
             // slot. Both must count the same courses for the two bars to add up.
-            int totalAvailable = atb.Items.Count;
+            int totalAvailable = courseList.Items.Count;
 
             labelTotalSpace = new Label();
             labelTotalSpace.BorderStyle = BorderStyle.FixedSingle;
@@ -408,9 +408,9 @@ namespace Scheduler
             int labelPos = 30, dayInPixel;
             double dayInPercent;
             TabPage theTab;
-            for (i = 0; i < auj.TabPages.Count; i++)
+            for (i = 0; i < TabDayList.TabPages.Count; i++)
             {
-                theTab = auj.TabPages[i];
+                theTab = TabDayList.TabPages[i];
                 // The tab Tag holds the running course count kept by updateTabPageTotalCourse, so
                 // this chart depends on that count having been kept up to date.
                 counter = (int)theTab.Tag;
@@ -434,7 +434,7 @@ namespace Scheduler
                 labelText.Location = new System.Drawing.Point(labelPos - 15, 215);
                 labelText.Name = "labelRoomUse2" + i.ToString();
                 labelText.Size = new System.Drawing.Size(70, 30);
-                labelText.Text = auj.TabPages[i].Text;
+                labelText.Text = TabDayList.TabPages[i].Text;
                 labelText.BackColor = System.Drawing.Color.White;
                 labelText.TextAlign = System.Drawing.ContentAlignment.TopCenter;
                 this.bam.Controls.Add(labelText);
@@ -587,15 +587,15 @@ namespace Scheduler
         /// <param name="aState"></param>
         private void excludeIncludeSection(bool aState)
         {
-            // The target cell comes from the last stored mouse position (ayl, aym) on the current
+            // The target cell comes from the last stored mouse position (_mouseX, _mouseY) on the current
             // day's list, not from the menu's own location.
-            int selectedPage = auj.SelectedIndex;
+            int selectedPage = TabDayList.SelectedIndex;
             int subItemSelected = 0;
             string theContent;
             clsSlot theSlot = null;
 
             ListView theList = (ListView)DayScheduleList[selectedPage];
-            ListViewItem theItem = theList.GetItemAt(ayl, aym);
+            ListViewItem theItem = theList.GetItemAt(_mouseX, _mouseY);
 
             if (theItem != null)
             {
@@ -603,7 +603,7 @@ namespace Scheduler
                 int nodeSlot = theItem.Index;
                 // The subitem is found from the x offset inside the row, so horizontal scrolling
                 // is counted through the item's left edge.
-                subItemSelected = getListViewSubItemIndexClicked(ayl - startPos, theList);
+                subItemSelected = getListViewSubItemIndexClicked(_mouseX - startPos, theList);
                 int theSlotID = getScheduleLocation(selectedPage, nodeSlot, subItemSelected);
 
                 int tempVal = 0;
@@ -663,7 +663,7 @@ namespace Scheduler
                             // excluded. An excluded section keeps the look given by its exclusion.
                             if (!theSection.ExcludeSection)
                             {
-                                axp.FormatSectionColor(theSection.sectionParent, theSection, 12);
+                                theGroupTree.FormatSectionColor(theSection.sectionParent, theSection, 12);
                                 UpdateTreeTextColor(theSection.ItemAtCourseGroupTreeView, 12);
                                 theItemView.BackColor = System.Drawing.Color.WhiteSmoke;
                                 theItemView.ForeColor = System.Drawing.Color.LightGray;
@@ -675,7 +675,7 @@ namespace Scheduler
 
                             if (!theSection.ExcludeSection)
                             {
-                                axp.FormatSectionColor(theSection.sectionParent, theSection, theSection.sectionColor);
+                                theGroupTree.FormatSectionColor(theSection.sectionParent, theSection, theSection.sectionColor);
                                 UpdateTreeTextColor(theSection.ItemAtCourseGroupTreeView, theSection.sectionColor);
                                 theItemView.BackColor = System.Drawing.Color.White;
                                 theItemView.ForeColor = System.Drawing.Color.Black;
@@ -701,7 +701,7 @@ namespace Scheduler
         /// </summary>
         private void checkExcludeSection()
         {
-            clsSection section = axo.FirstNode();
+            clsSection section = theSectionList.FirstNode();
             while (section != null)
             {
                 // Colour 0 means no highlight, as used by the clear-highlight command.
@@ -751,7 +751,7 @@ namespace Scheduler
         private void getLecturerList()
         {
             ArrayList occupiedLecturer = new ArrayList();
-            int selectedPage = auj.SelectedIndex;
+            int selectedPage = TabDayList.SelectedIndex;
             int maxRoomPerPage;
             int minRoomPerPage;
 
@@ -765,7 +765,7 @@ namespace Scheduler
             int theSlotID;
 
             ListView theList = (ListView)DayScheduleList[selectedPage];
-            ListViewItem theItem = theList.GetItemAt(ayl, aym);
+            ListViewItem theItem = theList.GetItemAt(_mouseX, _mouseY);
             ListViewItem childItem;
 
             clsSection theSubSection = null;
@@ -773,7 +773,7 @@ namespace Scheduler
             {
                 int startPos = theItem.Bounds.Left;
                 int nodeRow = theItem.Index;
-                subItemSelected = getListViewSubItemIndexClicked(ayl - startPos, theList);
+                subItemSelected = getListViewSubItemIndexClicked(_mouseX - startPos, theList);
                 theSlotID = getScheduleLocation(selectedPage, nodeRow, subItemSelected);
                 int tempVal = 0;
 
@@ -837,7 +837,7 @@ namespace Scheduler
             string subItemText = theItem.SubItems[subItemSelected].Text;
             
             bool isEmpty = isEmptyContent(subItemText);
-            frmLecturerList theLec = new frmLecturerList(auj,
+            frmLecturerList theLec = new frmLecturerList(TabDayList,
                 DayScheduleList, roomList, GeneralData, lecturerList, occupiedLecturer, isEmpty);
             theLec.ShowDialog();
             if (theLec.DialogResult == DialogResult.OK)
@@ -1129,19 +1129,19 @@ namespace Scheduler
         }
         private void highLightSection(int colorID)
         {
-            int selectedPage = auj.SelectedIndex;
+            int selectedPage = TabDayList.SelectedIndex;
             int subItemSelected = 0;
             string theContent;
             clsSlot theSlot = null;
 
             ListView theList = (ListView)DayScheduleList[selectedPage];
-            ListViewItem theItem = theList.GetItemAt(ayl, aym);
+            ListViewItem theItem = theList.GetItemAt(_mouseX, _mouseY);
 
             if (theItem != null)
             {
                 int startPos = theItem.Bounds.Left;
                 int nodeSlot = theItem.Index;
-                subItemSelected = getListViewSubItemIndexClicked(ayl - startPos, theList);
+                subItemSelected = getListViewSubItemIndexClicked(_mouseX - startPos, theList);
                 int theSlotID = getScheduleLocation(selectedPage, nodeSlot, subItemSelected);
 
                 int tempVal = 0;

@@ -46,13 +46,13 @@ namespace Scheduler
 
         private void SelectTraceSection()
         {
-            // ayl and aym are the client coordinates stored by treeView_MouseDown. Context menu
+            // _mouseX and _mouseY are the client coordinates stored by treeView_MouseDown. Context menu
             // actions act on the node under the last mouse press rather than on the selected node.
-            System.Windows.Forms.TreeNode nodeAt = this.ata.GetNodeAt(this.ayl, this.aym);
+            System.Windows.Forms.TreeNode nodeAt = this.groupTree.GetNodeAt(this._mouseX, this._mouseY);
             if (nodeAt != null)
             {
                 // In this tree a section node (index 3) carries a clsSectionInGroup in its Tag. In
-                // the course group tree (bck) it carries the clsSection directly.
+                // the course group tree (CourseTreeView) it carries the clsSection directly.
                 if (nodeAt.ImageIndex != 3)
                 {
                     MessageBox.Show("Please select a section instead of a group.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -180,7 +180,7 @@ namespace Scheduler
                 string startTime = dayView.Columns[column + 1].Text.Substring(0, 8);
                 int blockWidth = this.cgh(aSection.sectionDuration);
                 string endTime = dayView.Columns[column + blockWidth].Text.Substring(9);
-                timeText = this.auj.TabPages[day].Text + " [" + startTime + endTime + "]";
+                timeText = this.TabDayList.TabPages[day].Text + " [" + startTime + endTime + "]";
                 roomText = this.roomList.GetRoomCode(this.cim(slot));
             }
             if (aSection.ExcludeSection)
@@ -217,7 +217,7 @@ namespace Scheduler
 
         private void menuSectionInfo_Click(object sender, System.EventArgs ew)
         {
-            System.Windows.Forms.TreeNode nodeAt = this.ata.GetNodeAt(this.ayl, this.aym);
+            System.Windows.Forms.TreeNode nodeAt = this.groupTree.GetNodeAt(this._mouseX, this._mouseY);
             if ((nodeAt != null) && (nodeAt.ImageIndex == 3))
             {
                 clsSectionInGroup tag = (clsSectionInGroup) nodeAt.Tag;
@@ -232,7 +232,7 @@ namespace Scheduler
 
         private void menuRenameGroup_Click(object sender, System.EventArgs ez)
         {
-            System.Windows.Forms.TreeNode nodeAt = this.ata.GetNodeAt(this.ayl, this.aym);
+            System.Windows.Forms.TreeNode nodeAt = this.groupTree.GetNodeAt(this._mouseX, this._mouseY);
             if (nodeAt != null)
             {
                 if (nodeAt.ImageIndex != 3)
@@ -258,7 +258,7 @@ namespace Scheduler
 
         private void SetExcludeAtNode(bool excludeStatus)
         {
-            System.Windows.Forms.TreeNode nodeAt = this.ata.GetNodeAt(this.ayl, this.aym);
+            System.Windows.Forms.TreeNode nodeAt = this.groupTree.GetNodeAt(this._mouseX, this._mouseY);
             // A group node changes every section under it, subgroups first. A section node changes
             // only that section. Both paths then mark the schedule changed and refresh the course
             // list.
@@ -325,7 +325,7 @@ namespace Scheduler
             {
                 // Runs without per-section prompts, so locked sections are silently kept included,
                 // as the confirmation text says.
-                for (clsSection section = this.axo.FirstNode(); section != null; section = section.nextNode)
+                for (clsSection section = this.theSectionList.FirstNode(); section != null; section = section.nextNode)
                 {
                     this.ApplyExcludeStatus(section, excludeStatus, false);
                 }
@@ -368,14 +368,14 @@ namespace Scheduler
                 if (excludeStatus)
                 {
                     aSection.ItemAtListView.ForeColor = Color.LightGray;
-                    this.axp.FormatSectionColor(aSection.sectionParent, aSection, 14);
+                    this.theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, 14);
                     this.SetNodeColor(aSection.ItemAtCourseGroupTreeView, 14);
                 }
                 else
                 {
                     aSection.ItemAtListView.ForeColor = Color.Black;
                     this.SetNodeColor(aSection.ItemAtCourseGroupTreeView, aSection.sectionColor);
-                    this.axp.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
+                    this.theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, aSection.sectionColor);
                     // A section that already holds a slot is redrawn through cax. One with no slot
                     // goes through caj. Both keep its current HideOutput flag.
                     if (aSection.theSlot.Count > 0)
@@ -405,7 +405,7 @@ namespace Scheduler
         {
             if (e.Label != null)
             {
-                // The name is checked against every group in bcl, the one being edited included.
+                // The name is checked against every group in courseGroupList, the one being edited included.
                 // e.Label is null when the edit is cancelled, which skips all of this.
                 if (!this.IsGroupNameUnique(e.Label))
                 {
@@ -419,7 +419,7 @@ namespace Scheduler
                 {
                     clsCourseGroup tag = (clsCourseGroup) e.Node.Tag;
                     tag.Name = e.Label;
-                    // The group is taken out and inserted again so that bcl stays sorted by name
+                    // The group is taken out and inserted again so that courseGroupList stays sorted by name
                     // after the rename.
                     this.RemoveCourseGroup(tag);
                     this.InsertCourseGroupSorted(tag);
@@ -435,9 +435,9 @@ namespace Scheduler
 
         private bool IsGroupNameUnique(string aName)
         {
-            for (int i = 0; i < this.bcl.Count; i++)
+            for (int i = 0; i < this.courseGroupList.Count; i++)
             {
-                clsCourseGroup group = (clsCourseGroup) this.bcl[i];
+                clsCourseGroup group = (clsCourseGroup) this.courseGroupList[i];
                 if (aName.Equals(group.Name))
                 {
                     return false;
@@ -451,14 +451,14 @@ namespace Scheduler
             // The counter starts at the group count plus one and rises until the name is unused.
             // With three groups named "New Group 1" to "New Group 4", minus "New Group 2", it
             // tries 4 and then settles on 5.
-            int num = this.bcl.Count + 1;
+            int num = this.courseGroupList.Count + 1;
             string str2 = "New Group " + num.ToString();
             while (!this.IsGroupNameUnique(str2))
             {
                 num++;
                 str2 = "New Group " + num.ToString();
             }
-            System.Windows.Forms.TreeNode text = this.bck.Nodes[0];
+            System.Windows.Forms.TreeNode text = this.CourseTreeView.Nodes[0];
             System.Windows.Forms.TreeNode node3 = new System.Windows.Forms.TreeNode(str2, 13, 13);
             clsCourseGroup group = new clsCourseGroup(str2);
             node3.Tag = group;
@@ -474,12 +474,12 @@ namespace Scheduler
 
         private void RemoveCourseGroup(clsCourseGroup aGroup)
         {
-            for (int i = 0; i < this.bcl.Count; i++)
+            for (int i = 0; i < this.courseGroupList.Count; i++)
             {
-                clsCourseGroup group = (clsCourseGroup) this.bcl[i];
+                clsCourseGroup group = (clsCourseGroup) this.courseGroupList[i];
                 if (ReferenceEquals(aGroup, group))
                 {
-                    this.bcl.RemoveAt(i);
+                    this.courseGroupList.RemoveAt(i);
                 }
             }
         }
@@ -490,21 +490,21 @@ namespace Scheduler
             // This is a linear scan for the first name that sorts after the new one. Equal names
             // go after the existing ones. For example, inserting "B" into [A, C] places it at
             // index 1.
-            while (index < this.bcl.Count)
+            while (index < this.courseGroupList.Count)
             {
-                clsCourseGroup group = (clsCourseGroup) this.bcl[index];
+                clsCourseGroup group = (clsCourseGroup) this.courseGroupList[index];
                 if (aGroup.Name.CompareTo(group.Name) < 0)
                 {
                     break;
                 }
                 index++;
             }
-            this.bcl.Insert(index, aGroup);
+            this.courseGroupList.Insert(index, aGroup);
         }
 
         private void AddCourseGroupNode(clsCourseGroup aGroup)
         {
-            System.Windows.Forms.TreeNode node = this.bck.Nodes[0];
+            System.Windows.Forms.TreeNode node = this.CourseTreeView.Nodes[0];
             System.Windows.Forms.TreeNode node2 = new System.Windows.Forms.TreeNode(aGroup.Name, 13, 13);
             node2.Tag = aGroup;
             aGroup.theTreeNode = node2;
@@ -517,7 +517,7 @@ namespace Scheduler
 
         private void AddRoomGroupNode(clsRoomGroup roomGrp)
         {
-            System.Windows.Forms.TreeNode node = this.bpc.Nodes[0];
+            System.Windows.Forms.TreeNode node = this.LecturerTreeView.Nodes[0];
             System.Windows.Forms.TreeNode node2 = new System.Windows.Forms.TreeNode(roomGrp.getName(), 13, 13);
             node2.Tag = roomGrp;
             roomGrp.theTreeNode = node2;
@@ -530,9 +530,9 @@ namespace Scheduler
             System.Windows.Forms.TreeNode node2 = new System.Windows.Forms.TreeNode(aRoom.getRoomTextDisplay(this.bpn.Checked, this.bpq.Checked, this.bpp.Checked), 9, 9);
             node2.Tag = aRoom;
             aRoom.ItemAtRoomGroupTreeView = node2;
-            // As with sections, rooms under the unassigned container bco keep a null roomGroup.
+            // As with sections, rooms under the unassigned container rootRoomView keep a null roomGroup.
             // RefreshRoomGroupTree adds exactly those rooms under the root.
-            if (!ReferenceEquals(roomGrp, this.bco))
+            if (!ReferenceEquals(roomGrp, this.rootRoomView))
             {
                 aRoom.roomGroup = roomGrp;
             }
@@ -545,13 +545,13 @@ namespace Scheduler
 
         private void RefreshRoomGroupTree()
         {
-            // The whole tree is rebuilt. The root's label is kept, and bco is pointed at the new
+            // The whole tree is rebuilt. The root's label is kept, and rootRoomView is pointed at the new
             // root before any rooms are added under it.
-            string text = this.bpc.Nodes[0].Text;
-            this.bpc.Nodes.Clear();
+            string text = this.LecturerTreeView.Nodes[0].Text;
+            this.LecturerTreeView.Nodes.Clear();
             System.Windows.Forms.TreeNode node = new System.Windows.Forms.TreeNode(text, 0, 0);
-            this.bpc.Nodes.Add(node);
-            this.bco.theTreeNode = this.bpc.Nodes[0];
+            this.LecturerTreeView.Nodes.Add(node);
+            this.rootRoomView.theTreeNode = this.LecturerTreeView.Nodes[0];
             for (int i = 0; i < this.bcm.Count; i++)
             {
                 clsRoomGroup aGroup = (clsRoomGroup) this.bcm[i];
@@ -573,7 +573,7 @@ namespace Scheduler
                 this.bao.Items.Add(room.RoomCode);
                 if (room.roomGroup == null)
                 {
-                    this.AddRoomNode(this.bco, room);
+                    this.AddRoomNode(this.rootRoomView, room);
                 }
             }
             node.Expand();
@@ -585,9 +585,9 @@ namespace Scheduler
             System.Windows.Forms.TreeNode node2 = new System.Windows.Forms.TreeNode(aSection.showSectionWithLecturer(), 3, 3);
             node2.Tag = aSection;
             aSection.ItemAtCourseGroupTreeView = node2;
-            // Sections placed under the unassigned container bcn keep a null group reference. That
+            // Sections placed under the unassigned container rootCourseView keep a null group reference. That
             // null is how RefreshCourseGroupTree finds them later.
-            if (!ReferenceEquals(parentGroup, this.bcn))
+            if (!ReferenceEquals(parentGroup, this.rootCourseView))
             {
                 aSection.sectionGroupView = parentGroup;
             }
@@ -612,16 +612,16 @@ namespace Scheduler
 
         private void RefreshCourseGroupTree()
         {
-            // The rebuild has the same shape as the room tree: grouped sections first, in bcl
+            // The rebuild has the same shape as the room tree: grouped sections first, in courseGroupList
             // order, then every section with no group under the root.
-            string text = this.bck.Nodes[0].Text;
-            this.bck.Nodes.Clear();
+            string text = this.CourseTreeView.Nodes[0].Text;
+            this.CourseTreeView.Nodes.Clear();
             System.Windows.Forms.TreeNode node = new System.Windows.Forms.TreeNode(text, 0, 0);
-            this.bck.Nodes.Add(node);
-            this.bcn.theTreeNode = this.bck.Nodes[0];
-            for (int i = 0; i < this.bcl.Count; i++)
+            this.CourseTreeView.Nodes.Add(node);
+            this.rootCourseView.theTreeNode = this.CourseTreeView.Nodes[0];
+            for (int i = 0; i < this.courseGroupList.Count; i++)
             {
-                clsCourseGroup aGroup = (clsCourseGroup) this.bcl[i];
+                clsCourseGroup aGroup = (clsCourseGroup) this.courseGroupList[i];
                 this.AddCourseGroupNode(aGroup);
                 for (int j = 0; j < aGroup.totalSection(); j++)
                 {
@@ -629,11 +629,11 @@ namespace Scheduler
                     this.AddSectionNode(aGroup, aSection);
                 }
             }
-            for (clsSection section2 = this.axo.FirstNode(); section2 != null; section2 = section2.nextNode)
+            for (clsSection section2 = this.theSectionList.FirstNode(); section2 != null; section2 = section2.nextNode)
             {
                 if (section2.sectionGroupView == null)
                 {
-                    this.AddSectionNode(this.bcn, section2);
+                    this.AddSectionNode(this.rootCourseView, section2);
                 }
             }
             node.Expand();
@@ -642,7 +642,7 @@ namespace Scheduler
         private void courseGroupTree_ItemDrag(object sender, ItemDragEventArgs evt)
         {
             System.Windows.Forms.TreeNode item = (System.Windows.Forms.TreeNode) evt.Item;
-            Bitmap data = (Bitmap) this.atj.Images[2];
+            Bitmap data = (Bitmap) this.imageList.Images[2];
             // The root (index 0) and groups (index 13) cannot be dragged; only sections start a
             // drag. The payload is just an image from the image list, and DragEnter accepts only
             // bitmap data.
@@ -656,22 +656,22 @@ namespace Scheduler
         private void courseGroupTree_DragOver(object obj, DragEventArgs evt)
         {
             System.Windows.Forms.TreeNode aNode = this.bzq(evt.X, evt.Y, 1);
-            Point point = this.bck.PointToScreen(this.bck.Location);
+            Point point = this.CourseTreeView.PointToScreen(this.CourseTreeView.Location);
             // Scroll bands for dragging: within 55 (0x37) pixels of the tree's bottom edge in
             // screen coordinates, or above a line 15 pixels over its top. For example, a tree
             // whose top is at screen Y 200 and whose height is 300 scrolls down once the cursor
             // passes Y 445.
-            int num = (point.Y + this.bck.Height) - 0x37;
+            int num = (point.Y + this.CourseTreeView.Height) - 0x37;
             int num2 = point.Y - 15;
             if (evt.Y > num)
             {
                 // Message 0x115 is WM_VSCROLL. A wParam of 1 scrolls one line down and 0 scrolls
                 // one line up, so the tree scrolls while a section is held near its edge.
-                btd(this.bck.Handle, 0x115, 1, 0);
+                btd(this.CourseTreeView.Handle, 0x115, 1, 0);
             }
             if (evt.Y < num2)
             {
-                btd(this.bck.Handle, 0x115, 0, 0);
+                btd(this.CourseTreeView.Handle, 0x115, 0, 0);
             }
             if (aNode != null)
             {
@@ -749,10 +749,10 @@ namespace Scheduler
             else
             {
                 group.addSection(tag);
-                // The unassigned container bcn still receives the section through addSection. The
+                // The unassigned container rootCourseView still receives the section through addSection. The
                 // section's own group reference stays null, and RefreshCourseGroupTree uses that
                 // null to put it back under the root.
-                if (!ReferenceEquals(group, this.bcn))
+                if (!ReferenceEquals(group, this.rootCourseView))
                 {
                     tag.sectionGroupView = group;
                 }
@@ -826,30 +826,30 @@ namespace Scheduler
 
         private void courseGroupTree_DoubleClick(object sender, EventArgs e)
         {
-            if (this.bck.SelectedNode != null)
+            if (this.CourseTreeView.SelectedNode != null)
             {
                 // Double-click edits a section. On a group it toggles expansion and opens the
                 // group constraint dialog. Either way it then cancels any pending cut and copy.
-                if (this.bck.SelectedNode.SelectedImageIndex == 3)
+                if (this.CourseTreeView.SelectedNode.SelectedImageIndex == 3)
                 {
-                    clsSection tag = (clsSection) this.bck.SelectedNode.Tag;
+                    clsSection tag = (clsSection) this.CourseTreeView.SelectedNode.Tag;
                     this.EditASection(tag);
-                    this.bck.Focus();
+                    this.CourseTreeView.Focus();
                 }
                 else
                 {
-                    if (this.bck.SelectedNode.IsExpanded)
+                    if (this.CourseTreeView.SelectedNode.IsExpanded)
                     {
-                        this.bck.SelectedNode.Collapse();
+                        this.CourseTreeView.SelectedNode.Collapse();
                     }
                     else
                     {
-                        this.bck.SelectedNode.Expand();
+                        this.CourseTreeView.SelectedNode.Expand();
                     }
-                    this.EditGroupConstraint((clsCourseGroup) this.bck.SelectedNode.Tag);
+                    this.EditGroupConstraint((clsCourseGroup) this.CourseTreeView.SelectedNode.Tag);
                 }
                 this.undoCut();
-                this.ayb.undoCopy();
+                this.vparent.undoCopy();
             }
         }
 
@@ -862,12 +862,12 @@ namespace Scheduler
                 if (constraint.DialogResult == DialogResult.OK)
                 {
                     // applyToAll copies this group's time constraint and conflict setting onto
-                    // every group in bcl.
+                    // every group in courseGroupList.
                     if (constraint.applyToAll)
                     {
-                        for (int i = 0; i < this.bcl.Count; i++)
+                        for (int i = 0; i < this.courseGroupList.Count; i++)
                         {
-                            clsCourseGroup group = (clsCourseGroup) this.bcl[i];
+                            clsCourseGroup group = (clsCourseGroup) this.courseGroupList[i];
                             group.timeConstraint = aGroup.timeConstraint;
                             group.ignoreConflict = aGroup.ignoreConflict;
                         }
@@ -971,8 +971,8 @@ namespace Scheduler
 
         private void treeView_MouseDown(object sender, MouseEventArgs e)
         {
-            this.ayl = e.X;
-            this.aym = e.Y;
+            this._mouseX = e.X;
+            this._mouseY = e.Y;
         }
 
         private void menuColorNone_Click(object sender, EventArgs e)
@@ -1017,7 +1017,7 @@ namespace Scheduler
 
         private void menuGroupSectionInfo_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TreeNode nodeAt = this.bck.GetNodeAt(this.ayl, this.aym);
+            System.Windows.Forms.TreeNode nodeAt = this.CourseTreeView.GetNodeAt(this._mouseX, this._mouseY);
             if ((nodeAt != null) && (nodeAt.ImageIndex == 3))
             {
                 clsSection tag = (clsSection) nodeAt.Tag;
@@ -1053,7 +1053,7 @@ namespace Scheduler
 
         private void menuRenameCourseGroup_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.TreeNode nodeAt = this.bck.GetNodeAt(this.ayl, this.aym);
+            System.Windows.Forms.TreeNode nodeAt = this.CourseTreeView.GetNodeAt(this._mouseX, this._mouseY);
             if (nodeAt != null)
             {
                 if (nodeAt.ImageIndex == 13)
@@ -1079,7 +1079,7 @@ namespace Scheduler
 
         private void courseGroupTree_KeyDown(object sender, KeyEventArgs e)
         {
-            if (this.bck.Focused && (this.bck.SelectedNode != null))
+            if (this.CourseTreeView.Focused && (this.CourseTreeView.SelectedNode != null))
             {
                 if (e.KeyCode == Keys.Delete)
                 {
@@ -1089,9 +1089,9 @@ namespace Scheduler
                 }
                 // Space shows section details only for section nodes. Delete works on both groups
                 // and sections.
-                if ((e.KeyCode == Keys.Space) && (this.bck.SelectedNode.SelectedImageIndex == 3))
+                if ((e.KeyCode == Keys.Space) && (this.CourseTreeView.SelectedNode.SelectedImageIndex == 3))
                 {
-                    clsSection tag = (clsSection) this.bck.SelectedNode.Tag;
+                    clsSection tag = (clsSection) this.CourseTreeView.SelectedNode.Tag;
                     this.displaySectionInfo(tag);
                 }
             }
@@ -1101,9 +1101,9 @@ namespace Scheduler
         {
             clsSection section;
             string aCourseSectionText;
-            if (this.bck.SelectedNode.SelectedImageIndex == 13)
+            if (this.CourseTreeView.SelectedNode.SelectedImageIndex == 13)
             {
-                clsCourseGroup group = (clsCourseGroup) this.bck.SelectedNode.Tag;
+                clsCourseGroup group = (clsCourseGroup) this.CourseTreeView.SelectedNode.Tag;
                 if (group.totalSection() > 0)
                 {
                     if (MessageBox.Show("Are you sure you would like to delete this group and all the sections in this group?", "Delete Group", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
@@ -1121,21 +1121,21 @@ namespace Scheduler
                             this.bzc(aCourseSectionText, false, false);
                         }
                         this.RemoveCourseGroup(group);
-                        this.bck.SelectedNode.Remove();
+                        this.CourseTreeView.SelectedNode.Remove();
                     }
                 }
                 else if (MessageBox.Show("Are you sure you would like to delete this group?", "Delete Group", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     this.RemoveCourseGroup(group);
-                    this.bck.SelectedNode.Remove();
+                    this.CourseTreeView.SelectedNode.Remove();
                 }
                 // The course list is refreshed on every group-delete path, including when the user
                 // answers No.
                 this.ShowContainerCourseList();
             }
-            else if (this.bck.SelectedNode.SelectedImageIndex == 3)
+            else if (this.CourseTreeView.SelectedNode.SelectedImageIndex == 3)
             {
-                section = (clsSection) this.bck.SelectedNode.Tag;
+                section = (clsSection) this.CourseTreeView.SelectedNode.Tag;
                 section.ItemAtListView.Selected = true;
                 aCourseSectionText = section.CourseCode + section.sectionName;
                 this.bzc(aCourseSectionText, true, true);
@@ -1181,8 +1181,8 @@ namespace Scheduler
         {
             // Cut and copy exclude each other, so starting a cut clears any copy. The previously
             // cut subtree goes back to black before the new one is greyed out.
-            this.ayb.undoCopy();
-            System.Windows.Forms.TreeNode selectedNode = this.ata.SelectedNode;
+            this.vparent.undoCopy();
+            System.Windows.Forms.TreeNode selectedNode = this.groupTree.SelectedNode;
             if (this.axx != null)
             {
                 this.SetNodeTreeForeColor(this.axx, Color.Black);
@@ -1192,11 +1192,11 @@ namespace Scheduler
             // like a dropped node.
             this.axu = selectedNode;
             this.axx = selectedNode;
-            this.ayb.menuItem68.Enabled = true;
+            this.vparent.menuItem68.Enabled = true;
             // The second paste item is enabled only when clsVar.isSpring is not 1.
             if (clsVar.isSpring != 1)
             {
-                this.ayb.menuItem81.Enabled = true;
+                this.vparent.menuItem81.Enabled = true;
             }
             this.bba = true;
         }
@@ -1207,12 +1207,12 @@ namespace Scheduler
             {
                 // The selected node is the paste target, in the same role as a drop target. The
                 // cut marker is cleared before bzj runs, so a single cut pastes only once.
-                this.axw = this.ata.SelectedNode;
+                this.axw = this.groupTree.SelectedNode;
                 this.SetNodeTreeForeColor(this.axx, Color.Black);
                 this.axx = null;
                 this.bzj(performValidate);
-                this.ayb.menuItem68.Enabled = false;
-                this.ayb.menuItem81.Enabled = false;
+                this.vparent.menuItem68.Enabled = false;
+                this.vparent.menuItem81.Enabled = false;
                 this.bba = false;
             }
             // Returns false on every path.
@@ -1222,42 +1222,42 @@ namespace Scheduler
         public System.Windows.Forms.TreeNode doCopy()
         {
             this.undoCut();
-            return this.ata.SelectedNode;
+            return this.groupTree.SelectedNode;
         }
 
         private void EnableEditMenus()
         {
-            this.ayb.menuItem67.Enabled = true;
-            this.ayb.menuItem63.Enabled = true;
-            this.ayb.menuItem68.Enabled = true;
+            this.vparent.menuItem67.Enabled = true;
+            this.vparent.menuItem63.Enabled = true;
+            this.vparent.menuItem68.Enabled = true;
             if (clsVar.isSpring != 1)
             {
-                this.ayb.menuItem81.Enabled = true;
+                this.vparent.menuItem81.Enabled = true;
             }
         }
 
         private void treeView_Enter(object sender, EventArgs evt)
         {
-            this.ayb.menuItem67.Enabled = true;
-            this.ayb.menuItem63.Enabled = true;
+            this.vparent.menuItem67.Enabled = true;
+            this.vparent.menuItem63.Enabled = true;
             // Paste items are enabled on focus only when a cut or a copy is pending. Leaving the
             // tree disables all four items.
-            if (this.bba || this.ayb.copySet)
+            if (this.bba || this.vparent.copySet)
             {
-                this.ayb.menuItem68.Enabled = true;
+                this.vparent.menuItem68.Enabled = true;
                 if (clsVar.isSpring != 1)
                 {
-                    this.ayb.menuItem81.Enabled = true;
+                    this.vparent.menuItem81.Enabled = true;
                 }
             }
         }
 
         private void treeView_Leave(object sender, EventArgs evt)
         {
-            this.ayb.menuItem67.Enabled = false;
-            this.ayb.menuItem63.Enabled = false;
-            this.ayb.menuItem68.Enabled = false;
-            this.ayb.menuItem81.Enabled = false;
+            this.vparent.menuItem67.Enabled = false;
+            this.vparent.menuItem63.Enabled = false;
+            this.vparent.menuItem68.Enabled = false;
+            this.vparent.menuItem81.Enabled = false;
         }
 
         public bool verifyRoomExist(string aRoomText)

@@ -12,7 +12,7 @@ namespace Scheduler
         {
             // Merge flow: the chosen node is cloned under the root, then cut and pasted into the
             // destination, so the clone goes through the same checks as a manual move.
-            TreeNode tempNode = ata.SelectedNode;
+            TreeNode tempNode = groupTree.SelectedNode;
             bool copyConstraint = true;
             int returnValue = 1;
 
@@ -58,7 +58,7 @@ namespace Scheduler
 
                             // Clones are attached to the root first, not to the destination, so
                             // that doCut and doPaste below perform the real move.
-                            copiedGroup = cloneGroupToDestinationNode(axp.rootNode, (clsGroup)aNode.Tag);
+                            copiedGroup = cloneGroupToDestinationNode(theGroupTree.rootNode, (clsGroup)aNode.Tag);
 
                             if (aNode.Nodes.Count > 0)
                             {
@@ -79,7 +79,7 @@ namespace Scheduler
                             copyConstraint = false;
                         }
 
-                        copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, axp.rootNode, copyConstraint, tempform);
+                        copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, theGroupTree.rootNode, copyConstraint, tempform);
                     }
 
                     // The cut must run on the clone, so the selection is moved to it before doCut
@@ -90,15 +90,15 @@ namespace Scheduler
 
                         if (aNode.ImageIndex == 1 || aNode.ImageIndex == 2 || aNode.ImageIndex == 0)
                         {
-                            ata.SelectedNode = copiedGroup.GroupItemInTreeView;
+                            groupTree.SelectedNode = copiedGroup.GroupItemInTreeView;
                         }
                         else if (aNode.ImageIndex == 3)
                         {
-                            ata.SelectedNode = copiedCourse.ItemAtTreeView;
+                            groupTree.SelectedNode = copiedCourse.ItemAtTreeView;
                         }
 
                         doCut();
-                        ata.SelectedNode = destinationGroup.GroupItemInTreeView;
+                        groupTree.SelectedNode = destinationGroup.GroupItemInTreeView;
                         // returnValue is passed on so that doPaste applies the same compatibility
                         // mode that controlled constraint copying.
                         doPaste(returnValue);
@@ -130,7 +130,7 @@ namespace Scheduler
         /// </summary>
         public bool doPasteFromCopy(TreeNode aNode)
         {
-            TreeNode tempNode = ata.SelectedNode;
+            TreeNode tempNode = groupTree.SelectedNode;
             clsGroup copiedGroup = null;
             clsGroup destinationGroup = null;
             clsGroup copiedCourseGroup = null;
@@ -158,7 +158,7 @@ namespace Scheduler
                     {
                         copiedCourseGroup = (clsGroup)aNode.Tag;
 
-                        copiedGroup = cloneGroupToDestinationNode(axp.rootNode, (clsGroup)aNode.Tag);
+                        copiedGroup = cloneGroupToDestinationNode(theGroupTree.rootNode, (clsGroup)aNode.Tag);
 
                         if (aNode.Nodes.Count > 0)
                         {
@@ -175,7 +175,7 @@ namespace Scheduler
 
                     // The null form is allowed here for the same reason: with copyConstraint
                     // false, pasteToSlot is skipped.
-                    copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, axp.rootNode, false, null);
+                    copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, theGroupTree.rootNode, false, null);
                 }
 
                 if (returnValue != 0)
@@ -184,35 +184,35 @@ namespace Scheduler
 
                     if (aNode.ImageIndex == 1 || aNode.ImageIndex == 2 || aNode.ImageIndex == 0)
                     {
-                        ata.SelectedNode = copiedGroup.GroupItemInTreeView;
+                        groupTree.SelectedNode = copiedGroup.GroupItemInTreeView;
                     }
                     else if (aNode.ImageIndex == 3)
                     {
-                        ata.SelectedNode = copiedCourse.ItemAtTreeView;
+                        groupTree.SelectedNode = copiedCourse.ItemAtTreeView;
                     }
 
                     doCut();
-                    ata.SelectedNode = destinationGroup.GroupItemInTreeView;
+                    groupTree.SelectedNode = destinationGroup.GroupItemInTreeView;
 
                     doPaste(returnValue);
                     updateLecturerDataGrid();
                     end_tree_update();
                     RefreshScheduleGrid(false);
                     refreshCourseListView();
-                    ata.Focus();
+                    groupTree.Focus();
 
                     // After the paste, the selection goes back to the original source node rather
                     // than the copy, with its parent expanded.
                     if (copiedCourseGroup != null)
                     {
                         copiedCourseGroup.parentNode.GroupItemInTreeView.Expand();
-                        ata.SelectedNode = copiedCourseGroup.GroupItemInTreeView;
+                        groupTree.SelectedNode = copiedCourseGroup.GroupItemInTreeView;
                     }
 
                     if (copiedCourseSource != null)
                     {
                         copiedCourseSource.theParent.GroupItemInTreeView.Expand();
-                        ata.SelectedNode = copiedCourseSource.theSection.ItemAtTreeView;
+                        groupTree.SelectedNode = copiedCourseSource.theSection.ItemAtTreeView;
                     }
 
                     MakeDirty();
@@ -263,7 +263,7 @@ namespace Scheduler
         {
             clsGroup cloneNode = new clsGroup();
             cloneNode.CloneGroup(aSource);
-            axp.AddChild(aDestination, cloneNode);
+            theGroupTree.AddChild(aDestination, cloneNode);
 
             return cloneNode;
         }
@@ -371,11 +371,11 @@ namespace Scheduler
         private clsSection cloneCourseToDestinationGroup(clsSectionInGroup aCourseSource, clsGroup aDestination, bool copyConstraint, frmMergeTimetable aMergeForm)
         {
             clsSection cloneCourse = new clsSection();
-            cloneCourse.cloneSection(aCourseSource.theSection, lecturerList, bcl, copyConstraint);
+            cloneCourse.cloneSection(aCourseSource.theSection, lecturerList, courseGroupList, copyConstraint);
 
             // The name is generated after cloning because getNewSectionName takes the cloned
             // section.
-            String newSectionName = axo.getNewSectionName(cloneCourse);
+            String newSectionName = theSectionList.getNewSectionName(cloneCourse);
             cloneCourse.sectionName = newSectionName;
 
             if (copyConstraint == true)
@@ -383,14 +383,14 @@ namespace Scheduler
                 pasteToSlot(cloneCourse, aMergeForm);
             }
 
-            axp.AddSectionToGroup(aDestination, cloneCourse);
-            axo.AddNode(cloneCourse);
-            cloneCourse.AddToListView(atb, true);
+            theGroupTree.AddSectionToGroup(aDestination, cloneCourse);
+            theSectionList.AddNode(cloneCourse);
+            cloneCourse.AddToListView(courseList, true);
 
-            // A section with no course group view is filed under bcn.
+            // A section with no course group view is filed under rootCourseView.
             if (cloneCourse.sectionGroupView == null)
             {
-                AdjustItemAtCourseGroup(bcn, cloneCourse);
+                AdjustItemAtCourseGroup(rootCourseView, cloneCourse);
             }
             else
             {
@@ -534,10 +534,10 @@ namespace Scheduler
             ListView tempLV;
             string tempRoom = "";
             string tempD = "";
-            for(i=0;i<auj.TabCount;i++)
+            for(i=0;i<TabDayList.TabCount;i++)
             {
                 tempLV = (ListView)DayScheduleList[i];
-                tempRoom = auj.TabPages[i].Text;
+                tempRoom = TabDayList.TabPages[i].Text;
                 for (x = 1; x < tempLV.Columns.Count; x++)
                 {
                     tempD = tempLV.Columns[x].Text; //scan for sess
@@ -569,7 +569,7 @@ namespace Scheduler
             // before it opens.
             bool tempIncExcStatus=false;
 
-            frmCustomExclude cage=new frmCustomExclude(roomList,auj,DayScheduleList,exRoomNo,exDays,speRoom);
+            frmCustomExclude cage=new frmCustomExclude(roomList,TabDayList,DayScheduleList,exRoomNo,exDays,speRoom);
             cage.ShowDialog();
             if (cage.DialogResult == DialogResult.OK)
             {
@@ -591,14 +591,14 @@ namespace Scheduler
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             // Switches to the tree tab and selects the section there, expanding its subtree.
-            ast.SelectedIndex = 1;
+            tabControlSchedular.SelectedIndex = 1;
             CourseTab.SelectedIndex = 0;
-            ata.Focus();
-            ata.SelectedNode = aSection.ItemAtTreeView;
+            groupTree.Focus();
+            groupTree.SelectedNode = aSection.ItemAtTreeView;
             // ItemAtTreeView may be null, in which case nothing is selected.
-            if (ata.SelectedNode != null)
+            if (groupTree.SelectedNode != null)
             {
-                ata.SelectedNode.ExpandAll();
+                groupTree.SelectedNode.ExpandAll();
             }
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -718,11 +718,11 @@ namespace Scheduler
 
         private void locateItemAtSchedule(object sender, EventArgs e)
         {
-            int selectedIndex = auj.SelectedIndex;
+            int selectedIndex = TabDayList.SelectedIndex;
             int j = 0;
             ListView aListView = (ListView)DayScheduleList[selectedIndex];
-            // ayl and aym hold the last mouse position over the grid.
-            ListViewItem aListViewItem = aListView.GetItemAt(ayl, aym);
+            // _mouseX and _mouseY hold the last mouse position over the grid.
+            ListViewItem aListViewItem = aListView.GetItemAt(_mouseX, _mouseY);
 
             bool cancelProcess = true;
 
@@ -733,7 +733,7 @@ namespace Scheduler
                 int rowIndex = aListViewItem.Index;
                 // The column is computed from the x offset inside the row, since ListView hit
                 // testing only returns the row.
-                j = GetColumnIndex(ayl - x, aListView);
+                j = GetColumnIndex(_mouseX - x, aListView);
 
                 int gridIndex = GetGridIndex(selectedIndex, rowIndex, j);
 
@@ -801,14 +801,14 @@ namespace Scheduler
             int i = 0;
             clsSection theSlot;
 
-            int totalItem = atb.Items.Count;
+            int totalItem = courseList.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (atb.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    TempListView = atb.Items[i];
+                    TempListView = courseList.Items[i];
                     break;
                 }
             }
@@ -821,21 +821,21 @@ namespace Scheduler
                 // the head row and then highlights it along with all following continuation rows.
                 // This assumes the first row is never blank, otherwise the index would go below
                 // zero.
-                while (atb.Items[selectedIndex].SubItems[0].Text.Equals(""))
+                while (courseList.Items[selectedIndex].SubItems[0].Text.Equals(""))
                 {
                     selectedIndex--;
                 }
 
-                TempListView = atb.Items[selectedIndex];
+                TempListView = courseList.Items[selectedIndex];
 
                 theSlot = (clsSection)TempListView.Tag;
                 HighLightSection(theSlot, aColorID);
 
                 selectedIndex++;
 
-                while (selectedIndex < atb.Items.Count)
+                while (selectedIndex < courseList.Items.Count)
                 {
-                    TempListView = atb.Items[selectedIndex];
+                    TempListView = courseList.Items[selectedIndex];
                     if (!TempListView.SubItems[0].Text.Equals(""))
                         break;
 
@@ -853,14 +853,14 @@ namespace Scheduler
         {
             int i = 0;
             clsSection theSlot;
-            int totalItem = atb.Items.Count;
+            int totalItem = courseList.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (atb.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    TempListView = atb.Items[i];
+                    TempListView = courseList.Items[i];
                     break;
                 }
             }
@@ -878,14 +878,14 @@ namespace Scheduler
             int i = 0;
             clsSection theSlot;
 
-            int totalItem = atb.Items.Count;
+            int totalItem = courseList.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (atb.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    TempListView = atb.Items[i];
+                    TempListView = courseList.Items[i];
                     break;
                 }
             }
@@ -940,12 +940,12 @@ namespace Scheduler
 
         public void showFileProperties()
         {
-            MessageBox.Show("Date Created:\t" + this.beu.ToLongDateString() + " (" + this.beu.ToLongTimeString() + ")" + "\nLast Saved:\t" + this.bev.ToLongDateString() + " (" + this.bev.ToLongTimeString() + ")");
+            MessageBox.Show("Date Created:\t" + this.theDateCreated.ToLongDateString() + " (" + this.theDateCreated.ToLongTimeString() + ")" + "\nLast Saved:\t" + this.theDateModified.ToLongDateString() + " (" + this.theDateModified.ToLongTimeString() + ")");
         }
 
         private void locateItemAtCourseGroupEvent(object sender, EventArgs e)
         {
-            TreeNode TempNode = bck.GetNodeAt(ayl, aym);
+            TreeNode TempNode = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
                 if (TempNode.ImageIndex == 3)
@@ -959,37 +959,37 @@ namespace Scheduler
 
         private void cut_event(object sender, EventArgs e)
         {
-            TreeNode TempNode = ata.GetNodeAt(ayl, aym);
+            TreeNode TempNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
-                ata.SelectedNode = TempNode;
+                groupTree.SelectedNode = TempNode;
                 doCut();
             }
         }
 
         private void copy_event(object sender, EventArgs e)
         {
-            TreeNode TempNode = ata.GetNodeAt(ayl, aym);
+            TreeNode TempNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
-                ata.SelectedNode = TempNode;
-                ayb.doCopy();
+                groupTree.SelectedNode = TempNode;
+                vparent.doCopy();
             }
         }
 
         private void paste_event(object sender, EventArgs e)
         {
-            TreeNode TempNode = ata.GetNodeAt(ayl, aym);
+            TreeNode TempNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
-                ata.SelectedNode = TempNode;
-                ayb.doPaste();
+                groupTree.SelectedNode = TempNode;
+                vparent.doPaste();
             }
         }
 
         private void constraintPopupMenu_Popup(object sender, EventArgs e)
         {
-            TreeNode TempNode = ata.GetNodeAt(ayl, aym);
+            TreeNode TempNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
                 // Options for sections are turned on only for index 3 nodes; group options are
@@ -1024,7 +1024,7 @@ namespace Scheduler
                     brv.Enabled = false;
                     bry.Enabled = false;
                 }
-                bfh.Enabled = ayb.menuItem68.Enabled;
+                bfh.Enabled = vparent.menuItem68.Enabled;
             }
 
         }
@@ -1060,16 +1060,16 @@ namespace Scheduler
         /// </summary>
         private void mainRemove(int aID)
         {
-            int i = auj.SelectedIndex;
+            int i = TabDayList.SelectedIndex;
             int gridIndex = 0;
             ListView aListView = (ListView)DayScheduleList[i];
-            ListViewItem aListViewItem = aListView.GetItemAt(ayl, aym);
+            ListViewItem aListViewItem = aListView.GetItemAt(_mouseX, _mouseY);
             if (aListViewItem != null)
             {
                 int x = aListViewItem.Bounds.Left;
 
                 int rowIndex = aListViewItem.Index;
-                gridIndex = GetColumnIndex(ayl - x, aListView);
+                gridIndex = GetColumnIndex(_mouseX - x, aListView);
 
                 if (gridIndex >= 0)
                 {
@@ -1525,8 +1525,8 @@ namespace Scheduler
 
                 ListView aListView = (ListView)DayScheduleList[selectedIndex];
 
-                ast.SelectedIndex = 0;
-                auj.SelectedIndex = selectedIndex;
+                tabControlSchedular.SelectedIndex = 0;
+                TabDayList.SelectedIndex = selectedIndex;
                 aListView.Items[rowIndex].EnsureVisible();
                 Point scrollPoint;
 

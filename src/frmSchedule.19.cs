@@ -166,12 +166,12 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// Returns the group under the point (ayl, aym), or null when nothing is there. Nodes with
+		/// Returns the group under the point (_mouseX, _mouseY), or null when nothing is there. Nodes with
 		/// ImageIndex 3 are skipped, so their Tag is never cast to clsGroup.
 		/// </summary>
 		clsGroup GetSelectedNode()
 		{
-			TreeNode node = ata.GetNodeAt(ayl, aym);
+			TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
 			clsGroup group = null;
 			if( node != null )
 			{
@@ -268,18 +268,18 @@ namespace Scheduler
 		/// </summary>
 		void excludeSlots(int option)
 		{
-			int selectedTab = this.auj.SelectedIndex;
+			int selectedTab = this.TabDayList.SelectedIndex;
 			int colIdx = 0;
 			//locate the current slot
 			ListView lvw = (ListView)DayScheduleList[selectedTab];
-			ListViewItem itemToEdit = lvw.GetItemAt(ayl, aym);
+			ListViewItem itemToEdit = lvw.GetItemAt(_mouseX, _mouseY);
 			if(itemToEdit != null)
 		    {
 		        int subItemWidth = itemToEdit.Bounds.Left;
 		        int edtIdx = itemToEdit.Index;
 		        // The column search uses an x offset measured from the row's left edge, so a
 		        // horizontal scroll does not change which column is picked.
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = locateColumnClicked(_mouseX - subItemWidth, lvw);
 		        if(colIdx >= 0)
 		        {
 			         Cursor.Current = Cursors.WaitCursor;
@@ -383,16 +383,16 @@ namespace Scheduler
 
 		void includeSlots(int option)
 		{
-			int selectedTab = this.auj.SelectedIndex;
+			int selectedTab = this.TabDayList.SelectedIndex;
 			int colIdx = 0;
 			//locate the current slot
 			ListView lvw = (ListView)DayScheduleList[selectedTab];
-			ListViewItem itemToEdit = lvw.GetItemAt(ayl, aym);
+			ListViewItem itemToEdit = lvw.GetItemAt(_mouseX, _mouseY);
 			if(itemToEdit != null)
 		    {
 		        int subItemWidth = itemToEdit.Bounds.Left;
 		        int edtIdx = itemToEdit.Index;
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = locateColumnClicked(_mouseX - subItemWidth, lvw);
 		        if(colIdx >= 0)
 		        {
 			         Cursor.Current = Cursors.WaitCursor;
@@ -468,7 +468,7 @@ namespace Scheduler
 		{
 			if(e.KeyCode.Equals(Keys.Space))
 			{
-				int selectedTab = this.auj.SelectedIndex;
+				int selectedTab = this.TabDayList.SelectedIndex;
 				ListView lvw = (ListView)DayScheduleList[selectedTab];
 				int idx = 0;
 				int num = lvw.Items.Count;
@@ -492,13 +492,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -645,16 +645,16 @@ namespace Scheduler
 		/// </summary>
 		void lockSlots(int option, bool lockStatus)
 		{
-			int selectedDay = this.auj.SelectedIndex;
+			int selectedDay = this.TabDayList.SelectedIndex;
 			int colIdx = 0;
 			//locate the current slot
 			ListView lvw = (ListView)DayScheduleList[selectedDay];
-			ListViewItem itemToEdit = lvw.GetItemAt(ayl, aym);
+			ListViewItem itemToEdit = lvw.GetItemAt(_mouseX, _mouseY);
 			if(itemToEdit != null)
 		    {
 		        int subItemWidth = itemToEdit.Bounds.Left;
 		        int edtIdx = itemToEdit.Index;
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = locateColumnClicked(_mouseX - subItemWidth, lvw);
 			    
 				if(option == 0)
 				{
@@ -774,13 +774,13 @@ namespace Scheduler
 			{
 				// true is passed down the whole tree from the root. resetConstraint_Click passes
 				// false for a single subtree.
-				resetConstraintByGroup(axp.rootNode, true);
+				resetConstraintByGroup(theGroupTree.rootNode, true);
 			}
 		}
 
 		void resetConstraint_Click(object sender, EventArgs e)
 		{
-			TreeNode node = ata.GetNodeAt(ayl, aym);
+			TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
 			int result;
 			if( node != null )
 			{
@@ -831,13 +831,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
@@ -854,13 +854,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
@@ -875,13 +875,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -896,13 +896,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -917,13 +917,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -938,13 +938,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -959,13 +959,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -987,13 +987,13 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
@@ -1002,16 +1002,16 @@ namespace Scheduler
 				itemPos = row.Index;
 				// This loop has no lower bound. It stops only at a row with non-empty text in
 				// column 0.
-				for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-				row = atb.Items[itemPos];
+				for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+				row = courseList.Items[itemPos];
 				section = (clsSection)row.Tag;
 				lockSectionAll(section, true);
 				
 				itemPos++;
 				// Stops at the next row with text in column 0, which starts the next course.
-				for(;itemPos < atb.Items.Count; itemPos++)
+				for(;itemPos < courseList.Items.Count; itemPos++)
 				{
-					row = atb.Items[itemPos];
+					row = courseList.Items[itemPos];
 					if(!row.SubItems[0].Text.Equals(""))
 						break;
 					else
@@ -1062,27 +1062,27 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		    for(; idx < num; idx++)
 		    {
-                if(atb.Items[idx].Selected)
+                if(courseList.Items[idx].Selected)
                 {
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
                 }
             }
       		if(row.Index != -1)
       		{
 				itemPos = row.Index;
-				for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-				row = atb.Items[itemPos];
+				for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+				row = courseList.Items[itemPos];
 				section = (clsSection)row.Tag;
 				lockSectionAll(section, false);
 				itemPos++;
-				for(;itemPos < atb.Items.Count; itemPos++)
+				for(;itemPos < courseList.Items.Count; itemPos++)
 				{
-					row = atb.Items[itemPos];
+					row = courseList.Items[itemPos];
 					if(!row.SubItems[0].Text.Equals(""))
 						break;
 					else
@@ -1099,27 +1099,27 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
 		        if(row.Index != -1)
 		        {
                     itemPos = row.Index;
-                    for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-                    row = atb.Items[itemPos];
+                    for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+                    row = courseList.Items[itemPos];
                     section = (clsSection)row.Tag;
             		includeSectionAll(section, true);
             		itemPos++;
-					for(;itemPos < atb.Items.Count; itemPos++)
+					for(;itemPos < courseList.Items.Count; itemPos++)
 					{
-						row = atb.Items[itemPos];
+						row = courseList.Items[itemPos];
 						if(!row.SubItems[0].Text.Equals(""))
 							break;
 						else
@@ -1136,27 +1136,27 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
 		        if(row.Index != -1)
 		        {
                     itemPos = row.Index;
-                    for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-                    row = atb.Items[itemPos];
+                    for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+                    row = courseList.Items[itemPos];
                     section = (clsSection)row.Tag;
             		includeSectionAll(section, false);
             		itemPos++;
-            		for(;itemPos < atb.Items.Count; itemPos++)
+            		for(;itemPos < courseList.Items.Count; itemPos++)
             		{
-						row = atb.Items[itemPos];
+						row = courseList.Items[itemPos];
 						if(!row.SubItems[0].Text.Equals(""))
 							break;
 						else
@@ -1173,27 +1173,27 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
 		        if(row.Index != -1)
 		        {
                     itemPos = row.Index;
-                    for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-                    row = atb.Items[itemPos];
+                    for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+                    row = courseList.Items[itemPos];
                     section = (clsSection)row.Tag;
 					setSectionFixed(section, true, true);
 					itemPos++;
-					for(;itemPos < atb.Items.Count; itemPos++)
+					for(;itemPos < courseList.Items.Count; itemPos++)
 					{
-						row = atb.Items[itemPos];
+						row = courseList.Items[itemPos];
 						if(!row.SubItems[0].Text.Equals(""))
 							break;
 						else
@@ -1210,27 +1210,27 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
 		        if(row.Index != -1)
 		        {
                     itemPos = row.Index;
-                    for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-                    row = atb.Items[itemPos];
+                    for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+                    row = courseList.Items[itemPos];
                     section = (clsSection)row.Tag;
 					setSectionFixed(section, false, true);
 					itemPos++;
-					for(;itemPos < atb.Items.Count; itemPos++)
+					for(;itemPos < courseList.Items.Count; itemPos++)
 					{
-						row = atb.Items[itemPos];
+						row = courseList.Items[itemPos];
 						if(!row.SubItems[0].Text.Equals(""))
 							break;
 						else
@@ -1250,7 +1250,7 @@ namespace Scheduler
 		void updateLecturer(clsLecturer lect)
 		{
 			bool newLecturer;
-			String ConnectionString = asu.ConnectionString.ToString();
+			String ConnectionString = scheduleConnection.ConnectionString.ToString();
 			string strSQL = "";
 			strSQL = "SELECT LecturerName, LecturerCode FROM Lecturer WHERE LecturerName = ?";
 			OleDbConnection oleCon = new OleDbConnection(ConnectionString);
@@ -1298,7 +1298,7 @@ namespace Scheduler
 		void insertRoomType(String roomType)
 		{
 			bool newRoomType;
-			String ConnectionString = asu.ConnectionString.ToString();
+			String ConnectionString = scheduleConnection.ConnectionString.ToString();
 			string strSQL = "";
 			strSQL = "SELECT RoomType FROM RoomType WHERE RoomType = ?";
 			OleDbConnection oleCon = new OleDbConnection(ConnectionString);
@@ -1331,7 +1331,7 @@ namespace Scheduler
 		void insertNewRoom(clsRoom room)
 		{
 			bool newRoom;
-			String ConnectionString = asu.ConnectionString.ToString();
+			String ConnectionString = scheduleConnection.ConnectionString.ToString();
 			string strSQL = "";
 			strSQL = "SELECT RoomCode FROM Room WHERE RoomCode = ?";
 			OleDbConnection oleCon = new OleDbConnection(ConnectionString);
@@ -1370,7 +1370,7 @@ namespace Scheduler
 		void insertCourse(clsSection section)
 		{
 			bool newCourse;
-			String ConnectionString = asu.ConnectionString.ToString();
+			String ConnectionString = scheduleConnection.ConnectionString.ToString();
 			string strSQL = "";
 			strSQL = "SELECT CourseCode FROM Course WHERE CourseCode = ?";
 			OleDbConnection oleCon = new OleDbConnection(ConnectionString);

@@ -74,19 +74,19 @@ namespace Scheduler
             rootRoomView = new clsRoomGroup("Room List");
             rootCourseView.theTreeNode = CourseTreeView.Nodes[0];
             rootRoomView.theTreeNode = LecturerTreeView.Nodes[0];
-            theGroupTree.rootNode.GroupItemInTreeView = myTreeView.Nodes[0];
+            theGroupTree.rootNode.GroupItemInTreeView = groupTree.Nodes[0];
             MdiParent = (Form)parent;
             vparent = parent;
             Text = caption;
-            myTreeView.Nodes[0].Text = caption;
+            groupTree.Nodes[0].Text = caption;
             CourseTreeView.Nodes[0].Text = caption;
-            myTreeView.Nodes[0].Tag = theGroupTree.rootNode;
+            groupTree.Nodes[0].Tag = theGroupTree.rootNode;
             theWorkloadList = new ArrayList();
             addToolTip();
             // The tick count is cut down to an int, so the seed differs between runs but can be
             // negative.
             Seed = (int)DateTime.Now.Ticks; // use the ticks part of the time as the seed
-            ranArray = new Random(Seed);
+            random = new Random(Seed);
             theIntConstraint = new clsList();
             ScheduleName = Text;
             occurrenceList = new ArrayList();
@@ -179,7 +179,7 @@ namespace Scheduler
         public void renameDocument(string newNameForm, string newNameTree)
         {
             Text = newNameForm;
-            myTreeView.Nodes[0].Text = newNameTree;
+            groupTree.Nodes[0].Text = newNameTree;
             CourseTreeView.Nodes[0].Text = newNameTree;
             ScheduleName = newNameTree;
         }
@@ -288,10 +288,10 @@ namespace Scheduler
             i = 0; // initialize, this is an integer value representing the dayName
             //	   used to index the TotalGeneratedPerDay arraylist
 
-            for (; i < DayCaption.TabPages.Count; i++)
+            for (; i < TabDayList.TabPages.Count; i++)
             {
                 // The per-day counters start from zero on every redraw.
-                DayCaption.TabPages[i].Tag = 0;
+                TabDayList.TabPages[i].Tag = 0;
                 int ptotalSlot = GeneralData.TotalSlots(i);
                 var aschedule = new clsSchedule();
                 aschedule.index = i;
@@ -303,7 +303,7 @@ namespace Scheduler
                     aschedule.totalInTimeSlot.addItem(0);
                 }
 
-                aschedule.scheduleTitle = DayCaption.TabPages[i].Text;
+                aschedule.scheduleTitle = TabDayList.TabPages[i].Text;
                 theIntConstraint.addItem(aschedule);
             }
 
@@ -364,7 +364,7 @@ namespace Scheduler
         /// <param name="parentGroup">Group whose sub groups are read</param>
         private void prepareArrayListConstraint(clsGroup parentGroup)
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             mQuery = "SELECT * FROM SectionGrouping WHERE ScheduleID = " + FileID.ToString() +
                      " AND GroupParent = " + parentGroup.GroupID;
@@ -420,7 +420,7 @@ namespace Scheduler
         private void prepareArrayListConstraintRoot()
         {
             clsGroup rootGroup = theGroupTree.rootNode;
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             // The root group is stored under GroupParent -1; if several such rows exist, the last
             // one read wins.
@@ -459,7 +459,7 @@ namespace Scheduler
         /// <param name="aGroup">Group to be filled</param>
         private void prepareArrayListGroupDetail(clsGroup aGroup)
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             mQuery = "SELECT theSpecificRoom FROM SectionGroupingSpecificRoom WHERE ScheduleID = " +
                      FileID.ToString() + " AND GroupID = " + aGroup.GroupID;
@@ -502,7 +502,7 @@ namespace Scheduler
         /// <param name="aGroup">Group whose sections are read</param>
         private void prepareArrayListSection(clsGroup aGroup)
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             mQuery = "SELECT * FROM ScheduleSection WHERE ScheduleID = " + FileID.ToString() +
                      " AND SectionGroup = " + aGroup.GroupID;
@@ -653,7 +653,7 @@ namespace Scheduler
         /// <param name="aLecturer">Lecturer to be filled</param>
         private void prepareArrayListLecturerPreference(clsLecturer aLecturer)
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             mQuery = "SELECT TimePreference, RoomPreference FROM SectionLecturer WHERE ScheduleID = " +
                      FileID.ToString() + " AND Lecturer = ?";
@@ -702,7 +702,7 @@ namespace Scheduler
         //Read the general data of the schedule
         private void prepareArrayListGeneralData()
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mTotalIsHungRecord = "";
             mTotalIsHungRecord = "SELECT * FROM ScheduleGeneralData WHERE ScheduleID = " + FileID.ToString();
             var myConnection = new OleDbConnection(mConnectionString);
@@ -765,7 +765,7 @@ namespace Scheduler
         //Read Excluded Slot
         private void prepareArrayListExcludeSlot()
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mTotalIsHungRecord = "";
             mTotalIsHungRecord = "SELECT Slot FROM ScheduleExcludedSlot WHERE ScheduleID = " + FileID.ToString();
             var myConnection = new OleDbConnection(mConnectionString);
@@ -869,7 +869,7 @@ namespace Scheduler
         /// </summary>
         private void prepareArrayListRoom()
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mTotalIsHungRecord = "";
             mTotalIsHungRecord = "SELECT * FROM ScheduleRoom WHERE ScheduleID = " + FileID.ToString();
             var myConnection = new OleDbConnection(mConnectionString);
@@ -1003,7 +1003,7 @@ namespace Scheduler
                     pSaveNameHolder = aFrmSaveSchedule.FinalScheduleName;
                     scheduleAttempt = (int)NumAttempt.Value;
 
-                    string myConnectionString = myData.ConnectionString.ToString();
+                    string myConnectionString = scheduleConnection.ConnectionString.ToString();
                     string myQuery = "";
 
                     // A new file gets a new Schedules row. The name goes in as a parameter, while
@@ -1079,7 +1079,7 @@ namespace Scheduler
         /// <param name="folderID">Schedule Group of Schedule</param>
         private void getFileInformation(string folderName, int folderID)
         {
-            string myConnectionString = myData.ConnectionString.ToString();
+            string myConnectionString = scheduleConnection.ConnectionString.ToString();
             string pQuery = "";
             int pIndex = -1;
             bool pIsGenerated = false;
@@ -1114,7 +1114,7 @@ namespace Scheduler
             // apart.
             Text = folderName + " - " + FileID.ToString();
 
-            myTreeView.Nodes[0].Text = folderName;
+            groupTree.Nodes[0].Text = folderName;
             CourseTreeView.Nodes[0].Text = folderName;
 
             // These flags are only ever raised here, never cleared, so a reread cannot undo a
@@ -1134,7 +1134,7 @@ namespace Scheduler
         /// <param name="pMyQuery">SQL query that is executed</param>
         private void storeUnModifiedSchedule(string pMyQuery)
         {
-            string myConnectionString = myData.ConnectionString.ToString();
+            string myConnectionString = scheduleConnection.ConnectionString.ToString();
             var myConnection = new OleDbConnection(myConnectionString);
             var myCommand = new OleDbCommand(pMyQuery, myConnection);
             myConnection.Open();

@@ -25,7 +25,7 @@ namespace Scheduler {
                     cre(room);
                 }
 
-                clsSection section = axo.FirstNode();
+                clsSection section = theSectionList.FirstNode();
                 clsSection sec3 = null;
                 while (section != null) {
                     // Consecutive sections that share a course code are synced only once, through
@@ -49,8 +49,8 @@ namespace Scheduler {
         }
 
         private void SetAllCourseGroupsHidden(bool hide) {
-            for (int i = 0; i < bcl.Count; i++) {
-                clsCourseGroup group = (clsCourseGroup)bcl[i];
+            for (int i = 0; i < courseGroupList.Count; i++) {
+                clsCourseGroup group = (clsCourseGroup)courseGroupList[i];
                 group.hideOutput = hide;
             }
 
@@ -59,12 +59,12 @@ namespace Scheduler {
         }
 
         /// <summary>
-        /// Acts on the node under the last recorded mouse point (ayl, aym). Only course-group nodes
+        /// Acts on the node under the last recorded mouse point (_mouseX, _mouseY). Only course-group nodes
         /// (image 13) change. The node is greyed out when hidden but its colour is not restored
         /// when shown, and the timetable is marked dirty even when the node is not a group.
         /// </summary>
         private void SetPointedCourseGroupHidden(bool hide) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex == 13) {
                     clsCourseGroup group = (clsCourseGroup)node.Tag;
@@ -84,7 +84,7 @@ namespace Scheduler {
         /// when isSpring is 1. Nothing changes when there is no node under the mouse.
         /// </summary>
         private void CourseGroupMenu_Popup(object sender, EventArgs e) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex == 13) {
                     biy.Enabled = true;
@@ -114,7 +114,7 @@ namespace Scheduler {
         /// subitem and the Tag holding the schedule ID.
         /// </summary>
         private void EditCrossCheckFiles_Click(object sender, EventArgs e) {
-            frmCrossCheckFile form = new frmCrossCheckFile(bjy, asw);
+            frmCrossCheckFile form = new frmCrossCheckFile(bjy, FileID);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK) {
                 bjy.Items.Clear();
@@ -326,8 +326,8 @@ namespace Scheduler {
         /// Exact, case-sensitive name match. Returns the first match, or null if there is none.
         /// </summary>
         private clsCourseGroup FindCourseGroupByName(string groupName) {
-            for (int i = 0; i < bcl.Count; i++) {
-                clsCourseGroup group = (clsCourseGroup)bcl[i];
+            for (int i = 0; i < courseGroupList.Count; i++) {
+                clsCourseGroup group = (clsCourseGroup)courseGroupList[i];
                 if (groupName.Equals(group.Name)) {
                     return group;
                 }
@@ -340,7 +340,7 @@ namespace Scheduler {
         /// Group names that match no group are skipped without error.
         /// </summary>
         public void hideShowFewCourseGroups() {
-            frmSelectFewGroup form = new frmSelectFewGroup(bcl);
+            frmSelectFewGroup form = new frmSelectFewGroup(courseGroupList);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK) {
                 int i = 0;
@@ -391,13 +391,13 @@ namespace Scheduler {
         /// copy so they do not apply to the new selection.
         /// </summary>
         private void SelectConstraintNode_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
-                ata.SelectedNode = node;
+                groupTree.SelectedNode = node;
                 Cursor.Current = Cursors.WaitCursor;
                 bzz();
                 undoCut();
-                ayb.undoCopy();
+                vparent.undoCopy();
                 Cursor.Current = Cursors.Default;
             }
         }
@@ -455,7 +455,7 @@ namespace Scheduler {
                 bool flag = true;
                 DateTime dateTime = DateTime.Now;
                 string scheduleName = "";
-                string connectionString = asu.ConnectionString.ToString();
+                string connectionString = scheduleConnection.ConnectionString.ToString();
                 string queryString = "SELECT ScheduleName, DateCreated FROM Schedules WHERE ID = ?";
                 OleDbConnection oleDbConnection = new OleDbConnection(connectionString);
                 OleDbCommand oleDbCommand = new OleDbCommand(queryString, oleDbConnection);
@@ -484,18 +484,18 @@ namespace Scheduler {
         }
 
         private void EditConstraintGroup_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
-                ata.SelectedNode = node;
+                groupTree.SelectedNode = node;
                 // Image 3 is a section node, so any other node is edited as a constraint group.
-                if (ata.SelectedNode.SelectedImageIndex != 3) {
-                    ccn((clsGroup)ata.SelectedNode.Tag);
+                if (groupTree.SelectedNode.SelectedImageIndex != 3) {
+                    ccn((clsGroup)groupTree.SelectedNode.Tag);
                 }
             }
         }
 
         private void EditConstraintSection_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null && node.ImageIndex == 3) {
                 clsSectionInGroup sectionInGroup = (clsSectionInGroup)node.Tag;
                 EditASection(sectionInGroup.theSection);
@@ -503,7 +503,7 @@ namespace Scheduler {
         }
 
         private void EditCourseGroupSection_Click(object sender, EventArgs e) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null && node.ImageIndex == 3) {
                 clsSection section = (clsSection)node.Tag;
                 EditASection(section);
@@ -514,7 +514,7 @@ namespace Scheduler {
         /// This setting is global through GeneralData, not stored per timetable.
         /// </summary>
         private void DoNotCrossCheck_CheckedChanged(object sender, EventArgs e) {
-            GeneralData.doNotCrossCheck = bkj.Checked;
+            GeneralData.doNotCrossCheck = DoNotCrossCheck.Checked;
         }
 
         /// <summary>
@@ -629,7 +629,7 @@ namespace Scheduler {
         }
 
         private void ManualMergeSection_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex != 3) {
                     MessageBox.Show("Please select a section.", "Manual Merge Section Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -640,7 +640,7 @@ namespace Scheduler {
                 // A merge needs the target section to already hold a slot, because the merge
                 // target is that slot.
                 if (sectionInGroup.theSection.theSlot.Count > 0) {
-                    frmSelectConstraintTree form = new frmSelectConstraintTree(axp, sectionInGroup.theSection, axo, true);
+                    frmSelectConstraintTree form = new frmSelectConstraintTree(theGroupTree, sectionInGroup.theSection, theSectionList, true);
                     form.ShowDialog();
                     if (form.DialogResult == DialogResult.OK) {
                         bool flag = false;
@@ -694,7 +694,7 @@ namespace Scheduler {
         }
 
         private void RemoveConstraintSlotAssignment_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 // A single section is cleared with per-section handling (true). A group node asks
                 // for confirmation, then clears its whole subtree.
@@ -741,7 +741,7 @@ namespace Scheduler {
         /// the root, so every section in the timetable is cleared.
         /// </summary>
         private void RemoveCourseGroupSlotAssignment_Click(object sender, EventArgs e) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex == 13) {
                     DialogResult answer = MessageBox.Show("Are you sure you want to remove the slot assignment for all the unlocked sections in this group?", "Remove Section Slot Assignment", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
@@ -764,7 +764,7 @@ namespace Scheduler {
                 } else {
                     DialogResult answer2 = MessageBox.Show("Are you sure you want to remove the slot assignment for all the unlocked sections in this group?", "Remove Section Slot Assignment", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (answer2 == DialogResult.Yes) {
-                        clsSection section3 = axo.FirstNode();
+                        clsSection section3 = theSectionList.FirstNode();
                         while (section3 != null) {                            
 							RemoveSectionSlotAssignment(section3, false);
 							section3 = section3.nextNode;
@@ -821,7 +821,7 @@ namespace Scheduler {
         }
 
         private void ChangeClassSizeInGroup_Click(object sender, EventArgs e) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null && node.ImageIndex == 13) {
                 frmInputBox form = new frmInputBox("Enter the Class Size", "", "Change Class Size in Group", true, true, "");
                 form.ShowDialog();
@@ -880,16 +880,16 @@ namespace Scheduler {
         }
 
         private void ChangeSectionGrouping_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
-                frmSelectGroup form = new frmSelectGroup(bcl, bck.Nodes[0]);
+                frmSelectGroup form = new frmSelectGroup(courseGroupList, CourseTreeView.Nodes[0]);
                 form.ShowDialog();
                 if (form.DialogResult == DialogResult.OK) {
                     bool flag = false;
                     clsCourseGroup courseGroup = null;
                     int groupIndex = 0;
-                    while (groupIndex < bcl.Count) {
-                        courseGroup = (clsCourseGroup)bcl[groupIndex];
+                    while (groupIndex < courseGroupList.Count) {
+                        courseGroup = (clsCourseGroup)courseGroupList[groupIndex];
                         if (courseGroup.Name.Equals(form.selectedGroup)) {
                             flag = true;
                             break;
@@ -933,7 +933,7 @@ namespace Scheduler {
         /// have both tree items set.
         /// </summary>
         private void RefreshSectionNodeTexts() {
-            clsSection section = axo.FirstNode();
+            clsSection section = theSectionList.FirstNode();
             while (section != null) {                
 				section.ItemAtTreeView.Text = section.showSectionWithLecturer();
 				section.ItemAtCourseGroupTreeView.Text = section.showSectionWithLecturer();

@@ -336,7 +336,7 @@ namespace Scheduler
             bool found = false;
             string adjustHeaderName = "Room";
 
-            if (bsg.Text.Equals("Bahasa Malaysia"))
+            if (cbLanguage.Text.Equals("Bahasa Malaysia"))
             {
                 adjustHeaderName = getMalayTranslation(adjustHeaderName);
             }
@@ -436,7 +436,7 @@ namespace Scheduler
             }
 
             temp = day;
-            if (bsg.Text.Equals("Bahasa Malaysia"))
+            if (cbLanguage.Text.Equals("Bahasa Malaysia"))
             {
                 temp = getMalayTranslation(temp);
             }
@@ -538,7 +538,7 @@ namespace Scheduler
             clsCourseGroup courseGroup;
             ListViewItem firstRow = null;
             ListViewItem row;
-            int courseGroupCount = bcl.Count;
+            int courseGroupCount = courseGroupList.Count;
 
             if (bop.Checked)
                 courseGroupCount += 1;
@@ -549,9 +549,9 @@ namespace Scheduler
                 for (i = 0; i < courseGroupCount; i++)
                 {
                     y = 0;
-                    if (i < bcl.Count)
+                    if (i < courseGroupList.Count)
                     {
-                        courseGroup = (clsCourseGroup)bcl[i];
+                        courseGroup = (clsCourseGroup)courseGroupList[i];
                         courseGroupName = courseGroup.Name;
                     }
                     else
@@ -576,7 +576,7 @@ namespace Scheduler
                             courseData = "BREAK%^&";
                             timeError = (clsBreakTimeError)dcdlist[y];
                             duration = getBreakDuration(timeError);
-                            if (y < dcdlist.Count && bnh.showBreakDescription)
+                            if (y < dcdlist.Count && thePrintData.showBreakDescription)
                                 courseData += timeError.Description;
 
                             if (duration < 10)
@@ -601,7 +601,7 @@ namespace Scheduler
                         courseData = "BREAK%^&";
                         timeError = (clsBreakTimeError)dcdlist[y];
                         duration = getBreakDuration(timeError);
-                        if (y < dcdlist.Count && bnh.showBreakDescription)
+                        if (y < dcdlist.Count && thePrintData.showBreakDescription)
                             courseData += timeError.Description;
 
                         if (duration < 10)
@@ -652,7 +652,7 @@ namespace Scheduler
                             courseData = "BREAK%^&";
                             timeError = (clsBreakTimeError)dcdlist[y];
                             duration = getBreakDuration(timeError);
-                            if (y < dcdlist.Count && bnh.showBreakDescription)
+                            if (y < dcdlist.Count && thePrintData.showBreakDescription)
                                 courseData += timeError.Description;
 
                             if (duration < 10)
@@ -672,7 +672,7 @@ namespace Scheduler
                         courseData = "BREAK%^&";
                         timeError = (clsBreakTimeError)dcdlist[y];
                         duration = getBreakDuration(timeError);
-                        if (y < dcdlist.Count && bnh.showBreakDescription)
+                        if (y < dcdlist.Count && thePrintData.showBreakDescription)
                             courseData += timeError.Description;
 
                         if (duration < 10)
@@ -773,9 +773,9 @@ namespace Scheduler
                 room = roomList.GetRoom(i);
                 if (!room.hideOutput)
                 {
-                    // roomIndex counts only visible rooms, so bnh.roomSection must hold one list
+                    // roomIndex counts only visible rooms, so thePrintData.roomSection must hold one list
                     // per visible room, in room order.
-                    roomSection = (ArrayList)bnh.roomSection[roomIndex];
+                    roomSection = (ArrayList)thePrintData.roomSection[roomIndex];
                     roomIndex++;
                     x = 1;
                     currentData = data.Items[i];
@@ -807,7 +807,7 @@ namespace Scheduler
                             breakData = "BREAK%^&";
                             timeError = (clsBreakTimeError)dcdlist[breakIndex];
                             duration = getBreakDuration(timeError);
-                            if (breakIndex < dcdlist.Count && bnh.showBreakDescription)
+                            if (breakIndex < dcdlist.Count && thePrintData.showBreakDescription)
                                 breakData += timeError.Description;
 
                             if (duration < 10)
@@ -827,7 +827,7 @@ namespace Scheduler
                         breakData = "BREAK%^&";
                         timeError = (clsBreakTimeError)dcdlist[breakIndex];
                         duration = getBreakDuration(timeError);
-                        if (breakIndex < dcdlist.Count && bnh.showBreakDescription)
+                        if (breakIndex < dcdlist.Count && thePrintData.showBreakDescription)
                             breakData += timeError.Description;
 
                         if (duration < 10)
@@ -872,7 +872,7 @@ namespace Scheduler
             {
                 int k = bnb.SelectedIndex - 1;
                 ListView data = (ListView)DayScheduleList[k];
-                tempDayScheduleList.Add(createTimeSlot(data, k, auj.TabPages[k].Text, mergeCourseList));
+                tempDayScheduleList.Add(createTimeSlot(data, k, TabDayList.TabPages[k].Text, mergeCourseList));
             }
             else
             {
@@ -880,7 +880,7 @@ namespace Scheduler
                 for (k = 0; k < DayScheduleList.Count; k++)
                 {
                     ListView data = (ListView)DayScheduleList[k];
-                    tempDayScheduleList.Add(createTimeSlot(data, k, auj.TabPages[k].Text, mergeCourseList));
+                    tempDayScheduleList.Add(createTimeSlot(data, k, TabDayList.TabPages[k].Text, mergeCourseList));
                 }
             }
 
@@ -971,7 +971,7 @@ namespace Scheduler
 
             int x, z;
             ArrayList tempCourseSlot = new ArrayList();
-            clsSection course = axo.FirstNode();
+            clsSection course = theSectionList.FirstNode();
             clsSection currentCourse = null;
             z = 1;
 
@@ -1169,7 +1169,7 @@ namespace Scheduler
         /// <summary>
         /// Returns the widest day's column count and adds that many blank columns to mergeList. For
         /// each day it adds a header row when needed, then an empty row titled with that day's tab
-        /// text. The day order must match auj.TabPages.
+        /// text. The day order must match TabDayList.TabPages.
         /// </summary>
         private int findMaxColumn(ArrayList tempList, ListView mergeList)
         {
@@ -1198,7 +1198,7 @@ namespace Scheduler
                 subList = (ListView)tempList[x];
                 createMainCorlumn(subList, mergeList, totalHeader);
 
-                ListViewItem item = new ListViewItem(auj.TabPages[x].Text);
+                ListViewItem item = new ListViewItem(TabDayList.TabPages[x].Text);
                 int j;
 
                 for (j = 1; j < totalHeader; j++)
@@ -1283,7 +1283,7 @@ namespace Scheduler
                         currentList = (ListView)oriDayTimetableList[y];
                         // Finds the day row added by findMaxColumn, matched on the tab title. The
                         // row must exist and must have at least as many sub-items as currentData.
-                        tempDayData = getSameRoom(tempTimetable, auj.TabPages[y].Text);
+                        tempDayData = getSameRoom(tempTimetable, TabDayList.TabPages[y].Text);
                         // Day tables have rows only for visible rooms, in room order.
                         // previousRunning therefore advances only for rooms that are shown,
                         // keeping it aligned with those rows.
@@ -1299,7 +1299,7 @@ namespace Scheduler
                     
                     previousRunning += 1;
 
-                    if (bsg.Text.Equals("Bahasa Malaysia"))
+                    if (cbLanguage.Text.Equals("Bahasa Malaysia"))
                     {
                         replaceWord(tempTimetable);
                     }
@@ -1325,7 +1325,7 @@ namespace Scheduler
 
             maxColumn = findMaxColumn(oriDayTimetableList, mergeCourseGroup);
 
-            courseGroupCount = bcl.Count;
+            courseGroupCount = courseGroupList.Count;
 
             if (bop.Checked)
                 courseGroupCount += 1;
@@ -1334,9 +1334,9 @@ namespace Scheduler
             {
                 show = true;
 
-                if (x < bcl.Count)
+                if (x < courseGroupList.Count)
                 {
-                    courseGroup = (clsCourseGroup)bcl[x];
+                    courseGroup = (clsCourseGroup)courseGroupList[x];
                     courseGroupName = courseGroup.Name;
 
                     if (courseGroup.hideOutput)
@@ -1354,7 +1354,7 @@ namespace Scheduler
                     for (y = 0; y < oriDayTimetableList.Count; y++)
                     {
                         currentList = (ListView)oriDayTimetableList[y];
-                        tempDayData = getSameRoom(tempTimetable, auj.TabPages[y].Text);
+                        tempDayData = getSameRoom(tempTimetable, TabDayList.TabPages[y].Text);
                         // Unlike rooms, the day tables hold a row for every course group,
                         // including hidden ones. So x is used directly, even for groups that are
                         // skipped here.
@@ -1368,7 +1368,7 @@ namespace Scheduler
                         }
                     }
 
-                    if (bsg.Text.Equals("Bahasa Malaysia"))
+                    if (cbLanguage.Text.Equals("Bahasa Malaysia"))
                     {
                         replaceWord(tempTimetable);
                     }
@@ -1404,7 +1404,7 @@ namespace Scheduler
                     for (y = 0; y < oriDayTimetableList.Count; y++)
                     {
                         currentList = (ListView)oriDayTimetableList[y];
-                        tempDayData = getSameRoom(tempTimetable, auj.TabPages[y].Text);
+                        tempDayData = getSameRoom(tempTimetable, TabDayList.TabPages[y].Text);
                         // x counts every lecturer, including hidden ones, because the day tables
                         // hold a row for each lecturer in list order.
                         currentData = currentList.Items[x];
@@ -1417,7 +1417,7 @@ namespace Scheduler
                         }
                     }
 
-                    if (bsg.Text.Equals("Bahasa Malaysia"))
+                    if (cbLanguage.Text.Equals("Bahasa Malaysia"))
                     {
                         replaceWord(tempTimetable);
                     }

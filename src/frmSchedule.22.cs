@@ -130,14 +130,14 @@ namespace Scheduler
 				clsSection section = (clsSection)sections[index];
 				int slot = section.GetSlot();
 				bool showRow = false;
-				if ((slot != previousSlot) || (bnh.showOneMergeSection == false))
+				if ((slot != previousSlot) || (thePrintData.showOneMergeSection == false))
 				{
 					showRow = true;
 				}
 
 				if (cws(section.CourseCode, listedCourses) == true)
 				{
-					if (bnh.groupListSimilarCourse == true)
+					if (thePrintData.groupListSimilarCourse == true)
 					{
 						showRow = false;
 					}
@@ -178,7 +178,7 @@ namespace Scheduler
 
 					// Grouping overrides the zero above. The row shows the summed hours of every
 					// section of the same course, e.g. 2 + 3 = 5.
-					if (bnh.groupListSimilarCourse == true)
+					if (thePrintData.groupListSimilarCourse == true)
 					{
 						section.sectionDuration = cwr(section, sections, lecturer.getLecturerName());
 					}
@@ -375,9 +375,9 @@ namespace Scheduler
 		/// </summary>
 		private void cwx(ArrayList pages)
 		{
-			if (bnh.printFormat == 2)
+			if (thePrintData.printFormat == 2)
 			{
-				if (bnh.pagePerLecturer)
+				if (thePrintData.pagePerLecturer)
 				{
 					for (clsLecturer lecturer = lecturerList.FirstNode(); lecturer != null; lecturer = lecturer.nextNode)
 					{
@@ -487,14 +487,14 @@ namespace Scheduler
 		{
 			int index = 0;
 			ListViewItem selectedItem = new ListViewItem("");
-			int count = atb.Items.Count;
+			int count = courseList.Items.Count;
 			clsSection section = null;
 
 			for (index = 0; index < count; index++)
 			{
-				if (atb.Items[index].Selected)
+				if (courseList.Items[index].Selected)
 				{
-					selectedItem = atb.Items[index];
+					selectedItem = courseList.Items[index];
 					break;
 				}
 			}
@@ -513,14 +513,14 @@ namespace Scheduler
 			{
 				int index = 0;
 				ListViewItem selectedItem = new ListViewItem("");
-				int count = atb.Items.Count;
+				int count = courseList.Items.Count;
 				clsSection section = null;
 
 				for (index = 0; index < count; index++)
 				{
-					if (atb.Items[index].Selected)
+					if (courseList.Items[index].Selected)
 					{
-						selectedItem = atb.Items[index];
+						selectedItem = courseList.Items[index];
 						break;
 					}
 				}
@@ -531,19 +531,19 @@ namespace Scheduler
 					// Rows of one course follow a header row whose first cell is not empty, and
 					// continuation rows have an empty first cell. This walks up to the header, and
 					// the loop below walks down to the next header.
-					while (atb.Items[row].SubItems[0].Text.Equals(""))
+					while (courseList.Items[row].SubItems[0].Text.Equals(""))
 					{
 						row--;
 					}
 
-					selectedItem = atb.Items[row];
+					selectedItem = courseList.Items[row];
 					section = (clsSection)selectedItem.Tag;
 					RemoveSectionSlotAssignment(section, false);
 
 					row = row + 1;
-					while (row < atb.Items.Count)
+					while (row < courseList.Items.Count)
 					{
-						selectedItem = atb.Items[row];
+						selectedItem = courseList.Items[row];
 						if (selectedItem.SubItems[0].Text.Equals(""))
 						{
 							section = (clsSection)selectedItem.Tag;
@@ -658,22 +658,22 @@ namespace Scheduler
 
 		private void cxh(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
-			if (bpc.SelectedNode != null)
+			if (LecturerTreeView.SelectedNode != null)
 			{
 				// Nodes with selected image 9 carry a clsRoom in Tag. Others carry a clsRoomGroup,
 				// and cxg reads a null group as rooms with no group.
-				if (bpc.SelectedNode.SelectedImageIndex == 9)
+				if (LecturerTreeView.SelectedNode.SelectedImageIndex == 9)
 				{
-					clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
+					clsRoom room = (clsRoom)LecturerTreeView.SelectedNode.Tag;
 					bpd.Text = "Room Details";
 					bpe.Visible = true;
 					bqf.Visible = false;
 					cxf(room);
-					bpc.Focus();
+					LecturerTreeView.Focus();
 				}
 				else
 				{
-					clsRoomGroup group = (clsRoomGroup)bpc.SelectedNode.Tag;
+					clsRoomGroup group = (clsRoomGroup)LecturerTreeView.SelectedNode.Tag;
 					bpd.Text = "Group Details";
 					bpe.Visible = false;
 					bqf.Visible = true;
@@ -684,16 +684,16 @@ namespace Scheduler
 
 		private void cxi()
 		{
-			if (bpc.SelectedNode != null)
+			if (LecturerTreeView.SelectedNode != null)
 			{
-				if (bpc.SelectedNode.SelectedImageIndex == 9)
+				if (LecturerTreeView.SelectedNode.SelectedImageIndex == 9)
 				{
 					DialogResult answer = MessageBox.Show("Are you sure you would like to remove this Room?", "Remove Room", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 					if (answer == DialogResult.Yes)
 					{
 						// The room leaves its tree node, its group and roomList. Skipping any step
 						// leaves it reachable from that place.
-						clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
+						clsRoom room = (clsRoom)LecturerTreeView.SelectedNode.Tag;
 						room.ItemAtRoomGroupTreeView.Remove();
 						if (room.roomGroup != null)
 						{
@@ -704,12 +704,12 @@ namespace Scheduler
 						bah = true;
 
 						MakeDirty();
-						bpc.Focus();
+						LecturerTreeView.Focus();
 					}
 				}
 				else
 				{
-					clsRoomGroup group = (clsRoomGroup)bpc.SelectedNode.Tag;
+					clsRoomGroup group = (clsRoomGroup)LecturerTreeView.SelectedNode.Tag;
 					cxv(group);
 				}
 			}
@@ -727,11 +727,11 @@ namespace Scheduler
 
 		private void cxl(bool hide)
 		{
-			if (bpc.SelectedNode != null)
+			if (LecturerTreeView.SelectedNode != null)
 			{
-				if (bpc.SelectedNode.SelectedImageIndex == 9)
+				if (LecturerTreeView.SelectedNode.SelectedImageIndex == 9)
 				{
-					clsRoom room = (clsRoom)bpc.SelectedNode.Tag;
+					clsRoom room = (clsRoom)LecturerTreeView.SelectedNode.Tag;
 					room.hideOutput = hide;
 
 					MakeDirty();
@@ -743,7 +743,7 @@ namespace Scheduler
 					{
 						room.ItemAtRoomGroupTreeView.ForeColor = Color.Black;
 					}
-					bpc.Focus();
+					LecturerTreeView.Focus();
 				}
 			}
 		}
@@ -845,7 +845,7 @@ namespace Scheduler
 				name = "New Group " + number.ToString();
 			}
 			clsRoomGroup group = new clsRoomGroup(name);
-			TreeNode rootNode = bpc.Nodes[0];
+			TreeNode rootNode = LecturerTreeView.Nodes[0];
 			TreeNode groupNode = new TreeNode(group.getName(), 13, 13);
 			groupNode.Tag = group;
 			group.theTreeNode = groupNode;
@@ -943,21 +943,21 @@ namespace Scheduler
 		private void cxz(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			TreeNode node = bzq(e.X, e.Y, 2);
-			Point origin = bpc.PointToScreen(bpc.Location);
+			Point origin = LecturerTreeView.PointToScreen(LecturerTreeView.Location);
 
 			// With origin.Y 100 and height 300, a pointer Y above 345 or below 85 calls btd on the
 			// tree.
-			int bottomLimit = origin.Y + bpc.Height - 55;
+			int bottomLimit = origin.Y + LecturerTreeView.Height - 55;
 			int topLimit = origin.Y - 15;
 
 			if (e.Y > bottomLimit)
 			{
-				btd(bpc.Handle, 0x115, (Int32)1, (Int32)0);
+				btd(LecturerTreeView.Handle, 0x115, (Int32)1, (Int32)0);
 			}
 
 			if (e.Y < topLimit)
 			{
-				btd(bpc.Handle, 0x115, (Int32)0, (Int32)0);
+				btd(LecturerTreeView.Handle, 0x115, (Int32)0, (Int32)0);
 			}
 
 			if (node != null)
@@ -1009,9 +1009,9 @@ namespace Scheduler
 			else
 			{
 				group.addRoom(room);
-				// A room dropped on bco goes into bco's room list but keeps roomGroup null, so it
+				// A room dropped on rootRoomView goes into rootRoomView's room list but keeps roomGroup null, so it
 				// counts as ungrouped.
-				if (group != bco)
+				if (group != rootRoomView)
 				{
 					room.roomGroup = group;
 				}
@@ -1082,8 +1082,8 @@ namespace Scheduler
 
 		private void cyc(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			ayl = e.X;
-			aym = e.Y;
+			_mouseX = e.X;
+			_mouseY = e.Y;
 		}
 
 		private void cyd(object sender, System.Windows.Forms.ItemDragEventArgs e)
@@ -1091,7 +1091,7 @@ namespace Scheduler
 			TreeNode node = (TreeNode)e.Item;
 
 			// The payload is a bitmap because cxy only allows a move for bitmap data.
-			Bitmap image = (Bitmap)atj.Images[2];
+			Bitmap image = (Bitmap)imageList.Images[2];
 			// Nodes with image 0 or 13 cannot be dragged. 13 is the image given to group nodes
 			// when they are created.
 			if (node.ImageIndex != 0 && node.ImageIndex != 13)
@@ -1145,11 +1145,11 @@ namespace Scheduler
 
 		private void cyf(object sender, System.EventArgs e)
 		{
-			if (bpc.SelectedNode != null)
+			if (LecturerTreeView.SelectedNode != null)
 			{
-				if (bpc.SelectedNode.SelectedImageIndex != 9)
+				if (LecturerTreeView.SelectedNode.SelectedImageIndex != 9)
 				{
-					clsRoomGroup group = (clsRoomGroup)bpc.SelectedNode.Tag;
+					clsRoomGroup group = (clsRoomGroup)LecturerTreeView.SelectedNode.Tag;
 					cye(group, true);
 					cxg(group);
 				}
@@ -1158,11 +1158,11 @@ namespace Scheduler
 
 		private void cyg(object sender, System.EventArgs e)
 		{
-			if (bpc.SelectedNode != null)
+			if (LecturerTreeView.SelectedNode != null)
 			{
-				if (bpc.SelectedNode.SelectedImageIndex != 9)
+				if (LecturerTreeView.SelectedNode.SelectedImageIndex != 9)
 				{
-					clsRoomGroup group = (clsRoomGroup)bpc.SelectedNode.Tag;
+					clsRoomGroup group = (clsRoomGroup)LecturerTreeView.SelectedNode.Tag;
 					cye(group, false);
 					cxg(group);
 				}
@@ -1400,29 +1400,29 @@ namespace Scheduler
 		private void cyz(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
 			int index = 0;
-			// Dispatch follows button position in brg, so reordering the buttons changes what each
+			// Dispatch follows button position in toolBarCourseList, so reordering the buttons changes what each
 			// one does.
-			index = brg.Buttons.IndexOf(e.Button);
+			index = toolBarCourseList.Buttons.IndexOf(e.Button);
 			switch (index)
 			{
 				case 0:
 					bus();
 					break;
 				case 1: //edit button
-					if (atb.Focused)
+					if (courseList.Focused)
 					{
 						but(true);
 					}
-					else if (bck.Focused)
+					else if (CourseTreeView.Focused)
 					{
-						if (bck.SelectedNode != null)
+						if (CourseTreeView.SelectedNode != null)
 						{
 							// Tree nodes with selected image 3 carry a clsSection in Tag.
-							if (bck.SelectedNode.SelectedImageIndex == 3)
+							if (CourseTreeView.SelectedNode.SelectedImageIndex == 3)
 							{
-								clsSection section = (clsSection)bck.SelectedNode.Tag;
+								clsSection section = (clsSection)CourseTreeView.SelectedNode.Tag;
 								EditASection(section);
-								bck.Focus();
+								CourseTreeView.Focus();
 							}
 						}
 					}
@@ -1431,7 +1431,7 @@ namespace Scheduler
 				case 2:
 					Cursor.Current = Cursors.WaitCursor;
 					cmb();
-					bck.Focus();
+					CourseTreeView.Focus();
 					Cursor.Current = Cursors.Default;
 					break;
 				case 3:
@@ -1441,7 +1441,7 @@ namespace Scheduler
 					cky();
 					break;
 				case 5: //expand all button
-					bck.Nodes[0].ExpandAll();
+					CourseTreeView.Nodes[0].ExpandAll();
 					break;
 				default:
 					break;

@@ -55,12 +55,12 @@ namespace Scheduler
         private void ChangeSectionDetailInGroup_Click(object sender, EventArgs e)
         {
             //gets the selected node
-            TreeNode theNode = ata.GetNodeAt(ayl, aym);
+            TreeNode theNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (theNode == null)
             {
                 return;
             }
-            frmChangeSectionDetailInGroup otherForm = new frmChangeSectionDetailInGroup(bcl);
+            frmChangeSectionDetailInGroup otherForm = new frmChangeSectionDetailInGroup(courseGroupList);
             otherForm.ShowDialog();
             if (otherForm.DialogResult != DialogResult.OK)
             {
@@ -165,7 +165,7 @@ namespace Scheduler
         private void ReplaceLecturerInGroup_Click(object sender, EventArgs e)
         {
             //gets the selected node
-            TreeNode theNode = ata.GetNodeAt(ayl, aym);
+            TreeNode theNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (theNode == null)
             {
                 return;
@@ -210,7 +210,7 @@ namespace Scheduler
         }
         private void RemoveLecturerInGroup_Click(object sender, EventArgs e)
         {
-            TreeNode theNode = ata.GetNodeAt(ayl, aym);
+            TreeNode theNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (theNode == null)
             {
                 return;
@@ -237,14 +237,14 @@ namespace Scheduler
             int x, z;
             clsSection lecSection, tempSection;
 
-            int k = atb.Items.Count;
+            int k = courseList.Items.Count;
             ListViewItem lv = new ListViewItem("");
 
             for (x = 0; x < k; x++)
             {
-                if (atb.Items[x].Selected)
+                if (courseList.Items[x].Selected)
                 {
-                    lv = atb.Items[x];
+                    lv = courseList.Items[x];
                     break;
                 }
             }
@@ -287,18 +287,18 @@ namespace Scheduler
 
                     //seek for head
                     z = lv.Index;
-                    while (atb.Items[z].SubItems[0].Text.Equals(""))
+                    while (courseList.Items[z].SubItems[0].Text.Equals(""))
                     {
                         z--;
                     }
-                    lv = atb.Items[z];
+                    lv = courseList.Items[z];
                     tempSection = (clsSection)lv.Tag;
                     ReplaceSectionLecturer(tempSection, currLecturer, false);
                     //next
                     z++;
-                    while (z < atb.Items.Count)
+                    while (z < courseList.Items.Count)
                     {
-                        lv = atb.Items[z];
+                        lv = courseList.Items[z];
                         if (!(lv.SubItems[0].Text.Equals("")))
                             break;
 
@@ -310,7 +310,7 @@ namespace Scheduler
                     RefreshScheduleGrid(true);
                     lecSection.ItemAtListView.Selected = true;
                     lecSection.ItemAtListView.EnsureVisible();
-                    atb.Focus();
+                    courseList.Focus();
                     MakeDirty();
                 }
             }
@@ -332,16 +332,16 @@ namespace Scheduler
             clsSection lecSection;
             String courseCode = "";
 
-            int k = atb.Items.Count;
+            int k = courseList.Items.Count;
             // A ListViewItem that is not in any list has Index -1, so this default makes the Index
             // check below skip the work when nothing is selected.
             ListViewItem lv = new ListViewItem("");
 
             for (x = 0; x < k; x++)
             {
-                if (atb.Items[x].Selected)
+                if (courseList.Items[x].Selected)
                 {
-                    lv = atb.Items[x];
+                    lv = courseList.Items[x];
                     break;
                 }
             }
@@ -350,11 +350,11 @@ namespace Scheduler
             {
                 //seek for head
                 z = lv.Index;
-                while (atb.Items[z].SubItems[0].Text.Equals(""))
+                while (courseList.Items[z].SubItems[0].Text.Equals(""))
                 {
                     z--;
                 }
-                lv = atb.Items[z];
+                lv = courseList.Items[z];
                 lecSection = (clsSection)lv.Tag;
 
                 courseCode = lecSection.CourseCode;
@@ -365,9 +365,9 @@ namespace Scheduler
 
                 // z is never advanced here. The loop ends only when the row at z no longer carries
                 // courseCode in column 1, or when z reaches the item count.
-                while (z < atb.Items.Count)
+                while (z < courseList.Items.Count)
                 {
-                    lv = atb.Items[z];
+                    lv = courseList.Items[z];
                     if (!(lv.SubItems[1].Text.Equals(courseCode)))
                         break;
                     bzd(lv, z, false, false);
@@ -386,14 +386,14 @@ namespace Scheduler
             int x, z;
             clsSection lecSection, tempSection;
 
-            int k = atb.Items.Count;
+            int k = courseList.Items.Count;
             ListViewItem lv = new ListViewItem("");
 
             for (x = 0; x < k; x++)
             {
-                if (atb.Items[x].Selected)
+                if (courseList.Items[x].Selected)
                 {
-                    lv = atb.Items[x];
+                    lv = courseList.Items[x];
                     break;
                 }
             }
@@ -409,18 +409,18 @@ namespace Scheduler
 
                 //seek for head
                 z = lv.Index;
-                while (atb.Items[z].SubItems[0].Text.Equals(""))
+                while (courseList.Items[z].SubItems[0].Text.Equals(""))
                 {
                     z--;
                 }
-                lv = atb.Items[z];
+                lv = courseList.Items[z];
                 tempSection = (clsSection)lv.Tag;
                 ReplaceSectionLecturer(tempSection, null, true);
                 //next
                 z++;
-                while (z < atb.Items.Count)
+                while (z < courseList.Items.Count)
                 {
-                    lv = atb.Items[z];
+                    lv = courseList.Items[z];
                     if (!(lv.SubItems[0].Text.Equals("")))
                         break;
 
@@ -433,7 +433,7 @@ namespace Scheduler
 
                 lecSection.ItemAtListView.Selected = true;
                 lecSection.ItemAtListView.EnsureVisible();
-                atb.Focus();
+                courseList.Focus();
                 MakeDirty();
             }
         }
@@ -445,22 +445,22 @@ namespace Scheduler
 
         private void EditBreakDescription_Click(object sender, EventArgs e)
         {
-            awh.Focus();
+            BreakTimeList.Focus();
             int x, k;
-            k = awh.Items.Count;
+            k = BreakTimeList.Items.Count;
             ListViewItem anitem = new ListViewItem("");
 
             for (x = 0; x < k; x++)
             {
-                if (awh.Items[x].Selected)
+                if (BreakTimeList.Items[x].Selected)
                 {
-                    anitem = awh.Items[x];
+                    anitem = BreakTimeList.Items[x];
                     break;
                 }
             }
             if (anitem.Index != -1)
             {
-                // The row position in awh is used directly as the break index in GeneralData.
+                // The row position in BreakTimeList is used directly as the break index in GeneralData.
                 int index = anitem.Index;
                 frmInputBox otherForm = new frmInputBox("Enter the break description", "", "Break Description", true, false, GeneralData.getBreakDescription(index));
                 otherForm.ShowDialog();
@@ -548,7 +548,7 @@ namespace Scheduler
                 string timestr;
                 string roomstr;
 
-                for (tempSection = axo.FirstNode(); tempSection != null; tempSection = tempSection.nextNode)
+                for (tempSection = theSectionList.FirstNode(); tempSection != null; tempSection = tempSection.nextNode)
                 {
                     if (tempSection.hasSlot())
                     {
@@ -754,7 +754,7 @@ namespace Scheduler
         private void RemoveRoomFromAssignments(string roomCode)
         {
             //remove room from all sections
-            axp.removeInSpecificRoom(roomCode);
+            theGroupTree.removeInSpecificRoom(roomCode);
             lecturerList.removeInSpecificRoom(roomCode);
         }
         private void ShowContainerRoomList()

@@ -20,12 +20,12 @@ namespace Scheduler
         private void frmSchedule_FormClosing(object sender, CancelEventArgs e)
         {
             DialogResult winSaveChange = DialogResult.None;
-            if (isDirty != 1)
+            if (DirtyArea != 1)
             {
-                winSaveChange = MessageBox.Show("Do you want to save change to " + scheduleName + "?", "Save Change", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
+                winSaveChange = MessageBox.Show("Do you want to save change to " + ScheduleName + "?", "Save Change", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
                 if (winSaveChange == DialogResult.Yes)
                 {
-                    this.SaveSchedule(false, folderID);
+                    this.SaveSchedule(false, scheduleGroup);
                 }
                 else if (winSaveChange == DialogResult.Cancel)
                 {
@@ -40,7 +40,7 @@ namespace Scheduler
 
         public int GetScheduleFolder()
         {
-            return folderID;
+            return scheduleGroup;
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace Scheduler
 
         /// <summary>
         /// Resizes every tab, list and panel from the form's current size. Every size below is
-        /// derived from tabControlSchedular or lecturerPanel, so those must be sized before the
+        /// derived from tabControlSchedular or TabDayList, so those must be sized before the
         /// controls that read them.
         /// </summary>
         private void frmSchedule_Layout(object sender, LayoutEventArgs e)
@@ -140,15 +140,15 @@ namespace Scheduler
             // tree, both lists and the room views.
             Size courseListSize1 = new Size(tabControlSchedular.Size.Width - 10, tabControlSchedular.Size.Height - 75);
             Size courseListSize2 = new Size(tabControlSchedular.Size.Width, tabControlSchedular.Size.Height);
-            // dayGridSize is computed from lecturerPanel before lecturerPanel is resized below, so
+            // dayGridSize is computed from TabDayList before TabDayList is resized below, so
             // the day grids follow the panel's previous size.
-            Size dayGridSize = new Size(lecturerPanel.Size.Width - 15, lecturerPanel.Size.Height - 50);
-            Size lecturerListSize = new Size(lecturerPanel.Size.Width - 30, lecturerPanel.Size.Height / 2 - 30);
-            Size lecturerListViewHeight = new Size(lecturerPanel.Size.Width - 30, lecturerPanel.Size.Height - 55);
+            Size dayGridSize = new Size(TabDayList.Size.Width - 15, TabDayList.Size.Height - 50);
+            Size lecturerListSize = new Size(TabDayList.Size.Width - 30, TabDayList.Size.Height / 2 - 30);
+            Size lecturerListViewHeight = new Size(TabDayList.Size.Width - 30, TabDayList.Size.Height - 55);
 
             CourseTab.Size = courseListSize;
             groupTree.Size = courseListSize1;
-            classList.Size = courseListSize1;
+            CourseTreeView.Size = courseListSize1;
             courseList.Size = courseListSize1;
             RoomListView.Size = courseListSize1;
             groupRequirementPanel.Height = courseListSize1.Height - 10;
@@ -162,7 +162,7 @@ namespace Scheduler
             RoomHeader.Width = constraintList.Width - 20;
             roomDetailView.Size = courseListSize1;
             lecturerListView.Size = lecturerListViewHeight;
-            lecturerPanel.Size = courseListSize2;
+            TabDayList.Size = courseListSize2;
             roomPanel.Size = courseListSize2;
             lecturerToolBar.Size = lecturerListSize;
             roomToolBar.Size = lecturerListSize;
@@ -245,7 +245,7 @@ namespace Scheduler
                     break;
                 }
             }
-            lecturerList.RefreshLecturerListView(lecturerPanel, roomDetailView, DayScheduleList, roomList, GeneralData);
+            lecturerList.RefreshLecturerListView(TabDayList, roomDetailView, DayScheduleList, roomList, GeneralData);
 
             if (position != -1 && position < roomDetailView.Items.Count)
             {
@@ -273,11 +273,11 @@ namespace Scheduler
                         EditSection(true);
                         return;
                     }
-                    else if (classList.Focused && classList.SelectedNode != null && classList.SelectedNode.SelectedImageIndex == 3)
+                    else if (CourseTreeView.Focused && CourseTreeView.SelectedNode != null && CourseTreeView.SelectedNode.SelectedImageIndex == 3)
                     {
-                        clsSection theSection = (clsSection)(classList.SelectedNode.Tag);
+                        clsSection theSection = (clsSection)(CourseTreeView.SelectedNode.Tag);
                         EditASection(theSection);
-                        classList.Focus();
+                        CourseTreeView.Focus();
                         return;
                     }
                     break;
@@ -304,7 +304,7 @@ namespace Scheduler
         private void showList(bool toShow)
         {
             courseList.Items.Clear();
-            sectionCollection.RefreshClassListView(courseList, toShow);
+            theSectionList.RefreshClassListView(courseList, toShow);
             isDisplayLecturer = toShow;
         }
 
@@ -322,14 +322,14 @@ namespace Scheduler
                     {
                         addGroup();
                         undoCut();
-                        myUndoCopy.undoCopy();
+                        vparent.undoCopy();
                         break;
                     }
                 case 1:
                     {
                         AddCourse();
                         undoCut();
-                        myUndoCopy.undoCopy();
+                        vparent.undoCopy();
                         break;
                     }
                 case 2:
@@ -349,14 +349,14 @@ namespace Scheduler
                         }
                     }
                     undoCut();
-                    myUndoCopy.undoCopy();
+                    vparent.undoCopy();
                     break;
                 case 3:
                     if (groupTree.Focused && groupTree.SelectedNode != null)
                     {
                         DeleteGroupButtonClick();
                         undoCut();
-                        myUndoCopy.undoCopy();
+                        vparent.undoCopy();
                         groupTree.Focus();
                     }
                     break;
@@ -364,7 +364,7 @@ namespace Scheduler
                     {
                         RefreshGroupTreeButtonClick();
                         undoCut();
-                        myUndoCopy.undoCopy();
+                        vparent.undoCopy();
                         break;
                     }
                 case 5:
@@ -406,14 +406,14 @@ namespace Scheduler
             {
                 selectedTreeNode = selectedTreeNode.Parent;
             }
-            coursegroupCollection.AddChild(selectedTreeNode, "New Group");
+            theGroupTree.AddChild(selectedTreeNode, "New Group");
             MakeDirty();
             selectedTreeNode.Expand();
         }
 
         private void RefreshGroupTreeButtonClick()
         {
-            coursegroupCollection.RefreshGroupTree(groupTree);
+            theGroupTree.RefreshGroupTree(groupTree);
             updateContainerCourseList();
         }
 
@@ -425,9 +425,9 @@ namespace Scheduler
         {
             int CountBefore = courseList.Items.Count;
             frmCourseManagement windowAddEditCourse = new
-            frmCourseManagement(courseList, sectionCollection,
-            isDisplayLecturer, groupTree, coursegroupCollection,
-            lecturerList, roomDetailView, courseGroupTab, classList.Nodes[0], 
+            frmCourseManagement(courseList, theSectionList,
+            isDisplayLecturer, groupTree, theGroupTree,
+            lecturerList, roomDetailView, courseGroupList, CourseTreeView.Nodes[0], 
             ttVersion);
             windowAddEditCourse.ShowDialog();
             if (CountBefore != courseList.Items.Count)
@@ -502,7 +502,7 @@ namespace Scheduler
             // course-group tree node can be moved.
             clsCourseGroup oldGroup = theSection.sectionGroupView;
             frmCourseManagement editClassWindow = new
-                frmCourseManagement(theSection, sectionCollection, lecturerList, roomDetailView, courseGroupTab, classList.Nodes[0], this, isEdit);
+                frmCourseManagement(theSection, theSectionList, lecturerList, roomDetailView, courseGroupList, CourseTreeView.Nodes[0], this, isEdit);
             editClassWindow.ShowDialog();
 
             if (editClassWindow.DialogResult != DialogResult.Ignore)
@@ -525,7 +525,7 @@ namespace Scheduler
                 {
                     // The node is detached before it is re-added, because a TreeNode can belong to
                     // only one parent at a time. A section with no group goes back under the first
-                    // node of classList.
+                    // node of CourseTreeView.
                     theSection.ItemAtCourseGroupTreeView.Remove();
                     if (theSection.sectionGroupView != null)
                     {
@@ -533,7 +533,7 @@ namespace Scheduler
                     }
                     else
                     {
-                        classList.Nodes[0].Nodes.Add(theSection.ItemAtCourseGroupTreeView);
+                        CourseTreeView.Nodes[0].Nodes.Add(theSection.ItemAtCourseGroupTreeView);
                     }
                 }
                 refreshLecturerList();
@@ -557,7 +557,7 @@ namespace Scheduler
         /// </summary>
         private void saveNewSchedule(int id, string scheduleName)
         {
-            isDirty = 1;
+            DirtyArea = 1;
             courseSaveControl();
             saveCourseGrouping();
             saveRoom();
@@ -578,7 +578,7 @@ namespace Scheduler
 
         /// <summary>
         /// Deletes, then reinserts, every excluded slot for this schedule. An exception after the
-        /// Delete leaves only the rows inserted so far. Every element of globalExcludedSlot must be
+        /// Delete leaves only the rows inserted so far. Every element of slotExcluded must be
         /// a boxed int.
         /// </summary>
         private void saveExcludedSlot()
@@ -589,15 +589,15 @@ namespace Scheduler
             OleDbCommand objUpdateCommand = new
             OleDbCommand(updateString, objConnection);
             objConnection.Open();
-            updateString = "Delete FROM ScheduleExcludedSlot WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM ScheduleExcludedSlot WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
 
-            for (int i = 0; i < globalExcludedSlot.Count; i++)
+            for (int i = 0; i < slotExcluded.Count; i++)
             {
-                int excludedSlot = (int)globalExcludedSlot[i];
-                updateString = "INSERT INTO ScheduleExcludedSlot (ScheduleID, Slot) VALUES (" + scheduleID.ToString() + ", " + excludedSlot.ToString() + ")";
+                int excludedSlot = (int)slotExcluded[i];
+                updateString = "INSERT INTO ScheduleExcludedSlot (ScheduleID, Slot) VALUES (" + FileID.ToString() + ", " + excludedSlot.ToString() + ")";
                 objUpdateCommand.CommandText = updateString;
                 objUpdateCommand.ExecuteScalar();
             }
@@ -617,15 +617,15 @@ namespace Scheduler
             OleDbCommand objUpdateCommand = new OleDbCommand(updateString, objConnection);
             objConnection.Open();
 
-            updateString = "Delete FROM ScheduleGeneralData WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM ScheduleGeneralData WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            updateString = "Delete FROM ScheduleCustomDay WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM ScheduleCustomDay WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            updateString = "Delete FROM ScheduleBreakTime WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM ScheduleBreakTime WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
@@ -644,7 +644,7 @@ namespace Scheduler
             // their Ticks, not as dates.
             updateString = "INSERT INTO ScheduleGeneralData (ScheduleID, TimeSlot_Start, TimeSlot_End, TimeSlot_Duration, TimeSlot_Interval, "
             + "DayToInclude, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday, Sunday, CustomFrom, CustomTo, CustomAdded, LecturerTimeSlotConflict) VALUES ("
-            + scheduleID.ToString() + ", "
+            + FileID.ToString() + ", "
             + GeneralData.StartTime + ", "
             + GeneralData.EndTime + ", "
             + GeneralData.DurationPerSlot + ", "
@@ -671,7 +671,7 @@ namespace Scheduler
             for (i = 0; i < GeneralData.CustomDateCheck.Count; i++)
             {
                 updateString = "INSERT INTO ScheduleCustomDay (ScheduleID, CheckStatus) VALUES ("
-                + scheduleID.ToString() + ", "
+                + FileID.ToString() + ", "
                 + GeneralData.CustomDateCheck[i] + ")";
 
                 objUpdateCommand.CommandText = updateString;
@@ -683,7 +683,7 @@ namespace Scheduler
                 clsBreakTime theTime = (clsBreakTime)GeneralData.theBreakTime[i];
 
                 updateString = "INSERT INTO ScheduleBreakTime (ScheduleID, BreakFrom, BreakTo, ApplyTo, Description) VALUES ("
-                + scheduleID.ToString() + ", "
+                + FileID.ToString() + ", "
                 + theTime.breakFrom + ", "
                 + theTime.breakTo + ", ?, ?)";
 
@@ -707,7 +707,7 @@ namespace Scheduler
             OleDbConnection objConnection = new OleDbConnection(connectString);
             OleDbCommand objUpdateCommand = new OleDbCommand(updateString, objConnection);
             objConnection.Open();
-            updateString = "Delete FROM ScheduleRoom WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM ScheduleRoom WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
@@ -721,7 +721,7 @@ namespace Scheduler
                     roomInProcess = roomList.GetRoom(count);
 
                     updateString = "INSERT INTO ScheduleRoom (ScheduleID, RoomCode, RoomName, RoomType, RoomCapacity, RoomDescription) VALUES ("
-                    + scheduleID.ToString() + ", ?, ?, ?, "
+                    + FileID.ToString() + ", ?, ?, ?, "
                     + roomInProcess.RoomCapacity + ", ?)";
 
                     objUpdateCommand.CommandText = updateString;
@@ -752,13 +752,13 @@ namespace Scheduler
             OleDbConnection objConnection = new OleDbConnection(connectString);
             OleDbCommand objUpdateCommand = new OleDbCommand(sectionInformation, objConnection);
             objConnection.Open();
-            sectionInformation = "Delete FROM ScheduleSection WHERE ScheduleID = " + scheduleID.ToString();
+            sectionInformation = "Delete FROM ScheduleSection WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = sectionInformation;
             objUpdateCommand.ExecuteScalar();
 
-            if (!sectionCollection.ListIsEmpty())
+            if (!theSectionList.ListIsEmpty())
             {
-                for (theSection = sectionCollection.FirstNode(); theSection != null; theSection = theSection.nextNode)
+                for (theSection = theSectionList.FirstNode(); theSection != null; theSection = theSection.nextNode)
                 {
                     // The slot string is built before the insert text, because it is bound as the
                     // last parameter.
@@ -766,7 +766,7 @@ namespace Scheduler
 
                     sectionInformation = "INSERT INTO ScheduleSection (ScheduleID, CourseCode, CourseName, SectionName, SectionSize, Duration, "
                     + "Frequency, SectionGroup, LecturerName, RoomType, " +
-                    "SectionSlot, IsLock) VALUES (" + scheduleID.ToString() + ", ?, ?, ?, "
+                    "SectionSlot, IsLock) VALUES (" + FileID.ToString() + ", ?, ?, ?, "
                     + theSection.sectionSize + ", "
                     + theSection.sectionDuration + ", "
                     + theSection.frequencyPerWeek + ", "
@@ -827,23 +827,23 @@ namespace Scheduler
             OleDbConnection objConnection = new OleDbConnection(connectString);
             OleDbCommand objUpdateCommand = new OleDbCommand(updateString, objConnection);
             objConnection.Open();
-            updateString = "Delete FROM SectionGrouping WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM SectionGrouping WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            updateString = "Delete FROM SectionGroupingSpecificRoom WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM SectionGroupingSpecificRoom WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            updateString = "Delete FROM SectionGroupingSpecificSlot WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM SectionGroupingSpecificSlot WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            updateString = "Delete FROM SectionGroupingOrderConstraint WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM SectionGroupingOrderConstraint WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            cg = coursegroupCollection.rootNode;
+            cg = theGroupTree.rootNode;
             saveAGroup(cg, objUpdateCommand);
             objConnection.Close();
         }
@@ -871,7 +871,7 @@ namespace Scheduler
             string updateString = "INSERT INTO SectionGrouping (ScheduleID, GroupID, GroupName, GroupParent, TimeSlotConstraint, " +
             "RoomConstraint, SpecificTimeSlot, SpecificRoom, IgnoreCapacityConstraint, GapBetweenCourses, " +
             "ScheduleMode, AdjacentSlot, TimeGapLecturer, TimeMandatory, SpecificTimeMandatory, " +
-            "SpecificRoomMandatory, OrderMandatory) VALUES (" + scheduleID.ToString() + ", " +
+            "SpecificRoomMandatory, OrderMandatory) VALUES (" + FileID.ToString() + ", " +
             theGroup.GroupID + ", ?, " +
             theGroup.GroupParent + ", " + theGroup.TimeSlotConstraint + ", " +
             theGroup.RoomConstraint + ", " + theGroup.SpecificTimeSlot + ", " +
@@ -890,7 +890,7 @@ namespace Scheduler
             {
                 string specificRoom = (string)theGroup.theSpecificRoom[i];
                 updateString = "INSERT INTO SectionGroupingSpecificRoom (ScheduleID, GroupID, theSpecificRoom) VALUES (" + 
-                    scheduleID.ToString() + ", " + theGroup.GroupID + ", ?)";
+                    FileID.ToString() + ", " + theGroup.GroupID + ", ?)";
                 objUpdateCommand.CommandText = updateString;
                 objUpdateCommand.Parameters.Clear();
                 AddTextParameter(objUpdateCommand, specificRoom);
@@ -904,7 +904,7 @@ namespace Scheduler
                 string specificDay = (string)theGroup.theSpecificDay[i];
                 string specificSlot = (string)theGroup.theSpecificTime[i];
                 updateString = "INSERT INTO SectionGroupingSpecificSlot (ScheduleID, GroupID, theSpecificDay, theSpecificSlot) VALUES (" +
-                    scheduleID.ToString() + ", " + theGroup.GroupID + ", ?, ?)";
+                    FileID.ToString() + ", " + theGroup.GroupID + ", ?, ?)";
                 objUpdateCommand.CommandText = updateString;
                 objUpdateCommand.Parameters.Clear();
                 AddTextParameter(objUpdateCommand, specificDay);
@@ -916,7 +916,7 @@ namespace Scheduler
 
                 string theCourse = (string)theGroup.OrderConstraintList[i];
                 updateString = "INSERT INTO SectionGroupingOrderConstraint (ScheduleID, GroupID, theCourse) VALUES (" +
-                scheduleID.ToString() + ", " + theGroup.GroupID + ", ?)";
+                FileID.ToString() + ", " + theGroup.GroupID + ", ?)";
                 objUpdateCommand.CommandText = updateString;
                 objUpdateCommand.Parameters.Clear();
                 AddTextParameter(objUpdateCommand, theCourse);
@@ -937,15 +937,15 @@ namespace Scheduler
             OleDbCommand objUpdateCommand = new OleDbCommand(updateString, objConnection);
 
             objConnection.Open();
-            updateString = "Delete FROM SectionLecturer WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM SectionLecturer WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            updateString = "Delete FROM SectionLecturerSpecificRoom WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM SectionLecturerSpecificRoom WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            updateString = "Delete FROM SectionLecturerSpecificSlot WHERE ScheduleID = " + scheduleID.ToString();
+            updateString = "Delete FROM SectionLecturerSpecificSlot WHERE ScheduleID = " + FileID.ToString();
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
@@ -955,7 +955,7 @@ namespace Scheduler
                     currentLecturer != null; currentLecturer = currentLecturer.nextNode)
                 {
                     updateString = "INSERT INTO SectionLecturer (ScheduleID, Lecturer, TimePreference, RoomPreference) VALUES (" +
-                    scheduleID.ToString() + ", ?, " +
+                    FileID.ToString() + ", ?, " +
                     currentLecturer.TimePreference + ", " + currentLecturer.RoomPreference + ")";
 
                     objUpdateCommand.CommandText = updateString;
@@ -972,7 +972,7 @@ namespace Scheduler
                         int prio = (int)currentLecturer.RoomPriority[count2];
 
                         updateString = "INSERT INTO SectionLecturerSpecificRoom (ScheduleID, Lecturer, theSpecificRoom, Inclusion, Stricness) VALUES (" +
-                        scheduleID.ToString() + ", ?, ?, " +
+                        FileID.ToString() + ", ?, ?, " +
                         roomInclusion + ", " + prio + ")";
 
                         objUpdateCommand.CommandText = updateString;
@@ -992,7 +992,7 @@ namespace Scheduler
                         int prio = (int)currentLecturer.TimePriority[count2];
 
                         updateString = "INSERT INTO SectionLecturerSpecificSlot (ScheduleID, Lecturer, theSpecificDay, theSpecificSlot, Inclusion, Stricness) VALUES (" +
-                        scheduleID.ToString() + ", ?, ?, ?, " + timeInclusion + ", " + prio + ")";
+                        FileID.ToString() + ", ?, ?, ?, " + timeInclusion + ", " + prio + ")";
 
                         objUpdateCommand.CommandText = updateString;
                         objUpdateCommand.Parameters.Clear();
@@ -1053,13 +1053,13 @@ namespace Scheduler
 
         /// <summary>
         /// Searches circularly from the section after the last match, so repeated calls step
-        /// through every match. type 0 selects the match in groupTree, type 1 in classList, and any
+        /// through every match. type 0 selects the match in groupTree, type 1 in CourseTreeView, and any
         /// other value in courseList.
         /// </summary>
         public bool FindCourseInSectionList(string aString, int type, bool ExactMatch)
         {
             bool returnValue = false;
-            clsSection currentCourse = sectionCollection.FirstNode();
+            clsSection currentCourse = theSectionList.FirstNode();
             clsSection scofirstSection = null;
             bool isUsed = false;
             // After a previous match, the search wraps to the first section when it reaches the
@@ -1070,7 +1070,7 @@ namespace Scheduler
                 scofirstSection = lastFoundSection;
                 if (currentCourse == null)
                 {
-                    currentCourse = sectionCollection.FirstNode();
+                    currentCourse = theSectionList.FirstNode();
                 }
             }
             string s;
@@ -1081,7 +1081,7 @@ namespace Scheduler
                 // up.
                 if ((!isUsed) && (lastFoundSection != null))
                 {
-                    scofirstSection = lastFoundSection.nextNode ?? sectionCollection.FirstNode();
+                    scofirstSection = lastFoundSection.nextNode ?? theSectionList.FirstNode();
                     isUsed = true;
                 }
                 if (currentCourse.theLecturer == null)
@@ -1110,9 +1110,9 @@ namespace Scheduler
                     }
                     else if (type == 1)
                     {
-                        classList.Select();
+                        CourseTreeView.Select();
                         TreeNode tn = currentCourse.ItemAtCourseGroupTreeView;
-                        classList.SelectedNode = tn;
+                        CourseTreeView.SelectedNode = tn;
                         returnValue = true;
                         break;
                     }
@@ -1128,7 +1128,7 @@ namespace Scheduler
                 currentCourse = currentCourse.nextNode;
                 if (currentCourse == null && lastFoundSection != null)
                 {
-                    currentCourse = sectionCollection.FirstNode();
+                    currentCourse = theSectionList.FirstNode();
                 }
             }
             // Only a search that ran off the end without wrapping clears the remembered match. A

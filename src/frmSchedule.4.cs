@@ -152,7 +152,7 @@ namespace Scheduler
 					saveString = aSection.sectionGroupView.Name;
 				}
 
-				aString = "ScheduleSection," + asw + "," + aSection.CourseCode + "," +
+				aString = "ScheduleSection," + FileID + "," + aSection.CourseCode + "," +
 					aSection.CourseName + "," + aSection.sectionName + "," +
 					aSection.roomType + "," + aSection.GetLecturerName() +
 					"," + aSection.sectionSize + "," + aSection.sectionDuration + "," +
@@ -178,7 +178,7 @@ namespace Scheduler
 		private void SaveSectionForSectionGroup(System.IO.StreamWriter SaveFile)
 		{
 			
-			clsGroup rootGroup = axp.rootNode;
+			clsGroup rootGroup = theGroupTree.rootNode;
 			
 			SaveEachSectionGroup(rootGroup, SaveFile);
 			
@@ -210,7 +210,7 @@ namespace Scheduler
 		private void SaveCurrentSectionGroup(clsGroup aGroup, System.IO.StreamWriter SaveFile)
 		{
 			
-			string aString = "SectionGrouping," + asw + "," +
+			string aString = "SectionGrouping," + FileID + "," +
 				aGroup.GroupID + "," + aGroup.GroupName + "," + aGroup.GroupParent +
 				"," + aGroup.TimeSlotConstraint + "," +
 				aGroup.RoomConstraint + "," + aGroup.SpecificTimeSlot +
@@ -232,7 +232,7 @@ namespace Scheduler
 				
 				string aRoom = (string) aGroup.theSpecificRoom[i];
 				
-				aString = "SectionGroupingSpecificRoom," + asw + "," +
+				aString = "SectionGroupingSpecificRoom," + FileID + "," +
 					aGroup.GroupID + "," + aRoom;
 				SaveFile.WriteLine(aString);
 				
@@ -247,7 +247,7 @@ namespace Scheduler
 				string aTime = (string) aGroup.theSpecificTime[i];
 				string aInclude = (string) aGroup.theSpecificInclude[i];
 				
-				aString = "SectionGroupingSpecificSlot," + asw + "," +
+				aString = "SectionGroupingSpecificSlot," + FileID + "," +
 					aGroup.GroupID + "," + aDay + "," + aTime + "," + aInclude;
 				SaveFile.WriteLine(aString);
 				
@@ -258,7 +258,7 @@ namespace Scheduler
 				
 				string aCourse = (string) aGroup.OrderConstraintList[i];
 				
-				aString = "SectionGroupingOrderConstraint," + asw + "," +
+				aString = "SectionGroupingOrderConstraint," + FileID + "," +
 					aGroup.GroupID + "," + aCourse;
 				SaveFile.WriteLine(aString);
 				
@@ -296,7 +296,7 @@ namespace Scheduler
 					roomGroupId = aRoom.roomGroup.getName();	
 				}
 				
-				aString = "ScheduleRoom," + asw + "," + aRoom.RoomCode + "," +
+				aString = "ScheduleRoom," + FileID + "," + aRoom.RoomCode + "," +
 					aRoom.RoomName + "," + aRoom.RoomType + "," +
 					aRoom.RoomCapacity.ToString() + "," + aRoom.RoomDescription + "," +
 					aRoom.hideOutput + "," + roomGroupId;
@@ -313,82 +313,82 @@ namespace Scheduler
 
 			// The 22 single-value lines below are read back by position, in exactly this order, so
 			// their order must stay the same on both sides.
-			string aString = "PrintData," + bnh.printHeaderLine1;
+			string aString = "PrintData," + thePrintData.printHeaderLine1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.printHeaderLine2;
+			aString = "PrintData," + thePrintData.printHeaderLine2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.printHeaderLine3;
+			aString = "PrintData," + thePrintData.printHeaderLine3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.printHeaderLine4;
+			aString = "PrintData," + thePrintData.printHeaderLine4;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customHeader1;
+			aString = "PrintData," + thePrintData.customHeader1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customHeader2;
+			aString = "PrintData," + thePrintData.customHeader2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customHeader3;
+			aString = "PrintData," + thePrintData.customHeader3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft1;
+			aString = "PrintData," + thePrintData.customFooterLeft1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft2;
+			aString = "PrintData," + thePrintData.customFooterLeft2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft3;
+			aString = "PrintData," + thePrintData.customFooterLeft3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft4;
+			aString = "PrintData," + thePrintData.customFooterLeft4;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft5;
+			aString = "PrintData," + thePrintData.customFooterLeft5;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter1;
+			aString = "PrintData," + thePrintData.customFooterCenter1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter2;
+			aString = "PrintData," + thePrintData.customFooterCenter2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter3;
+			aString = "PrintData," + thePrintData.customFooterCenter3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter4;
+			aString = "PrintData," + thePrintData.customFooterCenter4;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter5;
+			aString = "PrintData," + thePrintData.customFooterCenter5;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight1;
+			aString = "PrintData," + thePrintData.customFooterRight1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight2;
+			aString = "PrintData," + thePrintData.customFooterRight2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight3;
+			aString = "PrintData," + thePrintData.customFooterRight3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight4;
+			aString = "PrintData," + thePrintData.customFooterRight4;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight5;
+			aString = "PrintData," + thePrintData.customFooterRight5;
 			SaveFile.WriteLine(aString);
 			
 			// The last line packs the numeric settings, the image path, the text of bqm and
 			// textBeforeTitle. When loading, the last two fields are applied only if they are not
 			// empty.
-			aString = "PrintData," + bnh.fontSize.ToString() + "," + 
-				bnh.alignment + "," + bnh.customOrder + "," +
-				bnh.customFooterPosition.ToString() + "," + 
-				bnh.customHeaderFontSize.ToString() + "," +
-				bnh.customFooterFontSize.ToString() + "," + 
-				bnh.imagePath + "," + bqm.Text.Trim() + "," +
-				bnh.textBeforeTitle;
+			aString = "PrintData," + thePrintData.fontSize.ToString() + "," + 
+				thePrintData.alignment + "," + thePrintData.customOrder + "," +
+				thePrintData.customFooterPosition.ToString() + "," + 
+				thePrintData.customHeaderFontSize.ToString() + "," +
+				thePrintData.customFooterFontSize.ToString() + "," + 
+				thePrintData.imagePath + "," + bqm.Text.Trim() + "," +
+				thePrintData.textBeforeTitle;
 			
 			SaveFile.WriteLine(aString);
 
@@ -427,17 +427,17 @@ namespace Scheduler
 			string theSectionGroupConstraint = "SectionGroupingTimeConstraint";
 			string theSectionGroupIgnoreConstraint = "SectionGroupingIgnoreConstraint";
 
-			// Writes four lines whose values line up by index with bcl. The loader maps the hide,
+			// Writes four lines whose values line up by index with courseGroupList. The loader maps the hide,
 			// time and ignore values back to groups by position, so all four lines need the same
 			// count and order.
-			for (int i = 0; i < bcl.Count; i++)
+			for (int i = 0; i < courseGroupList.Count; i++)
 			{
 				theSectionGroupCode = theSectionGroupCode + ",";
 				theHideOutput = theHideOutput + ",";
 				theSectionGroupConstraint = theSectionGroupConstraint + ",";
 				theSectionGroupIgnoreConstraint = theSectionGroupIgnoreConstraint + ",";
 
-				aCourseGroup = (clsCourseGroup) bcl[i];
+				aCourseGroup = (clsCourseGroup) courseGroupList[i];
 
 				theSectionGroupCode = theSectionGroupCode +
 				                      aCourseGroup.Name;
@@ -468,7 +468,7 @@ namespace Scheduler
 
 			for (aLecturer = lecturerList.FirstNode(); aLecturer != null; aLecturer = aLecturer.nextNode)
 			{
-				aString = "SectionLecturer," + asw + "," + aLecturer.getLecturerName() +
+				aString = "SectionLecturer," + FileID + "," + aLecturer.getLecturerName() +
 				          "," + aLecturer.TimePreference + "," + aLecturer.RoomPreference + "," +
 				          aLecturer.hideLecturer + "," + aLecturer.spreadOption + "," +
 				          aLecturer.spreadSize + "," + aLecturer.LecturerCode;
@@ -484,7 +484,7 @@ namespace Scheduler
 
 					// Specific room and slot rows point back to their lecturer by name, not by
 					// code.
-					aString = "SectionLecturerSpecificRoom," + asw + "," +
+					aString = "SectionLecturerSpecificRoom," + FileID + "," +
 					          aLecturer.getLecturerName() + "," + aRoom + "," + aInclude + "," +
 					          aPriority;
 					SaveFile.WriteLine(aString);
@@ -499,7 +499,7 @@ namespace Scheduler
 					bool aInclude = (bool) aLecturer.theTimeInclusion[i];
 					int aPriority = (int) aLecturer.TimePriority[i];
 
-					aString = "SectionLecturerSpecificSlot," + asw + "," +
+					aString = "SectionLecturerSpecificSlot," + FileID + "," +
 					          aLecturer.getLecturerName() + "," + aDay + "," + aTime + "," +
 					          aInclude + "," + aPriority;
 					SaveFile.WriteLine(aString);
@@ -517,7 +517,7 @@ namespace Scheduler
 			for (int i = 0; i < azv.Count; i++)
 			{
 				aTempData = (int) azv[i];
-				aString = "ScheduleExcludedSlot," + asw + "," + aTempData.ToString();
+				aString = "ScheduleExcludedSlot," + FileID + "," + aTempData.ToString();
 				SaveFile.WriteLine(aString);
 			}
 			
@@ -534,15 +534,15 @@ namespace Scheduler
 			
 			bool isFirstTablePage = true;
 			
-			// The flag is saved as true only while awy has no items.
-			if (awy.Items.Count != 0)
+			// The flag is saved as true only while CustomDate has no items.
+			if (CustomDate.Items.Count != 0)
 			{
 				isFirstTablePage = false;
 			}
 			
 			// DayToInclude is written as seven fields, indices 0 to 6. The loader's field order
 			// must match this line.
-			aString = "ScheduleGeneralData," + asw + "," + GeneralData.StartTime +
+			aString = "ScheduleGeneralData," + FileID + "," + GeneralData.StartTime +
 				"," + GeneralData.EndTime + "," + GeneralData.DurationPerSlot +
 				"," + GeneralData.IntervalBetweenSlot + "," +
 				GeneralData.IsCustom + "," + GeneralData.DayToInclude[0] +
@@ -568,7 +568,7 @@ namespace Scheduler
 				
 				timeSlot aSlot = (timeSlot) GeneralData.theBreakTime[i];
 				
-				aString = "ScheduleBreakTime," + asw + "," + aSlot.startTime +
+				aString = "ScheduleBreakTime," + FileID + "," + aSlot.startTime +
 					"," +
 					aSlot.endTime + "," + aSlot.dayName + "," + aSlot.isCustomDay;
 					
@@ -581,7 +581,7 @@ namespace Scheduler
 			for (i = 0; i < GeneralData.CustomDateCheck.Count; i++)
 			{
 				
-				aString = "ScheduleCustomDate," + asw + "," +
+				aString = "ScheduleCustomDate," + FileID + "," +
 				          GeneralData.CustomDateCheck[i];
 				          
 				SaveFile.WriteLine(aString);
@@ -628,16 +628,16 @@ namespace Scheduler
 				
 				System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 				
-				// The value of ayh is stored in ayk and written as the third field of the identity
+				// The value of NumAttempt is stored in scheduleAttempt and written as the third field of the identity
 				// line.
-				ayk = (int) ayh.Value;
+				scheduleAttempt = (int) NumAttempt.Value;
 				
 				SaveText.WriteLine("SCHEDULEDATA");
 				
 				SaveText.WriteLine(this.Text);
 				
 				SaveText.WriteLine(ScheduleCreated + "," + ScheduleGenerated +
-				                   "," + ayk.ToString());
+				                   "," + scheduleAttempt.ToString());
 				                   
 				SaveText.WriteLine("ScheduleRoom");
 				SaveRoom(SaveText);
@@ -712,9 +712,9 @@ namespace Scheduler
 				}
 				
 				aString = LoadText.ReadLine();
-				// The second line is the window title that was saved and is kept in asx. With
+				// The second line is the window title that was saved and is kept in ScheduleName. With
 				// openExisting it is replaced later on.
-				asx = aString;
+				ScheduleName = aString;
 				
 				aString = LoadText.ReadLine();
 				ReadScheduleIdentity(aString);
@@ -738,7 +738,7 @@ namespace Scheduler
 					{
 						aString = RemoveFirstWord(aString, ",");
 						// Only the "ScheduleRoom" field is removed here. ReadRoom still gets the
-						// schedule id (asw) as its first field.
+						// schedule id (FileID) as its first field.
 						ReadRoom(aString);
 					}
 					else
@@ -903,7 +903,7 @@ namespace Scheduler
 				if ((ScheduleCreated == true) && (ScheduleGenerated == true))
 				{
 					
-					axo.AddSectionToSchedule(DayScheduleList, roomList,
+					theSectionList.AddSectionToSchedule(DayScheduleList, roomList,
 					                         GeneralData);
 					                         
 					ShowUnPlacedSection();
@@ -918,12 +918,12 @@ namespace Scheduler
 				{
 					
 					this.Text = theFileName + " - " + theFileID.ToString();
-					asx = theFileName;
-					ata.Nodes[0].Text = theFileName;
-					bck.Nodes[0].Text = theFileName;
-					asw = theFileID;
-					axn = theFolderIndex;
-					asv = 1;
+					ScheduleName = theFileName;
+					groupTree.Nodes[0].Text = theFileName;
+					CourseTreeView.Nodes[0].Text = theFileName;
+					FileID = theFileID;
+					scheduleGroup = theFolderIndex;
+					DirtyArea = 1;
 					
 				}
 				
@@ -946,7 +946,7 @@ namespace Scheduler
 			
 			// Calls LockUnlockSelected again for each section whose isLock flag is set, so loaded
 			// or reset sections regain their locks.
-			for (clsSection currentSection = axo.FirstNode(); currentSection != null;
+			for (clsSection currentSection = theSectionList.FirstNode(); currentSection != null;
 			     currentSection = currentSection.nextNode)
 			{
 				
@@ -964,7 +964,7 @@ namespace Scheduler
 		/// </summary>
 		private void ResetCoursesGroupHolder()
 		{
-			for (clsSection currentSection = axo.FirstNode(); currentSection != null;
+			for (clsSection currentSection = theSectionList.FirstNode(); currentSection != null;
 			     currentSection = currentSection.nextNode)
 			{
 				currentSection.resetTabuList();
@@ -976,13 +976,13 @@ namespace Scheduler
 		private void LinkSectionToGroup()
 		{
 
-			for (clsSection currentSection = axo.FirstNode(); currentSection != null;
+			for (clsSection currentSection = theSectionList.FirstNode(); currentSection != null;
 			     currentSection = currentSection.nextNode)
 			{
 
 				// A section joins only the first course group whose name equals its tempGroupName.
 				// Sections with no match stay ungrouped.
-				foreach (clsCourseGroup aCourseGroup in bcl)
+				foreach (clsCourseGroup aCourseGroup in courseGroupList)
 				{
 					if (currentSection.tempGroupName.Equals(aCourseGroup.Name))
 					{
@@ -1029,127 +1029,127 @@ namespace Scheduler
 					// becomes the value.
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.printHeaderLine1 = aString;
+					thePrintData.printHeaderLine1 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.printHeaderLine2 = aString;
+					thePrintData.printHeaderLine2 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.printHeaderLine3 = aString;
+					thePrintData.printHeaderLine3 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.printHeaderLine4 = aString;
+					thePrintData.printHeaderLine4 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customHeader1 = aString;
+					thePrintData.customHeader1 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customHeader2 = aString;
+					thePrintData.customHeader2 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customHeader3 = aString;
+					thePrintData.customHeader3 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft1 = aString;
+					thePrintData.customFooterLeft1 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft2 = aString;
+					thePrintData.customFooterLeft2 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft3 = aString;
+					thePrintData.customFooterLeft3 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft4 = aString;
+					thePrintData.customFooterLeft4 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft5 = aString;
+					thePrintData.customFooterLeft5 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter1 = aString;
+					thePrintData.customFooterCenter1 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter2 = aString;
+					thePrintData.customFooterCenter2 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter3 = aString;
+					thePrintData.customFooterCenter3 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter4 = aString;
+					thePrintData.customFooterCenter4 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter5 = aString;
+					thePrintData.customFooterCenter5 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight1 = aString;
+					thePrintData.customFooterRight1 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight2 = aString;
+					thePrintData.customFooterRight2 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight3 = aString;
+					thePrintData.customFooterRight3 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight4 = aString;
+					thePrintData.customFooterRight4 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight5 = aString;
+					thePrintData.customFooterRight5 = aString;
 
 					aString = LoadText.ReadLine();
 					aString = RemoveFirstWord(aString, ",");
 					
 					string aValue = SeparateWord(aString, ",");
 					
-					bnh.fontSize = Convert.ToInt32(aValue);
+					thePrintData.fontSize = Convert.ToInt32(aValue);
 					aString = RemoveFirstWord(aString, ",");
 					
 					aValue = SeparateWord(aString, ",");
 					
-					bnh.alignment = Convert.ToInt32(aValue);
+					thePrintData.alignment = Convert.ToInt32(aValue);
 					aString = RemoveFirstWord(aString, ",");
 					
 					aValue = SeparateWord(aString, ",");
 					
-					bnh.customOrder = Convert.ToInt32(aValue);
+					thePrintData.customOrder = Convert.ToInt32(aValue);
 					aString = RemoveFirstWord(aString, ",");
 					
 					aValue = SeparateWord(aString, ",");
 					
-					bnh.customFooterPosition = Convert.ToInt32(aValue);
+					thePrintData.customFooterPosition = Convert.ToInt32(aValue);
 					aString = RemoveFirstWord(aString, ",");
 					
 					aValue = SeparateWord(aString, ",");
 					
-					bnh.customHeaderFontSize = Convert.ToInt32(aValue);
+					thePrintData.customHeaderFontSize = Convert.ToInt32(aValue);
 					aString = RemoveFirstWord(aString, ",");
 					
 					aValue = SeparateWord(aString, ",");
 					
-					bnh.customFooterFontSize = Convert.ToInt32(aValue);
+					thePrintData.customFooterFontSize = Convert.ToInt32(aValue);
 					aString = RemoveFirstWord(aString, ",");
 					
 					aValue = SeparateWord(aString, ",");
-					bnh.imagePath = aValue;
+					thePrintData.imagePath = aValue;
 					aString = RemoveFirstWord(aString, ",");
 					
 					aValue = SeparateWord(aString, ",");
@@ -1166,7 +1166,7 @@ namespace Scheduler
 					if (aValue.Equals("") == false)
 					{
 						aString = RemoveFirstWord(aString, ",");
-						bnh.textBeforeTitle = aValue;
+						thePrintData.textBeforeTitle = aValue;
 					}
 					
 				}
@@ -1252,7 +1252,7 @@ namespace Scheduler
 				aHeader = SeparateWord(aString, ",");
 
 				// The names line creates one course group per name, in file order. The three lines
-				// after it are applied to bcl by that position.
+				// after it are applied to courseGroupList by that position.
 				if (aHeader.Equals("SectionGrouping") == true)
 				{
 					aString = RemoveFirstWord(aString, ",");
@@ -1288,9 +1288,9 @@ namespace Scheduler
 
 						while (!aString.Equals(""))
 						{
-							// The nth value goes to bcl[n], so this assumes bcl holds the groups
+							// The nth value goes to courseGroupList[n], so this assumes courseGroupList holds the groups
 							// in the same order as the names line.
-							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
+							currentCourseGroup = (clsCourseGroup) courseGroupList[noOfSection];
 							aHeader = SeparateWord(aString, ",");
 							aString = RemoveFirstWord(aString, ",");
 
@@ -1331,7 +1331,7 @@ namespace Scheduler
 
 						while (!aString.Equals(""))
 						{
-							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
+							currentCourseGroup = (clsCourseGroup) courseGroupList[noOfSection];
 							aHeader = SeparateWord(aString, ",");
 							aString = RemoveFirstWord(aString, ",");
 							int aValue = Convert.ToInt32(aHeader);
@@ -1365,7 +1365,7 @@ namespace Scheduler
 
 						while (!aString.Equals(""))
 						{
-							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
+							currentCourseGroup = (clsCourseGroup) courseGroupList[noOfSection];
 							aHeader = SeparateWord(aString, ",");
 							aString = RemoveFirstWord(aString, ",");
 							bool aValue = Convert.ToBoolean(aHeader);

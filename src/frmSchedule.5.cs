@@ -174,10 +174,10 @@ namespace Scheduler
                     // The first grouping with no parent becomes the root; every later one is
                     // attached as a child of the group that was open when it was read.
                     if(tempNode!=null)
-                   axp.AddChild(tempNode, currentNode);
+                   theGroupTree.AddChild(tempNode, currentNode);
                     else
                     {
-                        axp.rootNode = currentNode;
+                        theGroupTree.rootNode = currentNode;
                     }
                 }
                 else if (header.Equals("SectionGroupingSpecificSlot")
@@ -398,8 +398,8 @@ namespace Scheduler
             newSection.sectionParent = currentNode;
             azm.Sort();
 
-            axp.AddSectionToGroup(currentNode, newSection);
-            axo.AddNode(newSection);
+            theGroupTree.AddSectionToGroup(currentNode, newSection);
+            theSectionList.AddNode(newSection);
 
             // The stored error message is shown only when the section has no slots, meaning it
             // failed to place.
@@ -817,16 +817,16 @@ namespace Scheduler
             string numberDay = getParam(data, ",");
 
 
-            ayk = Convert.ToInt32(numberDay);
+            scheduleAttempt = Convert.ToInt32(numberDay);
 
-            // The stored day count is kept in full in ayk, but the control shows at most 200.
-            if (ayk > 200)
+            // The stored day count is kept in full in scheduleAttempt, but the control shows at most 200.
+            if (scheduleAttempt > 200)
             {
-                ayh.Value = 200;
+                NumAttempt.Value = 200;
             }
             else
             {
-                ayh.Value = ayk;
+                NumAttempt.Value = scheduleAttempt;
             }
 
 

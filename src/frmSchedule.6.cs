@@ -524,17 +524,17 @@ namespace Scheduler
     /// </summary>
     private string createFolder(string OutputDestFolder)
     {
-        string odir = asx;
+        string odir = ScheduleName;
         string dir = OutputDestFolder+"\\" + odir;
 
         int dTry = 0;
         DirectoryInfo d = new DirectoryInfo(dir);
-        // Tries asx, then asx1, asx2 and so on. For example, if asx and asx1 exist, asx2 is
+        // Tries ScheduleName, then asx1, asx2 and so on. For example, if ScheduleName and asx1 exist, asx2 is
         // created and returned.
         while (d.Exists)
         {
             dTry++;
-            odir = asx + dTry.ToString();
+            odir = ScheduleName + dTry.ToString();
             dir = OutputDestFolder+"\\" + odir;
             d = new DirectoryInfo(dir);
         }
@@ -686,9 +686,9 @@ namespace Scheduler
             s_output = "<div id=\"dropmenu1\" class=\"dropmenudiv\">";
             m_streamWriter.WriteLine(s_output);
             // One link per tab page, named by tab index: the first tab links to byday0.htm.
-            for (a = 0; a < auj.TabPages.Count; a++)
+            for (a = 0; a < TabDayList.TabPages.Count; a++)
             {
-                s_output = "<a href=\"byday"+a.ToString()+".htm\">" + auj.TabPages[a].Text + "</a>";
+                s_output = "<a href=\"byday"+a.ToString()+".htm\">" + TabDayList.TabPages[a].Text + "</a>";
                 m_streamWriter.WriteLine(s_output);
             }
             s_output = "</div>";
@@ -821,16 +821,16 @@ namespace Scheduler
 
         s_output = "<div id=\"dropmenu10\" class=\"dropmenudiv\">";
         m_streamWriter.WriteLine(s_output);
-        // Each entry in bcl must be a clsCourseGroup, or the cast throws. Group a links to
+        // Each entry in courseGroupList must be a clsCourseGroup, or the cast throws. Group a links to
         // pageName + a + ".htm".
-        for (a = 0; a < bcl.Count; a++)
+        for (a = 0; a < courseGroupList.Count; a++)
         {
-            clsCourseGroup cG = (clsCourseGroup)bcl[a];
+            clsCourseGroup cG = (clsCourseGroup)courseGroupList[a];
             s_output = "<a href=\""+pageName+a.ToString()+".htm\">" + cG.Name + "</a>";
             m_streamWriter.WriteLine(s_output);
         }
-        // After the loop, a equals bcl.Count, so ungrouped sections get the next number. With 3
-        // groups that is pageName3.htm. With an empty bcl it is pageName0.htm, the only link.
+        // After the loop, a equals courseGroupList.Count, so ungrouped sections get the next number. With 3
+        // groups that is pageName3.htm. With an empty courseGroupList it is pageName0.htm, the only link.
         s_output = "<a href=\"" + pageName + a.ToString() + ".htm\">-Ungrouped Sections-</a>";
         m_streamWriter.WriteLine(s_output);
         s_output = "</div>";

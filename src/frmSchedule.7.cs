@@ -271,7 +271,7 @@ namespace Scheduler
             for (index = 0; index < this.DayScheduleList.Count; index++)
             {
                 dayView = (ListView) this.DayScheduleList[index];
-                tempDayScheduleList.Add(this.bye(dayView, index, this.auj.TabPages[index].Text));
+                tempDayScheduleList.Add(this.bye(dayView, index, this.TabDayList.TabPages[index].Text));
             }
             // Every day must pass bwt. After that, the first converted day serves as the column
             // template and data holder for all days.
@@ -286,7 +286,7 @@ namespace Scheduler
                 {
                     // One view per course group, with columns copied from the template. bxw
                     // receives the group index.
-                    for (index = 0; index < this.bcl.Count; index++)
+                    for (index = 0; index < this.courseGroupList.Count; index++)
                     {
                         groupView = new ListView();
                         for (column = 0; column < dayView.Columns.Count; column++)
@@ -297,11 +297,11 @@ namespace Scheduler
                         tempDayScheduleList.Add(groupView);
                     }
                     // The ungrouped view reuses the template view itself, filled with index
-                    // bcl.Count. So it must be added last, after the group views have copied its
+                    // courseGroupList.Count. So it must be added last, after the group views have copied its
                     // columns.
                     if (IncludeUngroup)
                     {
-                        this.bxw(dayView, this.bcl.Count);
+                        this.bxw(dayView, this.courseGroupList.Count);
                         tempDayScheduleList.Add(dayView);
                     }
                 }
@@ -372,7 +372,7 @@ namespace Scheduler
                 {
                     if (type == 1)
                     {
-                        sectionsNameList = this.asx;
+                        sectionsNameList = this.ScheduleName;
                     }
                     else if (type == 2)
                     {
@@ -393,7 +393,7 @@ namespace Scheduler
                 }
                 else
                 {
-                    group = (clsCourseGroup) this.bcl[j];
+                    group = (clsCourseGroup) this.courseGroupList[j];
                     sectionsNameList = group.Name;
                 }
                 // A hidden group's view is skipped entirely. EndOfData is still written if it
@@ -449,13 +449,13 @@ namespace Scheduler
             ArrayList dayViews = new ArrayList();
             if (OrganizeByGroup)
             {
-                for (int k = 0; k < this.bcl.Count; k++)
+                for (int k = 0; k < this.courseGroupList.Count; k++)
                 {
                     dayViews.Clear();
                     for (int i = 0; i < this.DayScheduleList.Count; i++)
                     {
                         ListView view = (ListView) this.DayScheduleList[i];
-                        dayViews.Add(this.byf(view, i, this.auj.TabPages[i].Text, k));
+                        dayViews.Add(this.byf(view, i, this.TabDayList.TabPages[i].Text, k));
                     }
                     // byc runs before byd, and both run before the days are combined. They change
                     // the per-day views, so CombineDayViews sees their result.
@@ -478,7 +478,7 @@ namespace Scheduler
                     for (int j = 0; j < this.DayScheduleList.Count; j++)
                     {
                         ListView ungroupedView = (ListView) this.DayScheduleList[j];
-                        dayViews.Add(this.byf(ungroupedView, j, this.auj.TabPages[j].Text, this.bcl.Count));
+                        dayViews.Add(this.byf(ungroupedView, j, this.TabDayList.TabPages[j].Text, this.courseGroupList.Count));
                     }
                     if (!TimeStructureFormat)
                     {
@@ -498,7 +498,7 @@ namespace Scheduler
                 for (int m = 0; m < this.DayScheduleList.Count; m++)
                 {
                     ListView allView = (ListView) this.DayScheduleList[m];
-                    dayViews.Add(this.byf(allView, m, this.auj.TabPages[m].Text, -1));
+                    dayViews.Add(this.byf(allView, m, this.TabDayList.TabPages[m].Text, -1));
                 }
                 if (!TimeStructureFormat)
                 {
@@ -527,11 +527,11 @@ namespace Scheduler
             bool needToExit = true;
             // lecturerList is rewound here but not used in this method.
             this.lecturerList.FirstNode();
-            for (int groupIndex = 0; groupIndex <= this.bcl.Count; groupIndex++)
+            for (int groupIndex = 0; groupIndex <= this.courseGroupList.Count; groupIndex++)
             {
-                if (groupIndex < this.bcl.Count)
+                if (groupIndex < this.courseGroupList.Count)
                 {
-                    group = (clsCourseGroup) this.bcl[groupIndex];
+                    group = (clsCourseGroup) this.courseGroupList[groupIndex];
                 }
                 else
                 {
@@ -540,10 +540,10 @@ namespace Scheduler
                 if ((group == null) || !group.hideOutput)
                 {
                     int sectionIndex = 0;
-                    section = this.axo.FirstNode();
+                    section = this.theSectionList.FirstNode();
                     needToExit = true;
                     // For a group, this walks the group's own sections by index. For the ungrouped
-                    // row it walks axo's linked list, and it stops at the end or at the first
+                    // row it walks theSectionList's linked list, and it stops at the end or at the first
                     // section that belongs to a group.
                     while (needToExit)
                     {
@@ -685,7 +685,7 @@ namespace Scheduler
             for (int i = 0; i < this.DayScheduleList.Count; i++)
             {
                 ListView view = (ListView) this.DayScheduleList[i];
-                TempList.Add(this.BuildGroupDayView(view, i, this.auj.TabPages[i].Text));
+                TempList.Add(this.BuildGroupDayView(view, i, this.TabDayList.TabPages[i].Text));
             }
             this.FillGroupSchedule(TempList);
             if (!TimeStructureFormat)
@@ -710,15 +710,15 @@ namespace Scheduler
             ArrayList dayViews = new ArrayList();
             if (OrganizeByGroup)
             {
-                for (int k = 0; k < this.bcl.Count; k++)
+                for (int k = 0; k < this.courseGroupList.Count; k++)
                 {
                     dayViews.Clear();
                     for (int i = 0; i < this.DayScheduleList.Count; i++)
                     {
                         ListView view = (ListView) this.DayScheduleList[i];
-                        dayViews.Add(this.bxp(view, i, this.auj.TabPages[i].Text));
+                        dayViews.Add(this.bxp(view, i, this.TabDayList.TabPages[i].Text));
                     }
-                    // k selects course group k. bcl.Count below means ungrouped sections only, and
+                    // k selects course group k. courseGroupList.Count below means ungrouped sections only, and
                     // -1 means all sections.
                     this.FillLecturerSchedule(dayViews, k);
                     if (!TimeStructureFormat)
@@ -738,9 +738,9 @@ namespace Scheduler
                     for (int j = 0; j < this.DayScheduleList.Count; j++)
                     {
                         ListView ungroupedView = (ListView) this.DayScheduleList[j];
-                        dayViews.Add(this.bxp(ungroupedView, j, this.auj.TabPages[j].Text));
+                        dayViews.Add(this.bxp(ungroupedView, j, this.TabDayList.TabPages[j].Text));
                     }
-                    this.FillLecturerSchedule(dayViews, this.bcl.Count);
+                    this.FillLecturerSchedule(dayViews, this.courseGroupList.Count);
                     if (!TimeStructureFormat)
                     {
                         this.byc(dayViews);
@@ -759,7 +759,7 @@ namespace Scheduler
                 for (int m = 0; m < this.DayScheduleList.Count; m++)
                 {
                     ListView allView = (ListView) this.DayScheduleList[m];
-                    dayViews.Add(this.bxp(allView, m, this.auj.TabPages[m].Text));
+                    dayViews.Add(this.bxp(allView, m, this.TabDayList.TabPages[m].Text));
                 }
                 this.FillLecturerSchedule(dayViews, -1);
                 if (!TimeStructureFormat)
@@ -835,7 +835,7 @@ namespace Scheduler
                                 // row of each day.
                                 if (!dayLabelled)
                                 {
-                                    dayItem.SubItems.Add(this.auj.TabPages[i].Text);
+                                    dayItem.SubItems.Add(this.TabDayList.TabPages[i].Text);
                                 }
                             }
                             rowIndex++;
@@ -870,7 +870,7 @@ namespace Scheduler
                     view = (ListView) dayViews[m];
                     for (int n = 0; n < view.Items.Count; n++)
                     {
-                        rowItem = new ListViewItem(this.auj.TabPages[m].Text);
+                        rowItem = new ListViewItem(this.TabDayList.TabPages[m].Text);
                         ListViewItem sourceItem = view.Items[n];
                         for (int j = 0; j < sourceItem.SubItems.Count; j++)
                         {
@@ -895,8 +895,8 @@ namespace Scheduler
 
         /// <summary>
         /// Fills the per-day lecturer views, one row per lecturer that is not hidden, in
-        /// lecturerList order. theIndex selects the sections: 0 up to bcl.Count − 1 is that course
-        /// group, bcl.Count is ungrouped sections, and -1 is all sections.
+        /// lecturerList order. theIndex selects the sections: 0 up to courseGroupList.Count − 1 is that course
+        /// group, courseGroupList.Count is ungrouped sections, and -1 is all sections.
         /// </summary>
         private void FillLecturerSchedule(ArrayList TempList, int theIndex)
         {
@@ -913,9 +913,9 @@ namespace Scheduler
                         clsCourseGroup group;
                         bool flag = false;
                         section = (clsSection) theNode.SectionTaught[sectionIndex];
-                        if ((theIndex >= 0) && (theIndex < this.bcl.Count))
+                        if ((theIndex >= 0) && (theIndex < this.courseGroupList.Count))
                         {
-                            group = (clsCourseGroup) this.bcl[theIndex];
+                            group = (clsCourseGroup) this.courseGroupList[theIndex];
                             if (section.sectionGroupView == group)
                             {
                                 flag = true;
@@ -923,7 +923,7 @@ namespace Scheduler
                         }
                         // The three checks cannot all match together, so each value of theIndex
                         // selects exactly one filter.
-                        if ((theIndex == this.bcl.Count) && (section.sectionGroupView == null))
+                        if ((theIndex == this.courseGroupList.Count) && (section.sectionGroupView == null))
                         {
                             flag = true;
                         }
@@ -1088,13 +1088,13 @@ namespace Scheduler
                 flag = false;
             }
             clsCourseGroup group = null;
-            for (count = 0; count <= this.bcl.Count; count++)
+            for (count = 0; count <= this.courseGroupList.Count; count++)
             {
                 bool hidden = false;
                 string groupName;
-                if (count < this.bcl.Count)
+                if (count < this.courseGroupList.Count)
                 {
-                    group = (clsCourseGroup) this.bcl[count];
+                    group = (clsCourseGroup) this.courseGroupList[count];
                     if (group.hideOutput)
                     {
                         hidden = true;

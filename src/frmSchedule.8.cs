@@ -296,7 +296,7 @@ namespace Scheduler
                     }
                     else
                     {
-                        tempCourse = (clsCourseGroup)bcl[listViewNumber];
+                        tempCourse = (clsCourseGroup)courseGroupList[listViewNumber];
                         titleTest = "Master Timetable (" + suborTitle + ") - " + tempCourse.Name;
                     }
 
@@ -309,7 +309,7 @@ namespace Scheduler
                 fs = new FileStream(folderLocation + "\\" + removedSpaceTitle + locString + ".htm", FileMode.Create);
                 sw = new StreamWriter(fs);
 
-                bxe(sw, "Timetable for " + asx + " - " + titleTest);
+                bxe(sw, "Timetable for " + ScheduleName + " - " + titleTest);
                 bxf(sw, timeSlotList);
 
                 //Add color
@@ -453,7 +453,7 @@ namespace Scheduler
 
                 if (groupType == 1)
                 {
-                    title = auj.TabPages[listViewNumber].Text;
+                    title = TabDayList.TabPages[listViewNumber].Text;
                 }
                 else if (groupType == 2)
                 {
@@ -485,7 +485,7 @@ namespace Scheduler
 
                     tempListView = (ListView)listViewList[listViewNumber];
 
-                    bxe(sw, "Timetable for " + asx + titleString + " - " + title);
+                    bxe(sw, "Timetable for " + ScheduleName + titleString + " - " + title);
                     bxf(sw, timeSlotList);
                     bxa(sw, "Time Format: <a href=\"" + suffix + fileNumber + ".htm \">Top</a> | <a href=\"" + suffix + fileNumber + "L.htm\">Left</a>", "links");
                     bxa(sw, title, "title");
@@ -591,7 +591,7 @@ namespace Scheduler
             title = "Summarized Lecturers Teaching Assignment";
             returnTitle = title;
 
-            bxe(sw, "Timetable for " + asx + " - " + title);
+            bxe(sw, "Timetable for " + ScheduleName + " - " + title);
             bxf(sw, listViewList);
             bxa(sw, returnTitle, "title");
             bwy(sw, "0", "0", "0", "border");
@@ -734,7 +734,7 @@ namespace Scheduler
 
                 if (exportType == 1)
                 {
-                    lecturerName = auj.TabPages[numberOfListView].Text;
+                    lecturerName = TabDayList.TabPages[numberOfListView].Text;
                 }
                 else if (exportType == 2)
                 {
@@ -830,7 +830,7 @@ namespace Scheduler
             for (i = 0; i < DayScheduleList.Count; i++)
             {
                 tempListView = (ListView)DayScheduleList[i];
-                tempDayScheduleList.Add(byf(tempListView, i, auj.TabPages[i].Text, -1));
+                tempDayScheduleList.Add(byf(tempListView, i, TabDayList.TabPages[i].Text, -1));
             }
 
             //Every day must share the same time slots for the room and lecturer formats
@@ -933,7 +933,7 @@ namespace Scheduler
 
         /// <summary>
         /// Builds the master view rows for every day. A groupIndex of -1 shows all sections. An
-        /// index inside bcl keeps only that course group's sections. An index equal to bcl.Count
+        /// index inside courseGroupList keeps only that course group's sections. An index equal to courseGroupList.Count
         /// passes a null group with the filter on to bws.
         /// </summary>
         private void FillMasterTimetable(ListView masterListView, int groupIndex)
@@ -955,13 +955,13 @@ namespace Scheduler
             bool hasSection;
             bool groupFilter = false;
 
-            if (groupIndex >= 0 && groupIndex < bcl.Count)
+            if (groupIndex >= 0 && groupIndex < courseGroupList.Count)
             {
-                courseGroup = (clsCourseGroup)bcl[groupIndex];
+                courseGroup = (clsCourseGroup)courseGroupList[groupIndex];
                 groupFilter = true;
             }
 
-            if (groupIndex == bcl.Count)
+            if (groupIndex == courseGroupList.Count)
             {
                 groupFilter = true;
             }
@@ -969,7 +969,7 @@ namespace Scheduler
             for (day = 0; day < DayScheduleList.Count; day++)
             {
                 dayListView = (ListView)DayScheduleList[day];
-                newRow = CreateEmptyListViewItem(masterListView.Columns.Count, auj.TabPages[day].Text);
+                newRow = CreateEmptyListViewItem(masterListView.Columns.Count, TabDayList.TabPages[day].Text);
                 rowList = new ArrayList();
                 rowList.Add(newRow);
                 masterColumn = 1;
@@ -1356,7 +1356,7 @@ namespace Scheduler
                 for (i = 0; i < dayList.Count; i++)
                 {
                     dayListView = (ListView)dayList[i];
-                    dayItem = new ListViewItem(auj.TabPages[i].Text);
+                    dayItem = new ListViewItem(TabDayList.TabPages[i].Text);
 
                     for (j = 1; j < dayListView.Columns.Count; j++)
                     {

@@ -26,7 +26,7 @@ namespace Scheduler {
                     var theDaylist = (ListView) sched[j];
                     // The day label comes from the tab at the same index, so DayScheduleList and
                     // the tab pages must stay in the same order.
-                    var it = new ListViewItem(auj.TabPages[j].Text);
+                    var it = new ListViewItem(TabDayList.TabPages[j].Text);
                     for (int k = 1; k < theDaylist.Columns.Count; k++) {
                         if (j == 0) {
                             a.Columns.Add(theDaylist.Columns[k].Text, 80, HorizontalAlignment.Left);
@@ -222,13 +222,13 @@ namespace Scheduler {
 
             clsCourseGroup theGroup = null;
             bool allLoop = false;
-            // An increment inside bcl selects that course group. An increment equal to bcl.Count
+            // An increment inside courseGroupList selects that course group. An increment equal to courseGroupList.Count
             // sets allLoop with no group. Any other value leaves allLoop false.
-            if (increment >= 0 && increment < bcl.Count) {
-                theGroup = (clsCourseGroup) bcl[increment];
+            if (increment >= 0 && increment < courseGroupList.Count) {
+                theGroup = (clsCourseGroup) courseGroupList[increment];
                 allLoop = true;
             }
-            if (increment == bcl.Count) {
+            if (increment == courseGroupList.Count) {
                 allLoop = true;
             }
 
@@ -452,7 +452,7 @@ namespace Scheduler {
             string tempStr;
 
             for (int i = 0; i < DayScheduleList.Count; i++) {
-                sw.WriteLine(auj.TabPages[i].Text);
+                sw.WriteLine(TabDayList.TabPages[i].Text);
 
                 var theDaylist = (ListView) DayScheduleList[i];
                 tempStr = GetColumns(theDaylist);
@@ -503,9 +503,9 @@ namespace Scheduler {
 
             string temp1;
             string temp2;
-            decimal dtemp = auq.Value;
+            decimal dtemp = StartHour.Value;
             temp1 = dtemp.ToString();
-            dtemp = aur.Value;
+            dtemp = StartMinute.Value;
             temp2 = dtemp.ToString();
             // Pads the numeric values to two digits so that GetTimeSec finds the fields at fixed
             // positions. For example, 9 becomes "09".
@@ -515,13 +515,13 @@ namespace Scheduler {
             if (temp2.Length < 2) {
                 temp2 = "0" + temp2;
             }
-            stime = temp1 + ":" + temp2 + " " + awg.Text;
+            stime = temp1 + ":" + temp2 + " " + StartAMPM.Text;
 
             fromtime = GetTimeSec(stime);
 
-            dtemp = aux.Value;
+            dtemp = EndHour.Value;
             temp1 = dtemp.ToString();
-            dtemp = auw.Value;
+            dtemp = EndMinute.Value;
             temp2 = dtemp.ToString();
             if (temp1.Length < 2) {
                 temp1 = "0" + temp1;
@@ -529,7 +529,7 @@ namespace Scheduler {
             if (temp2.Length < 2) {
                 temp2 = "0" + temp2;
             }
-            etime = temp1 + ":" + temp2 + " " + auy.Text;
+            etime = temp1 + ":" + temp2 + " " + EndAMPM.Text;
 
             totime = GetTimeSec(etime);
         }
@@ -715,8 +715,8 @@ namespace Scheduler {
 
             var breakList = new ArrayList();
             clsCourseGroup theGroup = null;
-            if (index >= 0 && index < bcl.Count) {
-                theGroup = (clsCourseGroup) bcl[index];
+            if (index >= 0 && index < courseGroupList.Count) {
+                theGroup = (clsCourseGroup) courseGroupList[index];
             }
 
             for (sn = fromTime; sn <= toTime; sn = (sn + baz)) {
@@ -726,7 +726,7 @@ namespace Scheduler {
             }
 
             for (sa = 0; sa < DayScheduleList.Count; sa++) {
-                string theDay = auj.TabPages[sa].Text;
+                string theDay = TabDayList.TabPages[sa].Text;
                 breakList.Clear();
                 breakList = GetBreakList(theDay);
                 var theItem = new ListViewItem(theDay);
@@ -741,7 +741,7 @@ namespace Scheduler {
             }
 
             clsSection theSec;
-            for (theSec = axo.FirstNode(); theSec != null; theSec = theSec.nextNode) {
+            for (theSec = theSectionList.FirstNode(); theSec != null; theSec = theSec.nextNode) {
                 bool theFlagInner = false;
                 if (index == -1) {
                     theFlagInner = true;

@@ -12,21 +12,21 @@ namespace Scheduler
     public partial class frmSchedule : Form
     {
         /// <summary>
-        /// The handlers below all work on the first selected lecturer in lv1. With no selection,
+        /// The handlers below all work on the first selected lecturer in axc. With no selection,
         /// lvi stays an unattached ListViewItem whose Index is -1, so nothing runs.
         /// </summary>
         private void checkAll(object sender, EventArgs e)
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -51,14 +51,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -91,14 +91,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -129,14 +129,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -160,14 +160,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -191,14 +191,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -228,14 +228,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -265,14 +265,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -297,14 +297,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -566,7 +566,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Writes one CSV row per section in aSortedList order. Format 2 adds a leading running
+        /// Writes one CSV row per section in theSectionList order. Format 2 adds a leading running
         /// "No" column. The file is replaced if it exists. Field text is written as is, without
         /// quoting.
         /// </summary>
@@ -577,7 +577,7 @@ namespace Scheduler
 
             String fieldString = "";
             String fieldString2;
-            clsSection s = aSortedList.FirstNode();
+            clsSection s = theSectionList.FirstNode();
             clsSection preSection = null;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
@@ -684,7 +684,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Puts the sections picked in the dialog into the slot of the selected lv2 section, with
+        /// Puts the sections picked in the dialog into the slot of the selected courseList section, with
         /// that section's lock state. Each pick is checked alone against the slot. Any pick that
         /// already has a slot needs a Yes before it is moved.
         /// </summary>
@@ -692,14 +692,14 @@ namespace Scheduler
         {
             int i = 0;
             clsSection s;
-            int totalItem = lv2.Items.Count;
+            int totalItem = courseList.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv2.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    lvi = lv2.Items[i];
+                    lvi = courseList.Items[i];
                     break;
                 }
             }
@@ -711,7 +711,7 @@ namespace Scheduler
                 s = (clsSection)lvi.Tag;
                 if (s.theSlot.Count > 0)
                 {
-                    frmSelectConstraintTree mc = new frmSelectConstraintTree(constraintLecturerList, s, aSortedList, false);
+                    frmSelectConstraintTree mc = new frmSelectConstraintTree(theGroupTree, s, theSectionList, false);
                     mc.ShowDialog();
                     if (mc.DialogResult == DialogResult.OK)
                     {
@@ -762,7 +762,7 @@ namespace Scheduler
                             RefreshScheduleGrid(false);
                             s.ItemAtListView.Selected = true;
                             s.ItemAtListView.EnsureVisible();
-                            lv2.Focus();
+                            courseList.Focus();
                             MakeDirty();
                         }
 
@@ -781,7 +781,7 @@ namespace Scheduler
 
         private void openPrintHeaderForm(object sender, EventArgs e)
         {
-            frmPrintHeaderDesign f = new frmPrintHeaderDesign(pc);
+            frmPrintHeaderDesign f = new frmPrintHeaderDesign(thePrintData);
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)
             {
@@ -791,7 +791,7 @@ namespace Scheduler
 
         private void openPrintFooterForm(object sender, EventArgs e)
         {
-            frmPrintFooterDesign f = new frmPrintFooterDesign(pc);
+            frmPrintFooterDesign f = new frmPrintFooterDesign(thePrintData);
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)
             {
@@ -803,14 +803,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = lv1.Items.Count;
+            int totalItem = axc.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (lv1.Items[i].Selected)
+                if (axc.Items[i].Selected)
                 {
-                    lvi = lv1.Items[i];
+                    lvi = axc.Items[i];
                     break;
                 }
             }
@@ -887,7 +887,7 @@ namespace Scheduler
             try
             {
                 FontDialog f = new FontDialog();
-                f.Font = printFont;
+                f.Font = thePrintFont;
                 f.ShowEffects = false;
                 f.MaxSize = 14;
                 f.MinSize = 8;
@@ -896,7 +896,7 @@ namespace Scheduler
 
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    printFont = f.Font;
+                    thePrintFont = f.Font;
                 }
 
             }
@@ -908,7 +908,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Copies every print option from the form into pc and builds the page content. It returns
+        /// Copies every print option from the form into thePrintData and builds the page content. It returns
         /// false when no schedule exists, when the user declines, or when there is nothing to
         /// print. Callers print or save only on true.
         /// </summary>
@@ -946,159 +946,159 @@ namespace Scheduler
                 ArrayList p = new ArrayList();
                 ListView printLV = new ListView();
 
-                pc.showCustomHeader = chkPrintCustomerHeader.Checked;
-                pc.showCustomFooter = chkPrintCustomerFooter.Checked;
-                pc.printMergeSection = chkIncludeMergeSection.Checked;
-                pc.printPageNumber = chkPrintNumberPageNumber.Checked;
+                thePrintData.showCustomHeader = chkPrintCustomerHeader.Checked;
+                thePrintData.showCustomFooter = chkPrintCustomerFooter.Checked;
+                thePrintData.printMergeSection = chkIncludeMergeSection.Checked;
+                thePrintData.printPageNumber = chkPrintNumberPageNumber.Checked;
                 // The line count depends on rbInclude2, rbInclude3 and the section options, so it
                 // is computed here from the current controls.
-                pc.numOfLines = calculateLine();
-                pc.includeSummary = chkIncludeSummary.Checked;
-                pc.showLecturerNote = chkPrintLecturerNote.Checked;
-                pc.includeUnassignedSection = chkIncludeUnassignSection.Checked;
-                pc.durationPerSlot = GeneralData.DurationPerSlot;
-                pc.lecturerList = lecturerList;
-                pc.roomList = roomList;
-                pc.sectionList = aSortedList;
-                pc.courseGroupList = courseGroupList;
-                pc.slotList = slotList;
-                pc.summaryFieldCourseName = chkSummaryCourseName.Checked;
-                pc.summaryFieldGroup = chkSummaryClasssGroup.Checked;
-                pc.printInclude2 = rbInclude2.Checked;
-                pc.printInclude3 = rbInclude3.Checked;
-                pc.groupSimilarCourse = chkGroupSimilarCourse.Checked;
-                pc.drawSummaryBox = chkDrawSummaryBox.Checked;
-                pc.lecturerNoteTitle = txtLecturerTitle.Text.Trim();
-                pc.showBreakDescription = chkPrintBreak.Checked;
-                pc.printLanguage = cbLanguage.Text;
-                pc.printMergeSymbol = chkPrintMergeSymbol.Checked;
+                thePrintData.numOfLines = calculateLine();
+                thePrintData.includeSummary = chkIncludeSummary.Checked;
+                thePrintData.showLecturerNote = chkPrintLecturerNote.Checked;
+                thePrintData.includeUnassignedSection = chkIncludeUnassignSection.Checked;
+                thePrintData.durationPerSlot = GeneralData.DurationPerSlot;
+                thePrintData.lecturerList = lecturerList;
+                thePrintData.roomList = roomList;
+                thePrintData.sectionList = theSectionList;
+                thePrintData.courseGroupList = courseGroupList;
+                thePrintData.slotList = slotList;
+                thePrintData.summaryFieldCourseName = chkSummaryCourseName.Checked;
+                thePrintData.summaryFieldGroup = chkSummaryClasssGroup.Checked;
+                thePrintData.printInclude2 = rbInclude2.Checked;
+                thePrintData.printInclude3 = rbInclude3.Checked;
+                thePrintData.groupSimilarCourse = chkGroupSimilarCourse.Checked;
+                thePrintData.drawSummaryBox = chkDrawSummaryBox.Checked;
+                thePrintData.lecturerNoteTitle = txtLecturerTitle.Text.Trim();
+                thePrintData.showBreakDescription = chkPrintBreak.Checked;
+                thePrintData.printLanguage = cbLanguage.Text;
+                thePrintData.printMergeSymbol = chkPrintMergeSymbol.Checked;
 
                 if (rbLeft.Checked)
                 {
-                    pc.contentAlignment = 0;
+                    thePrintData.contentAlignment = 0;
                 }
                 else
                 {
-                    pc.contentAlignment = 1;
+                    thePrintData.contentAlignment = 1;
                 }
 
                 if (chkPrintMergePage.Checked)
                 {
-                    pc.printMergePage = true;
+                    thePrintData.printMergePage = true;
                 }
                 else
                 {
-                    pc.printMergePage = false;
+                    thePrintData.printMergePage = false;
                 }
 
                 if (!chkIncludeSection.Checked)
                 {
-                    pc.printInclude4 = 1;
+                    thePrintData.printInclude4 = 1;
                 }
                 else if (rbIncludeCode.Checked)
                 {
-                    pc.printInclude4 = 2;
+                    thePrintData.printInclude4 = 2;
                 }
                 else
                 {
-                    pc.printInclude4 = 3;
+                    thePrintData.printInclude4 = 3;
                 }
 
                 if (rbUseShortName.Checked)
                 {
-                    pc.titleLabel = 1;
+                    thePrintData.titleLabel = 1;
                 }
                 else if (rbUseLongName.Checked)
                 {
-                    pc.titleLabel = 2;
+                    thePrintData.titleLabel = 2;
                 }
                 else
                 {
-                    pc.titleLabel = 3;
+                    thePrintData.titleLabel = 3;
                 }
 
                 if (chkOtherField.Checked)
                 {
                     if (chkSeparate.Checked)
                     {
-                        pc.summaryFieldOthers = 1;
+                        thePrintData.summaryFieldOthers = 1;
                     }
                     else
                     {
-                        pc.summaryFieldOthers = 2;
+                        thePrintData.summaryFieldOthers = 2;
                     }
                 }
                 else
                 {
-                    pc.summaryFieldOthers = 0;
+                    thePrintData.summaryFieldOthers = 0;
                 }
 
-                pc.connString = dbConnection.ConnectionString.ToString();
+                thePrintData.connString = scheduleConnection.ConnectionString.ToString();
 
                 if (rbFullSummary.Checked)
                 {
-                    pc.printType = 1;
+                    thePrintData.printType = 1;
                 }
                 else if (rbLecturerRoom.Checked)
                 {
-                    pc.printType = 2;
+                    thePrintData.printType = 2;
                 }
                 else if (rbCourseOnly.Checked)
                 {
-                    pc.printType = 3;
+                    thePrintData.printType = 3;
                 }
                 else
                 {
-                    pc.printType = 4;
+                    thePrintData.printType = 4;
                 }
 
                 // The full summary never fits on one page. Room-based output overrides this below
                 // from pagePerLecturer.
                 if (rbFullSummary.Checked)
                 {
-                    pc.fitOnePage = false;
+                    thePrintData.fitOnePage = false;
                 }
                 else
                 {
-                    pc.fitOnePage = true;
+                    thePrintData.fitOnePage = true;
                 }
 
                 if (rbLecturerBased.Checked)
                 {
-                    pc.printFormat = 1;
+                    thePrintData.printFormat = 1;
                 }
                 else if (rbRoomBased.Checked)
                 {
-                    pc.printFormat = 2;
-                    if (!pc.pagePerLecturer)
+                    thePrintData.printFormat = 2;
+                    if (!thePrintData.pagePerLecturer)
                     {
-                        pc.fitOnePage = false;
+                        thePrintData.fitOnePage = false;
                     }
                     else
                     {
-                        pc.fitOnePage = true;
+                        thePrintData.fitOnePage = true;
                     }
                 }
                 else
                 {
-                    pc.printFormat = 3;
+                    thePrintData.printFormat = 3;
                 }
 
                 // roomSection gets one empty list per room that is not hidden, in room order. So
                 // its indexes count visible rooms only, not roomList indexes.
-                pc.roomSection.Clear();
+                thePrintData.roomSection.Clear();
                 for (i = 0; i < roomList.TotalRoom(); i++)
                 {
                     r = roomList.GetRoom(i);
                     if (!r.hideOutput)
                     {
                         ArrayList n = new ArrayList();
-                        pc.roomSection.Add(n);
+                        thePrintData.roomSection.Add(n);
                     }
 
                 }
 
-                if (pc.printFormat == 1)
+                if (thePrintData.printFormat == 1)
                 {
                     PreparePrintContent(p, printLV);
                 }
@@ -1114,7 +1114,7 @@ namespace Scheduler
                 // printer or PDF step follows.
                 if (p.Count > 0)
                 {
-                    printControl.SetContent(p, printLV, pc, printFont);
+                    thePrintDocument.SetContent(p, printLV, thePrintData, thePrintFont);
                 }
                 else
                 {
@@ -1136,7 +1136,7 @@ namespace Scheduler
         {
             if (doPrint())
             {
-                printControl.Print();
+                thePrintDocument.Print();
             }
         }
 
@@ -1144,14 +1144,14 @@ namespace Scheduler
         {
             if (doPrint())
             {
-                printControl.SavePdf();
+                thePrintDocument.SavePdf();
             }
 
         }
 
         private void openPrintSetup(object sender, EventArgs e)
         {
-            printControl.ShowPrintSetup();
+            thePrintDocument.ShowPrintSetup();
         }
 
         private void showFullSummaryOptions(object sender, EventArgs e)
@@ -1334,11 +1334,11 @@ namespace Scheduler
 
             if (rbFullSummary.Checked)
             {
-                pc.fitOnePage = false;
+                thePrintData.fitOnePage = false;
             }
             else
             {
-                pc.fitOnePage = true;
+                thePrintData.fitOnePage = true;
             }
         }
 
@@ -1355,7 +1355,7 @@ namespace Scheduler
 
             if (rbRoomBased.Checked)
             {
-                pc.fitOnePage = false;
+                thePrintData.fitOnePage = false;
             }
         }
 
@@ -1366,7 +1366,7 @@ namespace Scheduler
 
             if (rbCourseBased.Checked)
             {
-                pc.fitOnePage = false;
+                thePrintData.fitOnePage = false;
             }
         }
 
@@ -1388,7 +1388,7 @@ namespace Scheduler
 
             // The export form edits a copy of the field list. The stored list is replaced only on
             // OK.
-            frmCSVExport f = new frmCSVExport(type, fields, pc.groupListSimilarCourse, pc.pagePerLecturer, pc.showOneMergeSection);
+            frmCSVExport f = new frmCSVExport(type, fields, thePrintData.groupListSimilarCourse, thePrintData.pagePerLecturer, thePrintData.showOneMergeSection);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 if (rbRoomBased.Checked)
@@ -1400,9 +1400,9 @@ namespace Scheduler
                     courseFieldList = new ArrayList((ICollection)f.result);
                 }
 
-                pc.pagePerLecturer = f.pagePerLecturer;
-                pc.groupListSimilarCourse = f.groupSimilarCourse;
-                pc.showOneMergeSection = f.showOneMerge;
+                thePrintData.pagePerLecturer = f.pagePerLecturer;
+                thePrintData.groupListSimilarCourse = f.groupSimilarCourse;
+                thePrintData.showOneMergeSection = f.showOneMerge;
             }
         }
 
@@ -1490,7 +1490,7 @@ namespace Scheduler
         /// </summary>
         private bool hasMultiLineClassType()
         {
-            for (clsSection s = aSortedList.FirstNode(); s != null; s = s.nextNode)
+            for (clsSection s = theSectionList.FirstNode(); s != null; s = s.nextNode)
             {
                 if (s.classType.Contains("###"))
                 {
