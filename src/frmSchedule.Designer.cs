@@ -1131,7 +1131,7 @@ namespace Scheduler
             //
             this.groupTree.Name = "groupTree";
             this.groupTree.Location = new System.Drawing.Point(0, 0);
-            this.groupTree.Size = new System.Drawing.Size(860, 530);
+            this.groupTree.Size = new System.Drawing.Size(860, 520);
             this.groupTree.AllowDrop = true;
             this.groupTree.LabelEdit = true;
             this.groupTree.HideSelection = false;
@@ -1142,8 +1142,8 @@ namespace Scheduler
             // CourseTreeView
             //
             this.CourseTreeView.Name = "CourseTreeView";
-            this.CourseTreeView.Location = new System.Drawing.Point(0, 30);
-            this.CourseTreeView.Size = new System.Drawing.Size(860, 530);
+            this.CourseTreeView.Location = new System.Drawing.Point(0, 42);
+            this.CourseTreeView.Size = new System.Drawing.Size(860, 520);
             this.CourseTreeView.AllowDrop = true;
             this.CourseTreeView.LabelEdit = true;
             this.CourseTreeView.HideSelection = false;
@@ -1181,7 +1181,7 @@ namespace Scheduler
             this.courseList.Columns.Add(this.frequency);
             this.courseList.Columns.Add(this.type);
             this.courseList.Columns.Add(this.describe);
-            this.courseList.Location = new System.Drawing.Point(0, 30);
+            this.courseList.Location = new System.Drawing.Point(0, 42);
             this.courseList.Size = new System.Drawing.Size(860, 420);
             //
             // bak
@@ -1211,7 +1211,7 @@ namespace Scheduler
             this.axc.Columns.Add("Lecturer", 100);
             this.axc.Columns.Add("Course", 100);
             this.axc.Columns.Add("Section", 100);
-            this.axc.Location = new System.Drawing.Point(0, 30);
+            this.axc.Location = new System.Drawing.Point(0, 42);
             this.axc.Size = new System.Drawing.Size(860, 530);
             //
             // roomDetailView
@@ -1282,7 +1282,7 @@ namespace Scheduler
             this.bjy.ContextMenu = this.cmCrossCheck;
             this.bjy.Columns.Add("Timetable", 100);
             this.bjy.Columns.Add("Date Created", 100);
-            this.bjy.Location = new System.Drawing.Point(150, 540);
+            this.bjy.Location = new System.Drawing.Point(150, 570);
             this.bjy.Size = new System.Drawing.Size(610, 80);
             //
             // bpx
@@ -1707,8 +1707,8 @@ namespace Scheduler
             this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Days", Location = new System.Drawing.Point(5, 116), AutoSize = true });
             this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Custom dates", Location = new System.Drawing.Point(5, 143), AutoSize = true });
             this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Break (start, end, day, title)", Location = new System.Drawing.Point(5, 258), AutoSize = true });
-            this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Attempts", Location = new System.Drawing.Point(5, 488), AutoSize = true });
-            this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Cross check files", Location = new System.Drawing.Point(5, 540), AutoSize = true });
+            this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Attempts", Location = new System.Drawing.Point(5, 543), AutoSize = true });
+            this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Cross check files", Location = new System.Drawing.Point(5, 570), AutoSize = true });
             //
             // pnlReportOptions
             //
@@ -1938,7 +1938,7 @@ namespace Scheduler
             this.NumAttempt.Minimum = 1;
             this.NumAttempt.Maximum = 1000000;
             this.NumAttempt.Value = 1;
-            this.NumAttempt.Location = new System.Drawing.Point(150, 485);
+            this.NumAttempt.Location = new System.Drawing.Point(150, 540);
             this.NumAttempt.Size = new System.Drawing.Size(80, 22);
             //
             // StartAMPM
@@ -2013,62 +2013,62 @@ namespace Scheduler
             this.AllDayMonday.Name = "AllDayMonday";
             this.AllDayMonday.Text = "Monday";
             this.AllDayMonday.Location = new System.Drawing.Point(150, 113);
-            this.AllDayMonday.Size = new System.Drawing.Size(95, 22);
+            this.AllDayMonday.Size = new System.Drawing.Size(85, 22);
             //
             // AllDayTuesday
             //
             this.AllDayTuesday.Name = "AllDayTuesday";
             this.AllDayTuesday.Text = "Tuesday";
-            this.AllDayTuesday.Location = new System.Drawing.Point(250, 113);
-            this.AllDayTuesday.Size = new System.Drawing.Size(95, 22);
+            this.AllDayTuesday.Location = new System.Drawing.Point(240, 113);
+            this.AllDayTuesday.Size = new System.Drawing.Size(85, 22);
             //
             // AllDayWednesday
             //
             this.AllDayWednesday.Name = "AllDayWednesday";
             this.AllDayWednesday.Text = "Wednesday";
-            this.AllDayWednesday.Location = new System.Drawing.Point(350, 113);
-            this.AllDayWednesday.Size = new System.Drawing.Size(95, 22);
+            this.AllDayWednesday.Location = new System.Drawing.Point(330, 113);
+            this.AllDayWednesday.Size = new System.Drawing.Size(85, 22);
             //
             // AllDayThursday
             //
             this.AllDayThursday.Name = "AllDayThursday";
             this.AllDayThursday.Text = "Thursday";
-            this.AllDayThursday.Location = new System.Drawing.Point(450, 113);
-            this.AllDayThursday.Size = new System.Drawing.Size(95, 22);
+            this.AllDayThursday.Location = new System.Drawing.Point(420, 113);
+            this.AllDayThursday.Size = new System.Drawing.Size(85, 22);
             //
             // AllDayFriday
             //
             this.AllDayFriday.Name = "AllDayFriday";
             this.AllDayFriday.Text = "Friday";
-            this.AllDayFriday.Location = new System.Drawing.Point(550, 113);
-            this.AllDayFriday.Size = new System.Drawing.Size(95, 22);
+            this.AllDayFriday.Location = new System.Drawing.Point(510, 113);
+            this.AllDayFriday.Size = new System.Drawing.Size(85, 22);
             //
             // AllDaySaturday
             //
             this.AllDaySaturday.Name = "AllDaySaturday";
             this.AllDaySaturday.Text = "Saturday";
-            this.AllDaySaturday.Location = new System.Drawing.Point(650, 113);
-            this.AllDaySaturday.Size = new System.Drawing.Size(95, 22);
+            this.AllDaySaturday.Location = new System.Drawing.Point(600, 113);
+            this.AllDaySaturday.Size = new System.Drawing.Size(85, 22);
             //
             // AllDaySunday
             //
             this.AllDaySunday.Name = "AllDaySunday";
             this.AllDaySunday.Text = "Sunday";
-            this.AllDaySunday.Location = new System.Drawing.Point(750, 113);
-            this.AllDaySunday.Size = new System.Drawing.Size(95, 22);
+            this.AllDaySunday.Location = new System.Drawing.Point(690, 113);
+            this.AllDaySunday.Size = new System.Drawing.Size(85, 22);
             //
             // CustomSetting
             //
             this.CustomSetting.Name = "CustomSetting";
             this.CustomSetting.Text = "Custom dates";
             this.CustomSetting.Location = new System.Drawing.Point(150, 140);
-            this.CustomSetting.Size = new System.Drawing.Size(95, 22);
+            this.CustomSetting.Size = new System.Drawing.Size(85, 22);
             //
             // DoNotCrossCheck
             //
             this.DoNotCrossCheck.Name = "DoNotCrossCheck";
             this.DoNotCrossCheck.Text = "Do not cross check";
-            this.DoNotCrossCheck.Location = new System.Drawing.Point(235, 485);
+            this.DoNotCrossCheck.Location = new System.Drawing.Point(235, 540);
             this.DoNotCrossCheck.Size = new System.Drawing.Size(150, 22);
             //
             // bmr
@@ -2520,13 +2520,13 @@ namespace Scheduler
             // CustomDateFrom
             //
             this.CustomDateFrom.Name = "CustomDateFrom";
-            this.CustomDateFrom.Location = new System.Drawing.Point(250, 140);
+            this.CustomDateFrom.Location = new System.Drawing.Point(240, 140);
             this.CustomDateFrom.Size = new System.Drawing.Size(200, 22);
             //
             // CustomDateTo
             //
             this.CustomDateTo.Name = "CustomDateTo";
-            this.CustomDateTo.Location = new System.Drawing.Point(455, 140);
+            this.CustomDateTo.Location = new System.Drawing.Point(445, 140);
             this.CustomDateTo.Size = new System.Drawing.Size(200, 22);
             //
             // avu
@@ -2551,7 +2551,7 @@ namespace Scheduler
             //
             this.awx.Name = "awx";
             this.awx.Text = "Add Custom Days";
-            this.awx.Location = new System.Drawing.Point(660, 140);
+            this.awx.Location = new System.Drawing.Point(650, 140);
             this.awx.Size = new System.Drawing.Size(110, 22);
             //
             // btnHideShow
@@ -2599,32 +2599,32 @@ namespace Scheduler
             //
             this.ayi.Name = "ayi";
             this.ayi.Text = "Processing...";
-            this.ayi.Location = new System.Drawing.Point(5, 630);
+            this.ayi.Location = new System.Drawing.Point(5, 690);
             this.ayi.Size = new System.Drawing.Size(140, 22);
             this.ayi.Visible = false;
             //
             // azh
             //
             this.azh.Name = "azh";
-            this.azh.Location = new System.Drawing.Point(150, 655);
+            this.azh.Location = new System.Drawing.Point(150, 715);
             this.azh.Size = new System.Drawing.Size(200, 22);
             //
             // azk
             //
             this.azk.Name = "azk";
-            this.azk.Location = new System.Drawing.Point(360, 655);
+            this.azk.Location = new System.Drawing.Point(360, 715);
             this.azk.Size = new System.Drawing.Size(200, 22);
             //
             // bce
             //
             this.bce.Name = "bce";
-            this.bce.Location = new System.Drawing.Point(150, 680);
+            this.bce.Location = new System.Drawing.Point(150, 740);
             this.bce.Size = new System.Drawing.Size(610, 22);
             //
             // bkl
             //
             this.bkl.Name = "bkl";
-            this.bkl.Location = new System.Drawing.Point(150, 705);
+            this.bkl.Location = new System.Drawing.Point(150, 765);
             this.bkl.Size = new System.Drawing.Size(610, 22);
             this.bkl.Visible = false;
             //
@@ -2694,7 +2694,7 @@ namespace Scheduler
             // ayj
             //
             this.ayj.Name = "ayj";
-            this.ayj.Location = new System.Drawing.Point(150, 630);
+            this.ayj.Location = new System.Drawing.Point(150, 690);
             this.ayj.Size = new System.Drawing.Size(610, 20);
             //
             // CourseTab
@@ -2753,7 +2753,7 @@ namespace Scheduler
             //
             this.btnCreateSchedule.Name = "btnCreateSchedule";
             this.btnCreateSchedule.Text = "Create Timetable";
-            this.btnCreateSchedule.Location = new System.Drawing.Point(390, 485);
+            this.btnCreateSchedule.Location = new System.Drawing.Point(390, 540);
             this.btnCreateSchedule.Size = new System.Drawing.Size(110, 22);
             //
             // btnPrint
@@ -2791,7 +2791,7 @@ namespace Scheduler
             this.RoomListView.Columns.Add("Capacity", 100);
             this.RoomListView.Columns.Add("Description", 100);
             this.RoomListView.Columns.Add("State", 100);
-            this.RoomListView.Location = new System.Drawing.Point(0, 30);
+            this.RoomListView.Location = new System.Drawing.Point(0, 42);
             this.RoomListView.Size = new System.Drawing.Size(860, 530);
             //
             // tpConflicts
