@@ -14,7 +14,7 @@ namespace Scheduler
     public partial class frmSchedule : Form
     {
         /// <summary>
-        /// Closing the form asks to save only while the schedule has unsaved changes; isDirty equal
+        /// Closing the form asks to save only while the schedule has unsaved changes; DirtyArea equal
         /// to 1 means saved, because saveNewSchedule sets it to 1.
         /// </summary>
         private void frmSchedule_FormClosing(object sender, CancelEventArgs e)
