@@ -168,11 +168,11 @@ namespace Scheduler
             if (aSection.theSlot.Count > 0)
             {
                 // Only the first slot is shown. The day, column and room are all derived from it
-                // through cio, cin and cim.
+                // through getTabPageIndex, getTabIndex and getSlotRoomIndex.
                 slotText = aSection.theSlot[0].ToString();
                 int slot = (int) aSection.theSlot[0];
-                int day = this.cio(slot);
-                int column = this.cin(slot);
+                int day = this.getTabPageIndex(slot);
+                int column = this.getTabIndex(slot);
                 System.Windows.Forms.ListView dayView = (System.Windows.Forms.ListView) this.DayScheduleList[day];
                 // The start time is the first 8 characters of the header of the starting column.
                 // The end time is everything after character 9 in the header of the last column
@@ -181,7 +181,7 @@ namespace Scheduler
                 int blockWidth = this.cgh(aSection.sectionDuration);
                 string endTime = dayView.Columns[column + blockWidth].Text.Substring(9);
                 timeText = this.TabDayList.TabPages[day].Text + " [" + startTime + endTime + "]";
-                roomText = this.roomList.GetRoomCode(this.cim(slot));
+                roomText = this.roomList.GetRoomCode(this.getSlotRoomIndex(slot));
             }
             if (aSection.ExcludeSection)
             {
@@ -667,11 +667,11 @@ namespace Scheduler
             {
                 // Message 0x115 is WM_VSCROLL. A wParam of 1 scrolls one line down and 0 scrolls
                 // one line up, so the tree scrolls while a section is held near its edge.
-                btd(this.CourseTreeView.Handle, 0x115, 1, 0);
+                SendMessage(this.CourseTreeView.Handle, 0x115, 1, 0);
             }
             if (evt.Y < num2)
             {
-                btd(this.CourseTreeView.Handle, 0x115, 0, 0);
+                SendMessage(this.CourseTreeView.Handle, 0x115, 0, 0);
             }
             if (aNode != null)
             {
@@ -1108,7 +1108,7 @@ namespace Scheduler
                 {
                     if (MessageBox.Show("Are you sure you would like to delete this group and all the sections in this group?", "Delete Group", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                     {
-                        // This loop ends only if bzc takes the section out of the group. Each pass
+                        // This loop ends only if RemoveSection takes the section out of the group. Each pass
                         // deletes whatever section is first, and the list item is selected before
                         // the call.
                         while (group.totalSection() > 0)
@@ -1118,7 +1118,7 @@ namespace Scheduler
                             aCourseSectionText = section.CourseCode + section.sectionName;
                             // Whole-group delete passes false for both flags, while single-section
                             // delete below passes true, true.
-                            this.bzc(aCourseSectionText, false, false);
+                            this.RemoveSection(aCourseSectionText, false, false);
                         }
                         this.RemoveCourseGroup(group);
                         this.CourseTreeView.SelectedNode.Remove();
@@ -1138,7 +1138,7 @@ namespace Scheduler
                 section = (clsSection) this.CourseTreeView.SelectedNode.Tag;
                 section.ItemAtListView.Selected = true;
                 aCourseSectionText = section.CourseCode + section.sectionName;
-                this.bzc(aCourseSectionText, true, true);
+                this.RemoveSection(aCourseSectionText, true, true);
             }
         }
 
