@@ -1041,7 +1041,7 @@ namespace Scheduler
             this.bsj.Click += new System.EventHandler(this.openFontDialog);
             this.cmReport.MenuItems.Add(this.bsj);
             //
-            // ayn: the menu of the day grids, which the day pages get when they are built
+            // imageList: left empty; the trees' image indexes and the drag image (Images[2]) have no art yet
             //
             this.imageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
             this.imageList.ImageSize = new System.Drawing.Size(16, 16);
