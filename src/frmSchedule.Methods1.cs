@@ -79,7 +79,7 @@ namespace Scheduler
                 for (clsLecturer aLecturer = lecturerList.FirstNode(); aLecturer != null; aLecturer = aLecturer.nextNode)
                     aLecturer.SectionTaught.Clear();
             }
-            for (clsSection aSection = axo.FirstNode(); aSection != null; aSection = aSection.nextNode)
+            for (clsSection aSection = theSectionList.FirstNode(); aSection != null; aSection = aSection.nextNode)
             {
                 if (aSection.theLecturer != null && !aSection.theLecturer.SectionTaught.Contains(aSection))
                     aSection.theLecturer.AddSectionTaught(aSection);
