@@ -47,7 +47,7 @@ namespace Scheduler
                     {
                         // A result of 0 means the paste is refused and nothing is cloned; 2 means
                         // it is allowed, but slot constraints are not carried over.
-                        returnValue = pasteTypeCompatible(tempNode);
+                        returnValue = ConfirmGroupPaste(tempNode);
 
                         if (returnValue != 0)
                         {
@@ -72,7 +72,7 @@ namespace Scheduler
                     {
                         // Unlike the group branch, a section is cloned even when the result is 0,
                         // and that clone stays under the root because the move below is skipped.
-                        returnValue = pasteTypeCompatible(tempNode);
+                        returnValue = ConfirmGroupPaste(tempNode);
                         
                         if (returnValue == 2)
                         {
@@ -102,7 +102,7 @@ namespace Scheduler
                         // returnValue is passed on so that doPaste applies the same compatibility
                         // mode that controlled constraint copying.
                         doPaste(returnValue);
-                        updateLecturerDataGrid();
+                        refreshLecturerList();
                         end_tree_update();
                         RefreshScheduleGrid(true);
                         MakeDirty();
@@ -152,7 +152,7 @@ namespace Scheduler
                 {
                     // Only the group branch checks compatibility; returnValue stays 1 for a single
                     // section, so a section copy is always pasted.
-                    returnValue = pasteTypeCompatible(tempNode);
+                    returnValue = ConfirmGroupPaste(tempNode);
 
                     if (returnValue != 0)
                     {
@@ -195,10 +195,10 @@ namespace Scheduler
                     ata.SelectedNode = destinationGroup.GroupItemInTreeView;
 
                     doPaste(returnValue);
-                    updateLecturerDataGrid();
+                    refreshLecturerList();
                     end_tree_update();
                     RefreshScheduleGrid(false);
-                    refreshCourseListView();
+                    showList(isDisplayLecturer);
                     ata.Focus();
 
                     // After the paste, the selection goes back to the original source node rather
@@ -301,7 +301,7 @@ namespace Scheduler
                     // colour and lock state so that sections sharing a slot look and behave alike.
                     if (aMergeForm.mergeNonEmpty == false)
                     {
-                        write_bug_log(aCourse, 17, 1, "");
+                        recordFailure(aCourse, 17, 1, "");
                         aCourse.theSlot.Clear();
                         flag = false;
                     }
@@ -314,13 +314,13 @@ namespace Scheduler
 
                 if (flag == true)
                 {
-                    clsRoom aRoom = roomList.GetRoom(GetRoomID(sn_firstSlot));
+                    clsRoom aRoom = roomList.GetRoom(getSlotRoomIndex(sn_firstSlot));
 
                     // The room is found from the slot number alone; the capacity check is skipped
                     // when the form says to ignore it.
                     if (aMergeForm.ignoreCapacityConstraint == false && aRoom.RoomCapacity < aCourse.sectionSize)
                     {
-                        write_bug_log(aCourse, 19, 1, "");
+                        recordFailure(aCourse, 19, 1, "");
                         aCourse.theSlot.Clear();
                         flag = false;
                     }
@@ -329,7 +329,7 @@ namespace Scheduler
                     // most one reason.
                     if (flag == true && aMergeForm.ignoreRoomType == false && aRoom.RoomType.Equals(aCourse.roomType) == false)
                     {
-                        write_bug_log(aCourse, 20, 1, "");
+                        recordFailure(aCourse, 20, 1, "");
                         aCourse.theSlot.Clear();
                         flag = false;
                     }
@@ -339,13 +339,13 @@ namespace Scheduler
                 if (flag == true && aMergeForm.allowClash == false)
                 {
                     // tempCourseList is used as scratch space holding only the candidate section
-                    // for CheckClash, so it is cleared first.
+                    // for isManualInsertPassed, so it is cleared first.
                     firstSlot.tempCourseList.Clear();
                     firstSlot.tempCourseList.Add(aCourse);
 
-                    if (CheckClash(firstSlot, false, aMergeForm.spanBreak) == false)
+                    if (isManualInsertPassed(firstSlot, false, aMergeForm.spanBreak) == false)
                     {
-                        write_bug_log(aCourse, 18, 1, "");
+                        recordFailure(aCourse, 18, 1, "");
                         aCourse.theSlot.Clear();
                         flag = false;
                     }
@@ -390,11 +390,11 @@ namespace Scheduler
             // A section with no course group view is filed under bcn.
             if (cloneCourse.sectionGroupView == null)
             {
-                AdjustItemAtCourseGroup(bcn, cloneCourse);
+                AddSectionNode(bcn, cloneCourse);
             }
             else
             {
-                AdjustItemAtCourseGroup(cloneCourse.sectionGroupView, cloneCourse);
+                AddSectionNode(cloneCourse.sectionGroupView, cloneCourse);
             }
 
             return cloneCourse;
@@ -414,7 +414,7 @@ namespace Scheduler
             {
                 if (theSec == null || theSec.isLock == false)
                 {
-                    RemoveSlotFromList(i, azv);
+                    removeSlot(i, azv);
                     FormatItemAtSchedule(i, 4, false);
                 }
             }
@@ -423,7 +423,7 @@ namespace Scheduler
                 if (theSlot1.TotalCourse() == 0 && theSlot1.TotalOverlapCourse() == 0)
                 {
                     FormatItemAtSchedule(i, 3, false);
-                    RemoveSlotFromList(i, azv);
+                    removeSlot(i, azv);
                     azv.Add(i);
                     azv.Sort();
                 }
@@ -733,9 +733,9 @@ namespace Scheduler
                 int rowIndex = aListViewItem.Index;
                 // The column is computed from the x offset inside the row, since ListView hit
                 // testing only returns the row.
-                j = GetColumnIndex(ayl - x, aListView);
+                j = getColumnByPosition(ayl - x, aListView);
 
-                int gridIndex = GetGridIndex(selectedIndex, rowIndex, j);
+                int gridIndex = getSlotByIndex(selectedIndex, rowIndex, j);
 
                 if (j >= 0 && gridIndex >= 0)
                 {
@@ -747,12 +747,12 @@ namespace Scheduler
                     theSlot = (clsSlot)slotList[gridIndex];
                     courseSlotText = aListViewItem.SubItems[j].Text;
 
-                    if (!IsSlotEmpty(courseSlotText))
+                    if (!isNumber(courseSlotText))
                     {
-                        // GetSlot can return a slot other than the clicked one, for example the
+                        // getSlot can return a slot other than the clicked one, for example the
                         // start slot of a section spanning several slots, so the clicked slot is
                         // replaced.
-                        theSlot = GetSlot(aListViewItem, selectedIndex, rowIndex, j, courseSlotText, ref startTempCourseListIndex);
+                        theSlot = getSlot(aListViewItem, selectedIndex, rowIndex, j, courseSlotText, ref startTempCourseListIndex);
 
                         if (theSlot != null)
                         {
@@ -1069,7 +1069,7 @@ namespace Scheduler
                 int x = aListViewItem.Bounds.Left;
 
                 int rowIndex = aListViewItem.Index;
-                gridIndex = GetColumnIndex(ayl - x, aListView);
+                gridIndex = getColumnByPosition(ayl - x, aListView);
 
                 if (gridIndex >= 0)
                 {
@@ -1100,12 +1100,12 @@ namespace Scheduler
                             }
                     }
 
-                    this.updateLecturerDataGrid();
-                    AdjustAllCreatedTreeViewHeight(axq);
+                    this.refreshLecturerList();
+                    showList(axq);
 
                     ShowContainerCourseList();
 
-                    resetDataGridViewSelection();
+                    updateViewAlert();
                     MakeDirty();
                 }
             }
@@ -1139,7 +1139,7 @@ namespace Scheduler
                     doRemoveCourseFromDay(i, aListView, false);
                 }
 
-                updateLecturerDataGrid();
+                refreshLecturerList();
                 ShowContainerCourseList();
                 MakeDirty();
             }
@@ -1204,23 +1204,23 @@ namespace Scheduler
         private void doRemoveCourseFromSlot(int dayID, int rowIndex, int gridIndex, ListViewItem aListViewItem, bool showWarning, bool silentSweep)
         {
             int j = 0;
-            int gridSlotIndex = GetGridIndex(dayID, rowIndex, gridIndex);
+            int gridSlotIndex = getSlotByIndex(dayID, rowIndex, gridIndex);
 
             if (gridIndex >= 0 && gridSlotIndex >= 0)
             {
                 clsSlot theSlot = (clsSlot)slotList[gridSlotIndex];
                 String courseSlotText = aListViewItem.SubItems[gridIndex].Text;
 
-                if (!IsSlotEmpty(courseSlotText))
+                if (!isNumber(courseSlotText))
                 {
                     clsSection aCourse;
                     clsSection courseFlag = null;
                     DialogResult Result;
                     bool flag;
 
-                    // GetSlot advances j from one occupied slot of the cell to the next and
+                    // getSlot advances j from one occupied slot of the cell to the next and
                     // returns null when none are left, so the loop visits each.
-                    theSlot = GetSlot(aListViewItem, dayID, rowIndex, gridIndex, courseSlotText, ref j);
+                    theSlot = getSlot(aListViewItem, dayID, rowIndex, gridIndex, courseSlotText, ref j);
                     while (theSlot != null)
                     {
                         aCourse = theSlot.GetCourse(0);
@@ -1286,7 +1286,7 @@ namespace Scheduler
                                     }
                                     else
                                     {
-                                        // gridIndex is set to j so the next GetSlot call continues
+                                        // gridIndex is set to j so the next getSlot call continues
                                         // from the position just processed.
                                         int actualSlotID = theSlot.slotID;
                                         gridIndex = j;
@@ -1309,7 +1309,7 @@ namespace Scheduler
                             }
                         }
 
-                        theSlot = GetSlot(aListViewItem, dayID, rowIndex, gridIndex, courseSlotText, ref j);
+                        theSlot = getSlot(aListViewItem, dayID, rowIndex, gridIndex, courseSlotText, ref j);
                         // Only the first slot of the cell asks for confirmation.
                         showWarning = false;
                     }
@@ -1338,7 +1338,7 @@ namespace Scheduler
                     clsSlot theSlot;
                     int roomID;
                     // Duration in slots; a section of n slots has n − 1 trailing overlap slots.
-                    int totalDuration = ScheduleDurationToSlotDuration(aSection.sectionDuration);
+                    int totalDuration = CountLinkedSlots(aSection.sectionDuration);
 
                     DialogResult Result;
                     if (showAlert == true)
@@ -1364,9 +1364,9 @@ namespace Scheduler
                             doRemoveSectionFromSlot(aSection, theSlot);
                             FormatItemAtSchedule(theSlotID, 0, true);
 
-                            int nextSlotID = GetNextSlotID(theSlotID);
+                            int nextSlotID = NextLinkedSlot(theSlotID);
 
-                            // GetNextSlotID returns −1 past the end, after which the remaining
+                            // NextLinkedSlot returns −1 past the end, after which the remaining
                             // steps do nothing. roomID is used only as a loop counter here.
                             for (roomID = 1; roomID < totalDuration; roomID++)
                             {
@@ -1376,7 +1376,7 @@ namespace Scheduler
 
                                     doRemoveSectionOverlapFromSlot(aSection, theSlot);
                                     FormatItemAtSchedule(nextSlotID, 0, true);
-                                    nextSlotID = GetNextSlotID(nextSlotID);
+                                    nextSlotID = NextLinkedSlot(nextSlotID);
                                 }
                             }
                         }
@@ -1388,11 +1388,11 @@ namespace Scheduler
 
                 if (showAlert == true)
                 {
-                    updateLecturerDataGrid();
-                    AdjustAllCreatedTreeViewHeight(axq);
+                    refreshLecturerList();
+                    showList(axq);
 
                     ShowContainerCourseList();
-                    resetDataGridViewSelection();
+                    updateViewAlert();
 
                     MakeDirty();
                 }
@@ -1422,7 +1422,7 @@ namespace Scheduler
 
                     int roomID;
                     int sn1;
-                    int totalDuration = ScheduleDurationToSlotDuration(theCourse.sectionDuration);
+                    int totalDuration = CountLinkedSlots(theCourse.sectionDuration);
 
                     if (theCourse.theSlot.Count > 0)
                     {
@@ -1433,7 +1433,7 @@ namespace Scheduler
                             theCourse.theSlot.RemoveAt(0);
                         }
 
-                        sn1 = GetNextSlotID(sn);
+                        sn1 = NextLinkedSlot(sn);
 
                         for (roomID = 1; roomID < totalDuration; roomID++)
                         {
@@ -1443,7 +1443,7 @@ namespace Scheduler
 
                                 doRemoveSectionOverlapFromSlot(theCourse, theSlot1);
                                 FormatItemAtSchedule(sn1, 0, true);
-                                sn1 = GetNextSlotID(sn1);
+                                sn1 = NextLinkedSlot(sn1);
                             }
                         }
                     }
@@ -1519,9 +1519,9 @@ namespace Scheduler
 
                 // The day, room and time slot are recovered from the global slot number, which is
                 // the reverse of the offset formula used when excluding.
-                selectedIndex = GetDayID(j);
-                rowIndex = GetRoomID(j);
-                gridIndex = GetTimeSlotID(j);
+                selectedIndex = getTabPageIndex(j);
+                rowIndex = getSlotRoomIndex(j);
+                gridIndex = getTabIndex(j) + 1;
 
                 ListView aListView = (ListView)DayScheduleList[selectedIndex];
 

@@ -255,7 +255,7 @@ namespace Scheduler
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			for(int i=0;i<DayScheduleList.Count;i++)
-				includeCurrentSlot(false, i);
+				exclude_included_day(false, i);
 			ShowContainerCourseList();
 			MakeDirty();
 			Cursor.Current = Cursors.Default;
@@ -279,7 +279,7 @@ namespace Scheduler
 		        int edtIdx = itemToEdit.Index;
 		        // The column search uses an x offset measured from the row's left edge, so a
 		        // horizontal scroll does not change which column is picked.
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = getColumnByPosition(ayl - subItemWidth, lvw);
 		        if(colIdx >= 0)
 		        {
 			         Cursor.Current = Cursors.WaitCursor;
@@ -308,7 +308,7 @@ namespace Scheduler
 		/// </summary>
 		void excludeSlotWithCourse(int tabIdx, int rowIdx, int columnIdx, ListViewItem row)
 		{
-			int slotIdx = locateSlotPosition(tabIdx, rowIdx, columnIdx);
+			int slotIdx = getSlotByIndex(tabIdx, rowIdx, columnIdx);
 			bool allow = true;
 		
 			//check that the slot range is within the slot list
@@ -325,10 +325,10 @@ namespace Scheduler
 		
 				if(allow)
 				{
-					setSlotItemFormat(row, columnIdx, 3);
+					resetSubItemColor(row, columnIdx, 3);
 					// Removes the slot index before adding it again, so azv keeps no duplicates.
 					// The sort keeps azv in ascending order.
-					removeSlotFromList(slotIdx, azv);
+					removeSlot(slotIdx, azv);
 					azv.Add(slotIdx);
 					azv.Sort();
 					MakeDirty();
@@ -337,7 +337,7 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// Walks each day from the room's slot in column 1, then steps through GetNextRoomSlotIndex
+		/// Walks each day from the room's slot in column 1, then steps through NextLinkedSlot
 		/// until it returns -1. The course list is rebuilt once at the end.
 		/// </summary>
 		public void IncludeRoomSlots(bool excludeStatus, int rowIndex)
@@ -346,8 +346,8 @@ namespace Scheduler
 			int idx;
 			for(int a=0; a<DayScheduleList.Count; a++)
 			{
-				for(idx = locateSlotPosition(a,rowIndex,1);idx != -1; idx = GetNextRoomSlotIndex(idx))
-					excludeOrIncludeSlot(idx, excludeStatus);
+				for(idx = getSlotByIndex(a,rowIndex,1);idx != -1; idx = NextLinkedSlot(idx))
+					SelectSlotForExcluding(idx, excludeStatus);
 			}
 		}
 		ShowContainerCourseList();
@@ -361,14 +361,14 @@ namespace Scheduler
 		{
 		if(columnIndex > 0)
 		{
-			int slotIdxStart = locateSlotPosition(dayIndex,0,columnIndex);
+			int slotIdxStart = getSlotByIndex(dayIndex,0,columnIndex);
 			// Rounds down to the first slot of the block. For example, with 5 rooms and a start of
 			// 13, the block is 10 to 14.
 			int row = slotIdxStart/roomList.TotalRoom();
 			int slotIdx = row * roomList.TotalRoom();
 			for(int a=0;a < roomList.TotalRoom();a++)
 			{
-				excludeOrIncludeSlot(slotIdx, excludeStatus);
+				SelectSlotForExcluding(slotIdx, excludeStatus);
 				slotIdx ++;
 			}
 			ShowContainerCourseList();
@@ -392,7 +392,7 @@ namespace Scheduler
 		    {
 		        int subItemWidth = itemToEdit.Bounds.Left;
 		        int edtIdx = itemToEdit.Index;
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = getColumnByPosition(ayl - subItemWidth, lvw);
 		        if(colIdx >= 0)
 		        {
 			         Cursor.Current = Cursors.WaitCursor;
@@ -423,17 +423,17 @@ namespace Scheduler
 			if(columnIdx > 0)
 			{
 				clsSlot SlotSel;
-				int slotIdx = locateSlotPosition(tabIdx, rowIdx, columnIdx);
+				int slotIdx = getSlotByIndex(tabIdx, rowIdx, columnIdx);
 				if(slotIdx >= 0)
 				{
 					SlotSel = (clsSlot)slotList[slotIdx];
 					clsSection section = SlotSel.GetCourse(0);
 					if(section == null || !section.isLock)
 					{
-						setSlotItemFormat(row, columnIdx, 4);
+						resetSubItemColor(row, columnIdx, 4);
 						// Including a slot only removes it from azv. Nothing is added to another
 						// list.
-						removeSlotFromList(slotIdx, azv);
+						removeSlot(slotIdx, azv);
 						MakeDirty();
 					}
 				}
@@ -561,82 +561,82 @@ namespace Scheduler
 
 		void checkSetting0_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(0);
+			HighLightRow(0);
 		}
 
 		void uncheckSetting0_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(0);
+			HighLightMultiple(0);
 		}
 
 		void checkSetting5_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(5);
+			HighLightRow(5);
 		}
 
 		void uncheckSetting5_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(5);
+			HighLightMultiple(5);
 		}
 
 		void checkSetting6_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(6);
+			HighLightRow(6);
 		}
 
 		void uncheckSetting6_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(6);
+			HighLightMultiple(6);
 		}
 
 		void checkSetting7_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(7);
+			HighLightRow(7);
 		}
 
 		void uncheckSetting7_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(7);
+			HighLightMultiple(7);
 		}
 
 		void checkSetting8_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(8);
+			HighLightRow(8);
 		}
 
 		void uncheckSetting8_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(8);
+			HighLightMultiple(8);
 		}
 
 		void checkSetting9_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(9);
+			HighLightRow(9);
 		}
 
 		void uncheckSetting9_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(9);
+			HighLightMultiple(9);
 		}
 
 		void checkSetting10_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(10);
+			HighLightRow(10);
 		}
 
 		void uncheckSetting10_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(10);
+			HighLightMultiple(10);
 		}
 
 		void checkSetting11_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(11);
+			HighLightRow(11);
 		}
 
 		void uncheckSetting11_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(11);
+			HighLightMultiple(11);
 		}
 
 		/// <summary>
@@ -654,7 +654,7 @@ namespace Scheduler
 		    {
 		        int subItemWidth = itemToEdit.Bounds.Left;
 		        int edtIdx = itemToEdit.Index;
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = getColumnByPosition(ayl - subItemWidth, lvw);
 			    
 				if(option == 0)
 				{
@@ -735,7 +735,7 @@ namespace Scheduler
 		/// </summary>
 		void lockSlotWithCourse(int tabIdx, int rowIdx, int columnIdx, ListViewItem row, bool showAlert, bool lockStatus)
 		{
-			int slotIdx = locateSlotPosition(tabIdx, rowIdx, columnIdx);
+			int slotIdx = getSlotByIndex(tabIdx, rowIdx, columnIdx);
 			int sectionIdx = 0;
 		
 			//check that the slot range is within the slot list
@@ -743,7 +743,7 @@ namespace Scheduler
 			{
 				clsSlot SlotSel = (clsSlot)slotList[slotIdx];
 				String courseEntry = row.SubItems[columnIdx].Text;
-				if(isWhiteSlot(courseEntry))
+				if(isNumber(courseEntry))
 				{
 					if(showAlert)
 					{
@@ -754,11 +754,11 @@ namespace Scheduler
 				}
 				else
 				{
-					SlotSel = unLockSelectedSlot(row, tabIdx, rowIdx, columnIdx, courseEntry, ref sectionIdx);
+					SlotSel = getSlotByClickPos_Down(row, tabIdx, rowIdx, columnIdx, courseEntry, ref sectionIdx);
 
 					if(SlotSel != null)
 					{
-						unLockCurrentSlot(SlotSel, lockStatus);
+						setCourseLockStatus(SlotSel, lockStatus);
 					}
 				}
 			}
@@ -846,7 +846,7 @@ namespace Scheduler
                 section = (clsSection)row.Tag;
 				// Sections with no slots are skipped here without any message.
 				if(section.theSlot.Count > 0)
-					includeOrHideSection(section, false);
+					HideSectionSlots(section, false);
             }
 		}
 
@@ -951,7 +951,7 @@ namespace Scheduler
 			if(row.Index != -1)
 			{
 				section = (clsSection)row.Tag;
-				setSectionFixed(section, true, true);
+				ApplyExcludeStatus(section, true, true);
 			}
 		}
 
@@ -972,7 +972,7 @@ namespace Scheduler
 			if(row.Index != -1)
 			{
 				section = (clsSection)row.Tag;
-				setSectionFixed(section, false, true);
+				ApplyExcludeStatus(section, false, true);
 			}
 		}
 
@@ -1030,7 +1030,7 @@ namespace Scheduler
 		void includeSectionAll(clsSection section, Boolean showAlert)
 		{
 			if(section.theSlot.Count > 0)
-				includeOrHideSection(section, showAlert);
+				HideSectionSlots(section, showAlert);
 			else
 			{
 				if(showAlert)
@@ -1041,13 +1041,13 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// The boolean is passed to lockOrUnlockSection as its second argument. An empty section is
+		/// The boolean is passed to setSectionLockStatus as its second argument. An empty section is
 		/// left unchanged.
 		/// </summary>
 		void lockSectionAll(clsSection section, Boolean showAlert)
 		{
 			if(section.theSlot.Count > 0)
-				lockOrUnlockSection(section, showAlert);
+				setSectionLockStatus(section, showAlert);
 			else
 			{
 				if(showAlert)
@@ -1189,7 +1189,7 @@ namespace Scheduler
                     for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
                     row = atb.Items[itemPos];
                     section = (clsSection)row.Tag;
-					setSectionFixed(section, true, true);
+					ApplyExcludeStatus(section, true, true);
 					itemPos++;
 					for(;itemPos < atb.Items.Count; itemPos++)
 					{
@@ -1199,7 +1199,7 @@ namespace Scheduler
 						else
 						{
 							section = (clsSection)row.Tag;
-							setSectionFixed(section, true, true);
+							ApplyExcludeStatus(section, true, true);
 						}
 					}
 				}
@@ -1226,7 +1226,7 @@ namespace Scheduler
                     for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
                     row = atb.Items[itemPos];
                     section = (clsSection)row.Tag;
-					setSectionFixed(section, false, true);
+					ApplyExcludeStatus(section, false, true);
 					itemPos++;
 					for(;itemPos < atb.Items.Count; itemPos++)
 					{
@@ -1236,7 +1236,7 @@ namespace Scheduler
 						else
 						{
 							section = (clsSection)row.Tag;
-							setSectionFixed(section, false, true);
+							ApplyExcludeStatus(section, false, true);
 						}
 					}
 				}
