@@ -17,12 +17,12 @@ namespace Scheduler {
                 Cursor.Current = Cursors.WaitCursor;
 
                 for (clsLecturer lect = lecturerList.FirstNode(); lect != null; lect = lect.nextNode) {
-                    crc(lect);
+                    updateLecturer(lect);
                 }
 
                 for (int k = 0; k < roomList.TotalRoom(); k++) {
                     clsRoom room = roomList.GetRoom(k);
-                    cre(room);
+                    insertNewRoom(room);
                 }
 
                 clsSection section = axo.FirstNode();
@@ -33,7 +33,7 @@ namespace Scheduler {
                     // the same course next to each other; if it doesn't, a course code can be
                     // synced more than once.
                     if (sec3 == null || section.CourseCode != sec3.CourseCode) {
-                        crf(section);
+                        insertCourse(section);
                         sec3 = section;
                     }
 
@@ -387,7 +387,7 @@ namespace Scheduler {
         }
 
         /// <summary>
-        /// Selects the constraint node under the mouse, runs bzz, then clears any pending cut and
+        /// Selects the constraint node under the mouse, runs DetermineDoubleClick, then clears any pending cut and
         /// copy so they do not apply to the new selection.
         /// </summary>
         private void SelectConstraintNode_Click(object sender, EventArgs e) {
@@ -395,7 +395,7 @@ namespace Scheduler {
             if (node != null) {
                 ata.SelectedNode = node;
                 Cursor.Current = Cursors.WaitCursor;
-                bzz();
+                DetermineDoubleClick();
                 undoCut();
                 ayb.undoCopy();
                 Cursor.Current = Cursors.Default;
@@ -489,7 +489,7 @@ namespace Scheduler {
                 ata.SelectedNode = node;
                 // Image 3 is a section node, so any other node is edited as a constraint group.
                 if (ata.SelectedNode.SelectedImageIndex != 3) {
-                    ccn((clsGroup)ata.SelectedNode.Tag);
+                    SetGroupConstraint((clsGroup)ata.SelectedNode.Tag);
                 }
             }
         }
@@ -532,12 +532,12 @@ namespace Scheduler {
             for (int i = 0; i < slot.tempCourseList.Count; i++) {
                 clsSection section = (clsSection)slot.tempCourseList[i];
                 if (section.theLecturer != null) {
-                    // The section is given this slot for a moment so cfo can work out its start
+                    // The section is given this slot for a moment so getSectionTimeRange can work out its start
                     // and end times. theSlot is cleared on every path out of the loop body, so the
                     // section never keeps the trial slot.
                     section.theSlot.Clear();
                     section.theSlot.Add(slot.slotID);
-                    cfo(section, ref start, ref end);
+                    getSectionTimeRange(section, ref start, ref end);
                     clsLecturer theLecturer = section.theLecturer;
                     for (int j = 0; j < bkk.Count; j++) {
                         frmSchedule schedule = (frmSchedule)bkk[j];
@@ -550,10 +550,10 @@ namespace Scheduler {
                                 if (section2.theSlot.Count > 0) {
                                     string dayString = schedule.getDayString((int)section2.theSlot[0]);
                                     // Only sections on the same day are compared, and the other
-                                    // timetable's own getDayString and cfo are used, so its slot
+                                    // timetable's own getDayString and getSectionTimeRange are used, so its slot
                                     // numbering is read on its own terms.
                                     if (str.Equals(dayString)) {
-                                        schedule.cfo(section2, ref otherStart, ref otherEnd);
+                                        schedule.getSectionTimeRange(section2, ref otherStart, ref otherEnd);
                                         // Half-open overlap test. A start inside [otherStart,
                                         // otherEnd) clashes, and an end inside (otherStart,
                                         // otherEnd] clashes. For example, 9–11 against 10–12
@@ -588,7 +588,7 @@ namespace Scheduler {
         /// <summary>
         /// Same clash test as IsSlotFreeInCrossCheckSchedules, but for a lecturer alone. A
         /// throwaway section holding only this slot is used to get the slot's start and end from
-        /// cfo. A null lecturer always counts as free.
+        /// getSectionTimeRange. A null lecturer always counts as free.
         /// </summary>
         private bool IsLecturerFreeInCrossCheckSchedules(clsSlot slot, clsLecturer theLecturer) {
             int start = 0;
@@ -600,7 +600,7 @@ namespace Scheduler {
             if (theLecturer != null) {
                 clsSection section = new clsSection();
                 section.theSlot.Add(slot.slotID);
-                cfo(section, ref start, ref end);
+                getSectionTimeRange(section, ref start, ref end);
                 for (int i = 0; i < bkk.Count; i++) {
                     frmSchedule schedule = (frmSchedule)bkk[i];
                     clsLecturer lecturer = schedule.lecturerList.getLecturer(theLecturer.getLecturerName());
@@ -610,7 +610,7 @@ namespace Scheduler {
                             if (section2.theSlot.Count > 0) {
                                 string dayString2 = schedule.getDayString((int)section2.theSlot[0]);
                                 if (dayString.Equals(dayString2)) {
-                                    schedule.cfo(section2, ref otherStart, ref otherEnd);
+                                    schedule.getSectionTimeRange(section2, ref otherStart, ref otherEnd);
                                     if (start >= otherStart && start < otherEnd) {
                                         return false;
                                     }
@@ -645,7 +645,7 @@ namespace Scheduler {
                     if (form.DialogResult == DialogResult.OK) {
                         bool flag = false;
                         // The merge target is the slot of the chosen section's first assigned
-                        // slot. tempCourseList is reset for each candidate, so cij checks only
+                        // slot. tempCourseList is reset for each candidate, so isManualInsertPassed checks only
                         // that one section against the slot.
                         clsSlot slot = (clsSlot)slotList[(int)sectionInGroup.theSection.theSlot[0]];
 
@@ -653,7 +653,7 @@ namespace Scheduler {
                             clsSection mergeSection = (clsSection)form.selectedSection[j];
                             slot.tempCourseList.Clear();
                             slot.tempCourseList.Add(mergeSection);
-                            if (cij(slot, true, true)) {
+                            if (isManualInsertPassed(slot, true, true)) {
                                 DialogResult answer;
                                 // A candidate that already holds a slot is moved only if the user
                                 // confirms. An unassigned candidate is placed without asking.
@@ -668,7 +668,7 @@ namespace Scheduler {
                                     mergeSection.theSlot.Clear();
                                     // Merged sections take the lock state of the section they are
                                     // merged into.
-                                    cie(mergeSection, slot, sectionInGroup.theSection.isLock);
+                                    course_loop_Down(mergeSection, slot, sectionInGroup.theSection.isLock);
                                     flag = true;
                                 }
                             }
@@ -1081,7 +1081,7 @@ namespace Scheduler {
                         clsSection section = (clsSection)lecturer.SectionTaught[itemIndex];
                         string text = section.CourseCode + " - " + section.CourseName;
                         if (text.Equals(curItem.SubItems[2].Text) && section.sectionName.Equals(curItem.SubItems[3].Text)) {
-                            cqw(section, true);
+                            includeSectionAll(section, true);
                         }
 
                         itemIndex++;
@@ -1111,7 +1111,7 @@ namespace Scheduler {
                         clsSection section = (clsSection)lecturer.SectionTaught[itemIndex];
                         string text = section.CourseCode + " - " + section.CourseName;
                         if (text.Equals(curItem.SubItems[2].Text) && section.sectionName.Equals(curItem.SubItems[3].Text)) {
-                            cqw(section, false);
+                            includeSectionAll(section, false);
                         }
 
                         itemIndex++;
@@ -1142,7 +1142,7 @@ namespace Scheduler {
                     itemIndex = 0;
                     while (itemIndex < lecturer.SectionTaught.Count) {
                         clsSection section = (clsSection)lecturer.SectionTaught[itemIndex];
-                        cqw(section, true);
+                        includeSectionAll(section, true);
                         itemIndex++;
                     }
                 }

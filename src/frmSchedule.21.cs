@@ -163,7 +163,7 @@ namespace Scheduler
                         if (temp.SubItems[days].Text.Equals(""))
                         {
                             data = getData(currentCourse, courseSlot, dayList, 4);
-                            getCorrectColor(currentCourse.sectionColor, ref fontColor, ref backColor);
+                            getPrintColor(currentCourse.sectionColor, ref fontColor, ref backColor);
                             temp.SubItems[days].Text = data;
                             temp.SubItems[days].BackColor = backColor;
                             temp.SubItems[days].ForeColor = fontColor;
@@ -196,7 +196,7 @@ namespace Scheduler
                             if (temp.SubItems[days].Text.Equals(""))
                             {
                                 data = getData(course, slot, dayList, 2);
-                                getCorrectColor(course.sectionColor, ref fontColor, ref backColor);
+                                getPrintColor(course.sectionColor, ref fontColor, ref backColor);
                                 temp.SubItems[days].Text = data;
                                 temp.SubItems[days].BackColor = backColor;
                                 temp.SubItems[days].ForeColor = fontColor;
@@ -226,7 +226,7 @@ namespace Scheduler
                 if (!course.HideOutput)
                 {
                     data = getData(course, slot, dayList, 1);
-                    getCorrectColor(course.sectionColor, ref fontColor, ref backColor);
+                    getPrintColor(course.sectionColor, ref fontColor, ref backColor);
                 }
             }
 
@@ -238,7 +238,7 @@ namespace Scheduler
             String oldStr, temp;
             int nr;
 
-            oldStr = getCourseWithoutRoom(currentCourse);
+            oldStr = getSectionLabel(currentCourse);
             nr = getDuration(currentCourse.sectionDuration);
 
             if (nr < 10)
@@ -338,7 +338,7 @@ namespace Scheduler
 
             if (bsg.Text.Equals("Bahasa Malaysia"))
             {
-                adjustHeaderName = getMalayTranslation(adjustHeaderName);
+                adjustHeaderName = convertDayValue(adjustHeaderName);
             }
 
             result.Columns.Add(adjustHeaderName, 80, HorizontalAlignment.Left);
@@ -377,7 +377,7 @@ namespace Scheduler
                             int tempTime = errorMsg.StartTime;
                             for (tempx = 0; tempx < tempLoop; tempx++)
                             {
-                                temp = changeToString(tempTime) + " - " + changeToString(tempTime + GeneralData.DurationPerSlot);
+                                temp = FormatTime(tempTime) + " - " + FormatTime(tempTime + GeneralData.DurationPerSlot);
                                 result.Columns.Add(temp, 120, HorizontalAlignment.Left);
                                 z++;
                                 tempTime += GeneralData.DurationPerSlot;
@@ -389,7 +389,7 @@ namespace Scheduler
                         }
                         else
                         {
-                            temp = changeToString(errorMsg.StartTime) + " - " + changeToString(errorMsg.StartTime + (errorMsg.EndTime - errorMsg.StartTime));
+                            temp = FormatTime(errorMsg.StartTime) + " - " + FormatTime(errorMsg.StartTime + (errorMsg.EndTime - errorMsg.StartTime));
                             result.Columns.Add(temp, 120, HorizontalAlignment.Left);
                             z++;
                             dcdlist.Add(errorMsg);
@@ -407,7 +407,7 @@ namespace Scheduler
                     // interval give columns up to 660 - 720, and 720 - 780 is left out.
                     if (i + GeneralData.DurationPerSlot <= GeneralData.EndTime)
                     {
-                        temp = changeToString(i) + " - " + changeToString(i + GeneralData.DurationPerSlot);
+                        temp = FormatTime(i) + " - " + FormatTime(i + GeneralData.DurationPerSlot);
                         result.Columns.Add(temp, 120, HorizontalAlignment.Left);
                         z++;
                     }
@@ -438,7 +438,7 @@ namespace Scheduler
             temp = day;
             if (bsg.Text.Equals("Bahasa Malaysia"))
             {
-                temp = getMalayTranslation(temp);
+                temp = convertDayValue(temp);
             }
 
             result.Tag = temp;
@@ -468,7 +468,7 @@ namespace Scheduler
                     // addCourseGroup then spreads them over the course group rows.
                     for (timeSlotColumn = 0; timeSlotColumn < data.Items.Count; timeSlotColumn++)
                     {
-                        slotId = getSlotId(durationPerSlot, timeSlotColumn, j);
+                        slotId = getSlotByIndex(durationPerSlot, timeSlotColumn, j);
                         clsSlot slot = (clsSlot)slotList[slotId];
 
                         for (timeDataColumn = 0; timeDataColumn < slot.TotalCourse(); timeDataColumn++)
@@ -510,7 +510,7 @@ namespace Scheduler
 
                     if (room.Equals(header))
                     {
-                        k = getSlotId(durationPerSlot, i, j);
+                        k = getSlotByIndex(durationPerSlot, i, j);
                         if (z > 0)
                         {
                             addLecturer(k, timeSlot, z, dayData);
@@ -786,7 +786,7 @@ namespace Scheduler
                         cell = data.Columns[j].Text;
                         if (header.Equals(cell))
                         {
-                            slotId = getSlotId(durationPerSlot, i, j);
+                            slotId = getSlotByIndex(durationPerSlot, i, j);
                             if (x > 0)
                             {
                                 // addDay shows only the first section of the slot. The colours
@@ -916,7 +916,7 @@ namespace Scheduler
 
             if (boi.Count == 0)
             {
-                getDefaultCourseList();
+                InitExcelColumnCourse();
             }
 
             result.Tag = "Course List";
@@ -1049,11 +1049,11 @@ namespace Scheduler
             }
             else if (header.Equals("Room"))
             {
-                return getRoom(temp);
+                return getColRoomText(temp);
             }
             else if (header.Equals("Batch (Group)"))
             {
-                return getBatch(temp);
+                return getColGroupText(temp);
             }
             else if (header.Equals("Alias"))
             {
@@ -1065,7 +1065,7 @@ namespace Scheduler
             }
             else if (header.Equals("Time Slot"))
             {
-                return getTimeSlot(temp);
+                return getColSlotText(temp);
             }
             else if (header.Equals("Class Size"))
             {
@@ -1430,7 +1430,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Row titles without a translation, where getMalayTranslation returns "", keep their
+        /// Row titles without a translation, where convertDayValue returns "", keep their
         /// current text.
         /// </summary>
         private void replaceWord(ListView temp)
@@ -1438,7 +1438,7 @@ namespace Scheduler
             for (int i = 0; i < temp.Items.Count; i++)
             {
                 ListViewItem item = temp.Items[i];
-                string justChange = getMalayTranslation(item.Text);
+                string justChange = convertDayValue(item.Text);
 
                 if (!justChange.Equals(""))
                     item.Text = justChange;

@@ -27,17 +27,17 @@ namespace Scheduler
 			else if (columnName.Equals("Course Name"))
 				return section.CourseName;
 			else if (columnName.Equals("Room"))
-				return ctz(section);
+				return getColRoomText(section);
 			else if (columnName.Equals("Batch (Group)"))
-				return cua(section);
+				return getColGroupText(section);
 			else if (columnName.Equals("Alias"))
 				return section.classType;
 			else if (columnName.Equals("Section"))
 				return section.sectionName;
 			else if (columnName.Equals("Time Slot"))
-				return ctu(section);
+				return getColSlotText(section);
 			else if (columnName.Equals("Workload"))
-				return cty(section.sectionDuration);
+				return formatStringClassDuration(section.sectionDuration);
 
 			return "";
 		}
@@ -118,7 +118,7 @@ namespace Scheduler
 			for (int index = 0; index < lecturer.SectionTaught.Count; index++)
 			{
 				clsSection section = (clsSection)lecturer.SectionTaught[index];
-				cvx(section, sections);
+				addSlotCourse(section, sections);
 			}
 
 			int workloadColumn = -1;
@@ -237,7 +237,7 @@ namespace Scheduler
 				// With Workload at boj index 3, the label lands in SubItems[3] (the cell left of
 				// Workload) and the total lands in SubItems[4] (under Workload).
 				totalItem.SubItems[workloadColumn].Text = "Total Workload";
-				totalItem.SubItems[workloadColumn+1].Text = cty(lecturer.getLecturerWorkload(true));
+				totalItem.SubItems[workloadColumn+1].Text = formatStringClassDuration(lecturer.getLecturerWorkload(true));
 				listView.Items.Add(totalItem);
 			}
 		}
@@ -284,7 +284,7 @@ namespace Scheduler
 
 			if (boj.Count == 0)
 			{
-				btt();
+				InitExcelColumnWorkload();
 			}
 
 			listView.Tag = "Lecturer List";
@@ -347,7 +347,7 @@ namespace Scheduler
 
 			if (boj.Count == 0)
 			{
-				btt();
+				InitExcelColumnWorkload();
 			}
 
 			listView.Tag = lecturer.getLecturerName();
@@ -371,9 +371,9 @@ namespace Scheduler
 
 		/// <summary>
 		/// printFormat 2 builds lecturer lists, either one page per visible lecturer or one
-		/// combined list. Any other value uses cwn.
+		/// combined list. Any other value uses getCourseList.
 		/// </summary>
-		private void cwx(ArrayList pages)
+		private void prepareLecturerRoomCourseGrid(ArrayList pages)
 		{
 			if (bnh.printFormat == 2)
 			{
@@ -394,7 +394,7 @@ namespace Scheduler
 			}
 			else
 			{
-				pages.Add(cwn());
+				pages.Add(getCourseList());
 			}
 		}
 
@@ -1030,7 +1030,7 @@ namespace Scheduler
 
 		private void cyb(object sender, System.Windows.Forms.DragEventArgs e)
 		{
-			if (clc(9))
+			if (CanDropNode(9))
 			{
 				TreeNode clone = (TreeNode)axu.Clone();
 				if (axw.ImageIndex == 13)
@@ -1278,7 +1278,7 @@ namespace Scheduler
 
 		private void cyi(object sender, System.EventArgs e)
 		{
-			ctg();
+			RefreshSectionNodeTexts();
 		}
 
 		private void cyj(object sender, System.EventArgs e)
@@ -1331,14 +1331,14 @@ namespace Scheduler
 			if (e.KeyCode.Equals(Keys.Delete))
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				czr();
+				roomMenuDeleteRoom_Click();
 				Cursor.Current = Cursors.Default;
 			}
 		}
 
 		private void cyn(object sender, System.EventArgs e)
 		{
-			czr();
+			roomMenuDeleteRoom_Click();
 		}
 
 		private void cyo(object sender, System.EventArgs e)
@@ -1353,42 +1353,42 @@ namespace Scheduler
 
 		private void cyq(object sender, System.EventArgs e)
 		{
-			can(5, null, true);
+			HighlightGroupNode(5, null, true);
 		}
 
 		private void cyr(object sender, System.EventArgs e)
 		{
-			can(6, null, true);
+			HighlightGroupNode(6, null, true);
 		}
 
 		private void cys(object sender, System.EventArgs e)
 		{
-			can(7, null, true);
+			HighlightGroupNode(7, null, true);
 		}
 
 		private void cyt(object sender, System.EventArgs e)
 		{
-			can(8, null, true);
+			HighlightGroupNode(8, null, true);
 		}
 
 		private void cyu(object sender, System.EventArgs e)
 		{
-			can(9, null, true);
+			HighlightGroupNode(9, null, true);
 		}
 
 		private void cyv(object sender, System.EventArgs e)
 		{
-			can(10, null, true);
+			HighlightGroupNode(10, null, true);
 		}
 
 		private void cyw(object sender, System.EventArgs e)
 		{
-			can(11, null, true);
+			HighlightGroupNode(11, null, true);
 		}
 
 		private void cyx(object sender, System.EventArgs e)
 		{
-			can(0, null, true);
+			HighlightGroupNode(0, null, true);
 		}
 
 		private void cyy(object sender, System.EventArgs e)
@@ -1406,12 +1406,12 @@ namespace Scheduler
 			switch (index)
 			{
 				case 0:
-					bus();
+					AddCourse();
 					break;
 				case 1: //edit button
 					if (atb.Focused)
 					{
-						but(true);
+						EditSection(true);
 					}
 					else if (bck.Focused)
 					{
@@ -1430,12 +1430,12 @@ namespace Scheduler
 					break;
 				case 2:
 					Cursor.Current = Cursors.WaitCursor;
-					cmb();
+					DeleteSelectedCourseGroupNode();
 					bck.Focus();
 					Cursor.Current = Cursors.Default;
 					break;
 				case 3:
-					ckq();
+					AddNewCourseGroup();
 					break;
 				case 4:
 					RefreshCourseGroupTree();

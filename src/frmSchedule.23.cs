@@ -87,7 +87,7 @@ namespace Scheduler
                 }
                 else
                 {
-                    newCourseGroup = csb(otherForm.newGroup);
+                    newCourseGroup = FindCourseGroupByName(otherForm.newGroup);
                 }
                 canChangeCG = true;
             }
@@ -361,7 +361,7 @@ namespace Scheduler
 
                 // The head row is passed first. Later rows are matched by the course code in
                 // column 1 rather than by an empty column 0.
-                bzd(lv, z, false, false);
+                removeSectionAlg(lv, z, false, false);
 
                 // z is never advanced here. The loop ends only when the row at z no longer carries
                 // courseCode in column 1, or when z reaches the item count.
@@ -370,7 +370,7 @@ namespace Scheduler
                     lv = atb.Items[z];
                     if (!(lv.SubItems[1].Text.Equals(courseCode)))
                         break;
-                    bzd(lv, z, false, false);
+                    removeSectionAlg(lv, z, false, false);
                 }
                 refreshLecturerList();
                 bun(axq);

@@ -41,7 +41,7 @@ namespace Scheduler
                     for (i = 0; i < l.SectionTaught.Count; i++)
                     {
                         clsSection s = (clsSection)l.SectionTaught[i];
-                        assignCheckTag(s, false);
+                        includeSectionAll(s, false);
                     }
                 }
             }
@@ -80,7 +80,7 @@ namespace Scheduler
                         // affected, not only one.
                         if (sectionInfo.Equals(lvi.SubItems[2].Text) && s.sectionName.Equals(lvi.SubItems[3].Text))
                         {
-                            assignClickTag(s, true);
+                            includeSectionAll(s, true);
                         }
                     }
                 }
@@ -117,7 +117,7 @@ namespace Scheduler
 
                         if (sectionInfo.Equals(lvi.SubItems[2].Text) && s.sectionName.Equals(lvi.SubItems[3].Text))
                         {
-                            assignClickTag(s, false);
+                            includeSectionAll(s, false);
                         }
 
                     }
@@ -150,7 +150,7 @@ namespace Scheduler
                     for (i = 0; i < l.SectionTaught.Count; i++)
                     {
                         clsSection s = (clsSection)l.SectionTaught[i];
-                        assignClickTag(s, true);
+                        includeSectionAll(s, true);
                     }
                 }
             }
@@ -181,7 +181,7 @@ namespace Scheduler
                     for (i = 0; i < l.SectionTaught.Count; i++)
                     {
                         clsSection s = (clsSection)l.SectionTaught[i];
-                        assignClickTag(s, false);
+                        includeSectionAll(s, false);
                     }
                 }
             }
@@ -216,7 +216,7 @@ namespace Scheduler
 
                         if (sectionInfo.Equals(lvi.SubItems[2].Text) && s.sectionName.Equals(lvi.SubItems[3].Text))
                         {
-                            lockSection(s, true, true);
+                            LockSectionContainer(s, true);
                         }
 
                     }
@@ -253,7 +253,7 @@ namespace Scheduler
 
                         if (sectionInfo.Equals(lvi.SubItems[2].Text) && s.sectionName.Equals(lvi.SubItems[3].Text))
                         {
-                            lockSection(s, false, true);
+                            LockSectionContainer(s, false);
                         }
 
                     }
@@ -287,7 +287,7 @@ namespace Scheduler
                     for (i = 0; i < l.SectionTaught.Count; i++)
                     {
                         clsSection s = (clsSection)l.SectionTaught[i];
-                        lockSection(s, true, true);
+                        LockSectionContainer(s, true);
                     }
                 }
             }
@@ -318,7 +318,7 @@ namespace Scheduler
                     for (i = 0; i < l.SectionTaught.Count; i++)
                     {
                         clsSection s = (clsSection)l.SectionTaught[i];
-                        lockSection(s, false, true);
+                        LockSectionContainer(s, false);
                     }
                 }
             }
@@ -384,7 +384,7 @@ namespace Scheduler
 
                 // A zero slot count from the duration is raised to one, so the end column is never
                 // before the start column.
-                totalSLotRequired = calculateAmountOfSlot(s.sectionDuration);
+                totalSLotRequired = CountLinkedSlots(s.sectionDuration);
                 if (totalSLotRequired == 0)
                 {
                     totalSLotRequired = 1;
@@ -437,7 +437,7 @@ namespace Scheduler
 
         public String getRoomText(int aSlot)
         {
-            clsRoom r = roomList.GetRoom(getDayFromSlotNumber(aSlot));
+            clsRoom r = roomList.GetRoom(getSlotRoomIndex(aSlot));
             return r.RoomCode;
         }
 
@@ -447,7 +447,7 @@ namespace Scheduler
             {
 
                 int ss = (int)s.theSlot[0];
-                clsRoom r = roomList.GetRoom(getRoomNumFromSlotNumber(ss));
+                clsRoom r = roomList.GetRoom(getSlotRoomIndex(ss));
                 return r.RoomCode;
             }
             else
@@ -725,11 +725,11 @@ namespace Scheduler
                             clsSection tempS = (clsSection)mc.selectedSection[i];
 
                             // The slot's temporary list holds only the one candidate, so
-                            // canAddCourseToSlot tests each pick by itself.
+                            // isManualInsertPassed tests each pick by itself.
                             ns.tempCourseList.Clear();
                             ns.tempCourseList.Add(tempS);
 
-                            if (canAddCourseToSlot(ns, true, true))
+                            if (isManualInsertPassed(ns, true, true))
                             {
                                 if (tempS.theSlot.Count > 0)
                                 {
@@ -748,7 +748,7 @@ namespace Scheduler
                                     // The old slot entry is cleared before adding, so the section
                                     // does not stay listed in two slots.
                                     tempS.theSlot.Clear();
-                                    addCourseToSlot(tempS, ns, s.isLock);
+                                    course_loop_Down(tempS, ns, s.isLock);
                                     dataChange = true;
                                 }
                             }
@@ -758,7 +758,7 @@ namespace Scheduler
                         // section moved. After that the original section is selected again.
                         if (dataChange)
                         {
-                            produceWarning2();
+                            refreshLecturerList();
                             RefreshScheduleGrid(false);
                             s.ItemAtListView.Selected = true;
                             s.ItemAtListView.EnsureVisible();
