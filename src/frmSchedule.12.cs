@@ -12,22 +12,22 @@ namespace Scheduler
     {
         private void ccs()
         {
-            GeneralData.StartTime = ToMinutes((int)auq.Value, (int)aur.Value, awg.Text);
-            GeneralData.EndTime = ToMinutes((int)aux.Value, (int)auw.Value, auy.Text);
+            GeneralData.StartTime = ToMinutes((int)StartHour.Value, (int)StartMinute.Value, StartAMPM.Text);
+            GeneralData.EndTime = ToMinutes((int)EndHour.Value, (int)EndMinute.Value, EndAMPM.Text);
 
-            GeneralData.DurationPerSlot = GetMinutes(avc, avb);
-            GeneralData.IntervalBetweenSlot = GetMinutes(awe, awd);
+            GeneralData.DurationPerSlot = GetMinutes(DurationHour, DurationMinute);
+            GeneralData.IntervalBetweenSlot = GetMinutes(IntervalHour, IntervalMinute);
 
-            GeneralData.DayToInclude[0] = awj.Checked;
-            GeneralData.DayToInclude[1] = awo.Checked;
-            GeneralData.DayToInclude[2] = awk.Checked;
-            GeneralData.DayToInclude[3] = awn.Checked;
-            GeneralData.DayToInclude[4] = awp.Checked;
-            GeneralData.DayToInclude[5] = awl.Checked;
-            GeneralData.DayToInclude[6] = awm.Checked;
+            GeneralData.DayToInclude[0] = AllDayMonday.Checked;
+            GeneralData.DayToInclude[1] = AllDayTuesday.Checked;
+            GeneralData.DayToInclude[2] = AllDayWednesday.Checked;
+            GeneralData.DayToInclude[3] = AllDayThursday.Checked;
+            GeneralData.DayToInclude[4] = AllDayFriday.Checked;
+            GeneralData.DayToInclude[5] = AllDaySaturday.Checked;
+            GeneralData.DayToInclude[6] = AllDaySunday.Checked;
 
-            GeneralData.CustomFrom = aww.Value;
-            GeneralData.CustomTo = awv.Value;
+            GeneralData.CustomFrom = CustomDateFrom.Value;
+            GeneralData.CustomTo = CustomDateTo.Value;
         }
 
         private bool cct()
@@ -117,7 +117,7 @@ namespace Scheduler
                 room_Transform();
                 Size containerSize;
                 // The margins leave room inside the tab container for its tab strip and borders.
-                containerSize = new Size(auj.Size.Width - 15, auj.Size.Height - 50);
+                containerSize = new Size(TabDayList.Size.Width - 15, TabDayList.Size.Height - 50);
                 DayGridSizeAdjustment(containerSize);
                 // Set before the refresh steps, so any later call with check true will prompt.
                 ScheduleCreated = true;
@@ -165,9 +165,9 @@ namespace Scheduler
             // + 1. Nothing clears Items here, so repeated calls add the entries again.
             bnb.Items.Add("All");
            
-                for (int i = 0; i < auj.TabPages.Count; i++)
+                for (int i = 0; i < TabDayList.TabPages.Count; i++)
                 {
-                    bnb.Items.Add(auj.TabPages[i].Text);
+                    bnb.Items.Add(TabDayList.TabPages[i].Text);
                 }
                 bnb.SelectedIndex = 0;
         }
@@ -193,27 +193,27 @@ namespace Scheduler
             bat.Items.Clear();
             bat.Items.Add("All Days");
             bat.Items.Add("Course Assignment");
-            for (int i = 0; i < auj.TabPages.Count; i++)
+            for (int i = 0; i < TabDayList.TabPages.Count; i++)
             {
-                bat.Items.Add(auj.TabPages[i].Text);
+                bat.Items.Add(TabDayList.TabPages[i].Text);
             }
         }
         private void ccx()
         {
-            for (int i = 0; i < azv.Count; i++)
+            for (int i = 0; i < slotExcluded.Count; i++)
             {
-                int aNodeExc = (int)azv[i];
+                int aNodeExc = (int)slotExcluded[i];
                 this.FormatItemAtSchedule(aNodeExc, 3, false);
             }
         }
 
         private void ccy()
         {
-            // azm holds locked slot numbers. Each one is coloured in the grid and in every view of
+            // lockList holds locked slot numbers. Each one is coloured in the grid and in every view of
             // the sections it holds.
-            for (int g = 0; g < azm.Count; g++)
+            for (int g = 0; g < lockList.Count; g++)
                 {
-                    int pos = (int)azm[g];
+                    int pos = (int)lockList[g];
 
                     // Modify Color at Schedule
                     this.FormatItemAtSchedule(pos, 1, false);   //Locked
@@ -231,7 +231,7 @@ namespace Scheduler
                             aSection.ItemAtListView.BackColor = Color.LightGray;
 
                             // Modify color at module cross table
-                            axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
+                            theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, 1);
 
                             // Modify color at tree view
                             this.SetNodeColor(aSection.ItemAtCourseGroupTreeView, 1);
@@ -374,7 +374,7 @@ namespace Scheduler
             {
                 // Always removes index 0, because the remaining tabs shift left after each
                 // removal. This assumes the day tabs are the only pages.
-                auj.TabPages.RemoveAt(0);
+                TabDayList.TabPages.RemoveAt(0);
             }
             DayScheduleList.Clear();
             // aya holds one list per day, parallel to DayScheduleList, so both are cleared
@@ -401,7 +401,7 @@ namespace Scheduler
                     {
                         theDay = (Day)pos;
                         aPage = cdc(theDay.ToString(), day, theDay.ToString());
-                        this.auj.Controls.AddRange(new Control[] { aPage });
+                        this.TabDayList.Controls.AddRange(new Control[] { aPage });
                         day++;
                     }
                 }
@@ -409,9 +409,9 @@ namespace Scheduler
             else
             {
                 // The time part is dropped so the comparison with toDate works on whole days.
-                currDate = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
-                fromDate = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
-                toDate = new DateTime(awv.Value.Year, awv.Value.Month, awv.Value.Day);
+                currDate = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
+                fromDate = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
+                toDate = new DateTime(CustomDateTo.Value.Year, CustomDateTo.Value.Month, CustomDateTo.Value.Day);
                 // stringPos counts every day from the start date, so CustomDateCheck needs one
                 // flag per day in the range. pos numbers only the flagged days, so it serves as
                 // the page index.
@@ -428,7 +428,7 @@ namespace Scheduler
                         // The long date string, not the tab text, is passed to cde, where it is
                         // matched against break-day names.
                         aPage = cdc(aStringDate, pos, currDate.ToLongDateString());
-                        this.auj.Controls.AddRange(new Control[] { aPage });
+                        this.TabDayList.Controls.AddRange(new Control[] { aPage });
                         pos++;
                     }
                 }
@@ -478,11 +478,11 @@ namespace Scheduler
             // The Tag holds the page index. cde and cdf read it to find this day's slot count and
             // offset.
             aLView.Tag = page;
-            aLView.MouseUp += new MouseEventHandler(this.chl);
-            aLView.MouseDown +=new MouseEventHandler(this.chm);
-            aLView.DoubleClick +=new EventHandler(this.cib);
-            aLView.SelectedIndexChanged +=new EventHandler(this.cho);
-            aLView.KeyUp +=new KeyEventHandler(this.cpe);
+            aLView.MouseUp += new MouseEventHandler(this.lstViewAtSchedule_MouseDown);
+            aLView.MouseDown +=new MouseEventHandler(this.lstViewAtSchedule_MouseDown);
+            aLView.DoubleClick +=new EventHandler(this.manualAddCourse_Click);
+            aLView.SelectedIndexChanged +=new EventHandler(this.lstViewAtSchedule_SelectedIndexChanged);
+            aLView.KeyUp +=new KeyEventHandler(this.daySchedule_KeyDown);
             
             
             // Columns must be built first, because cde records the day's slot count and cdf then
@@ -502,16 +502,16 @@ namespace Scheduler
         {
             string aHeader;
             int i, j, totalslot;
-            A.d aBreakTime;
+            clsBreakTime aBreakTime;
             bool hasBreak = false;
             grd.Columns.Add("Room", 80, HorizontalAlignment.Left);
             ArrayList BreakList = new ArrayList();
             for (i = 0; i < GeneralData.theBreakTime.Count; i++)
             {
-                aBreakTime = (A.d)GeneralData.theBreakTime[i];
+                aBreakTime = (clsBreakTime)GeneralData.theBreakTime[i];
                 // A break applies when its day name matches exactly or when it is set to "All
                 // Days".
-                if ((aBreakTime.dcm.Equals(day)) || (aBreakTime.dcm.Equals("All Days")))
+                if ((aBreakTime.Day.Equals(day)) || (aBreakTime.Day.Equals("All Days")))
                 {
                     BreakList.Add(aBreakTime);
                 }
@@ -524,12 +524,12 @@ namespace Scheduler
                 j = i + GeneralData.DurationPerSlot;
                 for (int pos = 0; pos < BreakList.Count; pos++)
                 {
-                    aBreakTime = (A.d)BreakList[pos];
+                    aBreakTime = (clsBreakTime)BreakList[pos];
                     // A break that starts inside the slot about to be placed makes the cursor jump
                     // to the break's end. No column is added on that pass.
-                    if ((aBreakTime.dck >= i) && (aBreakTime.dck < j))
+                    if ((aBreakTime.StartTime >= i) && (aBreakTime.StartTime < j))
                     {
-                        i = aBreakTime.dcl;
+                        i = aBreakTime.EndTime;
                         hasBreak = true;
                         break;
                     }
@@ -540,7 +540,7 @@ namespace Scheduler
                     // A final slot that would run past EndTime is dropped.
                     if ((i + GeneralData.DurationPerSlot) <= GeneralData.EndTime)
                     {
-                        aHeader = cbe(i) + " - " + cbe(i + GeneralData.DurationPerSlot);
+                        aHeader = FormatTime(i) + " - " + FormatTime(i + GeneralData.DurationPerSlot);
                         grd.Columns.Add(aHeader, 120, HorizontalAlignment.Left);
                         totalslot++;
                     }
@@ -845,7 +845,7 @@ namespace Scheduler
         {
             // The total number of classes is compared with the total slot count, and the user
             // decides whether to continue when there are too few.
-            if (axo.GetTotalClass() <= this.cds())
+            if (theSectionList.GetTotalClass() <= this.cds())
             {
                 return true;
             }
@@ -883,9 +883,9 @@ namespace Scheduler
         private int cdu(string day)
         {
             int pos;
-            for (pos = 0; pos < auj.TabCount; pos++)
+            for (pos = 0; pos < TabDayList.TabCount; pos++)
             {
-                if (day.Equals(auj.TabPages[pos].Text))
+                if (day.Equals(TabDayList.TabPages[pos].Text))
                 {
                     return pos;
                 }
@@ -1006,7 +1006,7 @@ namespace Scheduler
                     {
                         // Every room at each time is removed except the one at offset time from
                         // the day's start.
-                        int aValue = this.chp(pos, pos3, pos2 + 1);
+                        int aValue = this.getSlotByIndex(pos, pos3, pos2 + 1);
                         if (aValue != removePos)
                         {
                             this.removeSlot(aValue, posList);
@@ -1105,12 +1105,12 @@ namespace Scheduler
 
             if (beforeDuration > GeneralData.DurationPerSlot)
             {
-                int totalSlot = this.cgh(beforeDuration), pos5;
+                int totalSlot = this.CountLinkedSlots(beforeDuration), pos5;
                 // Walks back over the slots the earlier part of the section uses. -1 means no
                 // earlier slot, and the position is then held.
                 for (pos5 = 1; pos5 < totalSlot; pos5++)
                 {
-                    int tempPos3 = this.cgf(currSlot);
+                    int tempPos3 = this.NextLinkedSlot(currSlot);
                     if (tempPos3 != -1)
                     {
                         currSlot = tempPos3;
@@ -1118,7 +1118,7 @@ namespace Scheduler
                 }
             }
 
-            int subSlot = this.cgh(afterDuration) - 1;
+            int subSlot = this.CountLinkedSlots(afterDuration) - 1;
             pos = currSlot / roomList.TotalRoom() + subSlot;
 
             // Ends one column after the section's last column if that column exists. Otherwise it
@@ -1155,7 +1155,7 @@ namespace Scheduler
             int pos, pos2;
             int startSec = -1, endSec = -1;
 
-            int subSlot = this.cgh(frequency);
+            int subSlot = this.CountLinkedSlots(frequency);
             int pos3 = 0;
 
             int tempPos3;
@@ -1177,10 +1177,10 @@ namespace Scheduler
             int subSlot3 = currSlot;
             if (beforeDuration > GeneralData.DurationPerSlot)
             {
-                int totalSlot = this.cgh(beforeDuration);
+                int totalSlot = this.CountLinkedSlots(beforeDuration);
                 for (pos6 = 1; pos6 < totalSlot; pos6++)
                 {
-                    int tempPos4 = this.cgf(subSlot3);
+                    int tempPos4 = this.NextLinkedSlot(subSlot3);
                     if (tempPos4 != -1)
                     {
                         subSlot3 = tempPos4;
@@ -1240,7 +1240,7 @@ namespace Scheduler
             int dayEnd = 0;
 
             int subSlot;
-            subSlot = this.cgh(duration);
+            subSlot = this.CountLinkedSlots(duration);
 
             for (pos = 0; pos < DayScheduleList.Count; pos++)
             {
@@ -1269,7 +1269,7 @@ namespace Scheduler
                     while (tempPos != -1)
                     {
                         pos3 = tempPos;
-                        tempPos = this.cgf(tempPos);
+                        tempPos = this.NextLinkedSlot(tempPos);
 
 
                         if (this.findAnySlot(tempPos, 0, availablePos.Count - 1, availablePos) == -1 && tempPos != -1)
@@ -1296,7 +1296,7 @@ namespace Scheduler
         private void cef(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int subSlot;
-            subSlot = this.cgh(duration);
+            subSlot = this.CountLinkedSlots(duration);
 
             int counter = 1;
             int pos;
@@ -1304,7 +1304,7 @@ namespace Scheduler
             int timeSlot = this.getSlotRoomIndex(currSlot);
             // endPos is the first-day position for this slot's room row. The loop walks back one
             // column at a time to that point.
-            int endPos = this.chp(dayPos, 0, 1) + timeSlot;
+            int endPos = this.getSlotByIndex(dayPos, 0, 1) + timeSlot;
 
             for (counter = 1; currSlot >= endPos; currSlot -= roomList.TotalRoom())
             {
@@ -1367,9 +1367,9 @@ namespace Scheduler
         {
             int pos;
 
-            for (pos = 0; pos < azv.Count; pos++)
+            for (pos = 0; pos < slotExcluded.Count; pos++)
             {
-                int aTime = (int)azv[pos];
+                int aTime = (int)slotExcluded[pos];
                 this.cef(aTime, availablePos, duration, courseSlot);
             }
         }

@@ -12,7 +12,7 @@ namespace Scheduler
         {
             // Merge flow: the chosen node is cloned under the root, then cut and pasted into the
             // destination, so the clone goes through the same checks as a manual move.
-            TreeNode tempNode = ata.SelectedNode;
+            TreeNode tempNode = groupTree.SelectedNode;
             bool copyConstraint = true;
             int returnValue = 1;
 
@@ -47,7 +47,7 @@ namespace Scheduler
                     {
                         // A result of 0 means the paste is refused and nothing is cloned; 2 means
                         // it is allowed, but slot constraints are not carried over.
-                        returnValue = pasteTypeCompatible(tempNode);
+                        returnValue = ConfirmGroupPaste(tempNode);
 
                         if (returnValue != 0)
                         {
@@ -58,7 +58,7 @@ namespace Scheduler
 
                             // Clones are attached to the root first, not to the destination, so
                             // that doCut and doPaste below perform the real move.
-                            copiedGroup = cloneGroupToDestinationNode(axp.rootNode, (clsGroup)aNode.Tag);
+                            copiedGroup = cloneGroupToDestinationNode(theGroupTree.rootNode, (clsGroup)aNode.Tag);
 
                             if (aNode.Nodes.Count > 0)
                             {
@@ -72,14 +72,14 @@ namespace Scheduler
                     {
                         // Unlike the group branch, a section is cloned even when the result is 0,
                         // and that clone stays under the root because the move below is skipped.
-                        returnValue = pasteTypeCompatible(tempNode);
+                        returnValue = ConfirmGroupPaste(tempNode);
                         
                         if (returnValue == 2)
                         {
                             copyConstraint = false;
                         }
 
-                        copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, axp.rootNode, copyConstraint, tempform);
+                        copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, theGroupTree.rootNode, copyConstraint, tempform);
                     }
 
                     // The cut must run on the clone, so the selection is moved to it before doCut
@@ -90,19 +90,19 @@ namespace Scheduler
 
                         if (aNode.ImageIndex == 1 || aNode.ImageIndex == 2 || aNode.ImageIndex == 0)
                         {
-                            ata.SelectedNode = copiedGroup.GroupItemInTreeView;
+                            groupTree.SelectedNode = copiedGroup.GroupItemInTreeView;
                         }
                         else if (aNode.ImageIndex == 3)
                         {
-                            ata.SelectedNode = copiedCourse.ItemAtTreeView;
+                            groupTree.SelectedNode = copiedCourse.ItemAtTreeView;
                         }
 
                         doCut();
-                        ata.SelectedNode = destinationGroup.GroupItemInTreeView;
+                        groupTree.SelectedNode = destinationGroup.GroupItemInTreeView;
                         // returnValue is passed on so that doPaste applies the same compatibility
                         // mode that controlled constraint copying.
                         doPaste(returnValue);
-                        updateLecturerDataGrid();
+                        refreshLecturerList();
                         end_tree_update();
                         RefreshScheduleGrid(true);
                         MakeDirty();
@@ -130,7 +130,7 @@ namespace Scheduler
         /// </summary>
         public bool doPasteFromCopy(TreeNode aNode)
         {
-            TreeNode tempNode = ata.SelectedNode;
+            TreeNode tempNode = groupTree.SelectedNode;
             clsGroup copiedGroup = null;
             clsGroup destinationGroup = null;
             clsGroup copiedCourseGroup = null;
@@ -152,13 +152,13 @@ namespace Scheduler
                 {
                     // Only the group branch checks compatibility; returnValue stays 1 for a single
                     // section, so a section copy is always pasted.
-                    returnValue = pasteTypeCompatible(tempNode);
+                    returnValue = ConfirmGroupPaste(tempNode);
 
                     if (returnValue != 0)
                     {
                         copiedCourseGroup = (clsGroup)aNode.Tag;
 
-                        copiedGroup = cloneGroupToDestinationNode(axp.rootNode, (clsGroup)aNode.Tag);
+                        copiedGroup = cloneGroupToDestinationNode(theGroupTree.rootNode, (clsGroup)aNode.Tag);
 
                         if (aNode.Nodes.Count > 0)
                         {
@@ -175,7 +175,7 @@ namespace Scheduler
 
                     // The null form is allowed here for the same reason: with copyConstraint
                     // false, pasteToSlot is skipped.
-                    copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, axp.rootNode, false, null);
+                    copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, theGroupTree.rootNode, false, null);
                 }
 
                 if (returnValue != 0)
@@ -184,35 +184,35 @@ namespace Scheduler
 
                     if (aNode.ImageIndex == 1 || aNode.ImageIndex == 2 || aNode.ImageIndex == 0)
                     {
-                        ata.SelectedNode = copiedGroup.GroupItemInTreeView;
+                        groupTree.SelectedNode = copiedGroup.GroupItemInTreeView;
                     }
                     else if (aNode.ImageIndex == 3)
                     {
-                        ata.SelectedNode = copiedCourse.ItemAtTreeView;
+                        groupTree.SelectedNode = copiedCourse.ItemAtTreeView;
                     }
 
                     doCut();
-                    ata.SelectedNode = destinationGroup.GroupItemInTreeView;
+                    groupTree.SelectedNode = destinationGroup.GroupItemInTreeView;
 
                     doPaste(returnValue);
-                    updateLecturerDataGrid();
+                    refreshLecturerList();
                     end_tree_update();
                     RefreshScheduleGrid(false);
-                    refreshCourseListView();
-                    ata.Focus();
+                    showList(isDisplayLecturer);
+                    groupTree.Focus();
 
                     // After the paste, the selection goes back to the original source node rather
                     // than the copy, with its parent expanded.
                     if (copiedCourseGroup != null)
                     {
                         copiedCourseGroup.parentNode.GroupItemInTreeView.Expand();
-                        ata.SelectedNode = copiedCourseGroup.GroupItemInTreeView;
+                        groupTree.SelectedNode = copiedCourseGroup.GroupItemInTreeView;
                     }
 
                     if (copiedCourseSource != null)
                     {
                         copiedCourseSource.theParent.GroupItemInTreeView.Expand();
-                        ata.SelectedNode = copiedCourseSource.theSection.ItemAtTreeView;
+                        groupTree.SelectedNode = copiedCourseSource.theSection.ItemAtTreeView;
                     }
 
                     MakeDirty();
@@ -263,7 +263,7 @@ namespace Scheduler
         {
             clsGroup cloneNode = new clsGroup();
             cloneNode.CloneGroup(aSource);
-            axp.AddChild(aDestination, cloneNode);
+            theGroupTree.AddChild(aDestination, cloneNode);
 
             return cloneNode;
         }
@@ -301,7 +301,7 @@ namespace Scheduler
                     // colour and lock state so that sections sharing a slot look and behave alike.
                     if (aMergeForm.mergeNonEmpty == false)
                     {
-                        write_bug_log(aCourse, 17, 1, "");
+                        recordFailure(aCourse, 17, 1, "");
                         aCourse.theSlot.Clear();
                         flag = false;
                     }
@@ -314,13 +314,13 @@ namespace Scheduler
 
                 if (flag == true)
                 {
-                    clsRoom aRoom = roomList.GetRoom(GetRoomID(sn_firstSlot));
+                    clsRoom aRoom = roomList.GetRoom(getSlotRoomIndex(sn_firstSlot));
 
                     // The room is found from the slot number alone; the capacity check is skipped
                     // when the form says to ignore it.
                     if (aMergeForm.ignoreCapacityConstraint == false && aRoom.RoomCapacity < aCourse.sectionSize)
                     {
-                        write_bug_log(aCourse, 19, 1, "");
+                        recordFailure(aCourse, 19, 1, "");
                         aCourse.theSlot.Clear();
                         flag = false;
                     }
@@ -329,7 +329,7 @@ namespace Scheduler
                     // most one reason.
                     if (flag == true && aMergeForm.ignoreRoomType == false && aRoom.RoomType.Equals(aCourse.roomType) == false)
                     {
-                        write_bug_log(aCourse, 20, 1, "");
+                        recordFailure(aCourse, 20, 1, "");
                         aCourse.theSlot.Clear();
                         flag = false;
                     }
@@ -339,13 +339,13 @@ namespace Scheduler
                 if (flag == true && aMergeForm.allowClash == false)
                 {
                     // tempCourseList is used as scratch space holding only the candidate section
-                    // for CheckClash, so it is cleared first.
+                    // for isManualInsertPassed, so it is cleared first.
                     firstSlot.tempCourseList.Clear();
                     firstSlot.tempCourseList.Add(aCourse);
 
-                    if (CheckClash(firstSlot, false, aMergeForm.spanBreak) == false)
+                    if (isManualInsertPassed(firstSlot, false, aMergeForm.spanBreak) == false)
                     {
-                        write_bug_log(aCourse, 18, 1, "");
+                        recordFailure(aCourse, 18, 1, "");
                         aCourse.theSlot.Clear();
                         flag = false;
                     }
@@ -371,11 +371,11 @@ namespace Scheduler
         private clsSection cloneCourseToDestinationGroup(clsSectionInGroup aCourseSource, clsGroup aDestination, bool copyConstraint, frmMergeTimetable aMergeForm)
         {
             clsSection cloneCourse = new clsSection();
-            cloneCourse.cloneSection(aCourseSource.theSection, lecturerList, bcl, copyConstraint);
+            cloneCourse.cloneSection(aCourseSource.theSection, lecturerList, courseGroupList, copyConstraint);
 
             // The name is generated after cloning because getNewSectionName takes the cloned
             // section.
-            String newSectionName = axo.getNewSectionName(cloneCourse);
+            String newSectionName = theSectionList.getNewSectionName(cloneCourse);
             cloneCourse.sectionName = newSectionName;
 
             if (copyConstraint == true)
@@ -383,26 +383,26 @@ namespace Scheduler
                 pasteToSlot(cloneCourse, aMergeForm);
             }
 
-            axp.AddSectionToGroup(aDestination, cloneCourse);
-            axo.AddNode(cloneCourse);
-            cloneCourse.AddToListView(atb, true);
+            theGroupTree.AddSectionToGroup(aDestination, cloneCourse);
+            theSectionList.AddNode(cloneCourse);
+            cloneCourse.AddToListView(courseList, true);
 
-            // A section with no course group view is filed under bcn.
+            // A section with no course group view is filed under rootCourseView.
             if (cloneCourse.sectionGroupView == null)
             {
-                AdjustItemAtCourseGroup(bcn, cloneCourse);
+                AddSectionNode(rootCourseView, cloneCourse);
             }
             else
             {
-                AdjustItemAtCourseGroup(cloneCourse.sectionGroupView, cloneCourse);
+                AddSectionNode(cloneCourse.sectionGroupView, cloneCourse);
             }
 
             return cloneCourse;
         }
 
         /// <summary>
-        /// incExcStatus true: the slot is taken out of azv unless it holds a locked section. False:
-        /// the slot is added to azv, but only if it has no courses and no overlaps. azv is kept
+        /// incExcStatus true: the slot is taken out of slotExcluded unless it holds a locked section. False:
+        /// the slot is added to slotExcluded, but only if it has no courses and no overlaps. slotExcluded is kept
         /// sorted and free of duplicates by removing before adding.
         /// </summary>
         private void SelectSlotForExcluding(int i, bool incExcStatus)
@@ -414,7 +414,7 @@ namespace Scheduler
             {
                 if (theSec == null || theSec.isLock == false)
                 {
-                    RemoveSlotFromList(i, azv);
+                    removeSlot(i, slotExcluded);
                     FormatItemAtSchedule(i, 4, false);
                 }
             }
@@ -423,9 +423,9 @@ namespace Scheduler
                 if (theSlot1.TotalCourse() == 0 && theSlot1.TotalOverlapCourse() == 0)
                 {
                     FormatItemAtSchedule(i, 3, false);
-                    RemoveSlotFromList(i, azv);
-                    azv.Add(i);
-                    azv.Sort();
+                    removeSlot(i, slotExcluded);
+                    slotExcluded.Add(i);
+                    slotExcluded.Sort();
                 }
             }
         }
@@ -534,10 +534,10 @@ namespace Scheduler
             ListView tempLV;
             string tempRoom = "";
             string tempD = "";
-            for(i=0;i<auj.TabCount;i++)
+            for(i=0;i<TabDayList.TabCount;i++)
             {
                 tempLV = (ListView)DayScheduleList[i];
-                tempRoom = auj.TabPages[i].Text;
+                tempRoom = TabDayList.TabPages[i].Text;
                 for (x = 1; x < tempLV.Columns.Count; x++)
                 {
                     tempD = tempLV.Columns[x].Text; //scan for sess
@@ -569,7 +569,7 @@ namespace Scheduler
             // before it opens.
             bool tempIncExcStatus=false;
 
-            frmCustomExclude cage=new frmCustomExclude(roomList,auj,DayScheduleList,exRoomNo,exDays,speRoom);
+            frmCustomExclude cage=new frmCustomExclude(roomList,TabDayList,DayScheduleList,exRoomNo,exDays,speRoom);
             cage.ShowDialog();
             if (cage.DialogResult == DialogResult.OK)
             {
@@ -591,14 +591,14 @@ namespace Scheduler
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             // Switches to the tree tab and selects the section there, expanding its subtree.
-            ast.SelectedIndex = 1;
+            tabControlSchedular.SelectedIndex = 1;
             CourseTab.SelectedIndex = 0;
-            ata.Focus();
-            ata.SelectedNode = aSection.ItemAtTreeView;
+            groupTree.Focus();
+            groupTree.SelectedNode = aSection.ItemAtTreeView;
             // ItemAtTreeView may be null, in which case nothing is selected.
-            if (ata.SelectedNode != null)
+            if (groupTree.SelectedNode != null)
             {
-                ata.SelectedNode.ExpandAll();
+                groupTree.SelectedNode.ExpandAll();
             }
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -718,11 +718,11 @@ namespace Scheduler
 
         private void locateItemAtSchedule(object sender, EventArgs e)
         {
-            int selectedIndex = auj.SelectedIndex;
+            int selectedIndex = TabDayList.SelectedIndex;
             int j = 0;
             ListView aListView = (ListView)DayScheduleList[selectedIndex];
-            // ayl and aym hold the last mouse position over the grid.
-            ListViewItem aListViewItem = aListView.GetItemAt(ayl, aym);
+            // _mouseX and _mouseY hold the last mouse position over the grid.
+            ListViewItem aListViewItem = aListView.GetItemAt(_mouseX, _mouseY);
 
             bool cancelProcess = true;
 
@@ -733,9 +733,9 @@ namespace Scheduler
                 int rowIndex = aListViewItem.Index;
                 // The column is computed from the x offset inside the row, since ListView hit
                 // testing only returns the row.
-                j = GetColumnIndex(ayl - x, aListView);
+                j = getColumnByPosition(_mouseX - x, aListView);
 
-                int gridIndex = GetGridIndex(selectedIndex, rowIndex, j);
+                int gridIndex = getSlotByIndex(selectedIndex, rowIndex, j);
 
                 if (j >= 0 && gridIndex >= 0)
                 {
@@ -747,12 +747,12 @@ namespace Scheduler
                     theSlot = (clsSlot)slotList[gridIndex];
                     courseSlotText = aListViewItem.SubItems[j].Text;
 
-                    if (!IsSlotEmpty(courseSlotText))
+                    if (!isNumber(courseSlotText))
                     {
-                        // GetSlot can return a slot other than the clicked one, for example the
+                        // getSlot can return a slot other than the clicked one, for example the
                         // start slot of a section spanning several slots, so the clicked slot is
                         // replaced.
-                        theSlot = GetSlot(aListViewItem, selectedIndex, rowIndex, j, courseSlotText, ref startTempCourseListIndex);
+                        theSlot = getSlot(aListViewItem, selectedIndex, rowIndex, j, courseSlotText, ref startTempCourseListIndex);
 
                         if (theSlot != null)
                         {
@@ -801,14 +801,14 @@ namespace Scheduler
             int i = 0;
             clsSection theSlot;
 
-            int totalItem = atb.Items.Count;
+            int totalItem = courseList.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (atb.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    TempListView = atb.Items[i];
+                    TempListView = courseList.Items[i];
                     break;
                 }
             }
@@ -821,21 +821,21 @@ namespace Scheduler
                 // the head row and then highlights it along with all following continuation rows.
                 // This assumes the first row is never blank, otherwise the index would go below
                 // zero.
-                while (atb.Items[selectedIndex].SubItems[0].Text.Equals(""))
+                while (courseList.Items[selectedIndex].SubItems[0].Text.Equals(""))
                 {
                     selectedIndex--;
                 }
 
-                TempListView = atb.Items[selectedIndex];
+                TempListView = courseList.Items[selectedIndex];
 
                 theSlot = (clsSection)TempListView.Tag;
                 HighLightSection(theSlot, aColorID);
 
                 selectedIndex++;
 
-                while (selectedIndex < atb.Items.Count)
+                while (selectedIndex < courseList.Items.Count)
                 {
-                    TempListView = atb.Items[selectedIndex];
+                    TempListView = courseList.Items[selectedIndex];
                     if (!TempListView.SubItems[0].Text.Equals(""))
                         break;
 
@@ -853,14 +853,14 @@ namespace Scheduler
         {
             int i = 0;
             clsSection theSlot;
-            int totalItem = atb.Items.Count;
+            int totalItem = courseList.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (atb.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    TempListView = atb.Items[i];
+                    TempListView = courseList.Items[i];
                     break;
                 }
             }
@@ -878,14 +878,14 @@ namespace Scheduler
             int i = 0;
             clsSection theSlot;
 
-            int totalItem = atb.Items.Count;
+            int totalItem = courseList.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (atb.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    TempListView = atb.Items[i];
+                    TempListView = courseList.Items[i];
                     break;
                 }
             }
@@ -940,12 +940,12 @@ namespace Scheduler
 
         public void showFileProperties()
         {
-            MessageBox.Show("Date Created:\t" + this.beu.ToLongDateString() + " (" + this.beu.ToLongTimeString() + ")" + "\nLast Saved:\t" + this.bev.ToLongDateString() + " (" + this.bev.ToLongTimeString() + ")");
+            MessageBox.Show("Date Created:\t" + this.theDateCreated.ToLongDateString() + " (" + this.theDateCreated.ToLongTimeString() + ")" + "\nLast Saved:\t" + this.theDateModified.ToLongDateString() + " (" + this.theDateModified.ToLongTimeString() + ")");
         }
 
         private void locateItemAtCourseGroupEvent(object sender, EventArgs e)
         {
-            TreeNode TempNode = bck.GetNodeAt(ayl, aym);
+            TreeNode TempNode = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
                 if (TempNode.ImageIndex == 3)
@@ -959,37 +959,37 @@ namespace Scheduler
 
         private void cut_event(object sender, EventArgs e)
         {
-            TreeNode TempNode = ata.GetNodeAt(ayl, aym);
+            TreeNode TempNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
-                ata.SelectedNode = TempNode;
+                groupTree.SelectedNode = TempNode;
                 doCut();
             }
         }
 
         private void copy_event(object sender, EventArgs e)
         {
-            TreeNode TempNode = ata.GetNodeAt(ayl, aym);
+            TreeNode TempNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
-                ata.SelectedNode = TempNode;
-                ayb.doCopy();
+                groupTree.SelectedNode = TempNode;
+                vparent.doCopy();
             }
         }
 
         private void paste_event(object sender, EventArgs e)
         {
-            TreeNode TempNode = ata.GetNodeAt(ayl, aym);
+            TreeNode TempNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
-                ata.SelectedNode = TempNode;
-                ayb.doPaste();
+                groupTree.SelectedNode = TempNode;
+                vparent.doPaste();
             }
         }
 
         private void constraintPopupMenu_Popup(object sender, EventArgs e)
         {
-            TreeNode TempNode = ata.GetNodeAt(ayl, aym);
+            TreeNode TempNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (TempNode != null)
             {
                 // Options for sections are turned on only for index 3 nodes; group options are
@@ -1024,7 +1024,7 @@ namespace Scheduler
                     brv.Enabled = false;
                     bry.Enabled = false;
                 }
-                bfh.Enabled = ayb.menuItem68.Enabled;
+                bfh.Enabled = vparent.menuItem68.Enabled;
             }
 
         }
@@ -1060,16 +1060,16 @@ namespace Scheduler
         /// </summary>
         private void mainRemove(int aID)
         {
-            int i = auj.SelectedIndex;
+            int i = TabDayList.SelectedIndex;
             int gridIndex = 0;
             ListView aListView = (ListView)DayScheduleList[i];
-            ListViewItem aListViewItem = aListView.GetItemAt(ayl, aym);
+            ListViewItem aListViewItem = aListView.GetItemAt(_mouseX, _mouseY);
             if (aListViewItem != null)
             {
                 int x = aListViewItem.Bounds.Left;
 
                 int rowIndex = aListViewItem.Index;
-                gridIndex = GetColumnIndex(ayl - x, aListView);
+                gridIndex = getColumnByPosition(_mouseX - x, aListView);
 
                 if (gridIndex >= 0)
                 {
@@ -1100,12 +1100,12 @@ namespace Scheduler
                             }
                     }
 
-                    this.updateLecturerDataGrid();
-                    AdjustAllCreatedTreeViewHeight(axq);
+                    this.refreshLecturerList();
+                    showList(isDisplayLecturer);
 
                     ShowContainerCourseList();
 
-                    resetDataGridViewSelection();
+                    updateViewAlert();
                     MakeDirty();
                 }
             }
@@ -1139,7 +1139,7 @@ namespace Scheduler
                     doRemoveCourseFromDay(i, aListView, false);
                 }
 
-                updateLecturerDataGrid();
+                refreshLecturerList();
                 ShowContainerCourseList();
                 MakeDirty();
             }
@@ -1204,23 +1204,23 @@ namespace Scheduler
         private void doRemoveCourseFromSlot(int dayID, int rowIndex, int gridIndex, ListViewItem aListViewItem, bool showWarning, bool silentSweep)
         {
             int j = 0;
-            int gridSlotIndex = GetGridIndex(dayID, rowIndex, gridIndex);
+            int gridSlotIndex = getSlotByIndex(dayID, rowIndex, gridIndex);
 
             if (gridIndex >= 0 && gridSlotIndex >= 0)
             {
                 clsSlot theSlot = (clsSlot)slotList[gridSlotIndex];
                 String courseSlotText = aListViewItem.SubItems[gridIndex].Text;
 
-                if (!IsSlotEmpty(courseSlotText))
+                if (!isNumber(courseSlotText))
                 {
                     clsSection aCourse;
                     clsSection courseFlag = null;
                     DialogResult Result;
                     bool flag;
 
-                    // GetSlot advances j from one occupied slot of the cell to the next and
+                    // getSlot advances j from one occupied slot of the cell to the next and
                     // returns null when none are left, so the loop visits each.
-                    theSlot = GetSlot(aListViewItem, dayID, rowIndex, gridIndex, courseSlotText, ref j);
+                    theSlot = getSlot(aListViewItem, dayID, rowIndex, gridIndex, courseSlotText, ref j);
                     while (theSlot != null)
                     {
                         aCourse = theSlot.GetCourse(0);
@@ -1286,7 +1286,7 @@ namespace Scheduler
                                     }
                                     else
                                     {
-                                        // gridIndex is set to j so the next GetSlot call continues
+                                        // gridIndex is set to j so the next getSlot call continues
                                         // from the position just processed.
                                         int actualSlotID = theSlot.slotID;
                                         gridIndex = j;
@@ -1309,7 +1309,7 @@ namespace Scheduler
                             }
                         }
 
-                        theSlot = GetSlot(aListViewItem, dayID, rowIndex, gridIndex, courseSlotText, ref j);
+                        theSlot = getSlot(aListViewItem, dayID, rowIndex, gridIndex, courseSlotText, ref j);
                         // Only the first slot of the cell asks for confirmation.
                         showWarning = false;
                     }
@@ -1338,7 +1338,7 @@ namespace Scheduler
                     clsSlot theSlot;
                     int roomID;
                     // Duration in slots; a section of n slots has n − 1 trailing overlap slots.
-                    int totalDuration = ScheduleDurationToSlotDuration(aSection.sectionDuration);
+                    int totalDuration = CountLinkedSlots(aSection.sectionDuration);
 
                     DialogResult Result;
                     if (showAlert == true)
@@ -1364,9 +1364,9 @@ namespace Scheduler
                             doRemoveSectionFromSlot(aSection, theSlot);
                             FormatItemAtSchedule(theSlotID, 0, true);
 
-                            int nextSlotID = GetNextSlotID(theSlotID);
+                            int nextSlotID = NextLinkedSlot(theSlotID);
 
-                            // GetNextSlotID returns −1 past the end, after which the remaining
+                            // NextLinkedSlot returns −1 past the end, after which the remaining
                             // steps do nothing. roomID is used only as a loop counter here.
                             for (roomID = 1; roomID < totalDuration; roomID++)
                             {
@@ -1376,7 +1376,7 @@ namespace Scheduler
 
                                     doRemoveSectionOverlapFromSlot(aSection, theSlot);
                                     FormatItemAtSchedule(nextSlotID, 0, true);
-                                    nextSlotID = GetNextSlotID(nextSlotID);
+                                    nextSlotID = NextLinkedSlot(nextSlotID);
                                 }
                             }
                         }
@@ -1388,11 +1388,11 @@ namespace Scheduler
 
                 if (showAlert == true)
                 {
-                    updateLecturerDataGrid();
-                    AdjustAllCreatedTreeViewHeight(axq);
+                    refreshLecturerList();
+                    showList(isDisplayLecturer);
 
                     ShowContainerCourseList();
-                    resetDataGridViewSelection();
+                    updateViewAlert();
 
                     MakeDirty();
                 }
@@ -1422,7 +1422,7 @@ namespace Scheduler
 
                     int roomID;
                     int sn1;
-                    int totalDuration = ScheduleDurationToSlotDuration(theCourse.sectionDuration);
+                    int totalDuration = CountLinkedSlots(theCourse.sectionDuration);
 
                     if (theCourse.theSlot.Count > 0)
                     {
@@ -1433,7 +1433,7 @@ namespace Scheduler
                             theCourse.theSlot.RemoveAt(0);
                         }
 
-                        sn1 = GetNextSlotID(sn);
+                        sn1 = NextLinkedSlot(sn);
 
                         for (roomID = 1; roomID < totalDuration; roomID++)
                         {
@@ -1443,7 +1443,7 @@ namespace Scheduler
 
                                 doRemoveSectionOverlapFromSlot(theCourse, theSlot1);
                                 FormatItemAtSchedule(sn1, 0, true);
-                                sn1 = GetNextSlotID(sn1);
+                                sn1 = NextLinkedSlot(sn1);
                             }
                         }
                     }
@@ -1519,14 +1519,14 @@ namespace Scheduler
 
                 // The day, room and time slot are recovered from the global slot number, which is
                 // the reverse of the offset formula used when excluding.
-                selectedIndex = GetDayID(j);
-                rowIndex = GetRoomID(j);
-                gridIndex = GetTimeSlotID(j);
+                selectedIndex = getTabPageIndex(j);
+                rowIndex = getSlotRoomIndex(j);
+                gridIndex = getTabIndex(j) + 1;
 
                 ListView aListView = (ListView)DayScheduleList[selectedIndex];
 
-                ast.SelectedIndex = 0;
-                auj.SelectedIndex = selectedIndex;
+                tabControlSchedular.SelectedIndex = 0;
+                TabDayList.SelectedIndex = selectedIndex;
                 aListView.Items[rowIndex].EnsureVisible();
                 Point scrollPoint;
 

@@ -163,7 +163,7 @@ namespace Scheduler
                         if (temp.SubItems[days].Text.Equals(""))
                         {
                             data = getData(currentCourse, courseSlot, dayList, 4);
-                            getCorrectColor(currentCourse.sectionColor, ref fontColor, ref backColor);
+                            getPrintColor(currentCourse.sectionColor, ref fontColor, ref backColor);
                             temp.SubItems[days].Text = data;
                             temp.SubItems[days].BackColor = backColor;
                             temp.SubItems[days].ForeColor = fontColor;
@@ -196,7 +196,7 @@ namespace Scheduler
                             if (temp.SubItems[days].Text.Equals(""))
                             {
                                 data = getData(course, slot, dayList, 2);
-                                getCorrectColor(course.sectionColor, ref fontColor, ref backColor);
+                                getPrintColor(course.sectionColor, ref fontColor, ref backColor);
                                 temp.SubItems[days].Text = data;
                                 temp.SubItems[days].BackColor = backColor;
                                 temp.SubItems[days].ForeColor = fontColor;
@@ -226,7 +226,7 @@ namespace Scheduler
                 if (!course.HideOutput)
                 {
                     data = getData(course, slot, dayList, 1);
-                    getCorrectColor(course.sectionColor, ref fontColor, ref backColor);
+                    getPrintColor(course.sectionColor, ref fontColor, ref backColor);
                 }
             }
 
@@ -238,7 +238,7 @@ namespace Scheduler
             String oldStr, temp;
             int nr;
 
-            oldStr = getCourseWithoutRoom(currentCourse);
+            oldStr = getSectionLabel(currentCourse);
             nr = getDuration(currentCourse.sectionDuration);
 
             if (nr < 10)
@@ -332,13 +332,13 @@ namespace Scheduler
             ListView result = new ListView();
             String temp = "";
             int i, tempValue2;
-            clsBreakTimeError errorMsg;
+            clsBreakTime errorMsg;
             bool found = false;
             string adjustHeaderName = "Room";
 
-            if (bsg.Text.Equals("Bahasa Malaysia"))
+            if (cbLanguage.Text.Equals("Bahasa Malaysia"))
             {
-                adjustHeaderName = getMalayTranslation(adjustHeaderName);
+                adjustHeaderName = convertDayValue(adjustHeaderName);
             }
 
             result.Columns.Add(adjustHeaderName, 80, HorizontalAlignment.Left);
@@ -348,7 +348,7 @@ namespace Scheduler
 
             for (i = 0; i < GeneralData.theBreakTime.Count; i++)
             {
-                errorMsg = (clsBreakTimeError)GeneralData.theBreakTime[i];
+                errorMsg = (clsBreakTime)GeneralData.theBreakTime[i];
                 if (errorMsg.Day.Equals(day) || errorMsg.Day.Equals("All Days"))
                 {
                     errorList.Add(errorMsg);
@@ -362,7 +362,7 @@ namespace Scheduler
                 tempValue2 = i + GeneralData.DurationPerSlot;
                 for (int x = 0; x < errorList.Count; x++)
                 {
-                    errorMsg = (clsBreakTimeError)errorList[x];
+                    errorMsg = (clsBreakTime)errorList[x];
                     if (errorMsg.StartTime >= i && errorMsg.StartTime < tempValue2)
                     {
                         int diff = errorMsg.EndTime - errorMsg.StartTime;
@@ -377,7 +377,7 @@ namespace Scheduler
                             int tempTime = errorMsg.StartTime;
                             for (tempx = 0; tempx < tempLoop; tempx++)
                             {
-                                temp = changeToString(tempTime) + " - " + changeToString(tempTime + GeneralData.DurationPerSlot);
+                                temp = FormatTime(tempTime) + " - " + FormatTime(tempTime + GeneralData.DurationPerSlot);
                                 result.Columns.Add(temp, 120, HorizontalAlignment.Left);
                                 z++;
                                 tempTime += GeneralData.DurationPerSlot;
@@ -389,7 +389,7 @@ namespace Scheduler
                         }
                         else
                         {
-                            temp = changeToString(errorMsg.StartTime) + " - " + changeToString(errorMsg.StartTime + (errorMsg.EndTime - errorMsg.StartTime));
+                            temp = FormatTime(errorMsg.StartTime) + " - " + FormatTime(errorMsg.StartTime + (errorMsg.EndTime - errorMsg.StartTime));
                             result.Columns.Add(temp, 120, HorizontalAlignment.Left);
                             z++;
                             dcdlist.Add(errorMsg);
@@ -407,7 +407,7 @@ namespace Scheduler
                     // interval give columns up to 660 - 720, and 720 - 780 is left out.
                     if (i + GeneralData.DurationPerSlot <= GeneralData.EndTime)
                     {
-                        temp = changeToString(i) + " - " + changeToString(i + GeneralData.DurationPerSlot);
+                        temp = FormatTime(i) + " - " + FormatTime(i + GeneralData.DurationPerSlot);
                         result.Columns.Add(temp, 120, HorizontalAlignment.Left);
                         z++;
                     }
@@ -436,9 +436,9 @@ namespace Scheduler
             }
 
             temp = day;
-            if (bsg.Text.Equals("Bahasa Malaysia"))
+            if (cbLanguage.Text.Equals("Bahasa Malaysia"))
             {
-                temp = getMalayTranslation(temp);
+                temp = convertDayValue(temp);
             }
 
             result.Tag = temp;
@@ -468,7 +468,7 @@ namespace Scheduler
                     // addCourseGroup then spreads them over the course group rows.
                     for (timeSlotColumn = 0; timeSlotColumn < data.Items.Count; timeSlotColumn++)
                     {
-                        slotId = getSlotId(durationPerSlot, timeSlotColumn, j);
+                        slotId = getSlotByIndex(durationPerSlot, timeSlotColumn, j);
                         clsSlot slot = (clsSlot)slotList[slotId];
 
                         for (timeDataColumn = 0; timeDataColumn < slot.TotalCourse(); timeDataColumn++)
@@ -510,7 +510,7 @@ namespace Scheduler
 
                     if (room.Equals(header))
                     {
-                        k = getSlotId(durationPerSlot, i, j);
+                        k = getSlotByIndex(durationPerSlot, i, j);
                         if (z > 0)
                         {
                             addLecturer(k, timeSlot, z, dayData);
@@ -534,11 +534,11 @@ namespace Scheduler
         {
             int i, j, x, y, duration;
             string header, cell, courseGroupName, courseData, temp;
-            clsBreakTimeError timeError;
+            clsBreakTime timeError;
             clsCourseGroup courseGroup;
             ListViewItem firstRow = null;
             ListViewItem row;
-            int courseGroupCount = bcl.Count;
+            int courseGroupCount = courseGroupList.Count;
 
             if (bop.Checked)
                 courseGroupCount += 1;
@@ -549,9 +549,9 @@ namespace Scheduler
                 for (i = 0; i < courseGroupCount; i++)
                 {
                     y = 0;
-                    if (i < bcl.Count)
+                    if (i < courseGroupList.Count)
                     {
-                        courseGroup = (clsCourseGroup)bcl[i];
+                        courseGroup = (clsCourseGroup)courseGroupList[i];
                         courseGroupName = courseGroup.Name;
                     }
                     else
@@ -574,9 +574,9 @@ namespace Scheduler
                         else
                         {
                             courseData = "BREAK%^&";
-                            timeError = (clsBreakTimeError)dcdlist[y];
+                            timeError = (clsBreakTime)dcdlist[y];
                             duration = getBreakDuration(timeError);
-                            if (y < dcdlist.Count && bnh.showBreakDescription)
+                            if (y < dcdlist.Count && thePrintData.showBreakDescription)
                                 courseData += timeError.Description;
 
                             if (duration < 10)
@@ -599,9 +599,9 @@ namespace Scheduler
                     for (; x < timeSlot.Columns.Count; x++)
                     {
                         courseData = "BREAK%^&";
-                        timeError = (clsBreakTimeError)dcdlist[y];
+                        timeError = (clsBreakTime)dcdlist[y];
                         duration = getBreakDuration(timeError);
-                        if (y < dcdlist.Count && bnh.showBreakDescription)
+                        if (y < dcdlist.Count && thePrintData.showBreakDescription)
                             courseData += timeError.Description;
 
                         if (duration < 10)
@@ -626,7 +626,7 @@ namespace Scheduler
         {
             int i, x, y, duration;
             string header, cell, courseData, temp;
-            clsBreakTimeError timeError;
+            clsBreakTime timeError;
             ListViewItem firstRow = null;
             ListViewItem row;
             clsLecturer lecturer = lecturerList.FirstNode();
@@ -650,9 +650,9 @@ namespace Scheduler
                         else
                         {
                             courseData = "BREAK%^&";
-                            timeError = (clsBreakTimeError)dcdlist[y];
+                            timeError = (clsBreakTime)dcdlist[y];
                             duration = getBreakDuration(timeError);
-                            if (y < dcdlist.Count && bnh.showBreakDescription)
+                            if (y < dcdlist.Count && thePrintData.showBreakDescription)
                                 courseData += timeError.Description;
 
                             if (duration < 10)
@@ -670,9 +670,9 @@ namespace Scheduler
                     for (; x < timeSlot.Columns.Count; x++)
                     {
                         courseData = "BREAK%^&";
-                        timeError = (clsBreakTimeError)dcdlist[y];
+                        timeError = (clsBreakTime)dcdlist[y];
                         duration = getBreakDuration(timeError);
-                        if (y < dcdlist.Count && bnh.showBreakDescription)
+                        if (y < dcdlist.Count && thePrintData.showBreakDescription)
                             courseData += timeError.Description;
 
                         if (duration < 10)
@@ -736,7 +736,7 @@ namespace Scheduler
         /// slots, which matches the single column made for it in createTimeSlot. Example: 120
         /// minutes with 60-minute slots gives 2.
         /// </summary>
-        private int getBreakDuration(clsBreakTimeError timeError)
+        private int getBreakDuration(clsBreakTime timeError)
         {
             int duration = 1;
             int diff = timeError.EndTime - timeError.StartTime;
@@ -762,7 +762,7 @@ namespace Scheduler
             ListViewItem row;
             clsSlot slot;
             clsRoom room;
-            clsBreakTimeError timeError;
+            clsBreakTime timeError;
             ArrayList roomSection = null;
             Color foreColor = new Color();
             Color backColor = new Color();
@@ -773,9 +773,9 @@ namespace Scheduler
                 room = roomList.GetRoom(i);
                 if (!room.hideOutput)
                 {
-                    // roomIndex counts only visible rooms, so bnh.roomSection must hold one list
+                    // roomIndex counts only visible rooms, so thePrintData.roomSection must hold one list
                     // per visible room, in room order.
-                    roomSection = (ArrayList)bnh.roomSection[roomIndex];
+                    roomSection = (ArrayList)thePrintData.roomSection[roomIndex];
                     roomIndex++;
                     x = 1;
                     currentData = data.Items[i];
@@ -786,7 +786,7 @@ namespace Scheduler
                         cell = data.Columns[j].Text;
                         if (header.Equals(cell))
                         {
-                            slotId = getSlotId(durationPerSlot, i, j);
+                            slotId = getSlotByIndex(durationPerSlot, i, j);
                             if (x > 0)
                             {
                                 // addDay shows only the first section of the slot. The colours
@@ -805,9 +805,9 @@ namespace Scheduler
                         else
                         {
                             breakData = "BREAK%^&";
-                            timeError = (clsBreakTimeError)dcdlist[breakIndex];
+                            timeError = (clsBreakTime)dcdlist[breakIndex];
                             duration = getBreakDuration(timeError);
-                            if (breakIndex < dcdlist.Count && bnh.showBreakDescription)
+                            if (breakIndex < dcdlist.Count && thePrintData.showBreakDescription)
                                 breakData += timeError.Description;
 
                             if (duration < 10)
@@ -825,9 +825,9 @@ namespace Scheduler
                     for (; x < timeSlot.Columns.Count; x++)
                     {
                         breakData = "BREAK%^&";
-                        timeError = (clsBreakTimeError)dcdlist[breakIndex];
+                        timeError = (clsBreakTime)dcdlist[breakIndex];
                         duration = getBreakDuration(timeError);
-                        if (breakIndex < dcdlist.Count && bnh.showBreakDescription)
+                        if (breakIndex < dcdlist.Count && thePrintData.showBreakDescription)
                             breakData += timeError.Description;
 
                         if (duration < 10)
@@ -872,7 +872,7 @@ namespace Scheduler
             {
                 int k = bnb.SelectedIndex - 1;
                 ListView data = (ListView)DayScheduleList[k];
-                tempDayScheduleList.Add(createTimeSlot(data, k, auj.TabPages[k].Text, mergeCourseList));
+                tempDayScheduleList.Add(createTimeSlot(data, k, TabDayList.TabPages[k].Text, mergeCourseList));
             }
             else
             {
@@ -880,7 +880,7 @@ namespace Scheduler
                 for (k = 0; k < DayScheduleList.Count; k++)
                 {
                     ListView data = (ListView)DayScheduleList[k];
-                    tempDayScheduleList.Add(createTimeSlot(data, k, auj.TabPages[k].Text, mergeCourseList));
+                    tempDayScheduleList.Add(createTimeSlot(data, k, TabDayList.TabPages[k].Text, mergeCourseList));
                 }
             }
 
@@ -916,7 +916,7 @@ namespace Scheduler
 
             if (boi.Count == 0)
             {
-                getDefaultCourseList();
+                InitExcelColumnCourse();
             }
 
             result.Tag = "Course List";
@@ -971,7 +971,7 @@ namespace Scheduler
 
             int x, z;
             ArrayList tempCourseSlot = new ArrayList();
-            clsSection course = axo.FirstNode();
+            clsSection course = theSectionList.FirstNode();
             clsSection currentCourse = null;
             z = 1;
 
@@ -1049,11 +1049,11 @@ namespace Scheduler
             }
             else if (header.Equals("Room"))
             {
-                return getRoom(temp);
+                return getColRoomText(temp);
             }
             else if (header.Equals("Batch (Group)"))
             {
-                return getBatch(temp);
+                return getColGroupText(temp);
             }
             else if (header.Equals("Alias"))
             {
@@ -1065,7 +1065,7 @@ namespace Scheduler
             }
             else if (header.Equals("Time Slot"))
             {
-                return getTimeSlot(temp);
+                return getColSlotText(temp);
             }
             else if (header.Equals("Class Size"))
             {
@@ -1169,7 +1169,7 @@ namespace Scheduler
         /// <summary>
         /// Returns the widest day's column count and adds that many blank columns to mergeList. For
         /// each day it adds a header row when needed, then an empty row titled with that day's tab
-        /// text. The day order must match auj.TabPages.
+        /// text. The day order must match TabDayList.TabPages.
         /// </summary>
         private int findMaxColumn(ArrayList tempList, ListView mergeList)
         {
@@ -1198,7 +1198,7 @@ namespace Scheduler
                 subList = (ListView)tempList[x];
                 createMainCorlumn(subList, mergeList, totalHeader);
 
-                ListViewItem item = new ListViewItem(auj.TabPages[x].Text);
+                ListViewItem item = new ListViewItem(TabDayList.TabPages[x].Text);
                 int j;
 
                 for (j = 1; j < totalHeader; j++)
@@ -1283,7 +1283,7 @@ namespace Scheduler
                         currentList = (ListView)oriDayTimetableList[y];
                         // Finds the day row added by findMaxColumn, matched on the tab title. The
                         // row must exist and must have at least as many sub-items as currentData.
-                        tempDayData = getSameRoom(tempTimetable, auj.TabPages[y].Text);
+                        tempDayData = getSameRoom(tempTimetable, TabDayList.TabPages[y].Text);
                         // Day tables have rows only for visible rooms, in room order.
                         // previousRunning therefore advances only for rooms that are shown,
                         // keeping it aligned with those rows.
@@ -1299,7 +1299,7 @@ namespace Scheduler
                     
                     previousRunning += 1;
 
-                    if (bsg.Text.Equals("Bahasa Malaysia"))
+                    if (cbLanguage.Text.Equals("Bahasa Malaysia"))
                     {
                         replaceWord(tempTimetable);
                     }
@@ -1325,7 +1325,7 @@ namespace Scheduler
 
             maxColumn = findMaxColumn(oriDayTimetableList, mergeCourseGroup);
 
-            courseGroupCount = bcl.Count;
+            courseGroupCount = courseGroupList.Count;
 
             if (bop.Checked)
                 courseGroupCount += 1;
@@ -1334,9 +1334,9 @@ namespace Scheduler
             {
                 show = true;
 
-                if (x < bcl.Count)
+                if (x < courseGroupList.Count)
                 {
-                    courseGroup = (clsCourseGroup)bcl[x];
+                    courseGroup = (clsCourseGroup)courseGroupList[x];
                     courseGroupName = courseGroup.Name;
 
                     if (courseGroup.hideOutput)
@@ -1354,7 +1354,7 @@ namespace Scheduler
                     for (y = 0; y < oriDayTimetableList.Count; y++)
                     {
                         currentList = (ListView)oriDayTimetableList[y];
-                        tempDayData = getSameRoom(tempTimetable, auj.TabPages[y].Text);
+                        tempDayData = getSameRoom(tempTimetable, TabDayList.TabPages[y].Text);
                         // Unlike rooms, the day tables hold a row for every course group,
                         // including hidden ones. So x is used directly, even for groups that are
                         // skipped here.
@@ -1368,7 +1368,7 @@ namespace Scheduler
                         }
                     }
 
-                    if (bsg.Text.Equals("Bahasa Malaysia"))
+                    if (cbLanguage.Text.Equals("Bahasa Malaysia"))
                     {
                         replaceWord(tempTimetable);
                     }
@@ -1404,7 +1404,7 @@ namespace Scheduler
                     for (y = 0; y < oriDayTimetableList.Count; y++)
                     {
                         currentList = (ListView)oriDayTimetableList[y];
-                        tempDayData = getSameRoom(tempTimetable, auj.TabPages[y].Text);
+                        tempDayData = getSameRoom(tempTimetable, TabDayList.TabPages[y].Text);
                         // x counts every lecturer, including hidden ones, because the day tables
                         // hold a row for each lecturer in list order.
                         currentData = currentList.Items[x];
@@ -1417,7 +1417,7 @@ namespace Scheduler
                         }
                     }
 
-                    if (bsg.Text.Equals("Bahasa Malaysia"))
+                    if (cbLanguage.Text.Equals("Bahasa Malaysia"))
                     {
                         replaceWord(tempTimetable);
                     }
@@ -1430,7 +1430,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Row titles without a translation, where getMalayTranslation returns "", keep their
+        /// Row titles without a translation, where convertDayValue returns "", keep their
         /// current text.
         /// </summary>
         private void replaceWord(ListView temp)
@@ -1438,7 +1438,7 @@ namespace Scheduler
             for (int i = 0; i < temp.Items.Count; i++)
             {
                 ListViewItem item = temp.Items[i];
-                string justChange = getMalayTranslation(item.Text);
+                string justChange = convertDayValue(item.Text);
 
                 if (!justChange.Equals(""))
                     item.Text = justChange;

@@ -55,12 +55,12 @@ namespace Scheduler
         private void ChangeSectionDetailInGroup_Click(object sender, EventArgs e)
         {
             //gets the selected node
-            TreeNode theNode = ata.GetNodeAt(ayl, aym);
+            TreeNode theNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (theNode == null)
             {
                 return;
             }
-            frmChangeSectionDetailInGroup otherForm = new frmChangeSectionDetailInGroup(bcl);
+            frmChangeSectionDetailInGroup otherForm = new frmChangeSectionDetailInGroup(courseGroupList);
             otherForm.ShowDialog();
             if (otherForm.DialogResult != DialogResult.OK)
             {
@@ -87,13 +87,13 @@ namespace Scheduler
                 }
                 else
                 {
-                    newCourseGroup = csb(otherForm.newGroup);
+                    newCourseGroup = FindCourseGroupByName(otherForm.newGroup);
                 }
                 canChangeCG = true;
             }
             ChangeSectionDetailInGroup((clsGroup)theNode.Tag, otherForm, newCourseGroup, canChangeCG);
             MakeDirty();
-            showList(axq);
+            showList(isDisplayLecturer);
         }
         /// <summary>
         /// Applies ReplaceSectionLecturer to every section in the group and all its sub-groups,
@@ -165,7 +165,7 @@ namespace Scheduler
         private void ReplaceLecturerInGroup_Click(object sender, EventArgs e)
         {
             //gets the selected node
-            TreeNode theNode = ata.GetNodeAt(ayl, aym);
+            TreeNode theNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (theNode == null)
             {
                 return;
@@ -210,7 +210,7 @@ namespace Scheduler
         }
         private void RemoveLecturerInGroup_Click(object sender, EventArgs e)
         {
-            TreeNode theNode = ata.GetNodeAt(ayl, aym);
+            TreeNode theNode = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (theNode == null)
             {
                 return;
@@ -237,14 +237,14 @@ namespace Scheduler
             int x, z;
             clsSection lecSection, tempSection;
 
-            int k = atb.Items.Count;
+            int k = courseList.Items.Count;
             ListViewItem lv = new ListViewItem("");
 
             for (x = 0; x < k; x++)
             {
-                if (atb.Items[x].Selected)
+                if (courseList.Items[x].Selected)
                 {
-                    lv = atb.Items[x];
+                    lv = courseList.Items[x];
                     break;
                 }
             }
@@ -287,18 +287,18 @@ namespace Scheduler
 
                     //seek for head
                     z = lv.Index;
-                    while (atb.Items[z].SubItems[0].Text.Equals(""))
+                    while (courseList.Items[z].SubItems[0].Text.Equals(""))
                     {
                         z--;
                     }
-                    lv = atb.Items[z];
+                    lv = courseList.Items[z];
                     tempSection = (clsSection)lv.Tag;
                     ReplaceSectionLecturer(tempSection, currLecturer, false);
                     //next
                     z++;
-                    while (z < atb.Items.Count)
+                    while (z < courseList.Items.Count)
                     {
-                        lv = atb.Items[z];
+                        lv = courseList.Items[z];
                         if (!(lv.SubItems[0].Text.Equals("")))
                             break;
 
@@ -310,7 +310,7 @@ namespace Scheduler
                     RefreshScheduleGrid(true);
                     lecSection.ItemAtListView.Selected = true;
                     lecSection.ItemAtListView.EnsureVisible();
-                    atb.Focus();
+                    courseList.Focus();
                     MakeDirty();
                 }
             }
@@ -332,16 +332,16 @@ namespace Scheduler
             clsSection lecSection;
             String courseCode = "";
 
-            int k = atb.Items.Count;
+            int k = courseList.Items.Count;
             // A ListViewItem that is not in any list has Index -1, so this default makes the Index
             // check below skip the work when nothing is selected.
             ListViewItem lv = new ListViewItem("");
 
             for (x = 0; x < k; x++)
             {
-                if (atb.Items[x].Selected)
+                if (courseList.Items[x].Selected)
                 {
-                    lv = atb.Items[x];
+                    lv = courseList.Items[x];
                     break;
                 }
             }
@@ -350,30 +350,30 @@ namespace Scheduler
             {
                 //seek for head
                 z = lv.Index;
-                while (atb.Items[z].SubItems[0].Text.Equals(""))
+                while (courseList.Items[z].SubItems[0].Text.Equals(""))
                 {
                     z--;
                 }
-                lv = atb.Items[z];
+                lv = courseList.Items[z];
                 lecSection = (clsSection)lv.Tag;
 
                 courseCode = lecSection.CourseCode;
 
                 // The head row is passed first. Later rows are matched by the course code in
                 // column 1 rather than by an empty column 0.
-                bzd(lv, z, false, false);
+                removeSectionAlg(lv, z, false, false);
 
                 // z is never advanced here. The loop ends only when the row at z no longer carries
                 // courseCode in column 1, or when z reaches the item count.
-                while (z < atb.Items.Count)
+                while (z < courseList.Items.Count)
                 {
-                    lv = atb.Items[z];
+                    lv = courseList.Items[z];
                     if (!(lv.SubItems[1].Text.Equals(courseCode)))
                         break;
-                    bzd(lv, z, false, false);
+                    removeSectionAlg(lv, z, false, false);
                 }
                 refreshLecturerList();
-                showList(axq);
+                showList(isDisplayLecturer);
                 ShowContainerCourseList();
                 updateViewAlert();
                 MakeDirty();
@@ -386,14 +386,14 @@ namespace Scheduler
             int x, z;
             clsSection lecSection, tempSection;
 
-            int k = atb.Items.Count;
+            int k = courseList.Items.Count;
             ListViewItem lv = new ListViewItem("");
 
             for (x = 0; x < k; x++)
             {
-                if (atb.Items[x].Selected)
+                if (courseList.Items[x].Selected)
                 {
-                    lv = atb.Items[x];
+                    lv = courseList.Items[x];
                     break;
                 }
             }
@@ -409,18 +409,18 @@ namespace Scheduler
 
                 //seek for head
                 z = lv.Index;
-                while (atb.Items[z].SubItems[0].Text.Equals(""))
+                while (courseList.Items[z].SubItems[0].Text.Equals(""))
                 {
                     z--;
                 }
-                lv = atb.Items[z];
+                lv = courseList.Items[z];
                 tempSection = (clsSection)lv.Tag;
                 ReplaceSectionLecturer(tempSection, null, true);
                 //next
                 z++;
-                while (z < atb.Items.Count)
+                while (z < courseList.Items.Count)
                 {
-                    lv = atb.Items[z];
+                    lv = courseList.Items[z];
                     if (!(lv.SubItems[0].Text.Equals("")))
                         break;
 
@@ -433,7 +433,7 @@ namespace Scheduler
 
                 lecSection.ItemAtListView.Selected = true;
                 lecSection.ItemAtListView.EnsureVisible();
-                atb.Focus();
+                courseList.Focus();
                 MakeDirty();
             }
         }
@@ -445,22 +445,22 @@ namespace Scheduler
 
         private void EditBreakDescription_Click(object sender, EventArgs e)
         {
-            awh.Focus();
+            BreakTimeList.Focus();
             int x, k;
-            k = awh.Items.Count;
+            k = BreakTimeList.Items.Count;
             ListViewItem anitem = new ListViewItem("");
 
             for (x = 0; x < k; x++)
             {
-                if (awh.Items[x].Selected)
+                if (BreakTimeList.Items[x].Selected)
                 {
-                    anitem = awh.Items[x];
+                    anitem = BreakTimeList.Items[x];
                     break;
                 }
             }
             if (anitem.Index != -1)
             {
-                // The row position in awh is used directly as the break index in GeneralData.
+                // The row position in BreakTimeList is used directly as the break index in GeneralData.
                 int index = anitem.Index;
                 frmInputBox otherForm = new frmInputBox("Enter the break description", "", "Break Description", true, false, GeneralData.getBreakDescription(index));
                 otherForm.ShowDialog();
@@ -532,7 +532,7 @@ namespace Scheduler
 
         }
         /// <summary>
-        /// Takes a snapshot of every placed section (type 1) and every entry of azv (type 2) as
+        /// Takes a snapshot of every placed section (type 1) and every entry of slotExcluded (type 2) as
         /// day, time and room text, so positions can be mapped back once the room layout changes.
         /// The snapshot is only taken while bsz is empty, so repeated calls before room_Transform
         /// keep the first snapshot.
@@ -548,7 +548,7 @@ namespace Scheduler
                 string timestr;
                 string roomstr;
 
-                for (tempSection = axo.FirstNode(); tempSection != null; tempSection = tempSection.nextNode)
+                for (tempSection = theSectionList.FirstNode(); tempSection != null; tempSection = tempSection.nextNode)
                 {
                     if (tempSection.hasSlot())
                     {
@@ -564,9 +564,9 @@ namespace Scheduler
                     }
                 }
                 int x;
-                for (x = 0; x < azv.Count; x++)
+                for (x = 0; x < slotExcluded.Count; x++)
                 {
-                    rsl = (int)azv[x];
+                    rsl = (int)slotExcluded[x];
                     daystr = getDayString(rsl);
                     timestr = getTimeSlotText(rsl);
                     roomstr = getRoomText(rsl);
@@ -580,7 +580,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Rebuilds azv and azm from the snapshot in bsz, then clears bsz so the next room change
+        /// Rebuilds slotExcluded and lockList from the snapshot in bsz, then clears bsz so the next room change
         /// takes a fresh snapshot.
         /// </summary>
         private void room_Transform()
@@ -590,14 +590,14 @@ namespace Scheduler
                 A.k rmdc;
                 int oldRoomCode, index, x, k;
 
-                azv.Clear();
-                azm.Clear();
+                slotExcluded.Clear();
+                lockList.Clear();
                 int loopx;
                 for (loopx = 0; loopx < bsz.Count; loopx++)
                 {
                     rmdc = (A.k)bsz[loopx];
                     //set to original first, then check slot valid               
-                    oldRoomCode = chp(rmdc.esm, rmdc.esl, rmdc.esn);
+                    oldRoomCode = getSlotByIndex(rmdc.esm, rmdc.esl, rmdc.esn);
 
                     if (oldRoomCode != -1) //valid
                     {
@@ -609,12 +609,12 @@ namespace Scheduler
                             if (rmdc.esp.isLock)
                             {
                                 index = oldRoomCode;
-                                k = cgh(rmdc.esp.sectionDuration);
+                                k = CountLinkedSlots(rmdc.esp.sectionDuration);
                                 for (x = 0; x < k; x++)
                                 {
-                                    azm.Add(index);
+                                    lockList.Add(index);
                                     //change to next time slot
-                                    int adelement = cgf(index);
+                                    int adelement = NextLinkedSlot(index);
                                     if (adelement != -1)
                                     {
                                         index = adelement;
@@ -625,7 +625,7 @@ namespace Scheduler
                         }
                         else if (rmdc.eso == 2) //slot
                         {
-                            azv.Add(oldRoomCode);
+                            slotExcluded.Add(oldRoomCode);
                         }
                     }
                     else
@@ -641,8 +641,8 @@ namespace Scheduler
                 }
                 // Both lists are sorted after rebuilding, so their order does not depend on the
                 // order of the snapshot.
-                azv.Sort();
-                azm.Sort();
+                slotExcluded.Sort();
+                lockList.Sort();
 
                 //done clear
                 bsz.Clear();
@@ -754,7 +754,7 @@ namespace Scheduler
         private void RemoveRoomFromAssignments(string roomCode)
         {
             //remove room from all sections
-            axp.removeInSpecificRoom(roomCode);
+            theGroupTree.removeInSpecificRoom(roomCode);
             lecturerList.removeInSpecificRoom(roomCode);
         }
         private void ShowContainerRoomList()

@@ -36,8 +36,8 @@ namespace Scheduler
 				
 				// A row matches on either the lecturer name (column 1) or the lecturer code
 				// (column 2).
-				if ((IsMatchToLecturer(aString, aLecturerName, ExactMatch) == true) ||
-				    (IsMatchToLecturer(aString, aLecturerCode, ExactMatch) == true))
+				if ((CourseSearchMatch(aString, aLecturerName, ExactMatch) == true) ||
+				    (CourseSearchMatch(aString, aLecturerCode, ExactMatch) == true))
 				{
 					// Storing the hit in bay makes the next call continue from this row.
 					bay = currentIndex;
@@ -145,14 +145,14 @@ namespace Scheduler
 				
 				aSection = currentSection.theSection;
 				
-				aDay = GetSectionDay(aSection);
+				aDay = saveSectionTimeSlot(aSection);
 				
 				if (aSection.sectionGroupView != null)
 				{
 					saveString = aSection.sectionGroupView.Name;
 				}
 
-				aString = "ScheduleSection," + asw + "," + aSection.CourseCode + "," +
+				aString = "ScheduleSection," + FileID + "," + aSection.CourseCode + "," +
 					aSection.CourseName + "," + aSection.sectionName + "," +
 					aSection.roomType + "," + aSection.GetLecturerName() +
 					"," + aSection.sectionSize + "," + aSection.sectionDuration + "," +
@@ -178,7 +178,7 @@ namespace Scheduler
 		private void SaveSectionForSectionGroup(System.IO.StreamWriter SaveFile)
 		{
 			
-			clsGroup rootGroup = axp.rootNode;
+			clsGroup rootGroup = theGroupTree.rootNode;
 			
 			SaveEachSectionGroup(rootGroup, SaveFile);
 			
@@ -210,7 +210,7 @@ namespace Scheduler
 		private void SaveCurrentSectionGroup(clsGroup aGroup, System.IO.StreamWriter SaveFile)
 		{
 			
-			string aString = "SectionGrouping," + asw + "," +
+			string aString = "SectionGrouping," + FileID + "," +
 				aGroup.GroupID + "," + aGroup.GroupName + "," + aGroup.GroupParent +
 				"," + aGroup.TimeSlotConstraint + "," +
 				aGroup.RoomConstraint + "," + aGroup.SpecificTimeSlot +
@@ -232,7 +232,7 @@ namespace Scheduler
 				
 				string aRoom = (string) aGroup.theSpecificRoom[i];
 				
-				aString = "SectionGroupingSpecificRoom," + asw + "," +
+				aString = "SectionGroupingSpecificRoom," + FileID + "," +
 					aGroup.GroupID + "," + aRoom;
 				SaveFile.WriteLine(aString);
 				
@@ -247,7 +247,7 @@ namespace Scheduler
 				string aTime = (string) aGroup.theSpecificTime[i];
 				string aInclude = (string) aGroup.theSpecificInclude[i];
 				
-				aString = "SectionGroupingSpecificSlot," + asw + "," +
+				aString = "SectionGroupingSpecificSlot," + FileID + "," +
 					aGroup.GroupID + "," + aDay + "," + aTime + "," + aInclude;
 				SaveFile.WriteLine(aString);
 				
@@ -258,7 +258,7 @@ namespace Scheduler
 				
 				string aCourse = (string) aGroup.OrderConstraintList[i];
 				
-				aString = "SectionGroupingOrderConstraint," + asw + "," +
+				aString = "SectionGroupingOrderConstraint," + FileID + "," +
 					aGroup.GroupID + "," + aCourse;
 				SaveFile.WriteLine(aString);
 				
@@ -296,7 +296,7 @@ namespace Scheduler
 					roomGroupId = aRoom.roomGroup.getName();	
 				}
 				
-				aString = "ScheduleRoom," + asw + "," + aRoom.RoomCode + "," +
+				aString = "ScheduleRoom," + FileID + "," + aRoom.RoomCode + "," +
 					aRoom.RoomName + "," + aRoom.RoomType + "," +
 					aRoom.RoomCapacity.ToString() + "," + aRoom.RoomDescription + "," +
 					aRoom.hideOutput + "," + roomGroupId;
@@ -313,82 +313,82 @@ namespace Scheduler
 
 			// The 22 single-value lines below are read back by position, in exactly this order, so
 			// their order must stay the same on both sides.
-			string aString = "PrintData," + bnh.printHeaderLine1;
+			string aString = "PrintData," + thePrintData.printHeaderLine1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.printHeaderLine2;
+			aString = "PrintData," + thePrintData.printHeaderLine2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.printHeaderLine3;
+			aString = "PrintData," + thePrintData.printHeaderLine3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.printHeaderLine4;
+			aString = "PrintData," + thePrintData.printHeaderLine4;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customHeader1;
+			aString = "PrintData," + thePrintData.customHeader1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customHeader2;
+			aString = "PrintData," + thePrintData.customHeader2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customHeader3;
+			aString = "PrintData," + thePrintData.customHeader3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft1;
+			aString = "PrintData," + thePrintData.customFooterLeft1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft2;
+			aString = "PrintData," + thePrintData.customFooterLeft2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft3;
+			aString = "PrintData," + thePrintData.customFooterLeft3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft4;
+			aString = "PrintData," + thePrintData.customFooterLeft4;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterLeft5;
+			aString = "PrintData," + thePrintData.customFooterLeft5;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter1;
+			aString = "PrintData," + thePrintData.customFooterCenter1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter2;
+			aString = "PrintData," + thePrintData.customFooterCenter2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter3;
+			aString = "PrintData," + thePrintData.customFooterCenter3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter4;
+			aString = "PrintData," + thePrintData.customFooterCenter4;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterCenter5;
+			aString = "PrintData," + thePrintData.customFooterCenter5;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight1;
+			aString = "PrintData," + thePrintData.customFooterRight1;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight2;
+			aString = "PrintData," + thePrintData.customFooterRight2;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight3;
+			aString = "PrintData," + thePrintData.customFooterRight3;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight4;
+			aString = "PrintData," + thePrintData.customFooterRight4;
 			SaveFile.WriteLine(aString);
 
-			aString = "PrintData," + bnh.customFooterRight5;
+			aString = "PrintData," + thePrintData.customFooterRight5;
 			SaveFile.WriteLine(aString);
 			
 			// The last line packs the numeric settings, the image path, the text of bqm and
 			// textBeforeTitle. When loading, the last two fields are applied only if they are not
 			// empty.
-			aString = "PrintData," + bnh.fontSize.ToString() + "," + 
-				bnh.alignment + "," + bnh.customOrder + "," +
-				bnh.customFooterPosition.ToString() + "," + 
-				bnh.customHeaderFontSize.ToString() + "," +
-				bnh.customFooterFontSize.ToString() + "," + 
-				bnh.imagePath + "," + bqm.Text.Trim() + "," +
-				bnh.textBeforeTitle;
+			aString = "PrintData," + thePrintData.fontSize.ToString() + "," + 
+				thePrintData.alignment + "," + thePrintData.customOrder + "," +
+				thePrintData.customFooterPosition.ToString() + "," + 
+				thePrintData.customHeaderFontSize.ToString() + "," +
+				thePrintData.customFooterFontSize.ToString() + "," + 
+				thePrintData.imagePath + "," + bqm.Text.Trim() + "," +
+				thePrintData.textBeforeTitle;
 			
 			SaveFile.WriteLine(aString);
 
@@ -403,7 +403,7 @@ namespace Scheduler
 			string aChecked;
 			
 			// Writes the integer Tag of every item in bjy, e.g. "CrossCheckFiles,3,7". On load,
-			// each value is passed to CheckCrossCheckFile.
+			// each value is passed to AddCrossCheckSchedule.
 			for (int i = 0; i < bjy.Items.Count; i++)
 			{
 				
@@ -427,17 +427,17 @@ namespace Scheduler
 			string theSectionGroupConstraint = "SectionGroupingTimeConstraint";
 			string theSectionGroupIgnoreConstraint = "SectionGroupingIgnoreConstraint";
 
-			// Writes four lines whose values line up by index with bcl. The loader maps the hide,
+			// Writes four lines whose values line up by index with courseGroupList. The loader maps the hide,
 			// time and ignore values back to groups by position, so all four lines need the same
 			// count and order.
-			for (int i = 0; i < bcl.Count; i++)
+			for (int i = 0; i < courseGroupList.Count; i++)
 			{
 				theSectionGroupCode = theSectionGroupCode + ",";
 				theHideOutput = theHideOutput + ",";
 				theSectionGroupConstraint = theSectionGroupConstraint + ",";
 				theSectionGroupIgnoreConstraint = theSectionGroupIgnoreConstraint + ",";
 
-				aCourseGroup = (clsCourseGroup) bcl[i];
+				aCourseGroup = (clsCourseGroup) courseGroupList[i];
 
 				theSectionGroupCode = theSectionGroupCode +
 				                      aCourseGroup.Name;
@@ -468,7 +468,7 @@ namespace Scheduler
 
 			for (aLecturer = lecturerList.FirstNode(); aLecturer != null; aLecturer = aLecturer.nextNode)
 			{
-				aString = "SectionLecturer," + asw + "," + aLecturer.getLecturerName() +
+				aString = "SectionLecturer," + FileID + "," + aLecturer.getLecturerName() +
 				          "," + aLecturer.TimePreference + "," + aLecturer.RoomPreference + "," +
 				          aLecturer.hideLecturer + "," + aLecturer.spreadOption + "," +
 				          aLecturer.spreadSize + "," + aLecturer.LecturerCode;
@@ -484,7 +484,7 @@ namespace Scheduler
 
 					// Specific room and slot rows point back to their lecturer by name, not by
 					// code.
-					aString = "SectionLecturerSpecificRoom," + asw + "," +
+					aString = "SectionLecturerSpecificRoom," + FileID + "," +
 					          aLecturer.getLecturerName() + "," + aRoom + "," + aInclude + "," +
 					          aPriority;
 					SaveFile.WriteLine(aString);
@@ -499,7 +499,7 @@ namespace Scheduler
 					bool aInclude = (bool) aLecturer.theTimeInclusion[i];
 					int aPriority = (int) aLecturer.TimePriority[i];
 
-					aString = "SectionLecturerSpecificSlot," + asw + "," +
+					aString = "SectionLecturerSpecificSlot," + FileID + "," +
 					          aLecturer.getLecturerName() + "," + aDay + "," + aTime + "," +
 					          aInclude + "," + aPriority;
 					SaveFile.WriteLine(aString);
@@ -514,10 +514,10 @@ namespace Scheduler
 			string aString = "";
 			int aTempData;
 			
-			for (int i = 0; i < azv.Count; i++)
+			for (int i = 0; i < slotExcluded.Count; i++)
 			{
-				aTempData = (int) azv[i];
-				aString = "ScheduleExcludedSlot," + asw + "," + aTempData.ToString();
+				aTempData = (int) slotExcluded[i];
+				aString = "ScheduleExcludedSlot," + FileID + "," + aTempData.ToString();
 				SaveFile.WriteLine(aString);
 			}
 			
@@ -530,19 +530,19 @@ namespace Scheduler
 			string aString = "";
 			// The schedule data is refreshed before GeneralData is written, so the file holds the
 			// current settings.
-			UpdateScheduleData();
+			ccs();
 			
 			bool isFirstTablePage = true;
 			
-			// The flag is saved as true only while awy has no items.
-			if (awy.Items.Count != 0)
+			// The flag is saved as true only while CustomDate has no items.
+			if (CustomDate.Items.Count != 0)
 			{
 				isFirstTablePage = false;
 			}
 			
 			// DayToInclude is written as seven fields, indices 0 to 6. The loader's field order
 			// must match this line.
-			aString = "ScheduleGeneralData," + asw + "," + GeneralData.StartTime +
+			aString = "ScheduleGeneralData," + FileID + "," + GeneralData.StartTime +
 				"," + GeneralData.EndTime + "," + GeneralData.DurationPerSlot +
 				"," + GeneralData.IntervalBetweenSlot + "," +
 				GeneralData.IsCustom + "," + GeneralData.DayToInclude[0] +
@@ -550,8 +550,8 @@ namespace Scheduler
 				GeneralData.DayToInclude[2] + "," + GeneralData.DayToInclude[3] + "," +
 				GeneralData.DayToInclude[4] + "," + GeneralData.DayToInclude[5] + "," +
 				GeneralData.DayToInclude[6] + "," +
-				CalculateRealTicks(GeneralData.CustomFrom.Ticks) + "," +
-				CalculateRealTicks(GeneralData.CustomTo.Ticks) + "," + isFirstTablePage
+				divideByBillion(GeneralData.CustomFrom.Ticks) + "," +
+				divideByBillion(GeneralData.CustomTo.Ticks) + "," + isFirstTablePage
 				 + "," + GeneralData.LecturerTimeSlotConflict + "," +
 				GeneralData.doNotCrossCheck + "," + GeneralData.scheduleQuality.ToString();
 
@@ -566,11 +566,11 @@ namespace Scheduler
 			for (i = 0; i < GeneralData.theBreakTime.Count; i++)
 			{
 				
-				timeSlot aSlot = (timeSlot) GeneralData.theBreakTime[i];
+				clsBreakTime aSlot = (clsBreakTime) GeneralData.theBreakTime[i];
 				
-				aString = "ScheduleBreakTime," + asw + "," + aSlot.startTime +
+				aString = "ScheduleBreakTime," + FileID + "," + aSlot.StartTime +
 					"," +
-					aSlot.endTime + "," + aSlot.dayName + "," + aSlot.isCustomDay;
+					aSlot.EndTime + "," + aSlot.Day + "," + aSlot.Description;
 					
 				SaveFile.WriteLine(aString);
 				
@@ -581,7 +581,7 @@ namespace Scheduler
 			for (i = 0; i < GeneralData.CustomDateCheck.Count; i++)
 			{
 				
-				aString = "ScheduleCustomDate," + asw + "," +
+				aString = "ScheduleCustomDate," + FileID + "," +
 				          GeneralData.CustomDateCheck[i];
 				          
 				SaveFile.WriteLine(aString);
@@ -605,10 +605,10 @@ namespace Scheduler
 			
 			bool saveData = true;
 			
-			// When bah is set, the data must pass ReviewDataChecking before anything is written.
+			// When bah is set, the data must pass cct before anything is written.
 			if (bah == true)
 			{
-				if (ReviewDataChecking() == false)
+				if (cct() == false)
 				{
 					saveData = false;
 				}
@@ -628,16 +628,16 @@ namespace Scheduler
 				
 				System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 				
-				// The value of ayh is stored in ayk and written as the third field of the identity
+				// The value of NumAttempt is stored in scheduleAttempt and written as the third field of the identity
 				// line.
-				ayk = (int) ayh.Value;
+				scheduleAttempt = (int) NumAttempt.Value;
 				
 				SaveText.WriteLine("SCHEDULEDATA");
 				
 				SaveText.WriteLine(this.Text);
 				
 				SaveText.WriteLine(ScheduleCreated + "," + ScheduleGenerated +
-				                   "," + ayk.ToString());
+				                   "," + scheduleAttempt.ToString());
 				                   
 				SaveText.WriteLine("ScheduleRoom");
 				SaveRoom(SaveText);
@@ -712,12 +712,12 @@ namespace Scheduler
 				}
 				
 				aString = LoadText.ReadLine();
-				// The second line is the window title that was saved and is kept in asx. With
+				// The second line is the window title that was saved and is kept in ScheduleName. With
 				// openExisting it is replaced later on.
-				asx = aString;
+				ScheduleName = aString;
 				
 				aString = LoadText.ReadLine();
-				ReadScheduleIdentity(aString);
+				loadScheduleCreatedGenerated(aString);
 				
 				aString = LoadText.ReadLine();
 				
@@ -732,14 +732,14 @@ namespace Scheduler
 				{
 					
 					aString = LoadText.ReadLine();
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 					
 					if (aHeader.Equals("ScheduleRoom") == true)
 					{
-						aString = RemoveFirstWord(aString, ",");
-						// Only the "ScheduleRoom" field is removed here. ReadRoom still gets the
-						// schedule id (asw) as its first field.
-						ReadRoom(aString);
+						aString = getRemainingToken(aString, ",");
+						// Only the "ScheduleRoom" field is removed here. loadRoom still gets the
+						// schedule id (FileID) as its first field.
+						loadRoom(aString);
 					}
 					else
 					{
@@ -754,16 +754,16 @@ namespace Scheduler
 				}
 				
 				aString = LoadText.ReadLine();
-				aHeader = SeparateWord(aString, ",");
+				aHeader = getFirstToken(aString, ",");
 				
 				if (aHeader.Equals("ScheduleGeneralData") == false)
 				{
 					return false;
 				}
 				
-				aString = RemoveFirstWord(aString, ",");
-				// ReadOtherConfiguration also gets the saved schedule id as its first field.
-				ReadOtherConfiguration(aString);
+				aString = getRemainingToken(aString, ",");
+				// LoadGeneralData also gets the saved schedule id as its first field.
+				LoadGeneralData(aString);
 				aString = LoadText.ReadLine();
 				
 				if (aString.Equals("ScheduleBreakTime") == false)
@@ -775,16 +775,16 @@ namespace Scheduler
 				{
 					
 					aString = LoadText.ReadLine();
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 					
 					if (aHeader.Equals("ScheduleBreakTime") == true)
 					{
 						
 						// Two fields are removed, the row tag and the schedule id, so the
 						// break-time reader starts at the start time.
-						aString = RemoveFirstWord(aString, ",");
-						aString = RemoveFirstWord(aString, ",");
-						ReadBreakTimeData(aString);
+						aString = getRemainingToken(aString, ",");
+						aString = getRemainingToken(aString, ",");
+						loadBreakTime(aString);
 						
 						
 					}
@@ -804,14 +804,14 @@ namespace Scheduler
 				{
 					
 					aString = LoadText.ReadLine();
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 					
 					if (aHeader.Equals("ScheduleCustomDate") == true)
 					{
 						
-						aString = RemoveFirstWord(aString, ",");
-						aString = RemoveFirstWord(aString, ",");
-						ReadCustomDateData(aString);
+						aString = getRemainingToken(aString, ",");
+						aString = getRemainingToken(aString, ",");
+						loadCustomDateCheck(aString);
 						
 					}
 					else
@@ -830,14 +830,14 @@ namespace Scheduler
 				{
 					
 					aString = LoadText.ReadLine();
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 					
 					if (aHeader.Equals("ScheduleExcludedSlot") == true)
 					{
 						
-						aString = RemoveFirstWord(aString, ",");
-						aString = RemoveFirstWord(aString, ",");
-						ReadResetTime(aString);
+						aString = getRemainingToken(aString, ",");
+						aString = getRemainingToken(aString, ",");
+						loadStaticSlot(aString);
 						
 					}
 					else
@@ -848,10 +848,10 @@ namespace Scheduler
 				}
 
 				// Excluded slots are kept sorted after loading, whatever order the file had.
-				azv.Sort();
+				slotExcluded.Sort();
 				RefreshExcludedSlotList();
 				// Clearing bah marks the loaded data as needing no review, and ExportSchedule then
-				// skips ReviewDataChecking.
+				// skips cct.
 				bah = false;
 				
 				if (ScheduleCreated == true)
@@ -868,7 +868,7 @@ namespace Scheduler
 
 				// The line returned must be "SectionLecturer", the marker that starts the lecturer
 				// block.
-				aString = LoadFullSectionGroup(LoadText);
+				aString = loadGrouping(LoadText);
 
 				if (aString.Equals("SectionLecturer") == false)
 				{
@@ -888,10 +888,10 @@ namespace Scheduler
 				// Order matters: sections join their course groups and combined sections first,
 				// then lecturers, locks and day names are resolved on the linked data.
 				LinkSectionToGroup();
-				SetCombinedSection();
+				drawSchedule();
 				UpdateLecturerBasedOnSectionList(true);
 				FindSectionWithNoLecturer();
-				LinkLocking();
+				ccy();
 				UpdateDayNameForCombinedSection();
 				
 				LinkTempSectionToOwner();
@@ -903,12 +903,12 @@ namespace Scheduler
 				if ((ScheduleCreated == true) && (ScheduleGenerated == true))
 				{
 					
-					axo.AddSectionToSchedule(DayScheduleList, roomList,
+					theSectionList.AddSectionToSchedule(DayScheduleList, roomList,
 					                         GeneralData);
 					                         
-					ShowUnPlacedSection();
+					cdq();
 					
-					RefreshLecturerTreeData();
+					refreshLecturerList();
 					
 				}
 				
@@ -918,12 +918,12 @@ namespace Scheduler
 				{
 					
 					this.Text = theFileName + " - " + theFileID.ToString();
-					asx = theFileName;
-					ata.Nodes[0].Text = theFileName;
-					bck.Nodes[0].Text = theFileName;
-					asw = theFileID;
-					axn = theFolderIndex;
-					asv = 1;
+					ScheduleName = theFileName;
+					groupTree.Nodes[0].Text = theFileName;
+					CourseTreeView.Nodes[0].Text = theFileName;
+					FileID = theFileID;
+					scheduleGroup = theFolderIndex;
+					DirtyArea = 1;
 					
 				}
 				
@@ -944,15 +944,15 @@ namespace Scheduler
 		private void LinkTempSectionToOwner()
 		{
 			
-			// Calls LockUnlockSelected again for each section whose isLock flag is set, so loaded
+			// Calls LockSectionContainer again for each section whose isLock flag is set, so loaded
 			// or reset sections regain their locks.
-			for (clsSection currentSection = axo.FirstNode(); currentSection != null;
+			for (clsSection currentSection = theSectionList.FirstNode(); currentSection != null;
 			     currentSection = currentSection.nextNode)
 			{
 				
 				if (currentSection.isLock == true)
 				{
-					LockUnlockSelected(currentSection, true);
+					LockSectionContainer(currentSection, true);
 				}
 				
 			}
@@ -964,7 +964,7 @@ namespace Scheduler
 		/// </summary>
 		private void ResetCoursesGroupHolder()
 		{
-			for (clsSection currentSection = axo.FirstNode(); currentSection != null;
+			for (clsSection currentSection = theSectionList.FirstNode(); currentSection != null;
 			     currentSection = currentSection.nextNode)
 			{
 				currentSection.resetTabuList();
@@ -976,13 +976,13 @@ namespace Scheduler
 		private void LinkSectionToGroup()
 		{
 
-			for (clsSection currentSection = axo.FirstNode(); currentSection != null;
+			for (clsSection currentSection = theSectionList.FirstNode(); currentSection != null;
 			     currentSection = currentSection.nextNode)
 			{
 
 				// A section joins only the first course group whose name equals its tempGroupName.
 				// Sections with no match stay ungrouped.
-				foreach (clsCourseGroup aCourseGroup in bcl)
+				foreach (clsCourseGroup aCourseGroup in courseGroupList)
 				{
 					if (currentSection.tempGroupName.Equals(aCourseGroup.Name))
 					{
@@ -1028,145 +1028,145 @@ namespace Scheduler
 					// Each line loses its "PrintData," prefix. The rest, which may contain commas,
 					// becomes the value.
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.printHeaderLine1 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.printHeaderLine1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.printHeaderLine2 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.printHeaderLine2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.printHeaderLine3 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.printHeaderLine3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.printHeaderLine4 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.printHeaderLine4 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customHeader1 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customHeader1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customHeader2 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customHeader2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customHeader3 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customHeader3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft1 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterLeft1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft2 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterLeft2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft3 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterLeft3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft4 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterLeft4 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterLeft5 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterLeft5 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter1 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterCenter1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter2 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterCenter2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter3 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterCenter3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter4 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterCenter4 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterCenter5 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterCenter5 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight1 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterRight1 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight2 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterRight2 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight3 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterRight3 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight4 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterRight4 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
-					bnh.customFooterRight5 = aString;
+					aString = getRemainingToken(aString, ",");
+					thePrintData.customFooterRight5 = aString;
 
 					aString = LoadText.ReadLine();
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 					
-					string aValue = SeparateWord(aString, ",");
+					string aValue = getFirstToken(aString, ",");
 					
-					bnh.fontSize = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					thePrintData.fontSize = Convert.ToInt32(aValue);
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
-					bnh.alignment = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					thePrintData.alignment = Convert.ToInt32(aValue);
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
-					bnh.customOrder = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					thePrintData.customOrder = Convert.ToInt32(aValue);
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
-					bnh.customFooterPosition = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					thePrintData.customFooterPosition = Convert.ToInt32(aValue);
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
-					bnh.customHeaderFontSize = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					thePrintData.customHeaderFontSize = Convert.ToInt32(aValue);
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
-					bnh.customFooterFontSize = Convert.ToInt32(aValue);
-					aString = RemoveFirstWord(aString, ",");
+					thePrintData.customFooterFontSize = Convert.ToInt32(aValue);
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
-					bnh.imagePath = aValue;
-					aString = RemoveFirstWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
+					thePrintData.imagePath = aValue;
+					aString = getRemainingToken(aString, ",");
 					
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 					
 					// An empty field leaves the current bqm text unchanged.
 					if (aValue.Equals("") == false)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 						bqm.Text = aValue;
 					}
 
-					aValue = SeparateWord(aString, ",");
+					aValue = getFirstToken(aString, ",");
 
 					if (aValue.Equals("") == false)
 					{
-						aString = RemoveFirstWord(aString, ",");
-						bnh.textBeforeTitle = aValue;
+						aString = getRemainingToken(aString, ",");
+						thePrintData.textBeforeTitle = aValue;
 					}
 					
 				}
@@ -1215,16 +1215,16 @@ namespace Scheduler
 				{
 					firstString = LoadText.ReadLine();
 
-					firstString = RemoveFirstWord(firstString, ",");
+					firstString = getRemainingToken(firstString, ",");
 
 					// The loop runs until the remaining text is empty, so the "CrossCheckFiles"
 					// line with no values checks nothing.
 					while (!firstString.Equals(""))
 					{
-						string aString1 = SeparateWord(firstString, ",");
-						firstString = RemoveFirstWord(firstString, ",");
+						string aString1 = getFirstToken(firstString, ",");
+						firstString = getRemainingToken(firstString, ",");
 						currentIndex = Convert.ToInt32(aString1);
-						CheckCrossCheckFile(currentIndex);
+						AddCrossCheckSchedule(currentIndex);
 						
 					}
 				}
@@ -1249,21 +1249,21 @@ namespace Scheduler
 			if (!LoadText.EndOfStream)
 			{
 				aString = LoadText.ReadLine();
-				aHeader = SeparateWord(aString, ",");
+				aHeader = getFirstToken(aString, ",");
 
 				// The names line creates one course group per name, in file order. The three lines
-				// after it are applied to bcl by that position.
+				// after it are applied to courseGroupList by that position.
 				if (aHeader.Equals("SectionGrouping") == true)
 				{
-					aString = RemoveFirstWord(aString, ",");
+					aString = getRemainingToken(aString, ",");
 
 					while (!aString.Equals(""))
 					{
-						aHeader = SeparateWord(aString, ",");
-						aString = RemoveFirstWord(aString, ",");
+						aHeader = getFirstToken(aString, ",");
+						aString = getRemainingToken(aString, ",");
 
 						currentCourseGroup = new clsCourseGroup(aHeader);
-						AddLectureCourseGroup(currentCourseGroup);
+						InsertCourseGroupSorted(currentCourseGroup);
 
 					}
 
@@ -1278,21 +1278,21 @@ namespace Scheduler
 				aString = LoadText.ReadLine();
 				if(!aString.Equals("*EOF*"))
 				{
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 
 					if (aHeader.Equals("SectionGroupingHide") == true)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 
 						noOfSection = 0;
 
 						while (!aString.Equals(""))
 						{
-							// The nth value goes to bcl[n], so this assumes bcl holds the groups
+							// The nth value goes to courseGroupList[n], so this assumes courseGroupList holds the groups
 							// in the same order as the names line.
-							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
-							aHeader = SeparateWord(aString, ",");
-							aString = RemoveFirstWord(aString, ",");
+							currentCourseGroup = (clsCourseGroup) courseGroupList[noOfSection];
+							aHeader = getFirstToken(aString, ",");
+							aString = getRemainingToken(aString, ",");
 
 							if (aHeader.Equals("True") == true)
 							{
@@ -1321,19 +1321,19 @@ namespace Scheduler
 				aString = LoadText.ReadLine();
 				if(!aString.Equals("*EOF*"))
 				{
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 
 					if (aHeader.Equals("SectionGroupingTimeConstraint") == true)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 
 						noOfSection = 0;
 
 						while (!aString.Equals(""))
 						{
-							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
-							aHeader = SeparateWord(aString, ",");
-							aString = RemoveFirstWord(aString, ",");
+							currentCourseGroup = (clsCourseGroup) courseGroupList[noOfSection];
+							aHeader = getFirstToken(aString, ",");
+							aString = getRemainingToken(aString, ",");
 							int aValue = Convert.ToInt32(aHeader);
 							currentCourseGroup.timeConstraint = aValue;
 
@@ -1355,19 +1355,19 @@ namespace Scheduler
 				aString = LoadText.ReadLine();
 				if(!aString.Equals("*EOF*"))
 				{
-					aHeader = SeparateWord(aString, ",");
+					aHeader = getFirstToken(aString, ",");
 
 					if (aHeader.Equals("SectionGroupingIgnoreConstraint") == true)
 					{
-						aString = RemoveFirstWord(aString, ",");
+						aString = getRemainingToken(aString, ",");
 
 						noOfSection = 0;
 
 						while (!aString.Equals(""))
 						{
-							currentCourseGroup = (clsCourseGroup) bcl[noOfSection];
-							aHeader = SeparateWord(aString, ",");
-							aString = RemoveFirstWord(aString, ",");
+							currentCourseGroup = (clsCourseGroup) courseGroupList[noOfSection];
+							aHeader = getFirstToken(aString, ",");
+							aString = getRemainingToken(aString, ",");
 							bool aValue = Convert.ToBoolean(aHeader);
 							currentCourseGroup.ignoreConflict = aValue;
 
@@ -1403,27 +1403,27 @@ namespace Scheduler
 			while (!(aString.Equals("*EOF*") || aString.Equals("SectionGrouping")))
 			{
 				aString = LoadText.ReadLine();
-				aHeader = SeparateWord(aString, ",");
+				aHeader = getFirstToken(aString, ",");
 
 				if (aHeader.Equals("SectionLecturer") == true)
 				{
 					// Both the row tag and the schedule id are removed, so the reader starts at
 					// the lecturer name.
-					aString = RemoveFirstWord(aString, ",");
-					aString = RemoveFirstWord(aString, ",");
-					ReadLecturerData(aString);
+					aString = getRemainingToken(aString, ",");
+					aString = getRemainingToken(aString, ",");
+					loadLecturers(aString);
 				}
 				else if (aHeader.Equals("SectionLecturerSpecificRoom") == true)
 				{
-					aString = RemoveFirstWord(aString, ",");
-					aString = RemoveFirstWord(aString, ",");
-					ReadSpecificRoomData(aString);
+					aString = getRemainingToken(aString, ",");
+					aString = getRemainingToken(aString, ",");
+					loadSpecificRoom(aString);
 				}
 				else if (aHeader.Equals("SectionLecturerSpecificSlot") == true)
 				{
-					aString = RemoveFirstWord(aString, ",");
-					aString = RemoveFirstWord(aString, ",");
-					ReadSpecificSlotData(aString);
+					aString = getRemainingToken(aString, ",");
+					aString = getRemainingToken(aString, ",");
+					loadSpecificSlot(aString);
 				}
 			}
 		}

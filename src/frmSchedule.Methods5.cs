@@ -32,7 +32,7 @@ namespace Scheduler
             }
             if (rebuild)
             {
-                for (clsSection aSection = axo.FirstNode(); aSection != null; aSection = aSection.nextNode)
+                for (clsSection aSection = theSectionList.FirstNode(); aSection != null; aSection = aSection.nextNode)
                 {
                     if (aSection.theSlot.Count == 0 && !aSection.ExcludeSection && !listed.Contains(aSection))
                     {

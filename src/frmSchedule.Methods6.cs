@@ -18,13 +18,13 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// The position in bav of the day whose title is given, or -1 when no day has it.
+        /// The position in theIntConstraint of the day whose title is given, or -1 when no day has it.
         /// </summary>
         private int getScheduleIndex(string scheduleTitle)
         {
-            for (int i = 0; i < bav.totalItem(); i++)
+            for (int i = 0; i < theIntConstraint.totalItem(); i++)
             {
-                clsSchedule aSchedule = (clsSchedule)bav.getItem(i);
+                clsSchedule aSchedule = (clsSchedule)theIntConstraint.getItem(i);
                 if (aSchedule.scheduleTitle.Equals(scheduleTitle))
                     return i;
             }
@@ -36,11 +36,11 @@ namespace Scheduler
         /// </summary>
         private void updateScheduleControlCounter()
         {
-            for (int i = 0; i < auj.TabPages.Count; i++)
+            for (int i = 0; i < TabDayList.TabPages.Count; i++)
             {
-                auj.TabPages[i].Tag = 0;
+                TabDayList.TabPages[i].Tag = 0;
             }
-            for (clsSection aSection = axo.FirstNode(); aSection != null; aSection = aSection.nextNode)
+            for (clsSection aSection = theSectionList.FirstNode(); aSection != null; aSection = aSection.nextNode)
             {
                 if (aSection.theSlot.Count > 0)
                     updateTabPageTotalCourse((int)aSection.theSlot[0], true);
@@ -54,7 +54,7 @@ namespace Scheduler
         /// </summary>
         private void UpdateSectionControlColorCounter()
         {
-            for (clsSection aSection = axo.FirstNode(); aSection != null; aSection = aSection.nextNode)
+            for (clsSection aSection = theSectionList.FirstNode(); aSection != null; aSection = aSection.nextNode)
             {
                 ListViewItem anItem = aSection.ItemAtListView;
                 if (aSection.isLock)
@@ -96,13 +96,13 @@ namespace Scheduler
         /// </summary>
         private void moveSection(bool up, int maxRows)
         {
-            int selectedPage = auj.SelectedIndex;
+            int selectedPage = TabDayList.SelectedIndex;
             ListView theList = (ListView)DayScheduleList[selectedPage];
-            ListViewItem theItem = theList.GetItemAt(ayl, aym);
+            ListViewItem theItem = theList.GetItemAt(_mouseX, _mouseY);
             if (theItem == null)
                 return;
 
-            int column = getColumnByPosition(ayl - theItem.Bounds.Left, theList);
+            int column = getColumnByPosition(_mouseX - theItem.Bounds.Left, theList);
             // Column 0 is the room name; an empty cell shows only its slot number.
             if (column < 1 || isNumber(theItem.SubItems[column].Text))
                 return;
