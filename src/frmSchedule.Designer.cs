@@ -3018,13 +3018,14 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Time constraints of a course group (clsCourseGroup.timeConstraint); 1, the default, puts
-        /// the group's sections at one shared time.
+        /// Time constraints of a course group (clsCourseGroup.timeConstraint); 1, the default, keeps
+        /// the group's sections at different times (the manual add reports it as "not same time"),
+        /// 2 puts them at one shared time.
         /// </summary>
         private enum SchduleTimingGlobal
         {
-            ELECTIVE = 1,
-            SYNCHRONIZE = 2
+            SYNCHRONIZE = 1,
+            ELECTIVE = 2
         }
 
         /// <summary>
