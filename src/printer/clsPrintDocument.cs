@@ -29,6 +29,9 @@ namespace Scheduler
 		int totalPages=1;
 		Scheduler.clsPrintData printer;
 		ListView pageSetupList;
+		// the pages SetContent was given, printed in turn as pageSetupList
+		ArrayList thePages;
+		int pageListCounter;
 		int pageHeight,pageWidth,pageLeft,pageTop,totalColumn,totalTitleLine;
 		int pageCounter;
 		ArrayList columnListViews;
@@ -53,6 +56,62 @@ namespace Scheduler
 		public clsPrintDocument(){
 			this.DefaultPageSettings.Landscape=true;
 			pageSettings = this.DefaultPageSettings;
+		}
+
+		/// <summary>
+		/// Takes what doPrint built for the next print: pages holds one ListView a page (its Tag
+		/// names the page), printLV the link list of sections sharing a slot (number, section in
+		/// Tag), which prints after the pages as one more page; data holds the print options.
+		/// </summary>
+		public void SetContent(ArrayList pages, ListView printLV, Scheduler.clsPrintData data, Font font)
+		{
+			if (printLV.Items.Count > 0)
+			{
+				printLV.Columns.Add("Section", 400, HorizontalAlignment.Left);
+				foreach (ListViewItem item in printLV.Items)
+					item.SubItems.Add(((clsSection)item.Tag).showSectionSchedule());
+				pages.Add(printLV);
+			}
+			thePages = pages;
+			printer = data;
+			printFont = font;
+		}
+
+		// the page setup dialog on this document; OK keeps its settings for the next print
+		public void ShowPrintSetup()
+		{
+			PageSetupDialog setup = new PageSetupDialog();
+			setup.Document = this;
+			setup.ShowDialog();
+		}
+
+		/// <summary>
+		/// Prints the content into a file the user names. The code names no PDF printer, so an
+		/// installed printer whose name holds "PDF" (such as Microsoft Print to PDF) is taken
+		/// when there is one; otherwise the file holds the current printer's output. The printer
+		/// settings are put back afterwards.
+		/// </summary>
+		public void SavePdf()
+		{
+			SaveFileDialog saveDialog = new SaveFileDialog();
+			saveDialog.Filter = "PDF files (*.pdf)|*.pdf";
+			saveDialog.DefaultExt = "pdf";
+			if (saveDialog.ShowDialog() != DialogResult.OK)
+				return;
+			string printerName = this.PrinterSettings.PrinterName;
+			foreach (string installed in PrinterSettings.InstalledPrinters)
+			{
+				if (installed.ToUpper().IndexOf("PDF") != -1)
+				{
+					this.PrinterSettings.PrinterName = installed;
+					break;
+				}
+			}
+			this.PrinterSettings.PrintToFile = true;
+			this.PrinterSettings.PrintFileName = saveDialog.FileName;
+			this.Print();
+			this.PrinterSettings.PrintToFile = false;
+			this.PrinterSettings.PrinterName = printerName;
 		}
 
         static int columnListViewCounter=0;
@@ -85,6 +144,8 @@ namespace Scheduler
 			
 			totalTitleLine= printer.findTitleTotalLine();
 
+			pageListCounter = 0;
+			pageSetupList = (ListView)thePages[pageListCounter];
 			this.setColumnType();
 			base.OnBeginPrint(e);
 		}
@@ -104,6 +165,15 @@ namespace Scheduler
 				titleHeight = this.findTitleHeight(e,bounds.X,bounds.Y,bounds.Width);
 				bounds.Y = bounds.Y+titleHeight;
 				bounds.Height = bounds.Height-titleHeight;
+			}
+			// the page's own name (its day, or the list it holds) heads its table
+			string pageName = pageSetupList.Tag as string;
+			if (pageName != null)
+			{
+				int nameHeight = (int)printHeaderFont.GetHeight(e.Graphics) + 4;
+				e.Graphics.DrawString(pageName, printHeaderFont, printColor, bounds.X, bounds.Y);
+				bounds.Y = bounds.Y + nameHeight;
+				bounds.Height = bounds.Height - nameHeight;
 			}
 			Rectangle bounds2 = new Rectangle(bounds.X, bounds.Y, bounds.Width, bounds.Height);
 			// printFormat 1 prints either the slot-column layout or the 2D layout; any other
@@ -245,6 +315,14 @@ namespace Scheduler
 				totalPrinted = 0;
 				columnListViewCounter++;
 			}
+			// once a page's templates are all out, the next page of SetContent's list follows
+			if ((columnListViewCounter >= columnListViews.Count) && (pageListCounter + 1 < thePages.Count))
+			{
+				pageListCounter++;
+				pageSetupList = (ListView)thePages[pageListCounter];
+				columnListViewCounter = 0;
+				setColumnType();
+			}
 			e.HasMorePages = (columnListViewCounter < columnListViews.Count);
 		}
 
@@ -269,8 +347,16 @@ namespace Scheduler
 					{
 						g.FillRectangle(Brushes.Gainsboro, cell);
 						text = text.Substring(breakString.Length);
-						if (text.IndexOf("^^^") != -1)
-							text = text.Substring(0, text.IndexOf("^^^"));
+					}
+					// a section cell ends in "^^^", its slot count, "$$$" and its number in the
+					// link list ("0000": none), which prints in brackets
+					if (text.IndexOf("^^^") != -1)
+					{
+						string link = "";
+						int linkMark = text.IndexOf("$$$");
+						if ((linkMark != -1) && (int.Parse(text.Substring(linkMark + 3)) != 0))
+							link = " [" + int.Parse(text.Substring(linkMark + 3)).ToString() + "]";
+						text = text.Substring(0, text.IndexOf("^^^")) + link;
 					}
 				}
 				g.DrawString(text, font, printColor, cell, flags);
