@@ -19,7 +19,7 @@ namespace Scheduler
             ColumnHeader x;
             ListViewItem y, v;
             ListView e2 = new ListView();
-            GetEarliestAndLatestTime(ref earliestTime, ref latestTime);
+            GetStartEndTime(ref earliestTime, ref latestTime);
             //create header for the view e2
             x = new ColumnHeader();
             x.Text = "Room";
@@ -27,7 +27,7 @@ namespace Scheduler
             for (k = earliestTime; k <= latestTime; k = k + baz)
             {
                 x = new ColumnHeader();
-                x.Text = changeTimeFormat(k);
+                x.Text = FormatTime(k);
                 e2.Columns.Add(x);
             }
             int y2;
@@ -35,7 +35,7 @@ namespace Scheduler
             clsSection s2;
             string str, n;
             //create a list of all slots on the day i
-            ArrayList lessonThisDay = getLessonNoOfTheDay(p);
+            ArrayList lessonThisDay = GetBreakList(p);
             for (y2 = 0; y2 < e.Items.Count; y2++)
             {
                 y = e.Items[y2];
@@ -43,7 +43,7 @@ namespace Scheduler
 
                 for (k = earliestTime; k <= latestTime; k = k + baz)
                     v.SubItems.Add("");
-                getRowTag(e2, lessonThisDay, v);
+                CheckBreaks(e2, lessonThisDay, v);
 
 
                 for (j = 1; j < y.SubItems.Count; j++)
@@ -54,13 +54,13 @@ namespace Scheduler
                     {
                         // Only the first eight characters of the day view's header are used to
                         // match a column in the merged view, so they must equal the text that
-                        // changeTimeFormat produces for the same time.
+                        // FormatTime produces for the same time.
                         str = e.Columns[j].Text.Substring(0, 8);
-                        pos = getColumnIndex(str, e2);
-                        // getSlotIndex maps day i, room row y2 and column j to a position in
+                        pos = GetColumnNo(str, e2);
+                        // getSlotByIndex maps day i, room row y2 and column j to a position in
                         // slotList. The row order of the day view must therefore match the room
                         // order used by slotList.
-                        index = getSlotIndex(i, y2, j);
+                        index = getSlotByIndex(i, y2, j);
                         s = (clsSlot)slotList[index];
                         for (k = 0; k < s.TotalCourse(); k++)
                         {
@@ -68,7 +68,7 @@ namespace Scheduler
                             s2 = s.GetCourse(k);
                             if (!s2.HideOutput)
                             {
-                                n = getSectionName(s2); //get section info
+                                n = AddAllNames(s2); //get section info
                                 //check the color
                                 if (k + 1 == s.TotalCourse())
                                 //if it i the last section, it will reserved the position of the color. When concatenating all, it will find this code and retrieve the color.
@@ -111,7 +111,7 @@ namespace Scheduler
                                 // runs past the last column would index out of range.
                                 for (colorIndex = lengthInTerm + pos, col = pos; col < colorIndex; col++)
                                 {
-                                    // BREAK cells are set by getRowTag before any course is
+                                    // BREAK cells are set by CheckBreaks before any course is
                                     // placed, so they must be filled in first for this skip to
                                     // work.
                                     if (v.SubItems[col].Text.Equals("BREAK")) //if the window is BREAK, skip it
@@ -133,7 +133,7 @@ namespace Scheduler
                 }
                 e2.Items.Add(v);
             }
-            formatTimetable(e2);
+            RemoveExtraName(e2);
             return e2;
         }        
 
@@ -151,7 +151,7 @@ namespace Scheduler
             ListViewItem lv;
             ListView ret;
             ListView ret2 = new ListView();
-            GetEarliestAndLatestTime(ref earliestTime, ref latestTime);
+            GetStartEndTime(ref earliestTime, ref latestTime);
             //create header for the view e2
             x = new ColumnHeader();
             x.Text = "Day";
@@ -159,7 +159,7 @@ namespace Scheduler
             for (j = earliestTime; j <= latestTime; j = j + baz)
             {
                 x = new ColumnHeader();
-                x.Text = changeTimeFormat(j);
+                x.Text = FormatTime(j);
                 ret2.Columns.Add(x);
             }
             
@@ -177,24 +177,24 @@ namespace Scheduler
             {
                 ret = (ListView)DayScheduleList[y2];
                 // Day views and tab pages are matched by position, so DayScheduleList and the tabs
-                // of auj must stay in the same order.
-                te32 = auj.TabPages[y2].Text;
+                // of TabDayList must stay in the same order.
+                te32 = TabDayList.TabPages[y2].Text;
                 lessonInThisDay.Clear();
-                lessonInThisDay = getLessonNoOfTheDay(te32);
+                lessonInThisDay = GetBreakList(te32);
                 lv = ret.Items[e];
                 lv2 = new ListViewItem(te32);
 
                 for (j = earliestTime; j <= latestTime; j = j + baz)
                     lv2.SubItems.Add("");
-                getRowTag(ret2, lessonInThisDay, lv2);
+                CheckBreaks(ret2, lessonInThisDay, lv2);
 
 
                 for (k = 1; k < lv.SubItems.Count; k++)
                 {
                     if (this.isNumber(lv.SubItems[k].Text) == false) {
                         te = ret.Columns[k].Text.Substring(0, 8);
-                        index2 = getColumnIndex(te, ret2); //get the relative column index a day view
-                        colorIndex = getSlotIndex(y2, e, k); //get the course at slot index = slotList[colorIndex]
+                        index2 = GetColumnNo(te, ret2); //get the relative column index a day view
+                        colorIndex = getSlotByIndex(y2, e, k); //get the course at slot index = slotList[colorIndex]
                         ss = (clsSlot)slotList[colorIndex];
                         for (j = 0; j < ss.TotalCourse(); j++) //fill in all course in the slot
                         {
@@ -202,7 +202,7 @@ namespace Scheduler
                             q = ss.GetCourse(j);
                             if (!q.HideOutput)
                             {
-                                te2 = getSectionName(q); //get the section information
+                                te2 = AddAllNames(q); //get the section information
                                 //check color
                                 if (j + 1 == ss.TotalCourse()) //if it i the last section, it will reserved the position of the color. When concatenating all, it will find this code and retrieve the color.
                                 {
@@ -244,7 +244,7 @@ namespace Scheduler
                 }
                 ret2.Items.Add(lv2);
             }
-            formatTimetable(ret2);
+            RemoveExtraName(ret2);
             return ret2;
         }
 
@@ -260,14 +260,14 @@ namespace Scheduler
             string thePath;
             ListViewItem y2;
             ListView ret = new ListView();
-            GetEarliestAndLatestTime(ref earliestTime, ref latestTime);
+            GetStartEndTime(ref earliestTime, ref latestTime);
             x = new ColumnHeader();
             x.Text = "Day";
             ret.Columns.Add(x);
             for (j = earliestTime; j <= latestTime; j = j + baz)
             {
                 x = new ColumnHeader();
-                x.Text = changeTimeFormat(j);
+                x.Text = FormatTime(j);
                 ret.Columns.Add(x);
             }
 
@@ -276,13 +276,13 @@ namespace Scheduler
             ArrayList lessons = new ArrayList();
             for (k = 0; k < DayScheduleList.Count; k++)
             {
-                thePath = auj.TabPages[k].Text;
+                thePath = TabDayList.TabPages[k].Text;
                 lessons.Clear();
-                lessons = getLessonNoOfTheDay(thePath);
+                lessons = GetBreakList(thePath);
                 y2 = new ListViewItem(thePath);
                 for (j = earliestTime; j <= latestTime; j = j + baz)
                     y2.SubItems.Add("");
-                getRowTag(ret, lessons, y2);
+                CheckBreaks(ret, lessons, y2);
                 ret.Items.Add(y2);
             }
 
@@ -330,13 +330,13 @@ namespace Scheduler
                         clsRoom room;
                         ListView view = (ListView)DayScheduleList[l];
                         str = view.Columns[x2 + 1].Text.Substring(0, 8);
-                        j = getColumnIndex(str, ret);
+                        j = GetColumnNo(str, ret);
                         windowsReRecheck = lengthInTerm + j;
                         // The room is n modulo the room count. This matches the room-innermost
                         // layout only when every day uses the same room count.
                         f = n % roomList.TotalRoom();
                         room = roomList.GetRoom(f);
-                        str = getSectionName(s);
+                        str = AddAllNames(s);
                         str = str + " (" + room.RoomCode + ")";
                         //check for the color
                         if (s.sectionColor < 10)
@@ -371,7 +371,7 @@ namespace Scheduler
                 }
             }
 
-            formatTimetable(ret);
+            RemoveExtraName(ret);
             return ret;
         }
 
@@ -394,7 +394,7 @@ namespace Scheduler
             string theText = "";
 
             // Every time column of every day must line up with a column at the chosen gap.
-            // Otherwise later calls to getColumnIndex would return -1 and be used as an index.
+            // Otherwise later calls to GetColumnNo would return -1 and be used as an index.
             if (checkConsistency())
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -405,7 +405,7 @@ namespace Scheduler
                         for (k = 0; k < DayScheduleList.Count; k++)
                         {
                             ListView dayView = (ListView)DayScheduleList[k];
-                            lv.Add(MergeCourse(dayView, k, auj.TabPages[k].Text));
+                            lv.Add(MergeCourse(dayView, k, TabDayList.TabPages[k].Text));
                         }
                     }
                     else if (ExportType == 2) //export at room level
@@ -426,49 +426,49 @@ namespace Scheduler
                         }
                     }
 
-                    // This pass only runs for school-level exports. Class-level views from getText
+                    // This pass only runs for school-level exports. Class-level views from CombineRows
                     // are not flipped or formatted here.
                     for (k = 0; k < lv.Count; k++) //save them all in 1 big list
                     {
                         ListView t = (ListView)lv[k];
                         if (TimeSlotPosition == 1) //if the time slot is at the most left
                         {
-                            ListView t2 = flipListView(t); //format it for printing, not important.
+                            ListView t2 = AdjustColumns(t); //format it for printing, not important.
                             lv[k] = t2;
                         }
                         else
-                            formatListViewShowTimeAtLeft(t);
+                            RemoveExtraName2(t);
                     }
                 }
                 else //if it is class level export
                 {
                     if (OrganizeByGroup) //export all the class seperat by the group tree
                     {
-                        for (j = 0; j < bcl.Count; j++)
+                        for (j = 0; j < courseGroupList.Count; j++)
                         {
-                            lv.Add(getText(j));
+                            lv.Add(CombineRows(j));
                         }
 
                         if (IncludeUngroup)
                         {
-                            lv.Add(getText(bcl.Count));
+                            lv.Add(CombineRows(courseGroupList.Count));
                         }
                     }
                     else
                     {
-                        lv.Add(getText(-1)); //export all the raw unorganised class
+                        lv.Add(CombineRows(-1)); //export all the raw unorganised class
                     }
                 }
 
                 if (!TimeStructureFormat)
                 {
                     //check for one slot -> one non-greedy algo
-                    mergeASlot(lv);
+                    ChangeDayReverse(lv);
                 }
 
                 if (TimeSlotPosition == 2)
                 {
-                    drawLineForBreak(lv);
+                    ChangeDayManual(lv);
                 }
 
                 // The lecturer pointer walks the list in the same order as the views were built
@@ -484,7 +484,7 @@ namespace Scheduler
                     {
                         if (ExportType == 1) //day export
                         {
-                            resultFileStream.WriteLine(auj.TabPages[k].Text);
+                            resultFileStream.WriteLine(TabDayList.TabPages[k].Text);
                         }
                         else if (ExportType == 2) //room export
                         {
@@ -515,7 +515,7 @@ namespace Scheduler
                     {
                         if (!OrganizeByGroup)
                         {
-                            aTitle = asx;
+                            aTitle = ScheduleName;
                         }
                         else if (k == lv.Count - 1 && IncludeUngroup == true)
                         {
@@ -523,7 +523,7 @@ namespace Scheduler
                         }
                         else
                         {
-                            cg = (clsCourseGroup)bcl[k];
+                            cg = (clsCourseGroup)courseGroupList[k];
                             if (cg.hideOutput)
                                 thisIsHidden = true;
                             aTitle = cg.Name;
@@ -534,7 +534,7 @@ namespace Scheduler
                     if (!thisIsHidden)
                     {
                         ListView view = (ListView)lv[k]; //all other cases, write down the timetable
-                        theText = combindAllFormat(view); //concat all the time into a string and write to the file
+                        theText = GetHeaderString(view); //concat all the time into a string and write to the file
                         resultFileStream.WriteLine(theText);
 
                         for (i = 0; i < view.Items.Count; i++)
@@ -590,7 +590,7 @@ namespace Scheduler
                 ColumnHeader x;
                 ListView e = new ListView();
 
-                GetEarliestAndLatestTime(ref earliestTime, ref latestTime);
+                GetStartEndTime(ref earliestTime, ref latestTime);
                 x = new ColumnHeader();
                 x.Text = "Day";
                 e.Columns.Add(x);
@@ -600,7 +600,7 @@ namespace Scheduler
                 for (k = earliestTime; k <= latestTime; k = k + baz)
                 {
                     x = new ColumnHeader();
-                    x.Text = changeTimeFormat(k);
+                    x.Text = FormatTime(k);
                     e.Columns.Add(x);
                 }
 
@@ -612,7 +612,7 @@ namespace Scheduler
                     {
                         
                         String e2 = dayView.Columns[i].Text.Substring(0, 8); 
-                        j = getColumnIndex(e2, e);
+                        j = GetColumnNo(e2, e);
                         // Any day column with no match means baz does not divide the slot timing.
                         if (j == -1)
                             return false;
@@ -637,7 +637,7 @@ namespace Scheduler
 
             e = axc;
 
-            text = combindAllFormat(e);
+            text = GetHeaderString(e);
             k2.WriteLine(text);
 
             for (i = 0; i < e.Items.Count; i++)
@@ -733,13 +733,13 @@ namespace Scheduler
             else if (e.KeyCode.Equals(System.Windows.Forms.Keys.Space))
             {
                 int j = 0;
-                int k = atb.Items.Count;
+                int k = courseList.Items.Count;
                 ListViewItem lv = new ListViewItem("");
                 for (; j < k; j++)
                 {
-                    if (atb.Items[j].Selected)
+                    if (courseList.Items[j].Selected)
                     {
-                        lv = atb.Items[j];
+                        lv = courseList.Items[j];
                         break;
                     }
                 }
@@ -760,17 +760,17 @@ namespace Scheduler
             int total;
             clsSection s = null;
 
-            total = atb.Items.Count;
+            total = courseList.Items.Count;
             ListViewItem v = new ListViewItem("");
             for (; i < total; i++)
             {
-                s = (clsSection)atb.Items[i].Tag;
+                s = (clsSection)courseList.Items[i].Tag;
                 // Sections are matched by course code joined with the section name. If there is no
                 // match, the placeholder keeps Index -1 and nothing is removed.
                 temp = s.CourseCode + s.sectionName;
                 if (temp.Equals(title))
                 {
-                    v = atb.Items[i];
+                    v = courseList.Items[i];
                     break;
                 }
             }
@@ -784,13 +784,13 @@ namespace Scheduler
         private void RemoveSection()
         {
             int i = 0;
-            int total = atb.Items.Count;
+            int total = courseList.Items.Count;
             ListViewItem v = new ListViewItem("");
             for (; i < total; i++)
             {
-                if (atb.Items[i].Selected)
+                if (courseList.Items[i].Selected)
                 {
-                    v = atb.Items[i];
+                    v = courseList.Items[i];
                     break;
                 }
             }
@@ -804,7 +804,7 @@ namespace Scheduler
         private void removeSectionAlg(ListViewItem v, int index, bool autoconfirm, bool retrieveOtherPane)
         {
             int selection, p, he;
-            int l1 = atb.Items.Count;
+            int l1 = courseList.Items.Count;
             if (autoconfirm)
             {
                 // A return value of 6 is DialogResult.Yes. Despite its name, autoconfirm true is
@@ -821,7 +821,7 @@ namespace Scheduler
 
                 if (s.isLock)
                 {
-                    lockSectionerBox(s, false);
+                    setSectionTabuList(s, false);
                     lockSectionListView(s, false);
                 }
 
@@ -830,29 +830,29 @@ namespace Scheduler
                 // If the removed row shows the course heading and the next row is an unlabelled
                 // section of the same course, the heading and its two sub-columns move down so
                 // they are not lost.
-                if (v.Text != "" && index < l1 - 1 && atb.Items[index + 1].Text == "")
+                if (v.Text != "" && index < l1 - 1 && courseList.Items[index + 1].Text == "")
                 {
-                    atb.Items[index + 1].Text = v.Text;
-                    atb.Items[index + 1].SubItems[1].Text = v.SubItems[1].Text;
-                    atb.Items[index + 1].SubItems[2].Text = v.SubItems[2].Text;
+                    courseList.Items[index + 1].Text = v.Text;
+                    courseList.Items[index + 1].SubItems[1].Text = v.SubItems[1].Text;
+                    courseList.Items[index + 1].SubItems[2].Text = v.SubItems[2].Text;
                 }
                 v.Remove();
 
                 // Selection moves to the row that took the removed row's place, or to the new last
                 // row if the removed row was at the end.
-                if (he < atb.Items.Count)
+                if (he < courseList.Items.Count)
                 {
-                    atb.Items[he].Selected = true;
+                    courseList.Items[he].Selected = true;
 
                 }
                 else
-                    if (atb.Items.Count > 0)
-                        atb.Items[he - 1].Selected = true;
+                    if (courseList.Items.Count > 0)
+                        courseList.Items[he - 1].Selected = true;
 
                 /*************************************************************/
                 //delete it from section grouping    
 
-                axp.DeleteSection(s.sectionParent, s); //remove it from the sectionParent
+                theGroupTree.DeleteSection(s.sectionParent, s); //remove it from the sectionParent
                 // The section must be removed from the grouping structures before DeleteNode,
                 // since each step reads links held by s.
                 s.ItemAtCourseGroupTreeView.Remove(); //remove it from the ItemAtCourseGroupTreeView
@@ -871,7 +871,7 @@ namespace Scheduler
                 FormatItemAtSchedule(p, 2, true);
 
                 /**************************************************************/
-                axo.DeleteNode(s); //remove the section from the sectionlist
+                theSectionList.DeleteNode(s); //remove the section from the sectionlist
 
                 lecturerList.RefreshLecturerListView(axc);
                 MakeDirty();
@@ -1010,15 +1010,15 @@ namespace Scheduler
             {
                 clsSectionInGroup t = (clsSectionInGroup)e.Tag;
                 if (t.theSection.isLock)
-                    lockSectionerBox(t.theSection, false);
+                    setSectionTabuList(t.theSection, false);
                 
                 // A locked section is unlocked during the move and then locked again, so its lock
                 // display follows the new position.
-                axp.SwapNode(t, (clsGroup)i.Tag);
+                theGroupTree.SwapNode(t, (clsGroup)i.Tag);
                 t.theSection.ItemAtTreeView = p;
 
                 if (t.theSection.isLock)
-                    lockSectionerBox(t.theSection, true);
+                    setSectionTabuList(t.theSection, true);
 
             }
             else
@@ -1026,16 +1026,16 @@ namespace Scheduler
                 clsGroup s = (clsGroup)e.Tag;
                 clsGroup u = (clsGroup)i.Tag;
 
-                setGroupSetAlive(s, false);
+                ApplyToLockedSections(s, false);
 
-                axp.SwapNode(s, u, q);
+                theGroupTree.SwapNode(s, u, q);
                 s.GroupItemInTreeView = p;
 
                 // Cloning makes new child nodes, so every descendant's tree link is reset to the
                 // clone.
                 alterAllTreeNode(p);
 
-                setGroupSetAlive(s, true);
+                ApplyToLockedSections(s, true);
             }
 
 
@@ -1136,19 +1136,19 @@ namespace Scheduler
         {
             System.Windows.Forms.TreeNode i;
             i = fetchDestination(e.X, e.Y, 0);
-            var screenPoint = ata.PointToScreen(ata.Location);
+            var screenPoint = groupTree.PointToScreen(groupTree.Location);
             // Scrolls the tree when the pointer is near its bottom or top edge. The message 277 is
             // sent with 1 or 0 as the scroll direction.
-            int p = screenPoint.Y + ata.Height - 55;
+            int p = screenPoint.Y + groupTree.Height - 55;
             int q = screenPoint.Y - 15;
 
             if (e.Y > p)
             {
-                btd(ata.Handle, 277, 1, 0);
+                SendMessage(groupTree.Handle, 277, 1, 0);
             }
             if (e.Y < q)
             {
-                btd(ata.Handle, 277, 0, 0);
+                SendMessage(groupTree.Handle, 277, 0, 0);
             }
 
             if (i != null)
@@ -1244,13 +1244,13 @@ namespace Scheduler
         private void treeView1_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
         {
             System.Windows.Forms.TreeNode q = (System.Windows.Forms.TreeNode)e.Item;
-            System.Drawing.Bitmap p = (Bitmap)this.atj.Images[2];
+            System.Drawing.Bitmap p = (Bitmap)this.imageList.Images[2];
 
             if (q.ImageIndex != 0)
             {
                 // Any pending cut or copy is cancelled before a drag starts.
                 undoCut();
-                ayb.undoCopy();
+                vparent.undoCopy();
                 axu = q;
                 this.DoDragDrop(p, System.Windows.Forms.DragDropEffects.All);
             }
@@ -1269,28 +1269,28 @@ namespace Scheduler
         /*open the selected section, or expand and collapse the selected group*/
         private void ExpandAndContractTree(object sender, System.EventArgs e)
         {
-            if (ata.SelectedNode != null)
+            if (groupTree.SelectedNode != null)
             {
-                if (ata.SelectedNode.SelectedImageIndex == 3)
+                if (groupTree.SelectedNode.SelectedImageIndex == 3)
                 {
-                    clsSectionInGroup s = (clsSectionInGroup)ata.SelectedNode.Tag;
+                    clsSectionInGroup s = (clsSectionInGroup)groupTree.SelectedNode.Tag;
                     EditASection(s.theSection);
-                    ata.Focus();
+                    groupTree.Focus();
                 }
                 else
                 {
-                    if (ata.SelectedNode.IsExpanded)
+                    if (groupTree.SelectedNode.IsExpanded)
                     {
-                        ata.SelectedNode.Collapse();
+                        groupTree.SelectedNode.Collapse();
                     }
                     else
                     {
-                        ata.SelectedNode.Expand();
+                        groupTree.SelectedNode.Expand();
                     }
-                    ColourCourseByGroupConstraints((clsGroup)ata.SelectedNode.Tag);
+                    SetGroupConstraint((clsGroup)groupTree.SelectedNode.Tag);
                 }
                 undoCut();
-                ayb.undoCopy();
+                vparent.undoCopy();
             }
         }
 
@@ -1346,31 +1346,31 @@ namespace Scheduler
         /*This function handling the keyboard event in the treeView*/
         private void tvtKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (ata.Focused)
+            if (groupTree.Focused)
             {
                 if (e.KeyCode.Equals(Keys.Delete))
                 {
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                    RemoveAGroup();
+                    DeleteCourseGroupItem();
                     undoCut();
-                    ayb.undoCopy();
-                    ata.Focus();
+                    vparent.undoCopy();
+                    groupTree.Focus();
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 }
                 if (e.KeyCode.Equals(Keys.Space))
                 {
-                    ExpandSelected();
+                    expanseAll();
                 }
                 if (e.KeyCode.Equals(Keys.Escape))
                 {
                     undoCut();
-                    ayb.undoCopy();
+                    vparent.undoCopy();
                 }
                 if (e.KeyCode.Equals(Keys.F2))
                 {
                     // Only group nodes can be renamed, matching treeView1_BeforeLabelEdit.
-                    if (ata.SelectedNode.SelectedImageIndex != 3 && ata.SelectedNode.SelectedImageIndex != 0)
-                        ata.SelectedNode.BeginEdit();
+                    if (groupTree.SelectedNode.SelectedImageIndex != 3 && groupTree.SelectedNode.SelectedImageIndex != 0)
+                        groupTree.SelectedNode.BeginEdit();
                 }
             }
         }

@@ -12,22 +12,22 @@ namespace Scheduler
     {
         private void ccs()
         {
-            GeneralData.StartTime = cbd((int)auq.Value, (int)aur.Value, awg.Text);
-            GeneralData.EndTime = cbd((int)aux.Value, (int)auw.Value, auy.Text);
+            GeneralData.StartTime = ToMinutes((int)StartHour.Value, (int)StartMinute.Value, StartAMPM.Text);
+            GeneralData.EndTime = ToMinutes((int)EndHour.Value, (int)EndMinute.Value, EndAMPM.Text);
 
-            GeneralData.DurationPerSlot = cbb(avc, avb);
-            GeneralData.IntervalBetweenSlot = cbb(awe, awd);
+            GeneralData.DurationPerSlot = GetMinutes(DurationHour, DurationMinute);
+            GeneralData.IntervalBetweenSlot = GetMinutes(IntervalHour, IntervalMinute);
 
-            GeneralData.DayToInclude[0] = awj.Checked;
-            GeneralData.DayToInclude[1] = awo.Checked;
-            GeneralData.DayToInclude[2] = awk.Checked;
-            GeneralData.DayToInclude[3] = awn.Checked;
-            GeneralData.DayToInclude[4] = awp.Checked;
-            GeneralData.DayToInclude[5] = awl.Checked;
-            GeneralData.DayToInclude[6] = awm.Checked;
+            GeneralData.DayToInclude[0] = AllDayMonday.Checked;
+            GeneralData.DayToInclude[1] = AllDayTuesday.Checked;
+            GeneralData.DayToInclude[2] = AllDayWednesday.Checked;
+            GeneralData.DayToInclude[3] = AllDayThursday.Checked;
+            GeneralData.DayToInclude[4] = AllDayFriday.Checked;
+            GeneralData.DayToInclude[5] = AllDaySaturday.Checked;
+            GeneralData.DayToInclude[6] = AllDaySunday.Checked;
 
-            GeneralData.CustomFrom = aww.Value;
-            GeneralData.CustomTo = awv.Value;
+            GeneralData.CustomFrom = CustomDateFrom.Value;
+            GeneralData.CustomTo = CustomDateTo.Value;
         }
 
         private bool cct()
@@ -114,34 +114,34 @@ namespace Scheduler
                 cda();
                 cdb();
                 ccz();
-                czp();
+                room_Transform();
                 Size containerSize;
                 // The margins leave room inside the tab container for its tab strip and borders.
-                containerSize = new Size(auj.Size.Width - 15, auj.Size.Height - 50);
-                buj(containerSize);
+                containerSize = new Size(TabDayList.Size.Width - 15, TabDayList.Size.Height - 50);
+                DayGridSizeAdjustment(containerSize);
                 // Set before the refresh steps, so any later call with check true will prompt.
                 ScheduleCreated = true;
                 if (bah == true)
                 {
-                    chh();
+                    initTimeTable();
                 }
                 else
                 {
                     // On a refresh, existing assignments are kept and not emptied.
                     if (isRefresh == false) //Only call empty when it is not refresh
                     {
-                        chg();
+                        ResetSchedule();
                     }
                 }
                 ccv();
                 // Exclusion colouring is reapplied after the slot list and grids have been
                 // rebuilt.
                 ccx();
-                // Cleared only after chh has had its chance to run for a structure change.
+                // Cleared only after initTimeTable has had its chance to run for a structure change.
                 bah = false;
                 ccw();
 
-                btk();
+                drawSchedule();
 
        
                 ShowContainerCourseList();
@@ -149,8 +149,8 @@ namespace Scheduler
                 if (refreshTree == true)
                 {
 
-                    bur();
-                    cky();
+                    RefreshGroupTreeButtonClick();
+                    RefreshCourseGroupTree();
                 }
             }
 
@@ -165,9 +165,9 @@ namespace Scheduler
             // + 1. Nothing clears Items here, so repeated calls add the entries again.
             bnb.Items.Add("All");
            
-                for (int i = 0; i < auj.TabPages.Count; i++)
+                for (int i = 0; i < TabDayList.TabPages.Count; i++)
                 {
-                    bnb.Items.Add(auj.TabPages[i].Text);
+                    bnb.Items.Add(TabDayList.TabPages[i].Text);
                 }
                 bnb.SelectedIndex = 0;
         }
@@ -193,16 +193,16 @@ namespace Scheduler
             bat.Items.Clear();
             bat.Items.Add("All Days");
             bat.Items.Add("Course Assignment");
-            for (int i = 0; i < auj.TabPages.Count; i++)
+            for (int i = 0; i < TabDayList.TabPages.Count; i++)
             {
-                bat.Items.Add(auj.TabPages[i].Text);
+                bat.Items.Add(TabDayList.TabPages[i].Text);
             }
         }
         private void ccx()
         {
-            for (int i = 0; i < azv.Count; i++)
+            for (int i = 0; i < slotExcluded.Count; i++)
             {
-                int aNodeExc = (int)azv[i];
+                int aNodeExc = (int)slotExcluded[i];
                 this.FormatItemAtSchedule(aNodeExc, 3, false);
             }
         }
@@ -231,10 +231,10 @@ namespace Scheduler
                             aSection.ItemAtListView.BackColor = Color.LightGray;
 
                             // Modify color at module cross table
-                            axp.FormatSectionColor(aSection.sectionParent, aSection, 1);
+                            theGroupTree.FormatSectionColor(aSection.sectionParent, aSection, 1);
 
                             // Modify color at tree view
-                            this.clh(aSection.ItemAtCourseGroupTreeView, 1);
+                            this.SetNodeColor(aSection.ItemAtCourseGroupTreeView, 1);
                         }
                     }
                 }
@@ -293,7 +293,7 @@ namespace Scheduler
                 aListView = (ListView)DayScheduleList[q];
 
                 // Sub-item 0 is the room name, so time column c sits at sub-item c + 1.
-                this.chn(aListView.Items[p], c + 1, formatType);
+                this.resetSubItemColor(aListView.Items[p], c + 1, formatType);
 
                 // Redrawing the cell text needs the slot object, which cosmetic-only calls skip.
                 if (resetSlot == true) //Only run the below if required to do so.
@@ -301,7 +301,7 @@ namespace Scheduler
                     clsSlot aNodeSlotObject;
                     aNodeSlotObject = (clsSlot)slotList[aNodeSlot];
 
-                    this.cig(aNodeSlotObject, aListView.Items[p], c + 1);
+                    this.subInsertCourseIntoSchedule(aNodeSlotObject, aListView.Items[p], c + 1);
                 }
             }
         }
@@ -374,7 +374,7 @@ namespace Scheduler
             {
                 // Always removes index 0, because the remaining tabs shift left after each
                 // removal. This assumes the day tabs are the only pages.
-                auj.TabPages.RemoveAt(0);
+                TabDayList.TabPages.RemoveAt(0);
             }
             DayScheduleList.Clear();
             // aya holds one list per day, parallel to DayScheduleList, so both are cleared
@@ -401,7 +401,7 @@ namespace Scheduler
                     {
                         theDay = (Day)pos;
                         aPage = cdc(theDay.ToString(), day, theDay.ToString());
-                        this.auj.Controls.AddRange(new Control[] { aPage });
+                        this.TabDayList.Controls.AddRange(new Control[] { aPage });
                         day++;
                     }
                 }
@@ -409,9 +409,9 @@ namespace Scheduler
             else
             {
                 // The time part is dropped so the comparison with toDate works on whole days.
-                currDate = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
-                fromDate = new DateTime(aww.Value.Year, aww.Value.Month, aww.Value.Day);
-                toDate = new DateTime(awv.Value.Year, awv.Value.Month, awv.Value.Day);
+                currDate = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
+                fromDate = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
+                toDate = new DateTime(CustomDateTo.Value.Year, CustomDateTo.Value.Month, CustomDateTo.Value.Day);
                 // stringPos counts every day from the start date, so CustomDateCheck needs one
                 // flag per day in the range. pos numbers only the flagged days, so it serves as
                 // the page index.
@@ -428,7 +428,7 @@ namespace Scheduler
                         // The long date string, not the tab text, is passed to cde, where it is
                         // matched against break-day names.
                         aPage = cdc(aStringDate, pos, currDate.ToLongDateString());
-                        this.auj.Controls.AddRange(new Control[] { aPage });
+                        this.TabDayList.Controls.AddRange(new Control[] { aPage });
                         pos++;
                     }
                 }
@@ -445,7 +445,7 @@ namespace Scheduler
             // depends on this order.
             DayScheduleList.Add(aLView);
             ArrayList bkList;
-            bkList = cfe(date);
+            bkList = getTimeSlotLabels(date);
             aya.Add(bkList);
 
             aPage.Controls.AddRange(new Control[] { aLView });
@@ -478,11 +478,11 @@ namespace Scheduler
             // The Tag holds the page index. cde and cdf read it to find this day's slot count and
             // offset.
             aLView.Tag = page;
-            aLView.MouseUp += new MouseEventHandler(this.chl);
-            aLView.MouseDown +=new MouseEventHandler(this.chm);
-            aLView.DoubleClick +=new EventHandler(this.cib);
-            aLView.SelectedIndexChanged +=new EventHandler(this.cho);
-            aLView.KeyUp +=new KeyEventHandler(this.cpe);
+            aLView.MouseUp += new MouseEventHandler(this.lstViewAtSchedule_MouseDown);
+            aLView.MouseDown +=new MouseEventHandler(this.lstViewAtSchedule_MouseDown);
+            aLView.DoubleClick +=new EventHandler(this.manualAddCourse_Click);
+            aLView.SelectedIndexChanged +=new EventHandler(this.lstViewAtSchedule_SelectedIndexChanged);
+            aLView.KeyUp +=new KeyEventHandler(this.daySchedule_KeyDown);
             
             
             // Columns must be built first, because cde records the day's slot count and cdf then
@@ -502,16 +502,16 @@ namespace Scheduler
         {
             string aHeader;
             int i, j, totalslot;
-            A.d aBreakTime;
+            clsBreakTime aBreakTime;
             bool hasBreak = false;
             grd.Columns.Add("Room", 80, HorizontalAlignment.Left);
             ArrayList BreakList = new ArrayList();
             for (i = 0; i < GeneralData.theBreakTime.Count; i++)
             {
-                aBreakTime = (A.d)GeneralData.theBreakTime[i];
+                aBreakTime = (clsBreakTime)GeneralData.theBreakTime[i];
                 // A break applies when its day name matches exactly or when it is set to "All
                 // Days".
-                if ((aBreakTime.dcm.Equals(day)) || (aBreakTime.dcm.Equals("All Days")))
+                if ((aBreakTime.Day.Equals(day)) || (aBreakTime.Day.Equals("All Days")))
                 {
                     BreakList.Add(aBreakTime);
                 }
@@ -524,12 +524,12 @@ namespace Scheduler
                 j = i + GeneralData.DurationPerSlot;
                 for (int pos = 0; pos < BreakList.Count; pos++)
                 {
-                    aBreakTime = (A.d)BreakList[pos];
+                    aBreakTime = (clsBreakTime)BreakList[pos];
                     // A break that starts inside the slot about to be placed makes the cursor jump
                     // to the break's end. No column is added on that pass.
-                    if ((aBreakTime.dck >= i) && (aBreakTime.dck < j))
+                    if ((aBreakTime.StartTime >= i) && (aBreakTime.StartTime < j))
                     {
-                        i = aBreakTime.dcl;
+                        i = aBreakTime.EndTime;
                         hasBreak = true;
                         break;
                     }
@@ -540,7 +540,7 @@ namespace Scheduler
                     // A final slot that would run past EndTime is dropped.
                     if ((i + GeneralData.DurationPerSlot) <= GeneralData.EndTime)
                     {
-                        aHeader = cbe(i) + " - " + cbe(i + GeneralData.DurationPerSlot);
+                        aHeader = FormatTime(i) + " - " + FormatTime(i + GeneralData.DurationPerSlot);
                         grd.Columns.Add(aHeader, 120, HorizontalAlignment.Left);
                         totalslot++;
                     }
@@ -623,7 +623,7 @@ namespace Scheduler
         }
 
         //Display the status in the form
-        private void cdk(int add)
+        private void showError(int add)
         {
             axr += add;
         }
@@ -635,15 +635,15 @@ namespace Scheduler
             if (ayg.Items.Count > 0)
             {
                 ListViewItem lstItem = ayg.Items[ayg.Items.Count - 1];
-                this.cdm(section, -1, status, lstItem.SubItems[4].Text);
+                this.recordFailure(section, -1, status, lstItem.SubItems[4].Text);
             }
             else
             {
-                this.cdm(section, 13, 1, "");
+                this.recordFailure(section, 13, 1, "");
             }
         }
 
-        private void cdm(clsSection section, int msgNo, int status, string msgText)
+        private void recordFailure(clsSection section, int msgNo, int status, string msgText)
         {
             // Locked sections are never listed as unplaced.
             if (section.isLock == false) //mustn't be locked.
@@ -681,7 +681,7 @@ namespace Scheduler
                 aItem.Tag = section;
                 
                 // Adds 500 to axr for every unplaced entry.
-                this.cdk(500);
+                this.showError(500);
                 ayg.Items.AddRange(new ListViewItem[] { aItem });
             }
         }
@@ -837,7 +837,7 @@ namespace Scheduler
             if (aForm.DialogResult == DialogResult.OK)
             {
                bsl = aForm.generateQuality;
-               this.chd();
+               this.GenerateScheduleInBackground();
             }
         }
 
@@ -845,7 +845,7 @@ namespace Scheduler
         {
             // The total number of classes is compared with the total slot count, and the user
             // decides whether to continue when there are too few.
-            if (axo.GetTotalClass() <= this.cds())
+            if (theSectionList.GetTotalClass() <= this.cds())
             {
                 return true;
             }
@@ -883,9 +883,9 @@ namespace Scheduler
         private int cdu(string day)
         {
             int pos;
-            for (pos = 0; pos < auj.TabCount; pos++)
+            for (pos = 0; pos < TabDayList.TabCount; pos++)
             {
-                if (day.Equals(auj.TabPages[pos].Text))
+                if (day.Equals(TabDayList.TabPages[pos].Text))
                 {
                     return pos;
                 }
@@ -917,7 +917,7 @@ namespace Scheduler
         // This method search for an element from the start to end.
         // It return the position of the element in the table to the calling program.
         // If it does not found it, the programs will return -1 to the caller.
-        private int cdw(int value, int low, int high, ArrayList searchArray)
+        private int findAnySlot(int value, int low, int high, ArrayList searchArray)
         {
             int middle;
             int tmpVal;
@@ -942,11 +942,11 @@ namespace Scheduler
             return -1;
         }
 
-        private bool cdx(int pos, ArrayList posList)
+        private bool removeSlot(int pos, ArrayList posList)
         {
             
             // posList must stay sorted, and removing an entry keeps it that way.
-            int tmpPos = this.cdw(pos, 0, posList.Count - 1, posList);
+            int tmpPos = this.findAnySlot(pos, 0, posList.Count - 1, posList);
             if (tmpPos != -1)
             {
                 posList.RemoveAt(tmpPos);
@@ -959,7 +959,7 @@ namespace Scheduler
         // After the following sections with the same time being removed in this section, there is no time conflict for so assigning this section.
         // This method will get all the time duration of the sections which is the same with the lecturer section time conflict.
         // The method will go through all the suitable room type and remove from the array.
-        private void cdy(int dayNo, int timeSlot, ArrayList posList)
+        private void removeTimeSlot(int dayNo, int timeSlot, ArrayList posList)
         {
             int tmpSlot = 0, pos, pos2, pos3;
             // Offset of the first slot of dayNo. All rooms at timeSlot on that day are removed.
@@ -970,7 +970,7 @@ namespace Scheduler
             for (pos2 = 0; pos2 < roomList.TotalRoom(); pos2++)
             {
                 pos3 = pos2 + timeSlot * roomList.TotalRoom() + tmpSlot;
-                this.cdx(pos3, posList);
+                this.removeSlot(pos3, posList);
             }
         }
 
@@ -979,7 +979,7 @@ namespace Scheduler
         /// </summary>
         /// <param name="time">Time to be removed</param>
         /// <param name="posList">List where the time will be removed from.</param>
-        private void cdz(int time, ArrayList posList)
+        private void restrictToRow(int time, ArrayList posList)
         {
             int pos,
                 pos2,
@@ -1006,17 +1006,17 @@ namespace Scheduler
                     {
                         // Every room at each time is removed except the one at offset time from
                         // the day's start.
-                        int aValue = this.chp(pos, pos3, pos2 + 1);
+                        int aValue = this.getSlotByIndex(pos, pos3, pos2 + 1);
                         if (aValue != removePos)
                         {
-                            this.cdx(aValue, posList);
+                            this.removeSlot(aValue, posList);
                         }
                     }
                 }
             }
         }
 
-        private void cea(int time, ArrayList posList)
+        private void removeRoom(int time, ArrayList posList)
         {
             int pos, pos2, pos3;
             int tmpPos = 0;
@@ -1036,15 +1036,15 @@ namespace Scheduler
                     // time is used as an offset within the day. Adding column * rooms walks the
                     // same room through every time of every day.
                     pos3 = time + pos2 * roomList.TotalRoom() + tmpPos; //Get the day & time of the slot being passed in.
-                    this.cdx(pos3, posList); //Call the function to remove the time accordingly.
+                    this.removeSlot(pos3, posList); //Call the function to remove the time accordingly.
                 }
             }
         }
 
         private void ceb(int currSlot, ArrayList removedPos)
         {
-            int dayPos = this.cio(currSlot);
-            int timeSlot = this.cin(currSlot) + 1;
+            int dayPos = this.getTabPageIndex(currSlot);
+            int timeSlot = this.getTabIndex(currSlot) + 1;
             ListView theSchedule = (ListView)DayScheduleList[dayPos];
             // aya holds the day's time labels including breaks, unlike the grid columns. A gap
             // between adjacent columns in that list marks a break.
@@ -1087,7 +1087,7 @@ namespace Scheduler
             }
         }
 
-        private void cec(int currSlot, ArrayList removedPos, int beforeDuration, int afterDuration, clsSectionInGroup currSection)
+        private void enforceAdjacentOrder(int currSlot, ArrayList removedPos, int beforeDuration, int afterDuration, clsSectionInGroup currSection)
         {
             int pos, pos2;
             int startSec = -1, endSec = -1;
@@ -1105,12 +1105,12 @@ namespace Scheduler
 
             if (beforeDuration > GeneralData.DurationPerSlot)
             {
-                int totalSlot = this.cgh(beforeDuration), pos5;
+                int totalSlot = this.CountLinkedSlots(beforeDuration), pos5;
                 // Walks back over the slots the earlier part of the section uses. -1 means no
                 // earlier slot, and the position is then held.
                 for (pos5 = 1; pos5 < totalSlot; pos5++)
                 {
-                    int tempPos3 = this.cgf(currSlot);
+                    int tempPos3 = this.NextLinkedSlot(currSlot);
                     if (tempPos3 != -1)
                     {
                         currSlot = tempPos3;
@@ -1118,7 +1118,7 @@ namespace Scheduler
                 }
             }
 
-            int subSlot = this.cgh(afterDuration) - 1;
+            int subSlot = this.CountLinkedSlots(afterDuration) - 1;
             pos = currSlot / roomList.TotalRoom() + subSlot;
 
             // Ends one column after the section's last column if that column exists. Otherwise it
@@ -1155,7 +1155,7 @@ namespace Scheduler
             int pos, pos2;
             int startSec = -1, endSec = -1;
 
-            int subSlot = this.cgh(frequency);
+            int subSlot = this.CountLinkedSlots(frequency);
             int pos3 = 0;
 
             int tempPos3;
@@ -1177,10 +1177,10 @@ namespace Scheduler
             int subSlot3 = currSlot;
             if (beforeDuration > GeneralData.DurationPerSlot)
             {
-                int totalSlot = this.cgh(beforeDuration);
+                int totalSlot = this.CountLinkedSlots(beforeDuration);
                 for (pos6 = 1; pos6 < totalSlot; pos6++)
                 {
-                    int tempPos4 = this.cgf(subSlot3);
+                    int tempPos4 = this.NextLinkedSlot(subSlot3);
                     if (tempPos4 != -1)
                     {
                         subSlot3 = tempPos4;
@@ -1200,7 +1200,7 @@ namespace Scheduler
                     endSec = pos * roomList.TotalRoom() - 1;
                     for (int a = startSec; a <= endSec; a++)
                     {
-                        this.cdx(a, removedPos);
+                        this.removeSlot(a, removedPos);
                     }
                 }
                 pos--;
@@ -1210,7 +1210,7 @@ namespace Scheduler
                     endSec = (pos2 + 2) * roomList.TotalRoom() - 1;
                     for (int a = startSec; a <= endSec; a++)
                     {
-                        this.cdx(a, removedPos);
+                        this.removeSlot(a, removedPos);
                     }
                 }
                 pos2++;
@@ -1224,14 +1224,14 @@ namespace Scheduler
                     endSec = pos * roomList.TotalRoom() - 1;
                     for (int a = startSec; a <= endSec; a++)
                     {
-                        this.cdx(a, removedPos);
+                        this.removeSlot(a, removedPos);
                     }
                 }
                 pos--;
             }
         }
 
-        private void cee(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void enforceAdjacency(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int pos;
             int tmpPos = 0, pos2;
@@ -1240,7 +1240,7 @@ namespace Scheduler
             int dayEnd = 0;
 
             int subSlot;
-            subSlot = this.cgh(duration);
+            subSlot = this.CountLinkedSlots(duration);
 
             for (pos = 0; pos < DayScheduleList.Count; pos++)
             {
@@ -1269,17 +1269,17 @@ namespace Scheduler
                     while (tempPos != -1)
                     {
                         pos3 = tempPos;
-                        tempPos = this.cgf(tempPos);
+                        tempPos = this.NextLinkedSlot(tempPos);
 
 
-                        if (this.cdw(tempPos, 0, availablePos.Count - 1, availablePos) == -1 && tempPos != -1)
+                        if (this.findAnySlot(tempPos, 0, availablePos.Count - 1, availablePos) == -1 && tempPos != -1)
                         {
                             // Stops when the next slot is beyond the last available position,
                             // since no later run can be found.
                             if ((availablePos.Count == 0) || (tempPos > (int)availablePos[availablePos.Count - 1]))
                                 tempPos = -1;
                             else
-                                this.cfa(tmpPos, pos3, availablePos, subSlot, courseSlot);
+                                this.markShortRuns(tmpPos, pos3, availablePos, subSlot, courseSlot);
                         }
 
                     }
@@ -1296,19 +1296,19 @@ namespace Scheduler
         private void cef(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int subSlot;
-            subSlot = this.cgh(duration);
+            subSlot = this.CountLinkedSlots(duration);
 
             int counter = 1;
             int pos;
-            int dayPos = this.cio(currSlot);
-            int timeSlot = this.cim(currSlot);
+            int dayPos = this.getTabPageIndex(currSlot);
+            int timeSlot = this.getSlotRoomIndex(currSlot);
             // endPos is the first-day position for this slot's room row. The loop walks back one
             // column at a time to that point.
-            int endPos = this.chp(dayPos, 0, 1) + timeSlot;
+            int endPos = this.getSlotByIndex(dayPos, 0, 1) + timeSlot;
 
             for (counter = 1; currSlot >= endPos; currSlot -= roomList.TotalRoom())
             {
-                pos = this.cdw(currSlot, 0, availablePos.Count - 1, availablePos);
+                pos = this.findAnySlot(currSlot, 0, availablePos.Count - 1, availablePos);
 
                 // Collects available positions going backward until subSlot slots are found. An
                 // unavailable one restarts the count, but positions already added to courseSlot
@@ -1339,23 +1339,23 @@ namespace Scheduler
         /// <param name="availablePos"></param>
         /// <param name="duration"></param>
         /// <param name="courseSlot"></param>
-        private void ceg(clsGroup currLecturer, ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void enforceSpread(clsGroup currLecturer, ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int pos;
             ArrayList tmpPreferredSlot = new ArrayList();
             // The room and time helpers work on availablePos, while the preferred-slot walk uses a
-            // copy filtered by cfn.
+            // copy filtered by applyGroupRestrictions.
             ArrayList locList = new ArrayList(availablePos);
 
             if (currLecturer.SpecificRoom)
             {
-                this.cet(currLecturer, availablePos, tmpPreferredSlot);
+                this.applyRoomRestriction(currLecturer, availablePos, tmpPreferredSlot);
             }
             if (currLecturer.SpecificTimeSlot)
             {
-                this.cey(currLecturer, availablePos, tmpPreferredSlot);
+                this.applyTimeRestriction(currLecturer, availablePos, tmpPreferredSlot);
             }
-            this.cfn(currLecturer, locList);
+            this.applyGroupRestrictions(currLecturer, locList);
             for (pos = 0; pos < tmpPreferredSlot.Count; pos++)
             {
                 int aTime = (int)tmpPreferredSlot[pos];
@@ -1363,18 +1363,18 @@ namespace Scheduler
             }
         }
 
-        private void ceh(ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void enforceRange(ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int pos;
 
-            for (pos = 0; pos < azv.Count; pos++)
+            for (pos = 0; pos < slotExcluded.Count; pos++)
             {
-                int aTime = (int)azv[pos];
+                int aTime = (int)slotExcluded[pos];
                 this.cef(aTime, availablePos, duration, courseSlot);
             }
         }
 
-        private void cei(ArrayList availablePos, int duration, ArrayList courseSlot, clsSection currSection)
+        private void enforceBreak(ArrayList availablePos, int duration, ArrayList courseSlot, clsSection currSection)
         {
             clsLecturer aLect;
             aLect = currSection.theLecturer;
@@ -1389,7 +1389,7 @@ namespace Scheduler
                     for (posPos = 0; posPos < otherSection.theSlot.Count; posPos++)
                     {
                         posPos2 = (int)otherSection.theSlot[posPos];
-                        this.cee(posPos2, availablePos, duration, courseSlot);
+                        this.enforceAdjacency(posPos2, availablePos, duration, courseSlot);
                     }
                     // Stops early once every position has been used up.
                     if (availablePos.Count == 0)
@@ -1400,7 +1400,7 @@ namespace Scheduler
             }
         }
 
-        private void cej(ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void enforceNonAdjacency(ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int pos;
             for (pos = 0; pos < occupiedList.Count; pos++)

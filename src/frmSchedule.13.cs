@@ -24,15 +24,15 @@ namespace Scheduler
 			}
 			
 			// A section longer than one slot also blocks the rows it runs on into. They are found
-			// by following nextOccupiedSlot from the start slot. When that returns -1 the chain
+			// by following NextLinkedSlot from the start slot. When that returns -1 the chain
 			// stops growing, and the remaining iterations clear nothing.
 			if(duration > GeneralData.DurationPerSlot)
 			{
-				int durationConstraint = getSlotCount(duration);
+				int durationConstraint = CountLinkedSlots(duration);
 				int d;
 				for(int y=1;y<durationConstraint;y++)
 				{
-					d = nextOccupiedSlot(slotIndex);
+					d = NextLinkedSlot(slotIndex);
 					if(d != -1)
 					{
 						slotIndex = d;
@@ -59,7 +59,7 @@ namespace Scheduler
 			
 			if(duration > GeneralData.DurationPerSlot)
 			{
-				q = getSlotCount(duration);
+				q = CountLinkedSlots(duration);
 			}
 			else
 				q = 1;
@@ -109,11 +109,11 @@ namespace Scheduler
 			slots.Add(slotIndex);
 			if(duration > GeneralData.DurationPerSlot)
 			{
-				int durationConstraint = getSlotCount(duration);
+				int durationConstraint = CountLinkedSlots(duration);
 				int d;
 				for(int y=1;y<durationConstraint;y++)
 				{
-					d = nextOccupiedSlot(slotIndex);
+					d = NextLinkedSlot(slotIndex);
 					if(d != -1)
 					{
 						slotIndex = d;
@@ -333,7 +333,7 @@ namespace Scheduler
 						
 						// Time rule 3 only keeps the same day. Clashing at the same time is still
 						// excluded when the partner's group sits under a same-time parent.
-						if(ts != null && getSameTimeParent(ts.sectionParent) != null)
+						if(ts != null && FindTimeConstraintOneGroup(ts.sectionParent) != null)
 							removeSameTime(q, slots, ts.sectionDuration);
 						
 						if(slots.Count == 0)
@@ -361,7 +361,7 @@ namespace Scheduler
 					// skipped for rule 4, which already fixed the slot above.
 					if(tg.TimeSlotConstraint != 4 && tg.RoomConstraint == 2)
 					{
-						x = getMaxSlotInRowIndex(q);
+						x = getSlotRoomIndex(q);
 						restrictToRow(x, slots);
 					}
 				}
@@ -402,10 +402,10 @@ namespace Scheduler
 			{
 				string day = "";
 				string timeSlot = "";
-				for(int q = 0 ; q < auj.TabCount ; q++)
+				for(int q = 0 ; q < TabDayList.TabCount ; q++)
 				{
 					ListView lv = (ListView)DayScheduleList[q];
-					day = auj.TabPages[q].Text;
+					day = TabDayList.TabPages[q].Text;
 					for(int r =1 ; r < lv.Columns.Count; r++)
 					{
 						timeSlot = lv.Columns[r].Text;
@@ -534,9 +534,9 @@ namespace Scheduler
 			// A merged group places all its sections together, so the run length comes from the
 			// longest section in it.
 			if(s.theParent.TimeSlotConstraint == 4 && s.theParent.RoomConstraint == 2)
-				timeConst = getSlotCount(s.theParent.maxSectionDuration);
+				timeConst = CountLinkedSlots(s.theParent.maxSectionDuration);
 			else
-				timeConst = getSlotCount(s.theSection.sectionDuration);
+				timeConst = CountLinkedSlots(s.theSection.sectionDuration);
 			
 			bool fullRange = inheritsSameTime(s.theParent);
 			
@@ -641,12 +641,12 @@ namespace Scheduler
 			ArrayList strArray = new ArrayList();
 			string s = "";
 			int i, q, j;
-			BreakTime bTime;
+			clsBreakTime bTime;
 			bool monOK = false;
 			ArrayList tempList = new ArrayList();
 			for(i=0;i <GeneralData.theBreakTime.Count ; i++)
 			{
-				bTime = (BreakTime)GeneralData.theBreakTime[i];
+				bTime = (clsBreakTime)GeneralData.theBreakTime[i];
 				if(bTime.Day.Equals(day) || bTime.Day.Equals("All Days"))
 				{
 					tempList.Add(bTime);
@@ -659,10 +659,10 @@ namespace Scheduler
 				q = i + GeneralData.DurationPerSlot;
 				for(j = 0;j < tempList.Count; j++)
 				{
-					bTime = (BreakTime)tempList[j];
+					bTime = (clsBreakTime)tempList[j];
 					if(bTime.StartTime >= i && bTime.StartTime < q)
 					{
-						s = NormalTime(bTime.StartTime) + " - " + NormalTime(bTime.StartTime + (bTime.EndTime - bTime.StartTime));
+						s = FormatTime(bTime.StartTime) + " - " + FormatTime(bTime.StartTime + (bTime.EndTime - bTime.StartTime));
 						strArray.Add(s);
 						slotCount++;
 						i = bTime.EndTime;
@@ -674,7 +674,7 @@ namespace Scheduler
 				{
 					if(i + GeneralData.DurationPerSlot <= GeneralData.EndTime)
 					{
-						s = NormalTime(i) + " - " + NormalTime(i + GeneralData.DurationPerSlot);
+						s = FormatTime(i) + " - " + FormatTime(i + GeneralData.DurationPerSlot);
 						strArray.Add(s);
 						slotCount++;
 					}
@@ -736,7 +736,7 @@ namespace Scheduler
 				while(cnt >= 0)
 				{
 					cStr = (string)s.theParent.OrderConstraintList[cnt];
-					sT = axo.GetNode(cStr);
+					sT = theSectionList.GetNode(cStr);
 					if(sT != null)
 					{
 						if(sT.theSlot.Count > 0)
@@ -764,7 +764,7 @@ namespace Scheduler
 				while(cnt < s.theParent.OrderConstraintList.Count)
 				{
 					cStr = (string)s.theParent.OrderConstraintList[cnt];
-					sT = axo.GetNode(cStr);
+					sT = theSectionList.GetNode(cStr);
 					if(sT != null)
 					{
 						if(sT.theSlot.Count > 0)
@@ -820,7 +820,7 @@ namespace Scheduler
 				else if(s.theParent.TimeSlotConstraint == 3)
 				{
 					keepSameDay(q, sl);
-					if(s != null && getSameTimeParent(s.theParent) != null)
+					if(s != null && FindTimeConstraintOneGroup(s.theParent) != null)
 						removeSameTime(q, sl, s.theSection.sectionDuration);
 					
 					if(sl.Count == 0 && s1 != null)
@@ -846,7 +846,7 @@ namespace Scheduler
 				if(s.theParent.TimeSlotConstraint != 4 && s.theParent.RoomConstraint == 2 && s.theParent.anchorSection != null)
 				{
 					int index = (int)s.theParent.anchorSection.theSlot[0];
-					int row = getMaxSlotInRowIndex(index);
+					int row = getSlotRoomIndex(index);
 					restrictToRow(row, sl);
 				}
 			}
@@ -859,7 +859,7 @@ namespace Scheduler
 			if(s.theParent.parentNode != null && s.theParent.parentNode.RoomConstraint == 2 && s.theParent.anchorSection != null)
 			{
 				index = (int)s.theParent.anchorSection.theSlot[0];
-				row = getMaxSlotInRowIndex(index);
+				row = getSlotRoomIndex(index);
 				restrictToRow(row, oList);
 			}
 		}
@@ -947,13 +947,13 @@ namespace Scheduler
 					if(g.TimeSlotConstraint == 3)
 					{
 						keepSameDay(index, sl);
-						if(s != null && getSameTimeParent(s.sectionParent) != null)
+						if(s != null && FindTimeConstraintOneGroup(s.sectionParent) != null)
 							removeSameTime(index, sl, sL1);
 						
 						if(g.RoomConstraint == 2 && g.anchorSection != null)
 						{
 							sIndex = (int)g.anchorSection.theSlot[0];
-							rIndex = getMaxSlotInRowIndex(sIndex);
+							rIndex = getSlotRoomIndex(sIndex);
 							restrictToRow(rIndex, sl);
 						}
 					}
@@ -979,7 +979,7 @@ namespace Scheduler
 				if(g.anchorSection != null)
 				{
 					sIndex = (int)g.anchorSection.theSlot[0];
-					rIndex = getMaxSlotInRowIndex(sIndex);
+					rIndex = getSlotRoomIndex(sIndex);
 					restrictToRow(rIndex, sl);
 				}
 			}
@@ -1034,7 +1034,7 @@ namespace Scheduler
 				int newDayIndex;
 				int newIndex;
 				dyIndex = slot / roomList.TotalRoom();
-				newDayIndex = getDayIndex(slot);
+				newDayIndex = getTabPageIndex(slot);
 				if(newDayIndex > 0)
 				{
 					for(t=0;t<newDayIndex;t++)
@@ -1051,10 +1051,10 @@ namespace Scheduler
 				}
 				lv = (ListView)DayScheduleList[newDayIndex];
 				dString = lv.Columns[newIndex + 1].Text;
-				startTime = getMinuteTime(dString);
-				for(index=1, tt = getSlotCount(s.sectionDuration);index < tt; index++)
+				startTime = GetTimeSec(dString);
+				for(index=1, tt = CountLinkedSlots(s.sectionDuration);index < tt; index++)
 				{
-					int nextIndex = nextOccupiedSlot(slot);
+					int nextIndex = NextLinkedSlot(slot);
 					if(nextIndex != -1)
 					{
 						slot = nextIndex;
@@ -1065,7 +1065,7 @@ namespace Scheduler
 				// The label text is expected to be fixed width, with the end time starting at
 				// character 11.
 				timeString = timeString.Substring(11);
-				endTime = getMinuteTime(timeString);
+				endTime = GetTimeSec(timeString);
 			}
 		}
 		/// <summary>
@@ -1075,8 +1075,8 @@ namespace Scheduler
 		bool overlapsTime(string tm, int ind, int ind1)
 		{
 			string tm1 = tm.Substring(11);
-			int i = getMinuteTime(tm);
-			int i1 = getMinuteTime(tm1);
+			int i = GetTimeSec(tm);
+			int i1 = GetTimeSec(tm1);
 			if(i >= ind && i < ind1)
 				return true;
 			if(i1 > ind && i1 <= ind1)
@@ -1087,13 +1087,13 @@ namespace Scheduler
 		{
 			int p;
 			int j = 0;
-			for(;j < auj.TabPages.Count; j++)
+			for(;j < TabDayList.TabPages.Count; j++)
 			{
-				if(auj.TabPages[j].Text.Equals(dN))
+				if(TabDayList.TabPages[j].Text.Equals(dN))
 					break;
 			}
 			
-			if(j < auj.TabPages.Count)
+			if(j < TabDayList.TabPages.Count)
 			{
 				int index;
 				ListView lv = (ListView)DayScheduleList[j];
@@ -1101,7 +1101,7 @@ namespace Scheduler
 				{
 					if(overlapsTime(lv.Columns[p].Text, ind, ind1))
 					{
-						index = getSlotIndex(j, 0, p);
+						index = getSlotByIndex(j, 0, p);
 						removeSameTime(index, ret, GeneralData.DurationPerSlot);
 					}
 				}
@@ -1205,10 +1205,10 @@ namespace Scheduler
 			
 			if(l.theSpecificDay.Count > 0)
 			{
-				for(j = 0 ; j < auj.TabCount; j++)
+				for(j = 0 ; j < TabDayList.TabCount; j++)
 				{
 					lv = (ListView)DayScheduleList[j];
-					dN = auj.TabPages[j].Text;
+					dN = TabDayList.TabPages[j].Text;
 					for(p = 1;p < lv.Columns.Count; p++)
 					{
 						dN1 = lv.Columns[p].Text;
@@ -1222,10 +1222,10 @@ namespace Scheduler
 				for(k = 2;k > 0; k--)
 				{
 					ArrayList ret1 = new ArrayList(ret);
-					for(j = 0 ; j < auj.TabCount; j++)
+					for(j = 0 ; j < TabDayList.TabCount; j++)
 					{
 						lv = (ListView)DayScheduleList[j];
-						dN = auj.TabPages[j].Text;
+						dN = TabDayList.TabPages[j].Text;
 						for(p = 1;p < lv.Columns.Count; p++)
 						{
 							dN1 = lv.Columns[p].Text;
@@ -1240,10 +1240,10 @@ namespace Scheduler
 				}
 				if(k > 0)
 				{
-				for(j = 0 ; j < auj.TabCount; j++)
+				for(j = 0 ; j < TabDayList.TabCount; j++)
 					{
 						lv = (ListView)DayScheduleList[j];
-						dN = auj.TabPages[j].Text;
+						dN = TabDayList.TabPages[j].Text;
 						for(p = 1;p < lv.Columns.Count; p++)
 						{
 							dN1 = lv.Columns[p].Text;
@@ -1367,12 +1367,12 @@ namespace Scheduler
 			sl.AddCourse(s.theSection);
 			if(s.theSection.sectionDuration > GeneralData.DurationPerSlot)
 			{
-				int timeConst = getSlotCount(s.theParent.maxSectionDuration);
+				int timeConst = CountLinkedSlots(s.theParent.maxSectionDuration);
 				int sl1;
 				int q = j;
 				for(int k = 1; k < timeConst; k++)
 				{
-					sl1 = nextOccupiedSlot(q);
+					sl1 = NextLinkedSlot(q);
 					if(sl1 != -1)
 					{
 						occupiedList.Add(sl1);

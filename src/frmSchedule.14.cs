@@ -23,7 +23,7 @@ namespace Scheduler
 					for(i=0;i<e.Count;i++)
 					{
 						slotID=(int)e[i];
-						roomID=cim(slotID);
+						roomID=getSlotRoomIndex(slotID);
 
 						//first run...
 						if(optRoom==-1)
@@ -34,7 +34,7 @@ namespace Scheduler
 							optList.Add(roomID);
 						}
 
-						j=cdw(roomID,0,optList.Count-1,optList);
+						j=findAnySlot(roomID,0,optList.Count-1,optList);
 						if(j==-1)
 						{
 							theRoom=roomList.GetRoom(roomID);
@@ -42,7 +42,7 @@ namespace Scheduler
 							{
 								for(k=0;k<optList.Count;k++)
 								{
-									cea((int)optList[k],e);
+									removeRoom((int)optList[k],e);
 								}
 								optList.Clear();
 								optList.Add(roomID);
@@ -62,8 +62,8 @@ namespace Scheduler
 							}
 							else
 							{
-								cea(roomID,e);
-								// cea has removed this entry from e, so the index steps back and
+								removeRoom(roomID,e);
+								// removeRoom has removed this entry from e, so the index steps back and
 								// the element that moved into this position is not skipped.
 								i--;
 							}
@@ -158,7 +158,7 @@ namespace Scheduler
 		/// </summary>
 		int PickRandomSlot(ArrayList e)
 		{
-			return (int)e[baj.Next(e.Count-1)];
+			return (int)e[random.Next(e.Count-1)];
 		}
 
 				/// <summary>
@@ -196,7 +196,7 @@ namespace Scheduler
 					int linkSize;
 					if(i.theSection.theLecturer.spreadOption==1)
 					{
-						linkSize=baj.Next(1,4);
+						linkSize=random.Next(1,4);
 					}
 					else
 					{
@@ -233,7 +233,7 @@ namespace Scheduler
 						}
 						else
 						{
-							cdm(i.theSection,22,1,"");//for lecturer spreading, and cannot find a slot to put one attending this course...
+							recordFailure(i.theSection,22,1,"");//for lecturer spreading, and cannot find a slot to put one attending this course...
 							return -1;
 						}
 					}
@@ -245,7 +245,7 @@ namespace Scheduler
 			// 199.
 			if(i.theParent.distributionPriority<100)
 			{
-				randomizer=baj.Next(0,100);
+				randomizer=random.Next(0,100);
 
 				if(randomizer<i.theParent.distributionPriority)
 				{
@@ -254,18 +254,18 @@ namespace Scheduler
 				else
 				{
 					// Days are tried in random order. ceq narrows a copy to the day returned by
-					// chp, and the first day that has a candidate wins.
+					// getSlotByIndex, and the first day that has a candidate wins.
 					for(j=0;j<DayScheduleList.Count;j++)
 					{
 						tempList.Add(j);
 					}
 					while(tempList.Count>0)
 					{
-						j=baj.Next(tempList.Count-1);
+						j=random.Next(tempList.Count-1);
 						k=(int)tempList[j];
 						tempList.RemoveAt(j);
 
-						l=chp(k,0,1);
+						l=getSlotByIndex(k,0,1);
 						tempList1=new ArrayList(e);
 						ceq(l,tempList1);
 					
@@ -278,7 +278,7 @@ namespace Scheduler
 			}
 			else
 			{
-				randomizer=baj.Next(100,200);
+				randomizer=random.Next(100,200);
 
 				if(randomizer>i.theParent.distributionPriority)
 				{
@@ -292,11 +292,11 @@ namespace Scheduler
 					}
 					while(tempList.Count>0)
 					{
-						j=baj.Next(tempList.Count-1);
+						j=random.Next(tempList.Count-1);
 						k=(int)tempList[j];
 						tempList.RemoveAt(j);
 
-						l=chp(k,0,1);
+						l=getSlotByIndex(k,0,1);
 						tempList1=new ArrayList(e);
 						ceq(l,tempList1);
 					
@@ -311,7 +311,7 @@ namespace Scheduler
 			
 			// Reached when no day matched, and also after the random branch, whose pick is
 			// discarded above.
-			return (int)e[baj.Next(e.Count-1)];
+			return (int)e[random.Next(e.Count-1)];
 		}
 
 		int ChooseSlot(clsSectionInGroup e,ArrayList i)
@@ -459,14 +459,14 @@ namespace Scheduler
 				if(crossTimeSlot)
 				{
 					tempList.Clear();
-					cdm(e.theSection,14,1,"");
+					recordFailure(e.theSection,14,1,"");
 					return;
 				}
 			}
 			else
 			{
 				tempList.Clear();
-				cdm(e.theSection,alreadyErrorCode,1,"");
+				recordFailure(e.theSection,alreadyErrorCode,1,"");
 			}
 		}
 
@@ -628,7 +628,7 @@ namespace Scheduler
 					{
 						e.theSection.theSlot.Add(firstOpenSlot);
 						slot=(clsSlot)slotList[firstOpenSlot];
-						cdx(firstOpenSlot,c);
+						removeSlot(firstOpenSlot,c);
 					}
 				}
 				else
@@ -675,7 +675,7 @@ namespace Scheduler
 								shownList.Add(newOpenSlot);
 								occupiedList.Add(newOpenSlot);
 								j=newOpenSlot;
-								cdx(newOpenSlot,c);
+								removeSlot(newOpenSlot,c);
 							}
 						}
 					}
@@ -692,7 +692,7 @@ namespace Scheduler
 			}
 			else
 			{
-				cdm(e.theSection,13,1,"");
+				recordFailure(e.theSection,13,1,"");
 			}
 
 			return shownList;
@@ -741,7 +741,7 @@ namespace Scheduler
 
 							if(tempList.Count==0)
 							{
-								cdm(e.theSection,4,1,"");
+								recordFailure(e.theSection,4,1,"");
 							}
 							else
 							{
@@ -754,7 +754,7 @@ namespace Scheduler
 
 								if(tempList.Count==0)
 								{
-									cdm(e.theSection,4,1,"");
+									recordFailure(e.theSection,4,1,"");
 								}
 
 
@@ -762,11 +762,11 @@ namespace Scheduler
 								//more of mutiple schedule option...
 								else 
 								{
-									cfn(e.theParent, tempList);
+									applyGroupRestrictions(e.theParent, tempList);
 
 									if(tempList.Count==0)
 									{
-										cdm(e.theSection,13,1,"");
+										recordFailure(e.theSection,13,1,"");
 									}
 
 
@@ -784,11 +784,11 @@ namespace Scheduler
 											
 											if(!alreadyAlternativeRoomType)
 											{
-												cdm(e.theSection,2,1,"");
+												recordFailure(e.theSection,2,1,"");
 											}
 											else
 											{
-												cdm(e.theSection,16,1,"");
+												recordFailure(e.theSection,16,1,"");
 											}
 
 										}
@@ -803,7 +803,7 @@ namespace Scheduler
 
 												if(tempList.Count==0)
 												{
-													cdm(e.theSection,3,1,"");
+													recordFailure(e.theSection,3,1,"");
 												}
 											}
 									
@@ -906,7 +906,7 @@ namespace Scheduler
 							j=i;
 						
 						s=(string)n12.OrderConstraintList[j];
-						orderSection=axo.GetNode(s);
+						orderSection=theSectionList.GetNode(s);
 						if( orderSection!=null && !orderSection.ExcludeSection)
 						{
 							order=new clsSectionInGroup(orderSection,orderSection.sectionParent);
@@ -933,7 +933,7 @@ namespace Scheduler
 								else
 								{
 									order.theSection.visited=true;
-									cdm(order.theSection,12,1,"");//cancel due to order general error
+									recordFailure(order.theSection,12,1,"");//cancel due to order general error
 								}
 
 								if(s3.Count==0)
@@ -1011,7 +1011,7 @@ namespace Scheduler
 						{
 							if(insideSection.theParent.TimeSlotConstraint==4 && insideSection.theParent.RoomConstraint==2 && insideSection.theParent.mergeFail)
 							{
-								cdm(insideSection.theSection,15,1,"");
+								recordFailure(insideSection.theSection,15,1,"");
 								// This assumes a merged group has a parent. A root group with
 								// mergeFail set would fail here on a null parent.
 								if( insideSection.theParent.parentNode.TimeSlotConstraint==4 && insideSection.theParent.parentNode.RoomConstraint==2)
@@ -1060,7 +1060,7 @@ namespace Scheduler
 				else
 				{
 					// When candidates run out, the remaining unvisited sections are cancelled.
-					// Once firstCancel is set, cdl is called instead of cdm code 13.
+					// Once firstCancel is set, cdl is called instead of recordFailure code 13.
 					if(!insideSection.theSection.visited && !insideSection.theSection.ExcludeSection)
 					{
 						if(canbeRed)
@@ -1072,7 +1072,7 @@ namespace Scheduler
 							}
 							else
 							{
-								cdm(insideSection.theSection,13,1,"");//cancel due to no available slot
+								recordFailure(insideSection.theSection,13,1,"");//cancel due to no available slot
 							}
 						}
 						canbeRed=true;
@@ -1336,7 +1336,7 @@ namespace Scheduler
 				this.ayi.Refresh();
 
 				
-				temp=ayb.OpenScheduleFile(j.ToString(),false);
+				temp=vparent.OpenScheduleFile(j.ToString(),false);
 				if(temp!=null)
 				{
 					this.bkk.Add(temp);
@@ -1381,7 +1381,7 @@ namespace Scheduler
 				Control.CheckForIllegalCrossThreadCalls=false;
 				// The undo snapshot is taken before anything is reset, so cancelling can restore
 				// the state from before the run.
-				axo.CreateUndoSlot();
+				theSectionList.CreateUndoSlot();
 				
 				this.cdn(this.ayg,this.bsm);
 				this.cad();
@@ -1422,7 +1422,7 @@ namespace Scheduler
 					else
 					{
 						cancel=true;
-						axo.LoadUndoSlot();
+						theSectionList.LoadUndoSlot();
 						this.cdn(this.bsm,this.ayg);
 					}
 				}
@@ -1433,7 +1433,7 @@ namespace Scheduler
 					Control.CheckForIllegalCrossThreadCalls=true;
 					
 					DateTime timeAfter=DateTime.Now;
-					axo.LoadArchivedSlot();
+					theSectionList.LoadArchivedSlot();
 					this.cdp();
 					this.cdq();
 					this.azh.Text=this.axt.ToString();
@@ -1460,18 +1460,18 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// Runs ayk attempts, each from a freshly shuffled slot list, archiving only a strictly
+		/// Runs scheduleAttempt attempts, each from a freshly shuffled slot list, archiving only a strictly
 		/// lower penalty than the best so far. It stops early at a penalty of 0 or on cancellation.
 		/// </summary>
 		public void startGeneratingSchedule(BackgroundWorker bg)
 		{
 			if(this.bsl==-1)
 			{
-				this.ayk=(int)this.ayh.Value;
+				this.scheduleAttempt=(int)this.NumAttempt.Value;
 			}
 			else
 			{
-				this.ayk=this.bsl;
+				this.scheduleAttempt=this.bsl;
 			}
 
 			this.aza.Items.Clear();
@@ -1487,7 +1487,7 @@ namespace Scheduler
 
 			chi(dummyList);
 
-			for(j=0;j<this.ayk;j++)
+			for(j=0;j<this.scheduleAttempt;j++)
 			{									
 							
 				if(this.ScheduleCreated)
@@ -1499,15 +1499,15 @@ namespace Scheduler
 				chi(tempList);
 				chj(tempList);
 
-				this.axp.rootNode.anchorChange=false;
-				this.axp.rootNode.mergeFail=false;
-				ScheduleGroupTree(this.axp.rootNode,tempList);
+				this.theGroupTree.rootNode.anchorChange=false;
+				this.theGroupTree.rootNode.mergeFail=false;
+				ScheduleGroupTree(this.theGroupTree.rootNode,tempList);
 
 
 				// The first attempt is always archived, so that axt has a baseline.
 				if(j==0)
 				{	
-					this.axo.ArchiveSlot();
+					this.theSectionList.ArchiveSlot();
 					this.axt=this.axr;
 					cdo();
 				}
@@ -1515,7 +1515,7 @@ namespace Scheduler
 				{
 					if(this.axr<this.axt)
 					{
-						this.axo.ArchiveSlot();
+						this.theSectionList.ArchiveSlot();
 						cdo();
 						this.axt=this.axr;
 					}
@@ -1527,7 +1527,7 @@ namespace Scheduler
 
 				// Progress runs from 0 to just under 100, and reaches 100 only after the last
 				// attempt ends.
-				bg.ReportProgress(j*100/this.ayk	);
+				bg.ReportProgress(j*100/this.scheduleAttempt	);
 				if(bg.CancellationPending)
 				{
 					return;
@@ -1557,18 +1557,18 @@ namespace Scheduler
 
 				if(totalValue==-1)
 				{
-					this.ayk=(int)this.ayh.Value;
+					this.scheduleAttempt=(int)this.NumAttempt.Value;
 				}
 				else
 				{
-					this.ayk=totalValue;
+					this.scheduleAttempt=totalValue;
 				}
 				this.aza.Items.Clear();
 				Cursor.Current=Cursors.WaitCursor;
 				
 				
 
-				cdh(ayk);
+				cdh(scheduleAttempt);
 				
 				
 				DateTime timeBefore=DateTime.Now;
@@ -1583,7 +1583,7 @@ namespace Scheduler
 				}
 
 
-				for(j=0;j<ayk;j++)
+				for(j=0;j<scheduleAttempt;j++)
 				{
 					if(this.ScheduleCreated)
 					{
@@ -1601,15 +1601,15 @@ namespace Scheduler
 						
 					this.bce.Text="";
 
-					this.axp.rootNode.anchorChange=false;
-					this.axp.rootNode.mergeFail=false;
-					ScheduleGroupTree(this.axp.rootNode,tempList);
+					this.theGroupTree.rootNode.anchorChange=false;
+					this.theGroupTree.rootNode.mergeFail=false;
+					ScheduleGroupTree(this.theGroupTree.rootNode,tempList);
 					
 					
 
 					if(j==0)
 					{	
-						this.axo.ArchiveSlot();
+						this.theSectionList.ArchiveSlot();
 						this.axt=this.axr;
 						cdo();
 						finalResultInString=this.bce.Text;
@@ -1618,7 +1618,7 @@ namespace Scheduler
 					{
 						if(this.axr<this.axt)
 						{
-							this.axo.ArchiveSlot();
+							this.theSectionList.ArchiveSlot();
 							cdo();
 							this.axt=this.axr;
 							finalResultInString=this.bce.Text;
@@ -1648,13 +1648,13 @@ namespace Scheduler
 
 				this.bce.Text=finalResultInString;
 				
-				this.axo.LoadArchivedSlot();
+				this.theSectionList.LoadArchivedSlot();
 				
 				this.cdp();
 				this.cdq();
 
-				this.btk();
-				this.axo.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
+				this.drawSchedule();
+				this.theSectionList.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
 
 				this.azh.Text=this.axt.ToString();
 				int finalResult=(int)(timeAfter-timeBefore).TotalSeconds;
@@ -1662,7 +1662,7 @@ namespace Scheduler
 
 				ScheduleGenerated=true;
 
-				this.bul();
+				this.refreshLecturerList();
 				//showing seat capacity for each course in container / wait list
 				this.bun(this.axq);
 				this.ShowContainerCourseList();
@@ -1697,8 +1697,8 @@ namespace Scheduler
 			if(proceed)
 			{
 				this.CreateBlankSchedule(false,true,refreshTree);
-				this.btk();
-				this.axo.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
+				this.drawSchedule();
+				this.theSectionList.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
 				this.bun(this.axq);
 				this.cjl();
 			}
@@ -1720,7 +1720,7 @@ namespace Scheduler
 				slot=new clsSlot(i);
 				this.slotList[i]=slot;
 			}
-			for(e=this.axo.FirstNode();e!=null;e=e.nextNode)
+			for(e=this.theSectionList.FirstNode();e!=null;e=e.nextNode)
 			{
 				if(!e.isLock)
 				{
@@ -1739,16 +1739,16 @@ namespace Scheduler
 				e.OrderRequired=false;
 				e.errorMessage="";
 			}
-			for(i=0;i<this.bcl.Count;i++)
+			for(i=0;i<this.courseGroupList.Count;i++)
 			{
-				n1=(clsCourseGroup)this.bcl[i];
+				n1=(clsCourseGroup)this.courseGroupList[i];
 				n1.sameTimeSlot=-1;
 			}
 			this.axr=0;
 			this.axs=0;
 			
 			this.cdg();
-			ClearAnchorSections(this.axp.rootNode);
+			ClearAnchorSections(this.theGroupTree.rootNode);
 			this.ayg.Items.Clear();
 			this.ayg.Tag=(int)0;
 			this.cjz();

@@ -166,12 +166,12 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// Returns the group under the point (ayl, aym), or null when nothing is there. Nodes with
+		/// Returns the group under the point (_mouseX, _mouseY), or null when nothing is there. Nodes with
 		/// ImageIndex 3 are skipped, so their Tag is never cast to clsGroup.
 		/// </summary>
 		clsGroup GetSelectedNode()
 		{
-			TreeNode node = ata.GetNodeAt(ayl, aym);
+			TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
 			clsGroup group = null;
 			if( node != null )
 			{
@@ -255,7 +255,7 @@ namespace Scheduler
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			for(int i=0;i<DayScheduleList.Count;i++)
-				includeCurrentSlot(false, i);
+				exclude_included_day(false, i);
 			ShowContainerCourseList();
 			MakeDirty();
 			Cursor.Current = Cursors.Default;
@@ -268,18 +268,18 @@ namespace Scheduler
 		/// </summary>
 		void excludeSlots(int option)
 		{
-			int selectedTab = this.auj.SelectedIndex;
+			int selectedTab = this.TabDayList.SelectedIndex;
 			int colIdx = 0;
 			//locate the current slot
 			ListView lvw = (ListView)DayScheduleList[selectedTab];
-			ListViewItem itemToEdit = lvw.GetItemAt(ayl, aym);
+			ListViewItem itemToEdit = lvw.GetItemAt(_mouseX, _mouseY);
 			if(itemToEdit != null)
 		    {
 		        int subItemWidth = itemToEdit.Bounds.Left;
 		        int edtIdx = itemToEdit.Index;
 		        // The column search uses an x offset measured from the row's left edge, so a
 		        // horizontal scroll does not change which column is picked.
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = getColumnByPosition(_mouseX - subItemWidth, lvw);
 		        if(colIdx >= 0)
 		        {
 			         Cursor.Current = Cursors.WaitCursor;
@@ -308,7 +308,7 @@ namespace Scheduler
 		/// </summary>
 		void excludeSlotWithCourse(int tabIdx, int rowIdx, int columnIdx, ListViewItem row)
 		{
-			int slotIdx = locateSlotPosition(tabIdx, rowIdx, columnIdx);
+			int slotIdx = getSlotByIndex(tabIdx, rowIdx, columnIdx);
 			bool allow = true;
 		
 			//check that the slot range is within the slot list
@@ -325,19 +325,19 @@ namespace Scheduler
 		
 				if(allow)
 				{
-					setSlotItemFormat(row, columnIdx, 3);
-					// Removes the slot index before adding it again, so azv keeps no duplicates.
-					// The sort keeps azv in ascending order.
-					removeSlotFromList(slotIdx, azv);
-					azv.Add(slotIdx);
-					azv.Sort();
+					resetSubItemColor(row, columnIdx, 3);
+					// Removes the slot index before adding it again, so slotExcluded keeps no duplicates.
+					// The sort keeps slotExcluded in ascending order.
+					removeSlot(slotIdx, slotExcluded);
+					slotExcluded.Add(slotIdx);
+					slotExcluded.Sort();
 					MakeDirty();
 				}
 			}
 		}
 
 		/// <summary>
-		/// Walks each day from the room's slot in column 1, then steps through GetNextRoomSlotIndex
+		/// Walks each day from the room's slot in column 1, then steps through NextLinkedSlot
 		/// until it returns -1. The course list is rebuilt once at the end.
 		/// </summary>
 		public void IncludeRoomSlots(bool excludeStatus, int rowIndex)
@@ -346,8 +346,8 @@ namespace Scheduler
 			int idx;
 			for(int a=0; a<DayScheduleList.Count; a++)
 			{
-				for(idx = locateSlotPosition(a,rowIndex,1);idx != -1; idx = GetNextRoomSlotIndex(idx))
-					excludeOrIncludeSlot(idx, excludeStatus);
+				for(idx = getSlotByIndex(a,rowIndex,1);idx != -1; idx = NextLinkedSlot(idx))
+					SelectSlotForExcluding(idx, excludeStatus);
 			}
 		}
 		ShowContainerCourseList();
@@ -361,14 +361,14 @@ namespace Scheduler
 		{
 		if(columnIndex > 0)
 		{
-			int slotIdxStart = locateSlotPosition(dayIndex,0,columnIndex);
+			int slotIdxStart = getSlotByIndex(dayIndex,0,columnIndex);
 			// Rounds down to the first slot of the block. For example, with 5 rooms and a start of
 			// 13, the block is 10 to 14.
 			int row = slotIdxStart/roomList.TotalRoom();
 			int slotIdx = row * roomList.TotalRoom();
 			for(int a=0;a < roomList.TotalRoom();a++)
 			{
-				excludeOrIncludeSlot(slotIdx, excludeStatus);
+				SelectSlotForExcluding(slotIdx, excludeStatus);
 				slotIdx ++;
 			}
 			ShowContainerCourseList();
@@ -383,16 +383,16 @@ namespace Scheduler
 
 		void includeSlots(int option)
 		{
-			int selectedTab = this.auj.SelectedIndex;
+			int selectedTab = this.TabDayList.SelectedIndex;
 			int colIdx = 0;
 			//locate the current slot
 			ListView lvw = (ListView)DayScheduleList[selectedTab];
-			ListViewItem itemToEdit = lvw.GetItemAt(ayl, aym);
+			ListViewItem itemToEdit = lvw.GetItemAt(_mouseX, _mouseY);
 			if(itemToEdit != null)
 		    {
 		        int subItemWidth = itemToEdit.Bounds.Left;
 		        int edtIdx = itemToEdit.Index;
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = getColumnByPosition(_mouseX - subItemWidth, lvw);
 		        if(colIdx >= 0)
 		        {
 			         Cursor.Current = Cursors.WaitCursor;
@@ -423,17 +423,17 @@ namespace Scheduler
 			if(columnIdx > 0)
 			{
 				clsSlot SlotSel;
-				int slotIdx = locateSlotPosition(tabIdx, rowIdx, columnIdx);
+				int slotIdx = getSlotByIndex(tabIdx, rowIdx, columnIdx);
 				if(slotIdx >= 0)
 				{
 					SlotSel = (clsSlot)slotList[slotIdx];
 					clsSection section = SlotSel.GetCourse(0);
 					if(section == null || !section.isLock)
 					{
-						setSlotItemFormat(row, columnIdx, 4);
-						// Including a slot only removes it from azv. Nothing is added to another
+						resetSubItemColor(row, columnIdx, 4);
+						// Including a slot only removes it from slotExcluded. Nothing is added to another
 						// list.
-						removeSlotFromList(slotIdx, azv);
+						removeSlot(slotIdx, slotExcluded);
 						MakeDirty();
 					}
 				}
@@ -468,7 +468,7 @@ namespace Scheduler
 		{
 			if(e.KeyCode.Equals(Keys.Space))
 			{
-				int selectedTab = this.auj.SelectedIndex;
+				int selectedTab = this.TabDayList.SelectedIndex;
 				ListView lvw = (ListView)DayScheduleList[selectedTab];
 				int idx = 0;
 				int num = lvw.Items.Count;
@@ -492,13 +492,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -561,82 +561,82 @@ namespace Scheduler
 
 		void checkSetting0_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(0);
+			HighLightRow(0);
 		}
 
 		void uncheckSetting0_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(0);
+			HighLightMultiple(0);
 		}
 
 		void checkSetting5_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(5);
+			HighLightRow(5);
 		}
 
 		void uncheckSetting5_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(5);
+			HighLightMultiple(5);
 		}
 
 		void checkSetting6_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(6);
+			HighLightRow(6);
 		}
 
 		void uncheckSetting6_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(6);
+			HighLightMultiple(6);
 		}
 
 		void checkSetting7_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(7);
+			HighLightRow(7);
 		}
 
 		void uncheckSetting7_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(7);
+			HighLightMultiple(7);
 		}
 
 		void checkSetting8_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(8);
+			HighLightRow(8);
 		}
 
 		void uncheckSetting8_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(8);
+			HighLightMultiple(8);
 		}
 
 		void checkSetting9_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(9);
+			HighLightRow(9);
 		}
 
 		void uncheckSetting9_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(9);
+			HighLightMultiple(9);
 		}
 
 		void checkSetting10_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(10);
+			HighLightRow(10);
 		}
 
 		void uncheckSetting10_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(10);
+			HighLightMultiple(10);
 		}
 
 		void checkSetting11_Click(object sender, System.EventArgs e)
 		{
-			checkSetting(11);
+			HighLightRow(11);
 		}
 
 		void uncheckSetting11_Click(object sender, System.EventArgs e)
 		{
-			uncheckSetting(11);
+			HighLightMultiple(11);
 		}
 
 		/// <summary>
@@ -645,16 +645,16 @@ namespace Scheduler
 		/// </summary>
 		void lockSlots(int option, bool lockStatus)
 		{
-			int selectedDay = this.auj.SelectedIndex;
+			int selectedDay = this.TabDayList.SelectedIndex;
 			int colIdx = 0;
 			//locate the current slot
 			ListView lvw = (ListView)DayScheduleList[selectedDay];
-			ListViewItem itemToEdit = lvw.GetItemAt(ayl, aym);
+			ListViewItem itemToEdit = lvw.GetItemAt(_mouseX, _mouseY);
 			if(itemToEdit != null)
 		    {
 		        int subItemWidth = itemToEdit.Bounds.Left;
 		        int edtIdx = itemToEdit.Index;
-		        colIdx = locateColumnClicked(ayl - subItemWidth, lvw);
+		        colIdx = getColumnByPosition(_mouseX - subItemWidth, lvw);
 			    
 				if(option == 0)
 				{
@@ -735,7 +735,7 @@ namespace Scheduler
 		/// </summary>
 		void lockSlotWithCourse(int tabIdx, int rowIdx, int columnIdx, ListViewItem row, bool showAlert, bool lockStatus)
 		{
-			int slotIdx = locateSlotPosition(tabIdx, rowIdx, columnIdx);
+			int slotIdx = getSlotByIndex(tabIdx, rowIdx, columnIdx);
 			int sectionIdx = 0;
 		
 			//check that the slot range is within the slot list
@@ -743,7 +743,7 @@ namespace Scheduler
 			{
 				clsSlot SlotSel = (clsSlot)slotList[slotIdx];
 				String courseEntry = row.SubItems[columnIdx].Text;
-				if(isWhiteSlot(courseEntry))
+				if(isNumber(courseEntry))
 				{
 					if(showAlert)
 					{
@@ -754,11 +754,11 @@ namespace Scheduler
 				}
 				else
 				{
-					SlotSel = unLockSelectedSlot(row, tabIdx, rowIdx, columnIdx, courseEntry, ref sectionIdx);
+					SlotSel = getSlotByClickPos_Down(row, tabIdx, rowIdx, columnIdx, courseEntry, ref sectionIdx);
 
 					if(SlotSel != null)
 					{
-						unLockCurrentSlot(SlotSel, lockStatus);
+						setCourseLockStatus(SlotSel, lockStatus);
 					}
 				}
 			}
@@ -774,13 +774,13 @@ namespace Scheduler
 			{
 				// true is passed down the whole tree from the root. resetConstraint_Click passes
 				// false for a single subtree.
-				resetConstraintByGroup(axp.rootNode, true);
+				resetConstraintByGroup(theGroupTree.rootNode, true);
 			}
 		}
 
 		void resetConstraint_Click(object sender, EventArgs e)
 		{
-			TreeNode node = ata.GetNodeAt(ayl, aym);
+			TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
 			int result;
 			if( node != null )
 			{
@@ -831,13 +831,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
@@ -846,7 +846,7 @@ namespace Scheduler
                 section = (clsSection)row.Tag;
 				// Sections with no slots are skipped here without any message.
 				if(section.theSlot.Count > 0)
-					includeOrHideSection(section, false);
+					HideSectionSlots(section, false);
             }
 		}
 
@@ -854,13 +854,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
@@ -875,13 +875,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -896,13 +896,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -917,13 +917,13 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
@@ -938,20 +938,20 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
 			if(row.Index != -1)
 			{
 				section = (clsSection)row.Tag;
-				setSectionFixed(section, true, true);
+				ApplyExcludeStatus(section, true, true);
 			}
 		}
 
@@ -959,20 +959,20 @@ namespace Scheduler
 		{
 			int idx = 0;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(atb.Items[idx].Selected)
+				if(courseList.Items[idx].Selected)
 				{
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
 				}
 			}
 			if(row.Index != -1)
 			{
 				section = (clsSection)row.Tag;
-				setSectionFixed(section, false, true);
+				ApplyExcludeStatus(section, false, true);
 			}
 		}
 
@@ -987,13 +987,13 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
@@ -1002,16 +1002,16 @@ namespace Scheduler
 				itemPos = row.Index;
 				// This loop has no lower bound. It stops only at a row with non-empty text in
 				// column 0.
-				for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-				row = atb.Items[itemPos];
+				for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+				row = courseList.Items[itemPos];
 				section = (clsSection)row.Tag;
 				lockSectionAll(section, true);
 				
 				itemPos++;
 				// Stops at the next row with text in column 0, which starts the next course.
-				for(;itemPos < atb.Items.Count; itemPos++)
+				for(;itemPos < courseList.Items.Count; itemPos++)
 				{
-					row = atb.Items[itemPos];
+					row = courseList.Items[itemPos];
 					if(!row.SubItems[0].Text.Equals(""))
 						break;
 					else
@@ -1030,7 +1030,7 @@ namespace Scheduler
 		void includeSectionAll(clsSection section, Boolean showAlert)
 		{
 			if(section.theSlot.Count > 0)
-				includeOrHideSection(section, showAlert);
+				HideSectionSlots(section, showAlert);
 			else
 			{
 				if(showAlert)
@@ -1041,13 +1041,13 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// The boolean is passed to lockOrUnlockSection as its second argument. An empty section is
+		/// The boolean is passed to setSectionLockStatus as its second argument. An empty section is
 		/// left unchanged.
 		/// </summary>
 		void lockSectionAll(clsSection section, Boolean showAlert)
 		{
 			if(section.theSlot.Count > 0)
-				lockOrUnlockSection(section, showAlert);
+				setSectionLockStatus(section, showAlert);
 			else
 			{
 				if(showAlert)
@@ -1062,27 +1062,27 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		    for(; idx < num; idx++)
 		    {
-                if(atb.Items[idx].Selected)
+                if(courseList.Items[idx].Selected)
                 {
-					row = atb.Items[idx];
+					row = courseList.Items[idx];
 					break;
                 }
             }
       		if(row.Index != -1)
       		{
 				itemPos = row.Index;
-				for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-				row = atb.Items[itemPos];
+				for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+				row = courseList.Items[itemPos];
 				section = (clsSection)row.Tag;
 				lockSectionAll(section, false);
 				itemPos++;
-				for(;itemPos < atb.Items.Count; itemPos++)
+				for(;itemPos < courseList.Items.Count; itemPos++)
 				{
-					row = atb.Items[itemPos];
+					row = courseList.Items[itemPos];
 					if(!row.SubItems[0].Text.Equals(""))
 						break;
 					else
@@ -1099,27 +1099,27 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
 		        if(row.Index != -1)
 		        {
                     itemPos = row.Index;
-                    for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-                    row = atb.Items[itemPos];
+                    for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+                    row = courseList.Items[itemPos];
                     section = (clsSection)row.Tag;
             		includeSectionAll(section, true);
             		itemPos++;
-					for(;itemPos < atb.Items.Count; itemPos++)
+					for(;itemPos < courseList.Items.Count; itemPos++)
 					{
-						row = atb.Items[itemPos];
+						row = courseList.Items[itemPos];
 						if(!row.SubItems[0].Text.Equals(""))
 							break;
 						else
@@ -1136,27 +1136,27 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
 		        if(row.Index != -1)
 		        {
                     itemPos = row.Index;
-                    for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-                    row = atb.Items[itemPos];
+                    for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+                    row = courseList.Items[itemPos];
                     section = (clsSection)row.Tag;
             		includeSectionAll(section, false);
             		itemPos++;
-            		for(;itemPos < atb.Items.Count; itemPos++)
+            		for(;itemPos < courseList.Items.Count; itemPos++)
             		{
-						row = atb.Items[itemPos];
+						row = courseList.Items[itemPos];
 						if(!row.SubItems[0].Text.Equals(""))
 							break;
 						else
@@ -1173,33 +1173,33 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
 		        if(row.Index != -1)
 		        {
                     itemPos = row.Index;
-                    for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-                    row = atb.Items[itemPos];
+                    for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+                    row = courseList.Items[itemPos];
                     section = (clsSection)row.Tag;
-					setSectionFixed(section, true, true);
+					ApplyExcludeStatus(section, true, true);
 					itemPos++;
-					for(;itemPos < atb.Items.Count; itemPos++)
+					for(;itemPos < courseList.Items.Count; itemPos++)
 					{
-						row = atb.Items[itemPos];
+						row = courseList.Items[itemPos];
 						if(!row.SubItems[0].Text.Equals(""))
 							break;
 						else
 						{
 							section = (clsSection)row.Tag;
-							setSectionFixed(section, true, true);
+							ApplyExcludeStatus(section, true, true);
 						}
 					}
 				}
@@ -1210,33 +1210,33 @@ namespace Scheduler
 			int idx = 0;
 			int itemPos;
 			clsSection section;
-			int num = atb.Items.Count;
+			int num = courseList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(atb.Items[idx].Selected)
+                    if(courseList.Items[idx].Selected)
                     {
-						row = atb.Items[idx];
+						row = courseList.Items[idx];
 						break;
                     }
                 }
 		        if(row.Index != -1)
 		        {
                     itemPos = row.Index;
-                    for(;atb.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
-                    row = atb.Items[itemPos];
+                    for(;courseList.Items[itemPos].SubItems[0].Text.Equals(""); itemPos--);
+                    row = courseList.Items[itemPos];
                     section = (clsSection)row.Tag;
-					setSectionFixed(section, false, true);
+					ApplyExcludeStatus(section, false, true);
 					itemPos++;
-					for(;itemPos < atb.Items.Count; itemPos++)
+					for(;itemPos < courseList.Items.Count; itemPos++)
 					{
-						row = atb.Items[itemPos];
+						row = courseList.Items[itemPos];
 						if(!row.SubItems[0].Text.Equals(""))
 							break;
 						else
 						{
 							section = (clsSection)row.Tag;
-							setSectionFixed(section, false, true);
+							ApplyExcludeStatus(section, false, true);
 						}
 					}
 				}
@@ -1250,7 +1250,7 @@ namespace Scheduler
 		void updateLecturer(clsLecturer lect)
 		{
 			bool newLecturer;
-			String ConnectionString = asu.ConnectionString.ToString();
+			String ConnectionString = scheduleConnection.ConnectionString.ToString();
 			string strSQL = "";
 			strSQL = "SELECT LecturerName, LecturerCode FROM Lecturer WHERE LecturerName = ?";
 			OleDbConnection oleCon = new OleDbConnection(ConnectionString);
@@ -1298,7 +1298,7 @@ namespace Scheduler
 		void insertRoomType(String roomType)
 		{
 			bool newRoomType;
-			String ConnectionString = asu.ConnectionString.ToString();
+			String ConnectionString = scheduleConnection.ConnectionString.ToString();
 			string strSQL = "";
 			strSQL = "SELECT RoomType FROM RoomType WHERE RoomType = ?";
 			OleDbConnection oleCon = new OleDbConnection(ConnectionString);
@@ -1331,7 +1331,7 @@ namespace Scheduler
 		void insertNewRoom(clsRoom room)
 		{
 			bool newRoom;
-			String ConnectionString = asu.ConnectionString.ToString();
+			String ConnectionString = scheduleConnection.ConnectionString.ToString();
 			string strSQL = "";
 			strSQL = "SELECT RoomCode FROM Room WHERE RoomCode = ?";
 			OleDbConnection oleCon = new OleDbConnection(ConnectionString);
@@ -1370,7 +1370,7 @@ namespace Scheduler
 		void insertCourse(clsSection section)
 		{
 			bool newCourse;
-			String ConnectionString = asu.ConnectionString.ToString();
+			String ConnectionString = scheduleConnection.ConnectionString.ToString();
 			string strSQL = "";
 			strSQL = "SELECT CourseCode FROM Course WHERE CourseCode = ?";
 			OleDbConnection oleCon = new OleDbConnection(ConnectionString);

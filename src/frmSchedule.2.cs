@@ -74,19 +74,19 @@ namespace Scheduler
             rootRoomView = new clsRoomGroup("Room List");
             rootCourseView.theTreeNode = CourseTreeView.Nodes[0];
             rootRoomView.theTreeNode = LecturerTreeView.Nodes[0];
-            theGroupTree.rootNode.GroupItemInTreeView = myTreeView.Nodes[0];
+            theGroupTree.rootNode.GroupItemInTreeView = groupTree.Nodes[0];
             MdiParent = (Form)parent;
             vparent = parent;
             Text = caption;
-            myTreeView.Nodes[0].Text = caption;
+            groupTree.Nodes[0].Text = caption;
             CourseTreeView.Nodes[0].Text = caption;
-            myTreeView.Nodes[0].Tag = theGroupTree.rootNode;
+            groupTree.Nodes[0].Tag = theGroupTree.rootNode;
             theWorkloadList = new ArrayList();
             addToolTip();
             // The tick count is cut down to an int, so the seed differs between runs but can be
             // negative.
             Seed = (int)DateTime.Now.Ticks; // use the ticks part of the time as the seed
-            ranArray = new Random(Seed);
+            random = new Random(Seed);
             theIntConstraint = new clsList();
             ScheduleName = Text;
             occurrenceList = new ArrayList();
@@ -103,7 +103,7 @@ namespace Scheduler
             theExcelColumnWorkload = new ArrayList();
             InitExcelColumnWorkload();
             processDayValue();
-            completeSetup();
+            DoCheckPostLoad();
             Cursor.Current = Cursors.Default;
         }
 
@@ -179,7 +179,7 @@ namespace Scheduler
         public void renameDocument(string newNameForm, string newNameTree)
         {
             Text = newNameForm;
-            myTreeView.Nodes[0].Text = newNameTree;
+            groupTree.Nodes[0].Text = newNameTree;
             CourseTreeView.Nodes[0].Text = newNameTree;
             ScheduleName = newNameTree;
         }
@@ -236,10 +236,10 @@ namespace Scheduler
                 CreateBlankSchedule(false, false, true);
             prepareArrayListConstraint(theGroupTree.rootNode); //read data into treeview
             prepareArrayListConstraintRoot();
-            display(true);
-            prepareArrayListWorkloadMode();
+            showList(true);
+            refreshLecturerList();
             displayColumn();
-            drawTable();
+            RefreshRoomListView();
 
             // Sections are placed on the day grid only when the schedule has been both created and
             // generated.
@@ -249,7 +249,7 @@ namespace Scheduler
                 // placed in the day schedules.
                 theSectionList.AddSectionToSchedule(DayScheduleList, roomList, GeneralData);
                 drawSchedule();
-                reactToViewOccupyButton();
+                updateViewAlert();
             }
         }
 
@@ -288,10 +288,10 @@ namespace Scheduler
             i = 0; // initialize, this is an integer value representing the dayName
             //	   used to index the TotalGeneratedPerDay arraylist
 
-            for (; i < DayCaption.TabPages.Count; i++)
+            for (; i < TabDayList.TabPages.Count; i++)
             {
                 // The per-day counters start from zero on every redraw.
-                DayCaption.TabPages[i].Tag = 0;
+                TabDayList.TabPages[i].Tag = 0;
                 int ptotalSlot = GeneralData.TotalSlots(i);
                 var aschedule = new clsSchedule();
                 aschedule.index = i;
@@ -303,7 +303,7 @@ namespace Scheduler
                     aschedule.totalInTimeSlot.addItem(0);
                 }
 
-                aschedule.scheduleTitle = DayCaption.TabPages[i].Text;
+                aschedule.scheduleTitle = TabDayList.TabPages[i].Text;
                 theIntConstraint.addItem(aschedule);
             }
 
@@ -317,11 +317,11 @@ namespace Scheduler
                     // The first stored slot is the start slot of the section; a section with no
                     // slot is not drawn at all.
                     int pTimeSlot = (int)pSection.theSlot[0];
-                    setSlotCount(pTimeSlot, true);
+                    updateTabPageTotalCourse(pTimeSlot, true);
                     var psc = (clsSlot)slotList[pTimeSlot];
                     psc.AddCourse(pSection);
-                    int pDayPosition = GetDayPosition(pTimeSlot);
-                    int pTimePosition = GetTimePosition(pTimeSlot);
+                    int pDayPosition = getTabPageIndex(pTimeSlot);
+                    int pTimePosition = getTabIndex(pTimeSlot);
                     var pSchedule = (clsSchedule)theIntConstraint.getItem(pDayPosition);
                     pSchedule.totalInDay = pSchedule.totalInDay + 1;
                     int pIntegerHolder =
@@ -333,17 +333,17 @@ namespace Scheduler
                     // is added to the day and time totals.
                     if (pSection.sectionDuration > GeneralData.DurationPerSlot)
                     {
-                        int newchecker = IsValidDuration(pSection.sectionDuration);
+                        int newchecker = CountLinkedSlots(pSection.sectionDuration);
                         // i is reused here; the day loop above has already finished with it.
                         i = 1;
                         for (; i < newchecker; i++)
                         {
-                            int pNewTimeSlot = GetNextTimeSlotEnd(pTimeSlot);
+                            int pNewTimeSlot = NextLinkedSlot(pTimeSlot);
                             // When there is no next slot, pTimeSlot stays the same, so any
                             // remaining passes look up the same slot again.
                             if (pNewTimeSlot != -1)
                             {
-                                setSlotCount(pNewTimeSlot, true);
+                                updateTabPageTotalCourse(pNewTimeSlot, true);
                                 psc = (clsSlot)slotList[pNewTimeSlot];
                                 psc.AddOverlapCourse(pSection);
                                 // add the section in the next timeslot as well
@@ -364,7 +364,7 @@ namespace Scheduler
         /// <param name="parentGroup">Group whose sub groups are read</param>
         private void prepareArrayListConstraint(clsGroup parentGroup)
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             mQuery = "SELECT * FROM SectionGrouping WHERE ScheduleID = " + FileID.ToString() +
                      " AND GroupParent = " + parentGroup.GroupID;
@@ -420,7 +420,7 @@ namespace Scheduler
         private void prepareArrayListConstraintRoot()
         {
             clsGroup rootGroup = theGroupTree.rootNode;
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             // The root group is stored under GroupParent -1; if several such rows exist, the last
             // one read wins.
@@ -459,7 +459,7 @@ namespace Scheduler
         /// <param name="aGroup">Group to be filled</param>
         private void prepareArrayListGroupDetail(clsGroup aGroup)
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             mQuery = "SELECT theSpecificRoom FROM SectionGroupingSpecificRoom WHERE ScheduleID = " +
                      FileID.ToString() + " AND GroupID = " + aGroup.GroupID;
@@ -502,7 +502,7 @@ namespace Scheduler
         /// <param name="aGroup">Group whose sections are read</param>
         private void prepareArrayListSection(clsGroup aGroup)
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             mQuery = "SELECT * FROM ScheduleSection WHERE ScheduleID = " + FileID.ToString() +
                      " AND SectionGroup = " + aGroup.GroupID;
@@ -565,11 +565,11 @@ namespace Scheduler
                     // a locked section occupies all the slots of its duration
                     int pLockedSlot = pSlot;
                     // A locked section reserves every slot its duration covers.
-                    int pTotalSlot = IsValidDuration(aSection.sectionDuration);
+                    int pTotalSlot = CountLinkedSlots(aSection.sectionDuration);
                     for (int i = 0; i < pTotalSlot; i++)
                     {
                         theSelectedSlotList.Add(pLockedSlot);
-                        int pNextSlot = GetNextTimeSlotEnd(pLockedSlot);
+                        int pNextSlot = NextLinkedSlot(pLockedSlot);
                         // At the last slot there is no next slot, so the same slot number is added
                         // again for each remaining pass.
                         if (pNextSlot != -1)
@@ -653,7 +653,7 @@ namespace Scheduler
         /// <param name="aLecturer">Lecturer to be filled</param>
         private void prepareArrayListLecturerPreference(clsLecturer aLecturer)
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mQuery = "";
             mQuery = "SELECT TimePreference, RoomPreference FROM SectionLecturer WHERE ScheduleID = " +
                      FileID.ToString() + " AND Lecturer = ?";
@@ -702,7 +702,7 @@ namespace Scheduler
         //Read the general data of the schedule
         private void prepareArrayListGeneralData()
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mTotalIsHungRecord = "";
             mTotalIsHungRecord = "SELECT * FROM ScheduleGeneralData WHERE ScheduleID = " + FileID.ToString();
             var myConnection = new OleDbConnection(mConnectionString);
@@ -728,8 +728,8 @@ namespace Scheduler
                 GeneralData.DayToInclude[6] = myReader.GetBoolean(12);
                 // The custom dates are stored as integers and turned into ticks before the
                 // DateTime is built.
-                GeneralData.CustomFrom = new DateTime(convertLongToTicks(myReader.GetInt32(13)));
-                GeneralData.CustomTo = new DateTime(convertLongToTicks(myReader.GetInt32(14)));
+                GeneralData.CustomFrom = new DateTime(multiplyByBillion(myReader.GetInt32(13)));
+                GeneralData.CustomTo = new DateTime(multiplyByBillion(myReader.GetInt32(14)));
                 GeneralData.CustomDateAdded = myReader.GetBoolean(15);
                 GeneralData.LecturerTimeSlotConflict = myReader.GetBoolean(16);
             }
@@ -741,7 +741,7 @@ namespace Scheduler
             while (myReader.Read())
             {
                 // Custom date checks are kept in row order, which must match the order of the
-                // dates that fillCustomDate produces.
+                // dates that AddCustomDays produces.
                 GeneralData.AddCustomDateCheck(myReader.GetBoolean(1));
             }
             myReader.Close();
@@ -765,7 +765,7 @@ namespace Scheduler
         //Read Excluded Slot
         private void prepareArrayListExcludeSlot()
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mTotalIsHungRecord = "";
             mTotalIsHungRecord = "SELECT Slot FROM ScheduleExcludedSlot WHERE ScheduleID = " + FileID.ToString();
             var myConnection = new OleDbConnection(mConnectionString);
@@ -797,10 +797,10 @@ namespace Scheduler
         {
             int i;
             var tempList = new ArrayList();
-            displayTime(StartHour, StartMinute, StartAMPM, GeneralData.StartTime);
-            displayTime(EndHour, EndMinute, EndAMPM, GeneralData.EndTime);
-            displayDuration(DurationHour, DurationMinute, GeneralData.DurationPerSlot);
-            displayDuration(IntervalHour, IntervalMinute, GeneralData.IntervalBetweenSlot);
+            FormatTime(StartHour, StartMinute, StartAMPM, GeneralData.StartTime);
+            FormatTime(EndHour, EndMinute, EndAMPM, GeneralData.EndTime);
+            SetHourMinute(DurationHour, DurationMinute, GeneralData.DurationPerSlot);
+            SetHourMinute(IntervalHour, IntervalMinute, GeneralData.IntervalBetweenSlot);
             AllDayMonday.Checked = GeneralData.DayToInclude[0];
             AllDayTuesday.Checked = GeneralData.DayToInclude[1];
             AllDayWednesday.Checked = GeneralData.DayToInclude[2];
@@ -830,7 +830,7 @@ namespace Scheduler
                     tempList.Add((bool)GeneralData.CustomDateCheck[i]);
                 CustomDate.Items.Clear();
                 GeneralData.CustomDateCheck.Clear();
-                fillCustomDate();
+                AddCustomDays();
                 for (i = 0; i < CustomDate.Items.Count; i++)
                 {
                     CustomDate.SetItemChecked(i, (bool)tempList[i]);
@@ -842,12 +842,12 @@ namespace Scheduler
             for (i = 0; i < GeneralData.theBreakTime.Count; i++)
             {
                 var aBreak = (clsBreakTime)GeneralData.theBreakTime[i];
-                string pBreakStart = displayTime(BreakStartHour, BreakStartMinute, BreakStartAMPM, aBreak.BreakStart);
-                string pBreakEnd = displayTime(BreakEndHour, BreakEndMinute, BreakEndAMPM, aBreak.BreakEnd);
+                string pBreakStart = FormatTime(BreakStartHour, BreakStartMinute, BreakStartAMPM, aBreak.StartTime);
+                string pBreakEnd = FormatTime(BreakEndHour, BreakEndMinute, BreakEndAMPM, aBreak.EndTime);
                 var aItem = new ListViewItem(pBreakStart, 0);
                 aItem.SubItems.Add(pBreakEnd);
-                aItem.SubItems.Add(aBreak.BreakDay);
-                aItem.SubItems.Add(aBreak.BreakTitle);
+                aItem.SubItems.Add(aBreak.Day);
+                aItem.SubItems.Add(aBreak.Description);
                 BreakTimeList.Items.AddRange(new ListViewItem[] { aItem });
             }
             // With the custom setting off, the custom controls and the date list stay disabled.
@@ -869,7 +869,7 @@ namespace Scheduler
         /// </summary>
         private void prepareArrayListRoom()
         {
-            string mConnectionString = myData.ConnectionString.ToString();
+            string mConnectionString = scheduleConnection.ConnectionString.ToString();
             string mTotalIsHungRecord = "";
             mTotalIsHungRecord = "SELECT * FROM ScheduleRoom WHERE ScheduleID = " + FileID.ToString();
             var myConnection = new OleDbConnection(mConnectionString);
@@ -988,7 +988,7 @@ namespace Scheduler
                 // first; declining aborts the save and returns 0.
                 if (ClearSchedule)
                 {
-                    if (!ConfirmClearAllAssignment())
+                    if (!ccu())
                     {
                         doContinue = false;
                     }
@@ -1003,7 +1003,7 @@ namespace Scheduler
                     pSaveNameHolder = aFrmSaveSchedule.FinalScheduleName;
                     scheduleAttempt = (int)NumAttempt.Value;
 
-                    string myConnectionString = myData.ConnectionString.ToString();
+                    string myConnectionString = scheduleConnection.ConnectionString.ToString();
                     string myQuery = "";
 
                     // A new file gets a new Schedules row. The name goes in as a parameter, while
@@ -1079,7 +1079,7 @@ namespace Scheduler
         /// <param name="folderID">Schedule Group of Schedule</param>
         private void getFileInformation(string folderName, int folderID)
         {
-            string myConnectionString = myData.ConnectionString.ToString();
+            string myConnectionString = scheduleConnection.ConnectionString.ToString();
             string pQuery = "";
             int pIndex = -1;
             bool pIsGenerated = false;
@@ -1114,7 +1114,7 @@ namespace Scheduler
             // apart.
             Text = folderName + " - " + FileID.ToString();
 
-            myTreeView.Nodes[0].Text = folderName;
+            groupTree.Nodes[0].Text = folderName;
             CourseTreeView.Nodes[0].Text = folderName;
 
             // These flags are only ever raised here, never cleared, so a reread cannot undo a
@@ -1134,7 +1134,7 @@ namespace Scheduler
         /// <param name="pMyQuery">SQL query that is executed</param>
         private void storeUnModifiedSchedule(string pMyQuery)
         {
-            string myConnectionString = myData.ConnectionString.ToString();
+            string myConnectionString = scheduleConnection.ConnectionString.ToString();
             var myConnection = new OleDbConnection(myConnectionString);
             var myCommand = new OleDbCommand(pMyQuery, myConnection);
             myConnection.Open();

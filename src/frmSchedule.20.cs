@@ -17,15 +17,15 @@ namespace Scheduler {
                 Cursor.Current = Cursors.WaitCursor;
 
                 for (clsLecturer lect = lecturerList.FirstNode(); lect != null; lect = lect.nextNode) {
-                    crc(lect);
+                    updateLecturer(lect);
                 }
 
                 for (int k = 0; k < roomList.TotalRoom(); k++) {
                     clsRoom room = roomList.GetRoom(k);
-                    cre(room);
+                    insertNewRoom(room);
                 }
 
-                clsSection section = axo.FirstNode();
+                clsSection section = theSectionList.FirstNode();
                 clsSection sec3 = null;
                 while (section != null) {
                     // Consecutive sections that share a course code are synced only once, through
@@ -33,7 +33,7 @@ namespace Scheduler {
                     // the same course next to each other; if it doesn't, a course code can be
                     // synced more than once.
                     if (sec3 == null || section.CourseCode != sec3.CourseCode) {
-                        crf(section);
+                        insertCourse(section);
                         sec3 = section;
                     }
 
@@ -49,22 +49,22 @@ namespace Scheduler {
         }
 
         private void SetAllCourseGroupsHidden(bool hide) {
-            for (int i = 0; i < bcl.Count; i++) {
-                clsCourseGroup group = (clsCourseGroup)bcl[i];
+            for (int i = 0; i < courseGroupList.Count; i++) {
+                clsCourseGroup group = (clsCourseGroup)courseGroupList[i];
                 group.hideOutput = hide;
             }
 
-            cky();
+            RefreshCourseGroupTree();
             MakeDirty();
         }
 
         /// <summary>
-        /// Acts on the node under the last recorded mouse point (ayl, aym). Only course-group nodes
+        /// Acts on the node under the last recorded mouse point (_mouseX, _mouseY). Only course-group nodes
         /// (image 13) change. The node is greyed out when hidden but its colour is not restored
         /// when shown, and the timetable is marked dirty even when the node is not a group.
         /// </summary>
         private void SetPointedCourseGroupHidden(bool hide) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex == 13) {
                     clsCourseGroup group = (clsCourseGroup)node.Tag;
@@ -84,7 +84,7 @@ namespace Scheduler {
         /// when isSpring is 1. Nothing changes when there is no node under the mouse.
         /// </summary>
         private void CourseGroupMenu_Popup(object sender, EventArgs e) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex == 13) {
                     biy.Enabled = true;
@@ -114,7 +114,7 @@ namespace Scheduler {
         /// subitem and the Tag holding the schedule ID.
         /// </summary>
         private void EditCrossCheckFiles_Click(object sender, EventArgs e) {
-            frmCrossCheckFile form = new frmCrossCheckFile(bjy, asw);
+            frmCrossCheckFile form = new frmCrossCheckFile(bjy, FileID);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK) {
                 bjy.Items.Clear();
@@ -149,7 +149,7 @@ namespace Scheduler {
                 lecturer = (clsLecturer)curItem.Tag;
                 if (lecturer != null) {
                     SetLecturerHidden(lecturer, true);
-                    bul();
+                    refreshLecturerList();
                     MakeDirty();
                 }
             }
@@ -172,7 +172,7 @@ namespace Scheduler {
                 lecturer = (clsLecturer)curItem.Tag;
                 if (lecturer != null) {
                     SetLecturerHidden(lecturer, false);
-                    bul();
+                    refreshLecturerList();
                     MakeDirty();
                 }
             }
@@ -183,7 +183,7 @@ namespace Scheduler {
                 SetLecturerHidden(lecturer, true);
             }
 
-            bul();
+            refreshLecturerList();
             MakeDirty();
         }
 
@@ -192,7 +192,7 @@ namespace Scheduler {
                 SetLecturerHidden(lecturer, false);
             }
 
-            bul();
+            refreshLecturerList();
             MakeDirty();
         }
 
@@ -214,7 +214,7 @@ namespace Scheduler {
 
         private void ScheduleSections_Click(object sender, EventArgs e) {
             Cursor.Current = Cursors.WaitCursor;
-            bzc();
+            RemoveSection();
             Cursor.Current = Cursors.Default;
         }
 
@@ -317,7 +317,7 @@ namespace Scheduler {
                     i++;
                 }
 
-                bul();
+                refreshLecturerList();
                 MakeDirty();
             }
         }
@@ -326,8 +326,8 @@ namespace Scheduler {
         /// Exact, case-sensitive name match. Returns the first match, or null if there is none.
         /// </summary>
         private clsCourseGroup FindCourseGroupByName(string groupName) {
-            for (int i = 0; i < bcl.Count; i++) {
-                clsCourseGroup group = (clsCourseGroup)bcl[i];
+            for (int i = 0; i < courseGroupList.Count; i++) {
+                clsCourseGroup group = (clsCourseGroup)courseGroupList[i];
                 if (groupName.Equals(group.Name)) {
                     return group;
                 }
@@ -340,7 +340,7 @@ namespace Scheduler {
         /// Group names that match no group are skipped without error.
         /// </summary>
         public void hideShowFewCourseGroups() {
-            frmSelectFewGroup form = new frmSelectFewGroup(bcl);
+            frmSelectFewGroup form = new frmSelectFewGroup(courseGroupList);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK) {
                 int i = 0;
@@ -365,7 +365,7 @@ namespace Scheduler {
                     i++;
                 }
 
-                cky();
+                RefreshCourseGroupTree();
                 MakeDirty();
             }
         }
@@ -387,17 +387,17 @@ namespace Scheduler {
         }
 
         /// <summary>
-        /// Selects the constraint node under the mouse, runs bzz, then clears any pending cut and
+        /// Selects the constraint node under the mouse, runs DetermineDoubleClick, then clears any pending cut and
         /// copy so they do not apply to the new selection.
         /// </summary>
         private void SelectConstraintNode_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
-                ata.SelectedNode = node;
+                groupTree.SelectedNode = node;
                 Cursor.Current = Cursors.WaitCursor;
-                bzz();
+                DetermineDoubleClick();
                 undoCut();
-                ayb.undoCopy();
+                vparent.undoCopy();
                 Cursor.Current = Cursors.Default;
             }
         }
@@ -455,7 +455,7 @@ namespace Scheduler {
                 bool flag = true;
                 DateTime dateTime = DateTime.Now;
                 string scheduleName = "";
-                string connectionString = asu.ConnectionString.ToString();
+                string connectionString = scheduleConnection.ConnectionString.ToString();
                 string queryString = "SELECT ScheduleName, DateCreated FROM Schedules WHERE ID = ?";
                 OleDbConnection oleDbConnection = new OleDbConnection(connectionString);
                 OleDbCommand oleDbCommand = new OleDbCommand(queryString, oleDbConnection);
@@ -484,18 +484,18 @@ namespace Scheduler {
         }
 
         private void EditConstraintGroup_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
-                ata.SelectedNode = node;
+                groupTree.SelectedNode = node;
                 // Image 3 is a section node, so any other node is edited as a constraint group.
-                if (ata.SelectedNode.SelectedImageIndex != 3) {
-                    ccn((clsGroup)ata.SelectedNode.Tag);
+                if (groupTree.SelectedNode.SelectedImageIndex != 3) {
+                    SetGroupConstraint((clsGroup)groupTree.SelectedNode.Tag);
                 }
             }
         }
 
         private void EditConstraintSection_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null && node.ImageIndex == 3) {
                 clsSectionInGroup sectionInGroup = (clsSectionInGroup)node.Tag;
                 EditASection(sectionInGroup.theSection);
@@ -503,7 +503,7 @@ namespace Scheduler {
         }
 
         private void EditCourseGroupSection_Click(object sender, EventArgs e) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null && node.ImageIndex == 3) {
                 clsSection section = (clsSection)node.Tag;
                 EditASection(section);
@@ -514,7 +514,7 @@ namespace Scheduler {
         /// This setting is global through GeneralData, not stored per timetable.
         /// </summary>
         private void DoNotCrossCheck_CheckedChanged(object sender, EventArgs e) {
-            GeneralData.doNotCrossCheck = bkj.Checked;
+            GeneralData.doNotCrossCheck = DoNotCrossCheck.Checked;
         }
 
         /// <summary>
@@ -532,12 +532,12 @@ namespace Scheduler {
             for (int i = 0; i < slot.tempCourseList.Count; i++) {
                 clsSection section = (clsSection)slot.tempCourseList[i];
                 if (section.theLecturer != null) {
-                    // The section is given this slot for a moment so cfo can work out its start
+                    // The section is given this slot for a moment so getSectionTimeRange can work out its start
                     // and end times. theSlot is cleared on every path out of the loop body, so the
                     // section never keeps the trial slot.
                     section.theSlot.Clear();
                     section.theSlot.Add(slot.slotID);
-                    cfo(section, ref start, ref end);
+                    getSectionTimeRange(section, ref start, ref end);
                     clsLecturer theLecturer = section.theLecturer;
                     for (int j = 0; j < bkk.Count; j++) {
                         frmSchedule schedule = (frmSchedule)bkk[j];
@@ -550,10 +550,10 @@ namespace Scheduler {
                                 if (section2.theSlot.Count > 0) {
                                     string dayString = schedule.getDayString((int)section2.theSlot[0]);
                                     // Only sections on the same day are compared, and the other
-                                    // timetable's own getDayString and cfo are used, so its slot
+                                    // timetable's own getDayString and getSectionTimeRange are used, so its slot
                                     // numbering is read on its own terms.
                                     if (str.Equals(dayString)) {
-                                        schedule.cfo(section2, ref otherStart, ref otherEnd);
+                                        schedule.getSectionTimeRange(section2, ref otherStart, ref otherEnd);
                                         // Half-open overlap test. A start inside [otherStart,
                                         // otherEnd) clashes, and an end inside (otherStart,
                                         // otherEnd] clashes. For example, 9–11 against 10–12
@@ -588,7 +588,7 @@ namespace Scheduler {
         /// <summary>
         /// Same clash test as IsSlotFreeInCrossCheckSchedules, but for a lecturer alone. A
         /// throwaway section holding only this slot is used to get the slot's start and end from
-        /// cfo. A null lecturer always counts as free.
+        /// getSectionTimeRange. A null lecturer always counts as free.
         /// </summary>
         private bool IsLecturerFreeInCrossCheckSchedules(clsSlot slot, clsLecturer theLecturer) {
             int start = 0;
@@ -600,7 +600,7 @@ namespace Scheduler {
             if (theLecturer != null) {
                 clsSection section = new clsSection();
                 section.theSlot.Add(slot.slotID);
-                cfo(section, ref start, ref end);
+                getSectionTimeRange(section, ref start, ref end);
                 for (int i = 0; i < bkk.Count; i++) {
                     frmSchedule schedule = (frmSchedule)bkk[i];
                     clsLecturer lecturer = schedule.lecturerList.getLecturer(theLecturer.getLecturerName());
@@ -610,7 +610,7 @@ namespace Scheduler {
                             if (section2.theSlot.Count > 0) {
                                 string dayString2 = schedule.getDayString((int)section2.theSlot[0]);
                                 if (dayString.Equals(dayString2)) {
-                                    schedule.cfo(section2, ref otherStart, ref otherEnd);
+                                    schedule.getSectionTimeRange(section2, ref otherStart, ref otherEnd);
                                     if (start >= otherStart && start < otherEnd) {
                                         return false;
                                     }
@@ -629,7 +629,7 @@ namespace Scheduler {
         }
 
         private void ManualMergeSection_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex != 3) {
                     MessageBox.Show("Please select a section.", "Manual Merge Section Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -640,12 +640,12 @@ namespace Scheduler {
                 // A merge needs the target section to already hold a slot, because the merge
                 // target is that slot.
                 if (sectionInGroup.theSection.theSlot.Count > 0) {
-                    frmSelectConstraintTree form = new frmSelectConstraintTree(axp, sectionInGroup.theSection, axo, true);
+                    frmSelectConstraintTree form = new frmSelectConstraintTree(theGroupTree, sectionInGroup.theSection, theSectionList, true);
                     form.ShowDialog();
                     if (form.DialogResult == DialogResult.OK) {
                         bool flag = false;
                         // The merge target is the slot of the chosen section's first assigned
-                        // slot. tempCourseList is reset for each candidate, so cij checks only
+                        // slot. tempCourseList is reset for each candidate, so isManualInsertPassed checks only
                         // that one section against the slot.
                         clsSlot slot = (clsSlot)slotList[(int)sectionInGroup.theSection.theSlot[0]];
 
@@ -653,7 +653,7 @@ namespace Scheduler {
                             clsSection mergeSection = (clsSection)form.selectedSection[j];
                             slot.tempCourseList.Clear();
                             slot.tempCourseList.Add(mergeSection);
-                            if (cij(slot, true, true)) {
+                            if (isManualInsertPassed(slot, true, true)) {
                                 DialogResult answer;
                                 // A candidate that already holds a slot is moved only if the user
                                 // confirms. An unassigned candidate is placed without asking.
@@ -668,7 +668,7 @@ namespace Scheduler {
                                     mergeSection.theSlot.Clear();
                                     // Merged sections take the lock state of the section they are
                                     // merged into.
-                                    cie(mergeSection, slot, sectionInGroup.theSection.isLock);
+                                    course_loop_Down(mergeSection, slot, sectionInGroup.theSection.isLock);
                                     flag = true;
                                 }
                             }
@@ -677,7 +677,7 @@ namespace Scheduler {
                         // Views are refreshed and the timetable marked dirty only when at least
                         // one section was actually placed.
                         if (flag) {
-                            bul();
+                            refreshLecturerList();
                             RefreshScheduleGrid(false);
                             MakeDirty();
                         }
@@ -694,7 +694,7 @@ namespace Scheduler {
         }
 
         private void RemoveConstraintSlotAssignment_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 // A single section is cleared with per-section handling (true). A group node asks
                 // for confirmation, then clears its whole subtree.
@@ -708,7 +708,7 @@ namespace Scheduler {
                 if (answer == DialogResult.Yes) {
                     clsGroup group = (clsGroup)node.Tag;
                     RemoveGroupSlotAssignments(group);
-                    bul();
+                    refreshLecturerList();
                     bun(axq);
                     ShowContainerCourseList();
                     cjl();
@@ -741,7 +741,7 @@ namespace Scheduler {
         /// the root, so every section in the timetable is cleared.
         /// </summary>
         private void RemoveCourseGroupSlotAssignment_Click(object sender, EventArgs e) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex == 13) {
                     DialogResult answer = MessageBox.Show("Are you sure you want to remove the slot assignment for all the unlocked sections in this group?", "Remove Section Slot Assignment", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
@@ -752,7 +752,7 @@ namespace Scheduler {
                             RemoveSectionSlotAssignment(section, false);
                         }
 
-                        bul();
+                        refreshLecturerList();
                         bun(axq);
                         ShowContainerCourseList();
                         cjl();
@@ -764,13 +764,13 @@ namespace Scheduler {
                 } else {
                     DialogResult answer2 = MessageBox.Show("Are you sure you want to remove the slot assignment for all the unlocked sections in this group?", "Remove Section Slot Assignment", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (answer2 == DialogResult.Yes) {
-                        clsSection section3 = axo.FirstNode();
+                        clsSection section3 = theSectionList.FirstNode();
                         while (section3 != null) {                            
 							RemoveSectionSlotAssignment(section3, false);
 							section3 = section3.nextNode;
                         }
 
-                        bul();
+                        refreshLecturerList();
                         bun(axq);
                         ShowContainerCourseList();
                         cjl();
@@ -821,7 +821,7 @@ namespace Scheduler {
         }
 
         private void ChangeClassSizeInGroup_Click(object sender, EventArgs e) {
-            TreeNode node = bck.GetNodeAt(ayl, aym);
+            TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null && node.ImageIndex == 13) {
                 frmInputBox form = new frmInputBox("Enter the Class Size", "", "Change Class Size in Group", true, true, "");
                 form.ShowDialog();
@@ -880,16 +880,16 @@ namespace Scheduler {
         }
 
         private void ChangeSectionGrouping_Click(object sender, EventArgs e) {
-            TreeNode node = ata.GetNodeAt(ayl, aym);
+            TreeNode node = groupTree.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
-                frmSelectGroup form = new frmSelectGroup(bcl, bck.Nodes[0]);
+                frmSelectGroup form = new frmSelectGroup(courseGroupList, CourseTreeView.Nodes[0]);
                 form.ShowDialog();
                 if (form.DialogResult == DialogResult.OK) {
                     bool flag = false;
                     clsCourseGroup courseGroup = null;
                     int groupIndex = 0;
-                    while (groupIndex < bcl.Count) {
-                        courseGroup = (clsCourseGroup)bcl[groupIndex];
+                    while (groupIndex < courseGroupList.Count) {
+                        courseGroup = (clsCourseGroup)courseGroupList[groupIndex];
                         if (courseGroup.Name.Equals(form.selectedGroup)) {
                             flag = true;
                             break;
@@ -918,7 +918,7 @@ namespace Scheduler {
                         }
                     }
 
-                    cky();
+                    RefreshCourseGroupTree();
                     // Whether the timetable becomes dirty depends on the dialog, not on whether
                     // anything actually moved.
                     if (form.toMakeDirty) {
@@ -933,7 +933,7 @@ namespace Scheduler {
         /// have both tree items set.
         /// </summary>
         private void RefreshSectionNodeTexts() {
-            clsSection section = axo.FirstNode();
+            clsSection section = theSectionList.FirstNode();
             while (section != null) {                
 				section.ItemAtTreeView.Text = section.showSectionWithLecturer();
 				section.ItemAtCourseGroupTreeView.Text = section.showSectionWithLecturer();
@@ -1048,10 +1048,10 @@ namespace Scheduler {
                         clsSection section = (clsSection)lecturer.SectionTaught[itemIndex];
                         string text = section.CourseCode + " - " + section.CourseName;
                         if (text.Equals(curItem.SubItems[2].Text) && section.sectionName.Equals(curItem.SubItems[3].Text)) {
-                            // bzc takes the course code followed directly by the section name as
+                            // RemoveSection takes the course code followed directly by the section name as
                             // the section key.
                             string sectionName = section.CourseCode + section.sectionName;
-                            bzc(sectionName, true, true);
+                            RemoveSection(sectionName, true, true);
                         }
 
                         itemIndex++;
@@ -1081,7 +1081,7 @@ namespace Scheduler {
                         clsSection section = (clsSection)lecturer.SectionTaught[itemIndex];
                         string text = section.CourseCode + " - " + section.CourseName;
                         if (text.Equals(curItem.SubItems[2].Text) && section.sectionName.Equals(curItem.SubItems[3].Text)) {
-                            cqw(section, true);
+                            includeSectionAll(section, true);
                         }
 
                         itemIndex++;
@@ -1111,7 +1111,7 @@ namespace Scheduler {
                         clsSection section = (clsSection)lecturer.SectionTaught[itemIndex];
                         string text = section.CourseCode + " - " + section.CourseName;
                         if (text.Equals(curItem.SubItems[2].Text) && section.sectionName.Equals(curItem.SubItems[3].Text)) {
-                            cqw(section, false);
+                            includeSectionAll(section, false);
                         }
 
                         itemIndex++;
@@ -1142,7 +1142,7 @@ namespace Scheduler {
                     itemIndex = 0;
                     while (itemIndex < lecturer.SectionTaught.Count) {
                         clsSection section = (clsSection)lecturer.SectionTaught[itemIndex];
-                        cqw(section, true);
+                        includeSectionAll(section, true);
                         itemIndex++;
                     }
                 }

@@ -4,7 +4,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Windows.Forms;
-using Scheduler.A;
+using A;
 
 #endregion
 
@@ -26,7 +26,7 @@ namespace Scheduler {
                     var theDaylist = (ListView) sched[j];
                     // The day label comes from the tab at the same index, so DayScheduleList and
                     // the tab pages must stay in the same order.
-                    var it = new ListViewItem(auj.TabPages[j].Text);
+                    var it = new ListViewItem(TabDayList.TabPages[j].Text);
                     for (int k = 1; k < theDaylist.Columns.Count; k++) {
                         if (j == 0) {
                             a.Columns.Add(theDaylist.Columns[k].Text, 80, HorizontalAlignment.Left);
@@ -96,7 +96,7 @@ namespace Scheduler {
 
             var theBreakTime = new ArrayList();
             for (int i = 0; i < GeneralData.theBreakTime.Count; i++) {
-                var t = (Breaktime) GeneralData.theBreakTime[i];
+                var t = (clsBreakTime) GeneralData.theBreakTime[i];
                 // Breaks marked "All Days" apply to every day, together with the breaks named for
                 // this day.
                 if (t.Day.Equals(day) || t.Day.Equals("All Days")) {
@@ -112,7 +112,7 @@ namespace Scheduler {
             while (startTime < GeneralData.EndTime) {
                 int estartTime = startTime + GeneralData.DurationPerSlot;
                 for (int i = 0; i < theBreakTime.Count; i++) {
-                    var t = (Breaktime) theBreakTime[i];
+                    var t = (clsBreakTime) theBreakTime[i];
                     if (t.StartTime >= startTime && t.StartTime < estartTime) {
                         int theDuration = t.EndTime - t.StartTime;
                         if (theDuration%GeneralData.DurationPerSlot == 0) {
@@ -120,15 +120,15 @@ namespace Scheduler {
                             int k;
                             int tempTime = t.StartTime;
                             for (k = 0; k < theSlot; k++) {
-                                theString = GetTimeString(tempTime) + " - " +
-                                            GetTimeString(tempTime + GeneralData.DurationPerSlot);
+                                theString = FormatTime(tempTime) + " - " +
+                                            FormatTime(tempTime + GeneralData.DurationPerSlot);
                                 newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                                 totalCol++;
                                 tempTime = tempTime + GeneralData.DurationPerSlot;
                             }
                         } else {
-                            theString = GetTimeString(t.StartTime) + " - " +
-                                        GetTimeString(t.StartTime + (t.EndTime - t.StartTime));
+                            theString = FormatTime(t.StartTime) + " - " +
+                                        FormatTime(t.StartTime + (t.EndTime - t.StartTime));
                             newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                             totalCol++;
                         }
@@ -143,8 +143,8 @@ namespace Scheduler {
                     // A slot that would run past EndTime gets no column, but startTime still
                     // advances so the loop ends.
                     if ((startTime + GeneralData.DurationPerSlot) <= GeneralData.EndTime) {
-                        theString = GetTimeString(startTime) + " - " +
-                                    GetTimeString(startTime + GeneralData.DurationPerSlot);
+                        theString = FormatTime(startTime) + " - " +
+                                    FormatTime(startTime + GeneralData.DurationPerSlot);
                         newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                         totalCol++;
                     }
@@ -158,7 +158,7 @@ namespace Scheduler {
 
         /// <summary>
         /// Builds the same slot headers as the overload above, then fills one row per room of
-        /// theView. Cell text comes from GetCellText.
+        /// theView. Cell text comes from returnSectionLabel.
         /// </summary>
         private ListView ChangeTimeSlot(ListView theView, int daySeqNo, string day, int increment) {
             var newView = new ListView();
@@ -169,7 +169,7 @@ namespace Scheduler {
 
             var theBreakTime = new ArrayList();
             for (int i = 0; i < GeneralData.theBreakTime.Count; i++) {
-                var t = (Breaktime) GeneralData.theBreakTime[i];
+                var t = (clsBreakTime) GeneralData.theBreakTime[i];
                 if (t.Day.Equals(day) || t.Day.Equals("All Days")) {
                     theBreakTime.Add(t);
                 }
@@ -183,7 +183,7 @@ namespace Scheduler {
             while (startTime < GeneralData.EndTime) {
                 int estartTime = startTime + GeneralData.DurationPerSlot;
                 for (int i = 0; i < theBreakTime.Count; i++) {
-                    var t = (Breaktime) theBreakTime[i];
+                    var t = (clsBreakTime) theBreakTime[i];
                     if (t.StartTime >= startTime && t.StartTime < estartTime) {
                         int theDuration = t.EndTime - t.StartTime;
                         if (theDuration%GeneralData.DurationPerSlot == 0) {
@@ -191,15 +191,15 @@ namespace Scheduler {
                             int k;
                             int tempTime = t.StartTime;
                             for (k = 0; k < theSlot; k++) {
-                                theString = GetTimeString(tempTime) + " - " +
-                                            GetTimeString(tempTime + GeneralData.DurationPerSlot);
+                                theString = FormatTime(tempTime) + " - " +
+                                            FormatTime(tempTime + GeneralData.DurationPerSlot);
                                 newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                                 totalCol++;
                                 tempTime = tempTime + GeneralData.DurationPerSlot;
                             }
                         } else {
-                            theString = GetTimeString(t.StartTime) + " - " +
-                                        GetTimeString(t.StartTime + (t.EndTime - t.StartTime));
+                            theString = FormatTime(t.StartTime) + " - " +
+                                        FormatTime(t.StartTime + (t.EndTime - t.StartTime));
                             newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                             totalCol++;
                         }
@@ -210,8 +210,8 @@ namespace Scheduler {
                 }
                 if (!theFlag) {
                     if ((startTime + GeneralData.DurationPerSlot) <= GeneralData.EndTime) {
-                        theString = GetTimeString(startTime) + " - " +
-                                    GetTimeString(startTime + GeneralData.DurationPerSlot);
+                        theString = FormatTime(startTime) + " - " +
+                                    FormatTime(startTime + GeneralData.DurationPerSlot);
                         newView.Columns.Add(theString, 120, HorizontalAlignment.Left);
                         totalCol++;
                     }
@@ -222,13 +222,13 @@ namespace Scheduler {
 
             clsCourseGroup theGroup = null;
             bool allLoop = false;
-            // An increment inside bcl selects that course group. An increment equal to bcl.Count
+            // An increment inside courseGroupList selects that course group. An increment equal to courseGroupList.Count
             // sets allLoop with no group. Any other value leaves allLoop false.
-            if (increment >= 0 && increment < bcl.Count) {
-                theGroup = (clsCourseGroup) bcl[increment];
+            if (increment >= 0 && increment < courseGroupList.Count) {
+                theGroup = (clsCourseGroup) courseGroupList[increment];
                 allLoop = true;
             }
-            if (increment == bcl.Count) {
+            if (increment == courseGroupList.Count) {
                 allLoop = true;
             }
 
@@ -250,8 +250,8 @@ namespace Scheduler {
                     // BREAK cell is written and j is stepped back, so the same source column is
                     // tested against the next header.
                     if (dayComp.Equals(timeComp)) {
-                        int part = GetPartIndex(daySeqNo, i, j);
-                        text2 = GetCellText(part, theGroup, allLoop);
+                        int part = getSlotByIndex(daySeqNo, i, j);
+                        text2 = returnSectionLabel(part, theGroup, allLoop);
                         it2.SubItems.Add(text2);
                     } else {
                         it2.SubItems.Add("BREAK");
@@ -347,7 +347,7 @@ namespace Scheduler {
                 tempView.Columns.Add(theView.Columns[n].Text);
             }
             for (n = 0; n < theView.Items.Count; n++) {
-                ListViewItem tempItem = GetEmptyItem(theView.Columns.Count, theView.Items[n].Text);
+                ListViewItem tempItem = CreateEmptyListViewItem(theView.Columns.Count, theView.Items[n].Text);
                 ListViewItem first;
                 ListViewItem lvi;
                 var theList = new ArrayList();
@@ -383,7 +383,7 @@ namespace Scheduler {
                             }
                             // No row continues this part, so it starts a new row.
                             if (i == theList.Count) {
-                                tempItem = GetEmptyItem(tempView.Columns.Count, "xxxxxxxxxx");
+                                tempItem = CreateEmptyListViewItem(tempView.Columns.Count, "xxxxxxxxxx");
                                 tempItem.SubItems[m].Text = v2;
                                 theList.Add(tempItem);
                             }
@@ -403,7 +403,7 @@ namespace Scheduler {
                             }
                         }
                         if (j == theList.Count) {
-                            tempItem = GetEmptyItem(tempView.Columns.Count, "xxxxxxxxxx");
+                            tempItem = CreateEmptyListViewItem(tempView.Columns.Count, "xxxxxxxxxx");
                             tempItem.SubItems[m].Text = v2;
                             theList.Add(tempItem);
                         }
@@ -452,20 +452,20 @@ namespace Scheduler {
             string tempStr;
 
             for (int i = 0; i < DayScheduleList.Count; i++) {
-                sw.WriteLine(auj.TabPages[i].Text);
+                sw.WriteLine(TabDayList.TabPages[i].Text);
 
                 var theDaylist = (ListView) DayScheduleList[i];
-                tempStr = GetColumns(theDaylist);
+                tempStr = GetHeaderString(theDaylist);
 
                 sw.WriteLine(tempStr);
 
                 for (int j = 0; j < roomList.TotalRoom(); j++) {
                     // The extra iteration covers column 0, the room label. The cells at k > 0 come
-                    // from GetCellText with no group filter.
+                    // from returnSectionLabel with no group filter.
                     for (int k = 0; k < GeneralData.TotalSlots(i) + 1; k++) {
-                        int part = GetPartIndex(i, j, k);
+                        int part = getSlotByIndex(i, j, k);
                         if (k > 0) {
-                            tempStr = GetCellText(part, null, false);
+                            tempStr = returnSectionLabel(part, null, false);
                         } else {
                             tempStr = theDaylist.Items[j].SubItems[k].Text;
                         }
@@ -494,7 +494,7 @@ namespace Scheduler {
             var hour = Convert.ToInt32(theTime.Substring(0, 2));
             var minute = Convert.ToInt32(theTime.Substring(3, 2));
             string AMPM = theTime.Substring(6, 2);
-            return ConvertToTime(hour, minute, AMPM);
+            return ToMinutes(hour, minute, AMPM);
         }
 
         private void GetSelectedTime(ref int fromtime, ref int totime) {
@@ -503,9 +503,9 @@ namespace Scheduler {
 
             string temp1;
             string temp2;
-            decimal dtemp = auq.Value;
+            decimal dtemp = StartHour.Value;
             temp1 = dtemp.ToString();
-            dtemp = aur.Value;
+            dtemp = StartMinute.Value;
             temp2 = dtemp.ToString();
             // Pads the numeric values to two digits so that GetTimeSec finds the fields at fixed
             // positions. For example, 9 becomes "09".
@@ -515,13 +515,13 @@ namespace Scheduler {
             if (temp2.Length < 2) {
                 temp2 = "0" + temp2;
             }
-            stime = temp1 + ":" + temp2 + " " + awg.Text;
+            stime = temp1 + ":" + temp2 + " " + StartAMPM.Text;
 
             fromtime = GetTimeSec(stime);
 
-            dtemp = aux.Value;
+            dtemp = EndHour.Value;
             temp1 = dtemp.ToString();
-            dtemp = auw.Value;
+            dtemp = EndMinute.Value;
             temp2 = dtemp.ToString();
             if (temp1.Length < 2) {
                 temp1 = "0" + temp1;
@@ -529,7 +529,7 @@ namespace Scheduler {
             if (temp2.Length < 2) {
                 temp2 = "0" + temp2;
             }
-            etime = temp1 + ":" + temp2 + " " + auy.Text;
+            etime = temp1 + ":" + temp2 + " " + EndAMPM.Text;
 
             totime = GetTimeSec(etime);
         }
@@ -638,7 +638,7 @@ namespace Scheduler {
         private ArrayList GetBreakList(string theDay) {
             ArrayList tempList = new ArrayList();
             for (int i = 0; i < GeneralData.theBreakTime.Count; i++) {
-                var t = (Breaktime) GeneralData.theBreakTime[i];
+                var t = (clsBreakTime) GeneralData.theBreakTime[i];
                 if (t.Day.Equals(theDay) || t.Day.Equals("All Days")) {
                     tempList.Add(t);
                 }
@@ -659,7 +659,7 @@ namespace Scheduler {
                 int first = startTime + baz;
                 int k;
                 for (k = 0; k < (t1.Count); k++) {
-                    var t2 = (Breaktime) t1[k];
+                    var t2 = (clsBreakTime) t1[k];
                     if (t2.StartTime >= startTime && t2.StartTime < first) {
                         int tempFirstCol = i;
                         int tempStartTime = t2.StartTime;
@@ -686,7 +686,7 @@ namespace Scheduler {
             int n = fromTime;
             while (n <= toTime) {
                 int to = n + baz;
-                theColView.Columns[tempColRow].Text = GetTimeString(n) + " - " + GetTimeString(to);
+                theColView.Columns[tempColRow].Text = FormatTime(n) + " - " + FormatTime(to);
                 tempColRow++;
                 n = n + baz;
             }
@@ -715,18 +715,18 @@ namespace Scheduler {
 
             var breakList = new ArrayList();
             clsCourseGroup theGroup = null;
-            if (index >= 0 && index < bcl.Count) {
-                theGroup = (clsCourseGroup) bcl[index];
+            if (index >= 0 && index < courseGroupList.Count) {
+                theGroup = (clsCourseGroup) courseGroupList[index];
             }
 
             for (sn = fromTime; sn <= toTime; sn = (sn + baz)) {
                 ch = new ColumnHeader();
-                ch.Text = GetTimeString(sn);
+                ch.Text = FormatTime(sn);
                 newColView.Columns.Add(ch);
             }
 
             for (sa = 0; sa < DayScheduleList.Count; sa++) {
-                string theDay = auj.TabPages[sa].Text;
+                string theDay = TabDayList.TabPages[sa].Text;
                 breakList.Clear();
                 breakList = GetBreakList(theDay);
                 var theItem = new ListViewItem(theDay);
@@ -741,7 +741,7 @@ namespace Scheduler {
             }
 
             clsSection theSec;
-            for (theSec = axo.FirstNode(); theSec != null; theSec = theSec.nextNode) {
+            for (theSec = theSectionList.FirstNode(); theSec != null; theSec = theSec.nextNode) {
                 bool theFlagInner = false;
                 if (index == -1) {
                     theFlagInner = true;
@@ -857,7 +857,7 @@ namespace Scheduler {
                 tempView.Columns.Add(theListView.Columns[n].Text);
             }
             for (n = 0; n < theListView.Items.Count; n++) {
-                ListViewItem tempItem = GetEmptyItem(theListView.Columns.Count, theListView.Items[n].Text);
+                ListViewItem tempItem = CreateEmptyListViewItem(theListView.Columns.Count, theListView.Items[n].Text);
                 ListViewItem first;
                 ListViewItem lvi;
                 var theList = new ArrayList();
@@ -885,7 +885,7 @@ namespace Scheduler {
                                 }
                             }
                             if (i == theList.Count) {
-                                tempItem = GetEmptyItem(tempView.Columns.Count, "xxxxxxxxxx");
+                                tempItem = CreateEmptyListViewItem(tempView.Columns.Count, "xxxxxxxxxx");
                                 tempItem.SubItems[m].Text = v2;
                                 theList.Add(tempItem);
                             }
@@ -906,7 +906,7 @@ namespace Scheduler {
                         }
 
                         if (j == theList.Count) {
-                            tempItem = GetEmptyItem(tempView.Columns.Count, "xxxxxxxxxx");
+                            tempItem = CreateEmptyListViewItem(tempView.Columns.Count, "xxxxxxxxxx");
                             tempItem.SubItems[m].Text = v2;
                             theList.Add(tempItem);
                         }
@@ -955,7 +955,7 @@ namespace Scheduler {
                 tempView.Columns.Add(theListView.Columns[n].Text);
             }
             for (n = 0; n < theListView.Items.Count; n++) {
-                ListViewItem tempItem = GetEmptyItem(theListView.Columns.Count, theListView.Items[n].Text);
+                ListViewItem tempItem = CreateEmptyListViewItem(theListView.Columns.Count, theListView.Items[n].Text);
                 ListViewItem first;
                 ListViewItem lvi;
                 var theList = new ArrayList();
@@ -996,7 +996,7 @@ namespace Scheduler {
                                 // earlier consecutive cell that matches on the remaining rows is
                                 // moved onto it, leaving "xxxxxxxxxx" behind, so that the session
                                 // stays on one row.
-                                tempItem = GetEmptyItem(theListView.Columns.Count, "xxxxxxxxxx");
+                                tempItem = CreateEmptyListViewItem(theListView.Columns.Count, "xxxxxxxxxx");
                                 tempItem.SubItems[m].Text = v2;
                                 int column = m - 1;
                                 bool theFlag = true;
@@ -1045,7 +1045,7 @@ namespace Scheduler {
                             }
                             oldI++;
                         } else {
-                            tempItem = GetEmptyItem(theListView.Columns.Count, "xxxxxxxxxx");
+                            tempItem = CreateEmptyListViewItem(theListView.Columns.Count, "xxxxxxxxxx");
                             tempItem.SubItems[m].Text = v2;
                             int column = m - 1;
                             bool theFlag = true;
