@@ -44,16 +44,20 @@ namespace System.Data.OleDb
 		public void Open()
 		{
 			string file = DataSource();
-			bool create = !File.Exists(file);
-			// Write-ahead log: a statement may write while another connection still reads, as Access allows.
-			sqlite = new SqliteConnection("Data Source=" + file + ";Journal Mode=Wal");
-			sqlite.Open();
-			if (create)
+			// One connection at a time makes a missing file, so that two never both run the script.
+			lock (typeof(OleDbConnection))
 			{
-				string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scheduler.sql");
-				SqliteCommand command = new SqliteCommand(File.ReadAllText(script), sqlite);
-				command.ExecuteNonQuery();
-				command.Dispose();
+				bool create = !File.Exists(file);
+				// Write-ahead log: a statement may write while another connection still reads, as Access allows.
+				sqlite = new SqliteConnection("Data Source=" + file + ";Journal Mode=Wal");
+				sqlite.Open();
+				if (create)
+				{
+					string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scheduler.sql");
+					SqliteCommand command = new SqliteCommand(File.ReadAllText(script), sqlite);
+					command.ExecuteNonQuery();
+					command.Dispose();
+				}
 			}
 		}
 
