@@ -2835,7 +2835,7 @@ namespace Scheduler
             {
                 strInsert = "INSERT INTO ScheduleGroup (GroupName, Parent, Description) VALUES(?, ?, '')";
             } else {
-                strInsert = "INSERT INTO Schedules (ScheduleName, ScheduleGroup, Description) VALUES(?, ?)";
+                strInsert = "INSERT INTO Schedules (ScheduleName, ScheduleGroup, Description) VALUES(?, ?, '')";
             }
 
             OleDbConnection dataConn = new OleDbConnection(connectionStr);
