@@ -1073,7 +1073,7 @@ namespace Scheduler
 
                 if (!aTime2.Equals(fTime))
                 {
-                    this.ces(currSlot, removedPos);
+                    this.removeLaterSlots(currSlot, removedPos);
                 }
             }
             if (timeSlot > 1)
@@ -1082,7 +1082,7 @@ namespace Scheduler
                 string bTime = (string)timeArray[pos - 1];
                 if (!aTime3.Equals(bTime))
                 {
-                    this.cer(currSlot, removedPos);
+                    this.removeEarlierSlots(currSlot, removedPos);
                 }
             }
         }

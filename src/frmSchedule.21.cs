@@ -239,7 +239,7 @@ namespace Scheduler
             int nr;
 
             oldStr = getSectionLabel(currentCourse);
-            nr = getDuration(currentCourse.sectionDuration);
+            nr = CountLinkedSlots(currentCourse.sectionDuration);
 
             if (nr < 10)
                 temp = "0" + nr.ToString();

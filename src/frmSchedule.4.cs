@@ -886,13 +886,11 @@ namespace Scheduler
 				aString = LoadPDFSetting(LoadText, aString);
 				
 				// Order matters: sections join their course groups and combined sections first,
-				// then lecturers, locks and day names are resolved on the linked data.
+				// then lecturers and locks are resolved on the linked data.
 				LinkSectionToGroup();
 				drawSchedule();
 				UpdateLecturerBasedOnSectionList(true);
-				FindSectionWithNoLecturer();
 				ccy();
-				UpdateDayNameForCombinedSection();
 				
 				LinkTempSectionToOwner();
 				LoadText.Close();
