@@ -14,70 +14,8 @@ namespace Scheduler.Tests
 {
     // The forms that need only the database, through their own handlers, on the program's
     // database file (named by the config; made from Scheduler.sql when missing).
-    public class DatabaseFormsTests
+    public class DatabaseFormsTests : Support
     {
-        static T Get<T>(object f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        static void Set(object f, string name, object value)
-        {
-            f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, value);
-        }
-
-        static object Call(object f, string name, params object[] args)
-        {
-            foreach (MethodInfo m in f.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
-                if (m.Name == name && m.GetParameters().Length == args.Length)
-                    return m.Invoke(f, args);
-            throw new MissingMethodException(name);
-        }
-
-        static object Click(object f, string handler)
-        {
-            return Call(f, handler, null, EventArgs.Empty);
-        }
-
-        // Runs the action answering every message box it shows with this button, as the user would.
-        static object Answering(string button, Func<object> action)
-        {
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name.Contains("MessageBox"))
-                        foreach (Control c in f.Controls)
-                            if (c is Button && c.Text.Replace("&", "") == button)
-                            {
-                                ((Button)c).PerformClick();
-                                return;
-                            }
-            };
-            t.Start();
-            try
-            {
-                return action();
-            }
-            finally
-            {
-                t.Stop();
-            }
-        }
-
-        static object Db(string sql, params object[] values)
-        {
-            OleDbConnection conn = new OleDbConnection((string)new AppSettingsReader().GetValue("oleDbConnection1.ConnectionString", typeof(string)));
-            OleDbCommand cmd = new OleDbCommand(sql, conn);
-            foreach (object v in values)
-                cmd.Parameters.AddWithValue("?", v);
-            conn.Open();
-            object result = cmd.ExecuteScalar();
-            conn.Close();
-            return result;
-        }
-
         // Rooms database: a folder and a room in it, renamed, moved to the root, exported,
         // deleted and imported again; then the folder deleted.
         [Fact]

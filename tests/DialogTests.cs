@@ -40,7 +40,7 @@ namespace Scheduler.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f != form) { shown++; f.Close(); break; }
+                    if (f != form && f.GetType().Name.Contains("MessageBox")) { shown++; f.Close(); break; }
                 }
             };
             timer.Start();
