@@ -10,23 +10,11 @@ namespace Scheduler
 {
 	/// <summary>
 	/// The courses database (File > Courses), the twin of frmRooms: folders from
-	/// CourseGroup and their courses from Course; add, rename and delete.
+	/// CourseGroup and their courses from Course; add, rename and delete (frmDatabaseTree).
+	/// A course shows its code in the tree and has three boxes of numbers.
 	/// </summary>
-	public class frmCourses : System.Windows.Forms.Form
+	public class frmCourses : frmDatabaseTree
 	{
-		/// <summary>
-		/// Node kind passed to getID, Update and newCodeName.
-		/// </summary>
-		const int FOLDERNODE=1;
-		const int COURSENODE=2;
-
-		/// <summary>
-		/// ImageIndex values, by which the code tells node kinds apart: 4 is the root, 2 a
-		/// course, 0 a folder. The tree has no image list, so they only mark the kind.
-		/// </summary>
-		const int ROOT=4;
-		const int OPEN_FOLDER=0;
-		const int COURSE=2;
 		private System.Windows.Forms.TreeView CoursesTree;
 		private System.Windows.Forms.ToolBar toolBar1;
 		private System.Windows.Forms.ToolBarButton NewFolder;
@@ -44,36 +32,19 @@ namespace Scheduler
 		private System.Windows.Forms.TextBox ClassSize;
 		private System.Windows.Forms.TextBox ClassDuration;
 		private System.Windows.Forms.TextBox ClassFrequency;
-		private System.Windows.Forms.TextBox[] fieldBoxes;
 		private System.Windows.Forms.Button CloseBtn;
-		private OleDbConnection oleDbConnection1;
-		private int ObjectSelected;
-		private int SelectedType;
-		private string OldString = "";
-		private Boolean ObjectHasChanged=false;
-		private TreeNode objSelectedNode;
-		private int currentObject = -1;
-
-		/// <summary>
-		/// Index in fieldBoxes of the box being edited.
-		/// </summary>
-		private enum currentObjectField {
-			Code = 0,
-			Name = 1,
-			Size = 2,
-			Duration = 3,
-			Frequency = 4
-		}
 
 		/// <summary>
 		/// lDir, the folder of the last export, is taken as frmRooms takes it; courses have no
 		/// import or export.
 		/// </summary>
 		public frmCourses(string lDir)
+			: base("Course", currentObjectField.Code, false,
+				"INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES(?, ?, ?, '', 1, 1, 60, 1)",
+				new string[] { "DefaultSize", "DefaultDuration", "ClassFrequency" })
 		{
 			InitializeComponent();
-			fieldBoxes = new TextBox[] { CourseCode, CourseName, ClassSize, ClassDuration, ClassFrequency };
-			addGroupToTree(CoursesTree.Nodes[0]);
+			loadTree(CoursesTree, label6, new TextBox[] { CourseCode, CourseName, ClassSize, ClassDuration, ClassFrequency });
 		}
 
 		#region Windows Form Designer generated code
@@ -279,408 +250,7 @@ namespace Scheduler
 		}
 		#endregion
 
-		/// <summary>
-		/// Looks up the ID of a group by name or of a course by code. The row must exist, because
-		/// the value is read right after Read without checking its result.
-		/// </summary>
-		private int getID(int ServiceTP, string code)
-		{
-			int newID;
-			string connectionstring = oleDbConnection1.ConnectionString.ToString();
-			string sql="";
-			if ( ServiceTP == FOLDERNODE)
-				sql = "SELECT CourseGroupID FROM CourseGroup WHERE GroupName = ?";
-			else
-				sql = "SELECT CourseID FROM Course WHERE CourseCode = ?";
-			OleDbConnection con = new OleDbConnection(connectionstring);
-			OleDbCommand cmd = new OleDbCommand(sql, con);
-			cmd.Parameters.AddWithValue("?", code);
-			con.Open();
-			OleDbDataReader reader = cmd.ExecuteReader();
-			reader.Read();
-			newID = reader.GetInt32(0);
-			reader.Close();
-			con.Close();
-			return newID;
-		}
-
-		/// <summary>
-		/// Inserts a group, or a course with the same generated text as both code and name, one
-		/// section of size 1, one class a week of 60 minutes.
-		/// </summary>
-		private void Update(int ServiceTP, int ServiceParent, string ServiceName)
-		{
-			string connectionstring = oleDbConnection1.ConnectionString.ToString();
-			string sql="";
-			if (ServiceTP==FOLDERNODE)
-				sql = "INSERT INTO CourseGroup (GroupName, Parent, Description) VALUES(?, ?, '')";
-			else
-				sql = "INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES(?, ?, ?, '', 1, 1, 60, 1)";
-			OleDbConnection con = new OleDbConnection(connectionstring);
-			OleDbCommand cmd = new OleDbCommand(sql, con);
-			cmd.Parameters.AddWithValue("?", ServiceName);
-			if (ServiceTP!=FOLDERNODE)
-				cmd.Parameters.AddWithValue("?", ServiceName);
-			cmd.Parameters.AddWithValue("?", ServiceParent);
-			con.Open();
-			cmd.ExecuteScalar();
-			con.Close();
-		}
-
-		/// <summary>
-		/// Adds an auto-named group or course, as frmRooms places them: inside a selected folder
-		/// it becomes a child; at the root or with no selection it goes to the top level; next to
-		/// a course it becomes that course's sibling. Top-level nodes follow the root node
-		/// and are stored with parent 0.
-		/// </summary>
-		private void NewNode_click(int ServiceTP)
-		{
-			TreeNode selected = CoursesTree.SelectedNode;
-			TreeNodeCollection nodes;
-			int parent = 0;
-			string name = newCodeName(ServiceTP);
-			int image = (ServiceTP == FOLDERNODE) ? OPEN_FOLDER : COURSE;
-
-			if (selected != null && selected.ImageIndex == OPEN_FOLDER)
-			{
-				nodes = selected.Nodes;
-				parent = (int)selected.Tag;
-			}
-			else if (selected != null && selected.ImageIndex == COURSE && selected.Parent != null)
-			{
-				nodes = selected.Parent.Nodes;
-				parent = (int)selected.Parent.Tag;
-			}
-			else
-			{
-				nodes = CoursesTree.Nodes;
-			}
-			// The row is inserted first and its ID then looked up by name. This works because
-			// newCodeName returns a name no existing row has.
-			Update(ServiceTP, parent, name);
-			TreeNode newNode = new TreeNode(name, image, image);
-			newNode.Tag = getID(ServiceTP, name);
-			nodes.Add(newNode);
-			if (selected != null && nodes == selected.Nodes)
-				selected.Expand();
-		}
-
-		private void delete_click()
-		{
-			if (CoursesTree.SelectedNode == null)
-				return;
-			// The root has no database row and is never deleted.
-			if (CoursesTree.SelectedNode.ImageIndex == ROOT) {
-				MessageBox.Show("You cannot delete the root.",
-					"Error",
-					MessageBoxButtons.OK,
-					MessageBoxIcon.Error);
-			}
-			else 
-			{
-				string message="", caption="";
-				if (CoursesTree.SelectedNode.ImageIndex == OPEN_FOLDER) {
-					message = "Are you sure you want to delete this group and all the courses in this group?";
-					caption ="Delete Group";
-				}
-				else {
-					message = "Are you sure you want to delete this course?";
-					caption ="Delete Course";
-				}
-				DialogResult rtnValue = MessageBox.Show(message,
-					caption,
-					MessageBoxButtons.YesNo,
-					MessageBoxIcon.Warning);
-				if (rtnValue == DialogResult.Yes) {
-					Cursor.Current = Cursors.WaitCursor;
-					// Rows are removed before the tree node, while the node's Tag is still
-					// reachable.
-					deleteAllNodes(CoursesTree.SelectedNode);
-					CoursesTree.SelectedNode.Remove();
-					Cursor.Current = Cursors.Default;
-				}
-			}
-			CoursesTree.Focus();
-		}
-
-		private void CloseBtn_Click(object sender, System.EventArgs e)
-		{
-			this.Close();
-		}
-
-		/// <summary>
-		/// Adds the groups whose Parent is ThisNode's Tag, each with its subgroups and courses,
-		/// then the courses of ThisNode's group. For the root (Tag 0) they go to the top level,
-		/// after the root node.
-		/// </summary>
-		private void addGroupToTree(TreeNode ThisNode)
-		{
-			if (ThisNode.Tag == null)
-				ThisNode.Tag = 0;
-			TreeNodeCollection nodes = ((int)ThisNode.Tag == 0) ? CoursesTree.Nodes : ThisNode.Nodes;
-
-			string connectionString = oleDbConnection1.ConnectionString.ToString();
-			string sql = "SELECT * FROM CourseGroup WHERE Parent = ? ORDER BY GroupName ASC";
-			OleDbConnection connection = new OleDbConnection(connectionString);
-			OleDbCommand cmd = new OleDbCommand(sql,connection);
-			cmd.Parameters.AddWithValue("?", (int)ThisNode.Tag);
-			connection.Open();
-			OleDbDataReader reader = cmd.ExecuteReader();
-			while(reader.Read())
-			{
-				// The ordinals assume the CourseGroup column order ID, GroupName, Parent.
-				TreeNode nTree = new TreeNode(reader.GetString(1),OPEN_FOLDER,OPEN_FOLDER);
-				nTree.Tag = reader.GetInt32(0);
-				nodes.Add(nTree);
-				addGroupToTree(nTree);
-			}
-			reader.Close();
-
-			// The ordinals assume the Course column order ID, CourseCode, CourseName.
-			cmd.CommandText = "SELECT * FROM Course WHERE CourseGroup = ? ORDER BY CourseCode ASC";
-			reader = cmd.ExecuteReader();
-			while(reader.Read())
-			{
-				TreeNode nTree = new TreeNode(reader.GetString(1).Trim(), COURSE, COURSE);
-				nTree.Tag = reader.GetInt32(0);
-				nodes.Add(nTree);
-			}
-			reader.Close();
-			connection.Close();
-		}
-
-		/// <summary>
-		/// Deletes the rows for a node and its whole subtree. Children are handled before the group
-		/// row itself.
-		/// </summary>
-		private void deleteAllNodes(TreeNode ServiceNode)
-		{
-			string connectionString = oleDbConnection1.ConnectionString.ToString();
-			OleDbConnection connection = new OleDbConnection(connectionString);
-			OleDbCommand cmd = new OleDbCommand("",connection);
-
-			if (ServiceNode.ImageIndex==COURSE)
-			{
-				cmd.CommandText = "DELETE FROM Course WHERE CourseID = ?";
-			}
-			else
-			{
-				TreeNode currentNode = ServiceNode.FirstNode;
-				while (currentNode!=null)
-				{
-					deleteAllNodes(currentNode);
-					currentNode = currentNode.NextNode;
-				}
-				cmd.CommandText = "DELETE FROM CourseGroup WHERE CourseGroupID = ?";
-			}
-			cmd.Parameters.AddWithValue("?", (int)ServiceNode.Tag);
-			connection.Open();
-			cmd.ExecuteScalar();
-			connection.Close();
-		}
-
-		/// <summary>
-		/// Builds the lowest free "Course N" or "New Group N", counting from 1. With "Course 1"
-		/// and "Course 2" present the result is "Course 3".
-		/// </summary>
-		private string newCodeName(int ServiceNode)
-		{
-			string connectionString = oleDbConnection1.ConnectionString.ToString();
-			string sql, prefix;
-			int iNum=1;
-			if (ServiceNode == COURSENODE)
-			{
-				sql = "SELECT CourseID FROM Course WHERE CourseCode = ?";
-				prefix = "Course ";
-			}
-			else
-			{
-				sql = "SELECT CourseGroupID FROM CourseGroup WHERE GroupName = ?";
-				prefix = "New Group ";
-			}
-			OleDbConnection connection = new OleDbConnection(connectionString);
-			OleDbCommand cmd = new OleDbCommand(sql, connection);
-			connection.Open();
-			bool taken = true;
-			while (taken)
-			{
-				cmd.Parameters.Clear();
-				cmd.Parameters.AddWithValue("?", prefix + iNum.ToString());
-				OleDbDataReader reader = cmd.ExecuteReader();
-				taken = reader.Read();
-				reader.Close();
-				if (taken)
-					iNum++;
-			}
-			connection.Close();
-			return prefix + iNum.ToString();
-		}
-
-		/// <summary>
-		/// Loads the selected row into the detail panel: code, name and defaults for a course, the
-		/// name for a group; the root leaves the boxes empty and disabled.
-		/// </summary>
-		private void tTreeText_Read(int Calling, int CallingID)
-		{
-			ObjectSelected = CallingID;
-			SelectedType = Calling;
-			for (int i = 0; i < fieldBoxes.Length; i++)
-			{
-				fieldBoxes[i].Text = "";
-				fieldBoxes[i].Enabled = (Calling == COURSE);
-			}
-			CourseName.Enabled = (Calling != ROOT);
-			if (Calling == ROOT)
-				return;
-			label6.Text = (Calling == COURSE) ? "Course Name" : "Group Name";
-
-			string connectionString = oleDbConnection1.ConnectionString.ToString();
-			string sql ="";
-			if (Calling == COURSE)
-				sql = "SELECT CourseName, CourseCode, DefaultSize, DefaultDuration, ClassFrequency FROM Course WHERE CourseID = ?";
-			else
-				sql = "SELECT GroupName FROM CourseGroup WHERE CourseGroupID = ?";
-			OleDbConnection connection = new OleDbConnection(connectionString);
-			OleDbCommand cmd = new OleDbCommand(sql,connection);
-			cmd.Parameters.AddWithValue("?", CallingID);
-			connection.Open();
-			OleDbDataReader reader = cmd.ExecuteReader();
-			if (reader.Read())
-			{
-				CourseName.Text = reader.GetString(0).Trim();
-				if (Calling == COURSE)
-				{
-					CourseCode.Text = reader.GetString(1).Trim();
-					ClassSize.Text = reader.GetInt32(2).ToString();
-					ClassDuration.Text = reader.GetInt32(3).ToString();
-					ClassFrequency.Text = reader.GetInt32(4).ToString();
-				}
-			}
-			reader.Close();
-			connection.Close();
-		}
-
-		/// <summary>
-		/// Saves the field being edited (currentObject) when ObjectHasChanged is set and the text
-		/// differs from OldString, the value captured on Enter. A course code that another course
-		/// (or a group name that another group) already has is refused and the old text put back.
-		/// </summary>
-		private void updateDatabase()
-		{
-			if ( ObjectHasChanged == true && currentObject != -1 )
-			{
-				string connectionString = oleDbConnection1.ConnectionString.ToString();
-				OleDbConnection connection = new OleDbConnection(connectionString);
-				connection.Open();
-
-				string update="";
-				TextBox editedBox = fieldBoxes[currentObject];
-				OleDbCommand cmd;
-				if (SelectedType==COURSE)
-					update = "UPDATE Course SET CourseCode = ?, CourseName = ?, DefaultSize = ?, DefaultDuration = ?, ClassFrequency = ? WHERE CourseID = ?";
-				else
-					update = "UPDATE CourseGroup SET GroupName = ? WHERE CourseGroupID = ?";
-
-				if (!OldString.Equals(editedBox.Text))
-				{
-					if (!checkDuplicate(connection, editedBox.Text))
-					{
-						cmd = new OleDbCommand(update, connection);
-						if(SelectedType==COURSE)
-							cmd.Parameters.AddWithValue("?", CourseCode.Text);
-						cmd.Parameters.AddWithValue("?", CourseName.Text);
-						if(SelectedType==COURSE)
-						{
-							// Number_TextChanged lets through only positive whole numbers.
-							cmd.Parameters.AddWithValue("?", Convert.ToInt32(ClassSize.Text));
-							cmd.Parameters.AddWithValue("?", Convert.ToInt32(ClassDuration.Text));
-							cmd.Parameters.AddWithValue("?", Convert.ToInt32(ClassFrequency.Text));
-						}
-						cmd.Parameters.AddWithValue("?", ObjectSelected);
-						cmd.ExecuteScalar();
-						if(SelectedType==COURSE)
-							objSelectedNode.Text = CourseCode.Text;
-						else
-							objSelectedNode.Text = CourseName.Text;
-						// The saved text is the new baseline.
-						OldString = editedBox.Text;
-						ObjectHasChanged = false;
-					}
-					else
-					{
-						MessageBox.Show("The name you entered already exist. Please enter another name.",
-							"Duplicate Name",
-							MessageBoxButtons.OK,
-							MessageBoxIcon.Error);
-						editedBox.Text = OldString;
-					}
-				}
-				connection.Close();
-			}
-		}
-
-		/// <summary>
-		/// True when another course has the code being edited, or another group the group name.
-		/// A course's name and numbers are never duplicates.
-		/// </summary>
-		private bool checkDuplicate(OleDbConnection connection, string inputedString)
-		{
-			string sql;
-			if (SelectedType == COURSE && currentObject == (int)currentObjectField.Code)
-				sql = "SELECT CourseID FROM Course WHERE CourseCode = ? AND CourseID <> ?";
-			else if (SelectedType == COURSE)
-				return false;
-			else
-				sql = "SELECT CourseGroupID FROM CourseGroup WHERE GroupName = ? AND CourseGroupID <> ?";
-			OleDbCommand cmd = new OleDbCommand(sql, connection);
-			cmd.Parameters.AddWithValue("?", inputedString);
-			cmd.Parameters.AddWithValue("?", ObjectSelected);
-			OleDbDataReader reader = cmd.ExecuteReader();
-			bool duplicateExist = reader.Read();
-			reader.Close();
-			return duplicateExist;
-		}
-
-		/// <summary>
-		/// The Tag of every node is an int ID (0 for the root), and its ImageIndex picks which table
-		/// to read.
-		/// </summary>
-		private void node_selected(Object sender, TreeViewEventArgs e)
-		{
-			objSelectedNode = CoursesTree.SelectedNode;
-			tTreeText_Read(CoursesTree.SelectedNode.ImageIndex, (int)CoursesTree.SelectedNode.Tag);
-		}
-
-		/// <summary>
-		/// Saves a pending edit before the selection moves, while ObjectSelected still refers to the
-		/// old row, then resets the edit state so the Leave event that follows does not save again.
-		/// </summary>
-		private void CoursesTree_BeforeSelect(Object sender, TreeViewCancelEventArgs e)
-		{
-			updateDatabase();
-			ObjectHasChanged = false;
-			currentObject = -1;
-		}
-
 		#region "TextBox Event Handler"
-		/// <summary>
-		/// Tag holds the last accepted text, which Number_TextChanged restores when a change is
-		/// refused. OldString is the baseline that decides whether Leave saves.
-		/// </summary>
-		private void Field_Enter(object sender, System.EventArgs e)
-		{
-			TextBox box = (TextBox)sender;
-			OldString = box.Text;
-			box.Tag = box.Text;
-			ObjectHasChanged = true;
-			currentObject = Array.IndexOf(fieldBoxes, box);
-		}
-
-		private void Field_Leave(object sender, System.EventArgs e)
-		{
-			updateDatabase();
-		}
-
 		/// <summary>
 		/// True only for a non-empty string of digits whose value is not 0.
 		/// </summary>
@@ -716,23 +286,14 @@ namespace Scheduler
 		}
 		#endregion
 
-		private void CoursesTree_KeyUp(object sender, KeyEventArgs e)
+		private void CoursesTree_BeforeSelect(Object sender, TreeViewCancelEventArgs e)
 		{
-			if(e.KeyCode.Equals(Keys.Delete))
-				delete_click();
+			tree_BeforeSelect(sender, e);
 		}
 
-		/// <summary>
-		/// Cases follow the button order in toolBar1.Buttons: NewFolder, NewCourse, Delete.
-		/// </summary>
-		private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+		private void CoursesTree_KeyUp(object sender, KeyEventArgs e)
 		{
-			switch(toolBar1.Buttons.IndexOf(e.Button))
-			{
-				case 0 : NewNode_click(FOLDERNODE); break;
-				case 1 : NewNode_click(COURSENODE); break;
-				case 2 : delete_click(); break;
-			}
+			tree_KeyUp(sender, e);
 		}
 	}
 }

@@ -10,23 +10,11 @@ namespace Scheduler
 {
 	/// <summary>
 	/// The lecturers database (File > Lecturers/Teachers), the twin of frmRooms: folders from
-	/// LecturerGroup and their lecturers from Lecturer; add, rename and delete.
+	/// LecturerGroup and their lecturers from Lecturer; add, rename and delete (frmDatabaseTree).
+	/// A lecturer shows its name in the tree, and both its code and its name must be unique.
 	/// </summary>
-	public class frmLecturers : System.Windows.Forms.Form
+	public class frmLecturers : frmDatabaseTree
 	{
-		/// <summary>
-		/// Node kind passed to getID, Update and newCodeName.
-		/// </summary>
-		const int FOLDERNODE=1;
-		const int LECTURERNODE=2;
-
-		/// <summary>
-		/// ImageIndex values, by which the code tells node kinds apart: 4 is the root, 2 a
-		/// lecturer, 0 a folder. The tree has no image list, so they only mark the kind.
-		/// </summary>
-		const int ROOT=4;
-		const int OPEN_FOLDER=0;
-		const int LECTURER=2;
 		private System.Windows.Forms.TreeView LecturersTree;
 		private System.Windows.Forms.ToolBar toolBar1;
 		private System.Windows.Forms.ToolBarButton NewFolder;
@@ -39,27 +27,18 @@ namespace Scheduler
 		private System.Windows.Forms.TextBox LecturerCode;
 		private System.Windows.Forms.TextBox LecturerName;
 		private System.Windows.Forms.Button CloseBtn;
-		private OleDbConnection oleDbConnection1;
-		private int ObjectSelected;
-		private int SelectedType;
-		private string OldString = "";
-		private Boolean ObjectHasChanged=false;
-		private TreeNode objSelectedNode;
-		private int currentObject = -1;
-
-		private enum currentObjectField {
-			Code = 0,
-			Name = 1
-		}
 
 		/// <summary>
 		/// lDir, the folder of the last export, is taken as frmRooms takes it; lecturers have no
 		/// import or export.
 		/// </summary>
 		public frmLecturers(string lDir)
+			: base("Lecturer", currentObjectField.Name, true,
+				"INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup, Description) VALUES(?, ?, ?, '')",
+				new string[0])
 		{
 			InitializeComponent();
-			addGroupToTree(LecturersTree.Nodes[0]);
+			loadTree(LecturersTree, label6, new TextBox[] { LecturerCode, LecturerName });
 		}
 
 		#region Windows Form Designer generated code
@@ -214,379 +193,15 @@ namespace Scheduler
 		}
 		#endregion
 
-		/// <summary>
-		/// Looks up the ID of a group by name or of a lecturer by code. The row must exist, because
-		/// the value is read right after Read without checking its result.
-		/// </summary>
-		private int getID(int ServiceTP, string code)
-		{
-			int newID;
-			string connectionstring = oleDbConnection1.ConnectionString.ToString();
-			string sql="";
-			if ( ServiceTP == FOLDERNODE)
-				sql = "SELECT LecturerGroupID FROM LecturerGroup WHERE GroupName = ?";
-			else
-				sql = "SELECT LecturerID FROM Lecturer WHERE LecturerCode = ?";
-			OleDbConnection con = new OleDbConnection(connectionstring);
-			OleDbCommand cmd = new OleDbCommand(sql, con);
-			cmd.Parameters.AddWithValue("?", code);
-			con.Open();
-			OleDbDataReader reader = cmd.ExecuteReader();
-			reader.Read();
-			newID = reader.GetInt32(0);
-			reader.Close();
-			con.Close();
-			return newID;
-		}
-
-		/// <summary>
-		/// Inserts a group, or a lecturer with the same generated text as both code and name.
-		/// </summary>
-		private void Update(int ServiceTP, int ServiceParent, string ServiceName)
-		{
-			string connectionstring = oleDbConnection1.ConnectionString.ToString();
-			string sql="";
-			if (ServiceTP==FOLDERNODE)
-				sql = "INSERT INTO LecturerGroup (GroupName, Parent, Description) VALUES(?, ?, '')";
-			else
-				sql = "INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup, Description) VALUES(?, ?, ?, '')";
-			OleDbConnection con = new OleDbConnection(connectionstring);
-			OleDbCommand cmd = new OleDbCommand(sql, con);
-			cmd.Parameters.AddWithValue("?", ServiceName);
-			if (ServiceTP!=FOLDERNODE)
-				cmd.Parameters.AddWithValue("?", ServiceName);
-			cmd.Parameters.AddWithValue("?", ServiceParent);
-			con.Open();
-			cmd.ExecuteScalar();
-			con.Close();
-		}
-
-		/// <summary>
-		/// Adds an auto-named group or lecturer, as frmRooms places them: inside a selected folder
-		/// it becomes a child; at the root or with no selection it goes to the top level; next to
-		/// a lecturer it becomes that lecturer's sibling. Top-level nodes follow the root node
-		/// and are stored with parent 0.
-		/// </summary>
-		private void NewNode_click(int ServiceTP)
-		{
-			TreeNode selected = LecturersTree.SelectedNode;
-			TreeNodeCollection nodes;
-			int parent = 0;
-			string name = newCodeName(ServiceTP);
-			int image = (ServiceTP == FOLDERNODE) ? OPEN_FOLDER : LECTURER;
-
-			if (selected != null && selected.ImageIndex == OPEN_FOLDER)
-			{
-				nodes = selected.Nodes;
-				parent = (int)selected.Tag;
-			}
-			else if (selected != null && selected.ImageIndex == LECTURER && selected.Parent != null)
-			{
-				nodes = selected.Parent.Nodes;
-				parent = (int)selected.Parent.Tag;
-			}
-			else
-			{
-				nodes = LecturersTree.Nodes;
-			}
-			// The row is inserted first and its ID then looked up by name. This works because
-			// newCodeName returns a name no existing row has.
-			Update(ServiceTP, parent, name);
-			TreeNode newNode = new TreeNode(name, image, image);
-			newNode.Tag = getID(ServiceTP, name);
-			nodes.Add(newNode);
-			if (selected != null && nodes == selected.Nodes)
-				selected.Expand();
-		}
-
-		private void delete_click()
-		{
-			if (LecturersTree.SelectedNode == null)
-				return;
-			// The root has no database row and is never deleted.
-			if (LecturersTree.SelectedNode.ImageIndex == ROOT) {
-				MessageBox.Show("You cannot delete the root.",
-					"Error",
-					MessageBoxButtons.OK,
-					MessageBoxIcon.Error);
-			}
-			else 
-			{
-				string message="", caption="";
-				if (LecturersTree.SelectedNode.ImageIndex == OPEN_FOLDER) {
-					message = "Are you sure you want to delete this group and all the lecturers in this group?";
-					caption ="Delete Group";
-				}
-				else {
-					message = "Are you sure you want to delete this lecturer?";
-					caption ="Delete Lecturer";
-				}
-				DialogResult rtnValue = MessageBox.Show(message,
-					caption,
-					MessageBoxButtons.YesNo,
-					MessageBoxIcon.Warning);
-				if (rtnValue == DialogResult.Yes) {
-					Cursor.Current = Cursors.WaitCursor;
-					// Rows are removed before the tree node, while the node's Tag is still
-					// reachable.
-					deleteAllNodes(LecturersTree.SelectedNode);
-					LecturersTree.SelectedNode.Remove();
-					Cursor.Current = Cursors.Default;
-				}
-			}
-			LecturersTree.Focus();
-		}
-
-		private void CloseBtn_Click(object sender, System.EventArgs e)
-		{
-			this.Close();
-		}
-
-		/// <summary>
-		/// Adds the groups whose Parent is ThisNode's Tag, each with its subgroups and lecturers,
-		/// then the lecturers of ThisNode's group. For the root (Tag 0) they go to the top level,
-		/// after the root node.
-		/// </summary>
-		private void addGroupToTree(TreeNode ThisNode)
-		{
-			if (ThisNode.Tag == null)
-				ThisNode.Tag = 0;
-			TreeNodeCollection nodes = ((int)ThisNode.Tag == 0) ? LecturersTree.Nodes : ThisNode.Nodes;
-
-			string connectionString = oleDbConnection1.ConnectionString.ToString();
-			string sql = "SELECT * FROM LecturerGroup WHERE Parent = ? ORDER BY GroupName ASC";
-			OleDbConnection connection = new OleDbConnection(connectionString);
-			OleDbCommand cmd = new OleDbCommand(sql,connection);
-			cmd.Parameters.AddWithValue("?", (int)ThisNode.Tag);
-			connection.Open();
-			OleDbDataReader reader = cmd.ExecuteReader();
-			while(reader.Read())
-			{
-				// The ordinals assume the LecturerGroup column order ID, GroupName, Parent.
-				TreeNode nTree = new TreeNode(reader.GetString(1),OPEN_FOLDER,OPEN_FOLDER);
-				nTree.Tag = reader.GetInt32(0);
-				nodes.Add(nTree);
-				addGroupToTree(nTree);
-			}
-			reader.Close();
-
-			// The ordinals assume the Lecturer column order ID, LecturerCode, LecturerName.
-			cmd.CommandText = "SELECT * FROM Lecturer WHERE LecturerGroup = ? ORDER BY LecturerName ASC";
-			reader = cmd.ExecuteReader();
-			while(reader.Read())
-			{
-				TreeNode nTree = new TreeNode(reader.GetString(2).Trim(), LECTURER, LECTURER);
-				nTree.Tag = reader.GetInt32(0);
-				nodes.Add(nTree);
-			}
-			reader.Close();
-			connection.Close();
-		}
-
-		/// <summary>
-		/// Deletes the rows for a node and its whole subtree. Children are handled before the group
-		/// row itself.
-		/// </summary>
-		private void deleteAllNodes(TreeNode ServiceNode)
-		{
-			string connectionString = oleDbConnection1.ConnectionString.ToString();
-			OleDbConnection connection = new OleDbConnection(connectionString);
-			OleDbCommand cmd = new OleDbCommand("",connection);
-
-			if (ServiceNode.ImageIndex==LECTURER)
-			{
-				cmd.CommandText = "DELETE FROM Lecturer WHERE LecturerID = ?";
-			}
-			else
-			{
-				TreeNode currentNode = ServiceNode.FirstNode;
-				while (currentNode!=null)
-				{
-					deleteAllNodes(currentNode);
-					currentNode = currentNode.NextNode;
-				}
-				cmd.CommandText = "DELETE FROM LecturerGroup WHERE LecturerGroupID = ?";
-			}
-			cmd.Parameters.AddWithValue("?", (int)ServiceNode.Tag);
-			connection.Open();
-			cmd.ExecuteScalar();
-			connection.Close();
-		}
-
-		/// <summary>
-		/// Builds the lowest free "Lecturer N" or "New Group N", counting from 1. With "Lecturer 1"
-		/// and "Lecturer 2" present the result is "Lecturer 3".
-		/// </summary>
-		private string newCodeName(int ServiceNode)
-		{
-			string connectionString = oleDbConnection1.ConnectionString.ToString();
-			string sql, prefix;
-			int iNum=1;
-			if (ServiceNode == LECTURERNODE)
-			{
-				sql = "SELECT LecturerID FROM Lecturer WHERE LecturerCode = ?";
-				prefix = "Lecturer ";
-			}
-			else
-			{
-				sql = "SELECT LecturerGroupID FROM LecturerGroup WHERE GroupName = ?";
-				prefix = "New Group ";
-			}
-			OleDbConnection connection = new OleDbConnection(connectionString);
-			OleDbCommand cmd = new OleDbCommand(sql, connection);
-			connection.Open();
-			bool taken = true;
-			while (taken)
-			{
-				cmd.Parameters.Clear();
-				cmd.Parameters.AddWithValue("?", prefix + iNum.ToString());
-				OleDbDataReader reader = cmd.ExecuteReader();
-				taken = reader.Read();
-				reader.Close();
-				if (taken)
-					iNum++;
-			}
-			connection.Close();
-			return prefix + iNum.ToString();
-		}
-
-		/// <summary>
-		/// Loads the selected row into the detail panel: code and name for a lecturer, the name
-		/// for a group; the root leaves both boxes empty and disabled.
-		/// </summary>
-		private void tTreeText_Read(int Calling, int CallingID)
-		{
-			ObjectSelected = CallingID;
-			SelectedType = Calling;
-			LecturerCode.Text = "";
-			LecturerName.Text = "";
-			LecturerCode.Enabled = (Calling == LECTURER);
-			LecturerName.Enabled = (Calling != ROOT);
-			if (Calling == ROOT)
-				return;
-			label6.Text = (Calling == LECTURER) ? "Lecturer Name" : "Group Name";
-
-			string connectionString = oleDbConnection1.ConnectionString.ToString();
-			string sql ="";
-			if (Calling == LECTURER)
-				sql = "SELECT LecturerName, LecturerCode FROM Lecturer WHERE LecturerID = ?";
-			else
-				sql = "SELECT GroupName FROM LecturerGroup WHERE LecturerGroupID = ?";
-			OleDbConnection connection = new OleDbConnection(connectionString);
-			OleDbCommand cmd = new OleDbCommand(sql,connection);
-			cmd.Parameters.AddWithValue("?", CallingID);
-			connection.Open();
-			OleDbDataReader reader = cmd.ExecuteReader();
-			if (reader.Read())
-			{
-				LecturerName.Text = reader.GetString(0).Trim();
-				if (Calling == LECTURER)
-					LecturerCode.Text = reader.GetString(1).Trim();
-			}
-			reader.Close();
-			connection.Close();
-		}
-
-		/// <summary>
-		/// Saves the field being edited (currentObject) when ObjectHasChanged is set and the text
-		/// differs from OldString, the value captured on Enter. A code or name that another
-		/// lecturer (or a group name that another group) already has is refused and the old text
-		/// put back.
-		/// </summary>
-		private void updateDatabase()
-		{
-			if ( ObjectHasChanged == true )
-			{
-				string connectionString = oleDbConnection1.ConnectionString.ToString();
-				OleDbConnection connection = new OleDbConnection(connectionString);
-				connection.Open();
-
-				string update="";
-				TextBox editedBox = (currentObject == (int)currentObjectField.Code) ? LecturerCode : LecturerName;
-				OleDbCommand cmd;
-				if (SelectedType==LECTURER)
-					update = "UPDATE Lecturer SET LecturerCode = ?, LecturerName = ? WHERE LecturerID = ?";
-				else
-					update = "UPDATE LecturerGroup SET GroupName = ? WHERE LecturerGroupID = ?";
-
-				if (!OldString.Equals(editedBox.Text))
-				{
-					if (!checkDuplicate(connection, editedBox.Text))
-					{
-						cmd = new OleDbCommand(update, connection);
-						if(SelectedType==LECTURER)
-							cmd.Parameters.AddWithValue("?", LecturerCode.Text);
-						cmd.Parameters.AddWithValue("?", LecturerName.Text);
-						cmd.Parameters.AddWithValue("?", ObjectSelected);
-						cmd.ExecuteScalar();
-						objSelectedNode.Text = LecturerName.Text;
-						// The saved text is the new baseline.
-						OldString = editedBox.Text;
-						ObjectHasChanged = false;
-					}
-					else
-					{
-						MessageBox.Show("The name you entered already exist. Please enter another name.",
-							"Duplicate Name",
-							MessageBoxButtons.OK,
-							MessageBoxIcon.Error);
-						editedBox.Text = OldString;
-					}
-				}
-				connection.Close();
-			}
-		}
-
-		/// <summary>
-		/// True when another lecturer has the code or name being edited, or another group the
-		/// group name.
-		/// </summary>
-		private bool checkDuplicate(OleDbConnection connection, string inputedString)
-		{
-			string sql;
-			if (SelectedType == LECTURER && currentObject == (int)currentObjectField.Code)
-				sql = "SELECT LecturerID FROM Lecturer WHERE LecturerCode = ? AND LecturerID <> ?";
-			else if (SelectedType == LECTURER)
-				sql = "SELECT LecturerID FROM Lecturer WHERE LecturerName = ? AND LecturerID <> ?";
-			else
-				sql = "SELECT LecturerGroupID FROM LecturerGroup WHERE GroupName = ? AND LecturerGroupID <> ?";
-			OleDbCommand cmd = new OleDbCommand(sql, connection);
-			cmd.Parameters.AddWithValue("?", inputedString);
-			cmd.Parameters.AddWithValue("?", ObjectSelected);
-			OleDbDataReader reader = cmd.ExecuteReader();
-			bool duplicateExist = reader.Read();
-			reader.Close();
-			return duplicateExist;
-		}
-
-		/// <summary>
-		/// The Tag of every node is an int ID (0 for the root), and its ImageIndex picks which table
-		/// to read.
-		/// </summary>
-		private void node_selected(Object sender, TreeViewEventArgs e)
-		{
-			objSelectedNode = LecturersTree.SelectedNode;
-			tTreeText_Read(LecturersTree.SelectedNode.ImageIndex, (int)LecturersTree.SelectedNode.Tag);
-		}
-
-		/// <summary>
-		/// Saves a pending edit before the selection moves, while ObjectSelected still refers to the
-		/// old row, then resets the edit state so the Leave event that follows does not save again.
-		/// </summary>
 		private void LecturersTree_BeforeSelect(Object sender, TreeViewCancelEventArgs e)
 		{
-			if (currentObject != -1)
-				updateDatabase();
-			ObjectHasChanged = false;
-			currentObject = -1;
+			tree_BeforeSelect(sender, e);
 		}
 
 		#region "TextBox Event Handler"
 		private void LecturerCode_Enter(object sender, System.EventArgs e)
 		{
-			OldString = LecturerCode.Text;
-			ObjectHasChanged = true;
-			currentObject = (int)currentObjectField.Code;
+			Field_Enter(LecturerCode, e);
 		}
 
 		private void LecturerCode_Leave(object sender, System.EventArgs e)
@@ -596,9 +211,7 @@ namespace Scheduler
 
 		private void LecturerName_Enter(object sender, System.EventArgs e)
 		{
-			OldString = LecturerName.Text;
-			ObjectHasChanged = true;
-			currentObject = (int)currentObjectField.Name;
+			Field_Enter(LecturerName, e);
 		}
 
 		private void LecturerName_Leave(object sender, System.EventArgs e)
@@ -609,21 +222,7 @@ namespace Scheduler
 
 		private void LecturersTree_KeyUp(object sender, KeyEventArgs e)
 		{
-			if(e.KeyCode.Equals(Keys.Delete))
-				delete_click();
-		}
-
-		/// <summary>
-		/// Cases follow the button order in toolBar1.Buttons: NewFolder, NewLecturer, Delete.
-		/// </summary>
-		private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
-		{
-			switch(toolBar1.Buttons.IndexOf(e.Button))
-			{
-				case 0 : NewNode_click(FOLDERNODE); break;
-				case 1 : NewNode_click(LECTURERNODE); break;
-				case 2 : delete_click(); break;
-			}
+			tree_KeyUp(sender, e);
 		}
 	}
 }
