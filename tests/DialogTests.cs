@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using Scheduler;
@@ -30,8 +31,9 @@ namespace Scheduler.Tests
             throw new ArgumentException(handler);
         }
 
-        // Closes the message box a refused OK shows, and counts it.
-        static int ClickDismissingMessages(Form form, string handler)
+        // Runs the action while a timer offers each open form (the dialogs the action opens) to
+        // answer, and counts the forms answer took.
+        static int Answering(Func<Form, bool> answer, Action action)
         {
             int shown = 0;
             Timer timer = new Timer();
@@ -40,13 +42,23 @@ namespace Scheduler.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f != form && f.GetType().Name.Contains("MessageBox")) { shown++; f.Close(); break; }
+                    if (answer(f)) { shown++; break; }
                 }
             };
             timer.Start();
-            Click(form, handler);
-            timer.Stop();
+            try { action(); } finally { timer.Stop(); }
             return shown;
+        }
+
+        // Closes the message box a refused OK shows, and counts it.
+        static int ClickDismissingMessages(Form form, string handler)
+        {
+            return Answering(delegate(Form f)
+            {
+                if (f == form || !f.GetType().Name.Contains("MessageBox")) return false;
+                f.Close();
+                return true;
+            }, delegate { Click(form, handler); });
         }
 
         [Fact]
@@ -137,6 +149,298 @@ namespace Scheduler.Tests
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.True(form.allowClash && form.synchronizeWhenComplete);
             Assert.False(form.mergeNonEmpty || form.ignoreCapacityConstraint || form.ignoreRoomType || form.spanBreak);
+        }
+
+        static object[] Items(object form, string list)
+        {
+            return new ArrayList(((ListBox)Control(form, list)).Items).ToArray();
+        }
+
+        [Fact]
+        public void HideShowDialogsStartFromTheHideFlagsAndGiveKeysTheCallerFinds()
+        {
+            // frmSchedule.20 looks each key up again: roomList.GetRoom, lecturerList.getLecturer, the group's Name.
+            clsRoomList rooms = new clsRoomList();
+            rooms.AddNode(new clsRoom(1, "R1", ""));
+            clsRoom r2 = new clsRoom(2, "R2", "");
+            r2.hideOutput = true;
+            rooms.AddNode(r2);
+            frmSelectRoom roomForm = new frmSelectRoom(rooms);
+            Assert.Equal(new object[] { "R2" }, Items(roomForm, "HiddenList"));
+            Click(roomForm, "OkBtn_Click");
+            Assert.Same(r2, rooms.GetRoom((string)roomForm.selectedRooms[0]));
+            Assert.Equal(new object[] { "R1" }, roomForm.unselectedRooms.ToArray());
+
+            clsLecturerList lecturers = new clsLecturerList();
+            lecturers.AddNode(new clsLecturer("Tan"));
+            clsLecturer lee = lecturers.AddNode(new clsLecturer("Lee"));
+            lee.hideLecturer = true;
+            frmSelectFewLecturer lecturerForm = new frmSelectFewLecturer(lecturers);
+            Click(lecturerForm, "OkBtn_Click");
+            Assert.Same(lee, lecturers.getLecturer((string)lecturerForm.selectedLecturers[0]));
+            Assert.Equal(new object[] { "Tan" }, lecturerForm.unselectedLecturers.ToArray());
+
+            ArrayList groups = new ArrayList();
+            groups.Add(new clsCourseGroup("Core"));
+            groups.Add(new clsCourseGroup("Lab"));
+            ((clsCourseGroup)groups[1]).hideOutput = true;
+            frmSelectFewGroup groupForm = new frmSelectFewGroup(groups);
+            Click(groupForm, "OkBtn_Click");
+            Assert.Equal(new object[] { "Lab" }, groupForm.selectedGroups.ToArray());
+            Assert.Equal(new object[] { "Core" }, groupForm.unselectedGroups.ToArray());
+        }
+
+        [Fact]
+        public void SelectCourseGivesTheChosenRowNullForAllAndRefusesNoChoice()
+        {
+            // frmSchedule.18: OK with theSection null removes every section of the slot.
+            clsSlot slot = new clsSlot(0);
+            clsSection a = new clsSection(1, "CS1", "Intro", "1"), b = new clsSection(2, "CS2", "Data", "1");
+            slot.AddCourse(a);
+            slot.AddCourse(b);
+            frmSelectCourse form = new frmSelectCourse(slot, "Remove Course", "", "", "Remove", "Remove All");
+            ListView list = (ListView)Control(form, "SectionList");
+            list.Items[0].Selected = false;
+            Assert.Equal(1, ClickDismissingMessages(form, "OkBtn_Click"));
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+            list.Items[1].Selected = true;
+            Click(form, "OkBtn_Click");
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Same(b, form.theSection);
+
+            Click(form, "AllBtn_Click");
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Null(form.theSection);
+        }
+
+        [Fact]
+        public void SelectGroupGivesTheNameAndANewGroupGoesInOrder()
+        {
+            ArrayList groups = new ArrayList();
+            groups.Add(new clsCourseGroup("B"));
+            groups.Add(new clsCourseGroup("D"));
+            TreeNode root = new TreeNode("Course Groups");
+            frmSelectGroup form = new frmSelectGroup(groups, root);
+            Click(form, "OkBtn_Click");
+            Assert.Equal("- None -", form.selectedGroup);   // matches no group: frmSchedule.20 ungroups
+            Assert.False(form.toMakeDirty);
+
+            string name = "B";    // a name in use is refused, then C is made
+            int answered = 0;
+            for (int i = 0; i < 2; i++, name = "C")
+                answered += Answering(delegate(Form f)
+                {
+                    if (f.GetType().Name.Contains("MessageBox")) { f.Close(); return true; }
+                    if (!(f is frmInputBox) || !f.Visible || f.DialogResult != DialogResult.None) return false;
+                    ((TextBox)Control(f, "InputTxt")).Text = name;
+                    Click(f, "OkBtn_Click");
+                    return true;
+                }, delegate { Click(form, "NewGroupBtn_Click"); });
+            Assert.Equal(3, answered);
+            Click(form, "OkBtn_Click");
+            Assert.Equal("C", form.selectedGroup);
+            Assert.True(form.toMakeDirty);
+            Assert.Equal(new[] { "B", "C", "D" }, new[] { ((clsCourseGroup)groups[0]).Name, ((clsCourseGroup)groups[1]).Name, ((clsCourseGroup)groups[2]).Name });
+            Assert.Single(root.Nodes);
+            Assert.Same(groups[1], root.Nodes[0].Tag);
+        }
+
+        [Theory]
+        [InlineData(true)]      // frmSchedule.20: the constraint tree, nodes hold clsSectionInGroup
+        [InlineData(false)]     // frmSchedule_EventHandler: the section list, nodes hold clsSection
+        public void SelectConstraintTreeGivesTheCheckedSectionsButTheMergeSection(bool showTree)
+        {
+            clsGroupTree tree = new clsGroupTree();
+            clsSectionList sections = new clsSectionList();
+            clsSection m = new clsSection(1, "CS1", "", "1"), a = new clsSection(2, "CS1", "", "2"), b = new clsSection(3, "CS1", "", "3");
+            foreach (clsSection s in new[] { m, a, b })
+            {
+                sections.AddNode(s);
+                tree.AddSectionToGroup(tree.rootNode, s);
+            }
+            frmSelectConstraintTree form = new frmSelectConstraintTree(tree, m, sections, showTree);
+            TreeView view = (TreeView)Control(form, "SectionTree");
+            Assert.Equal(1, ClickDismissingMessages(form, "OkBtn_Click"));
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+            view.Nodes[0].Checked = true;
+            foreach (TreeNode n in view.Nodes[0].Nodes)
+                n.Checked = n.Text != b.showSectionWithLecturer();
+            Click(form, "OkBtn_Click");
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(new object[] { a }, form.selectedSection.ToArray());
+        }
+
+        [Fact]
+        public void SetGroupConstraintWritesTheGroupAndApplyToAll()
+        {
+            clsCourseGroup group = new clsCourseGroup("Core");   // starts synchronized
+            frmSetGroupConstraint form = new frmSetGroupConstraint(group);
+            form.Show();    // a radio button unchecks the others of its box once shown
+            try
+            {
+                ((CheckBox)Control(form, "IgnoreConflictChk")).Checked = true;
+                Click(form, "OkBtn_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(1, group.timeConstraint);
+                Assert.True(group.ignoreConflict);
+                Assert.False(form.applyToAll);
+
+                form = new frmSetGroupConstraint(group);
+                form.Show();
+                ((RadioButton)Control(form, "ElectiveRadio")).Checked = true;
+                Assert.False(((CheckBox)Control(form, "IgnoreConflictChk")).Enabled);
+                ((CheckBox)Control(form, "ApplyToAllChk")).Checked = true;
+                Click(form, "OkBtn_Click");
+                Assert.Equal(2, group.timeConstraint);
+                Assert.True(form.applyToAll);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LecturerPreferencesPutAnAddedWishInTheParallelLists()
+        {
+            // The scheduler (clsLecturer.InSpecificTimeSlot, the save) reads string, string, bool, int.
+            clsLecturer tan = new clsLecturer("Tan");
+            tan.theSpecificRoom.Add("R1");
+            tan.theRoomInclusion.Add(true);
+            tan.RoomPriority.Add(0);
+            clsRoomList rooms = new clsRoomList();
+            rooms.AddNode(new clsRoom(1, "R1", ""));
+            rooms.AddNode(new clsRoom(2, "R2", ""));
+            TabControl days = new TabControl();
+            days.TabPages.Add("Monday");
+            ListView monday = new ListView();
+            monday.Columns.Add("");
+            monday.Columns.Add("08:00-09:00");
+            frmLecturerPreferences form = new frmLecturerPreferences(tan, rooms, new ArrayList(new object[] { monday }), days);
+            ((ComboBox)Control(form, "SlotCombo")).SelectedIndex = 1;
+            ((ComboBox)Control(form, "TimeIncludeCombo")).SelectedIndex = 1;   // Exclude
+            ((ComboBox)Control(form, "TimePriorityCombo")).SelectedIndex = 1;  // High
+            Click(form, "AddTimeBtn_Click");
+            ((ComboBox)Control(form, "RoomCombo")).SelectedIndex = 1;
+            ((ComboBox)Control(form, "RoomPriorityCombo")).SelectedIndex = 2;  // Low
+            Click(form, "AddRoomBtn_Click");
+            Click(form, "OkBtn_Click");
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(new object[] { "Monday" }, tan.theSpecificDay.ToArray());
+            Assert.Equal(new object[] { "08:00-09:00" }, tan.theSpecificTime.ToArray());
+            Assert.Equal(new object[] { false }, tan.theTimeInclusion.ToArray());
+            Assert.Equal(new object[] { 1 }, tan.TimePriority.ToArray());
+            Assert.Equal(new object[] { "R1", "R2" }, tan.theSpecificRoom.ToArray());
+            Assert.Equal(new object[] { true, true }, tan.theRoomInclusion.ToArray());
+            Assert.Equal(new object[] { 0, 2 }, tan.RoomPriority.ToArray());
+            Assert.False(tan.InSpecificTimeSlot("Monday", "08:00-09:00", 1));
+        }
+
+        [Fact]
+        public void ChangeSectionDetailInGroupLeftUntouchedChangesNothing()
+        {
+            // frmSchedule.23: null and -1 leave a detail, "-No Change-" the course group.
+            ArrayList groups = new ArrayList();
+            groups.Add(new clsCourseGroup("Core"));
+            frmChangeSectionDetailInGroup form = new frmChangeSectionDetailInGroup(groups);
+            Click(form, "OkBtn_Click");
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Null(form.newAlias);
+            Assert.Equal(-1, form.newClassSize);
+            Assert.Equal(-1, form.newDuration);
+            Assert.Null(form.newRoomType);
+            Assert.Equal("-No Change-", form.newGroup);
+
+            form.DialogResult = DialogResult.None;
+            ((CheckBox)Control(form, "DurationChk")).Checked = true;
+            Assert.Equal(1, ClickDismissingMessages(form, "OkBtn_Click"));   // 0 minutes
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+            ((NumericUpDown)Control(form, "ClassHour")).Value = 1;
+            ((NumericUpDown)Control(form, "ClassMin")).Value = 30;
+            ((ComboBox)Control(form, "GroupCombo")).SelectedItem = "-None-";
+            Click(form, "OkBtn_Click");
+            Assert.Equal(90, form.newDuration);
+            Assert.Equal("-None-", form.newGroup);
+            Assert.Null(form.newAlias);
+        }
+
+        [Fact]
+        public void PrintHeaderDesignOkWritesTheFieldsCancelLeavesThem()
+        {
+            clsPrintData data = new clsPrintData();
+            foreach (bool ok in new[] { false, true })
+            {
+                frmPrintHeaderDesign form = new frmPrintHeaderDesign(data);
+                form.Show();
+                try
+                {
+                    ((TextBox)Control(form, "header1")).Text = "Faculty";
+                    ((TextBox)Control(form, "header3")).Text = "Term 2";
+                    ((ComboBox)Control(form, "fontSizeCombo")).Text = "14";
+                    ((RadioButton)Control(form, "alignRight")).Checked = true;
+                    ((RadioButton)Control(form, "orderEnd")).Checked = true;
+                    ((Button)Control(form, ok ? "OKBtn" : "CancelBtn")).PerformClick();
+                    Assert.Equal(ok ? DialogResult.OK : DialogResult.Cancel, form.DialogResult);
+                }
+                finally
+                {
+                    form.Dispose();
+                }
+                Assert.Equal(ok ? "Faculty" : "", data.customHeader1);
+                Assert.Equal(ok ? "Term 2" : "", data.customHeader3);
+                Assert.Equal(ok ? 14 : 10, data.customHeaderFontSize);
+                Assert.Equal(ok ? 2 : 0, data.alignment);
+                Assert.Equal(ok ? 1 : 0, data.customOrder);
+            }
+        }
+
+        [Fact]
+        public void ProcessingGivesOkWhenTheJobEndsAndCancelOnceACancelledJobStops()
+        {
+            // frmSchedule.14 keeps the result on OK and asks about the partial result on Cancel.
+            // A new timetable has no slots: its one section fails every attempt, so the job runs all
+            // the attempts that bsl (frmGenerateSchedule's choice) asks for.
+            frmContainer main = ContainerTests.OpenContainer();
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;    // as frmSchedule.14 sets it
+            try
+            {
+                Click(main, "menuItemNew_Click");
+                frmSchedule t = (frmSchedule)main.ActiveMdiChild;
+                clsSection s = new clsSection(1, "CS1", "Intro", "1");
+                s.sectionDuration = 60;
+                ((clsSectionList)Control(t, "theSectionList")).AddNode(s);
+                clsGroupTree tree = (clsGroupTree)Control(t, "theGroupTree");
+                tree.AddSectionToGroup(tree.rootNode, s);
+                t.CreateBlankSchedule(false, false, false);
+                foreach (int attempts in new[] { 2, 100000 })
+                {
+                    typeof(frmSchedule).GetField("bsl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, attempts);
+                    frmProcessing form = new frmProcessing(1, t, "");
+                    BackgroundWorker worker = (BackgroundWorker)Control(form, "worker");
+                    bool waited = false;
+                    if (attempts > 2)
+                        form.Shown += delegate     // after the dialog's own Shown has started the job
+                        {
+                            ((Button)Control(form, "CancelBtn")).PerformClick();
+                            waited = worker.IsBusy && form.Visible;
+                        };
+                    form.ShowDialog();
+                    Assert.Equal(attempts > 2, waited);
+                    Assert.False(worker.IsBusy);
+                    Assert.Equal(attempts == 2 ? DialogResult.OK : DialogResult.Cancel, form.DialogResult);
+                    Assert.True((int)Control(t, "axt") > 0);
+                    form.Dispose();
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
+                main.Dispose();
+            }
         }
     }
 }
