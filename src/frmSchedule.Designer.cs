@@ -2843,7 +2843,7 @@ namespace Scheduler
             //
             this.Closing += new System.ComponentModel.CancelEventHandler(this.frmSchedule_FormClosing);
             this.Layout += new System.Windows.Forms.LayoutEventHandler(this.frmSchedule_Layout);
-            this.groupTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.groupTree.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
             this.groupTree.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterCollapse);
             this.groupTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView1_DragLeave);
             this.groupTree.DragOver += new System.Windows.Forms.DragEventHandler(this.treeView1_DragOver);

@@ -7,12 +7,14 @@ namespace Scheduler
     public partial class frmSchedule : Form
     {
         /// <summary>
-        /// Stops the constraint tree from repainting while a paste moves many nodes; end_tree_update
+        /// Stops the constraint tree from repainting while a paste moves many nodes, and rebuilds it
+        /// so that the clones just added under the root have their tree items; end_tree_update
         /// must follow.
         /// </summary>
         private void begin_tree_update()
         {
             groupTree.BeginUpdate();
+            theGroupTree.RefreshGroupTree(groupTree);
         }
 
         private void end_tree_update()

@@ -77,7 +77,9 @@ namespace Scheduler.Tests
                 Ctl<CheckBox>(s, days[d]).Checked = d < 2;
             Answering("Yes", () => Click(main, "menuItemCreateBlankTimetable_Click"));
 
-            Db("INSERT INTO Room (RoomCode, RoomName, RoomGroup, Description, Capacity, RoomType) VALUES (?, ?, 0, '', 40, '-Any Type-')", "R" + tag, "Room " + tag);
+            bool fresh = Convert.ToInt32(Db("SELECT COUNT(*) FROM Room WHERE RoomCode = ?", "R" + tag)) == 0;
+            if (fresh)
+                Db("INSERT INTO Room (RoomCode, RoomName, RoomGroup, Description, Capacity, RoomType) VALUES (?, ?, 0, '', 40, '-Any Type-')", "R" + tag, "Room " + tag);
             Driving("frmRoomManagement", f =>
             {
                 TreeView rooms = Ctl<TreeView>(f, "RoomsTree");
@@ -86,7 +88,8 @@ namespace Scheduler.Tests
                 Ctl<Button>(f, "button1").PerformClick();
             }, () => { Tool(s, "atz", "RoomToolBar_ButtonClick", 0); return null; });
 
-            Db("INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES (?, ?, 0, '', 1, 30, 60, 1)", "C" + tag, "Course " + tag);
+            if (fresh)
+                Db("INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES (?, ?, 0, '', 1, 30, 60, 1)", "C" + tag, "Course " + tag);
             foreach (string l in lecturers)
                 Db("INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup, Description) VALUES (?, ?, 0, '')", l, l);
             Driving("frmCourseManagement", f =>
@@ -109,6 +112,185 @@ namespace Scheduler.Tests
         static string Tag()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        static ArrayList Sections(frmSchedule s)
+        {
+            ArrayList all = new ArrayList();
+            for (clsSection x = Get<clsSectionList>(s, "theSectionList").FirstNode(); x != null; x = x.nextNode)
+                all.Add(x);
+            return all;
+        }
+
+        static ArrayList InGroup(TreeNode group)
+        {
+            ArrayList all = new ArrayList();
+            for (clsSectionInGroup x = ((clsGroup)group.Tag).sectionList.FirstNode(); x != null; x = x.nextNode)
+                all.Add(x.theSection.CourseCode + x.theSection.sectionName);
+            return all;
+        }
+
+        // Timetable window with a "New Group" added under the root by the group toolbar.
+        static TreeNode NewGroup(frmSchedule s)
+        {
+            TreeView tree = Ctl<TreeView>(s, "groupTree");
+            tree.SelectedNode = tree.Nodes[0];
+            Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 0);
+            return tree.Nodes[0].LastNode;
+        }
+
+        [Fact]
+        public void CutAndPasteMovesTheSectionIntoTheGroup()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
+                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                TreeNode group = NewGroup(s);
+                clsSection a = (clsSection)Sections(s)[0];
+                tree.SelectedNode = a.ItemAtTreeView;
+                Click(main, "menuItemCut_Click");
+                Assert.True(main.menuItem68.Enabled);
+                tree.SelectedNode = group;
+                Click(main, "pasteFromTable");
+                Assert.Equal(new ArrayList { "C" + tag + "A" }, InGroup(group));
+                Assert.Equal(new ArrayList { "C" + tag + "B" }, InGroup(tree.Nodes[0]));
+                Assert.Same(group, a.ItemAtTreeView.Parent);
+                Assert.Equal(2, Sections(s).Count);
+                Assert.False(main.menuItem68.Enabled);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CopyAndPasteAddsACopyOfTheSectionToTheGroup()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
+                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                TreeNode group = NewGroup(s);
+                clsSection a = (clsSection)Sections(s)[0];
+                tree.SelectedNode = a.ItemAtTreeView;
+                Click(main, "copyToolStripMenuItemClick");
+                tree.SelectedNode = group;
+                Click(main, "pasteFromTable");
+                ArrayList all = Sections(s);
+                Assert.Equal(2, all.Count);
+                clsSection copy = (clsSection)all[0] == a ? (clsSection)all[1] : (clsSection)all[0];
+                Assert.Equal(a.CourseCode, copy.CourseCode);
+                Assert.NotEqual(a.sectionName, copy.sectionName);
+                Assert.Equal("L1" + tag, copy.GetLecturerName());
+                Assert.Equal(new ArrayList { copy.CourseCode + copy.sectionName }, InGroup(group));
+                Assert.Equal(new ArrayList { "C" + tag + "A" }, InGroup(tree.Nodes[0]));
+                Assert.Equal(2, Ctl<ListView>(s, "courseList").Items.Count);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PasteMergeCopiesTheSectionIntoAnotherTimetableOfTheSameStructure()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule source = SmallTimetable(main, tag, "L1" + tag);
+                frmSchedule target = SmallTimetable(main, tag);
+                Assert.Empty(Sections(target));
+                source.Activate();
+                Application.DoEvents();
+                TreeView tree = Ctl<TreeView>(source, "groupTree");
+                tree.SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
+                Click(main, "copyToolStripMenuItemClick");
+                target.Activate();
+                Application.DoEvents();
+                Assert.Same(target, main.ActiveMdiChild);
+                TreeView targetTree = Ctl<TreeView>(target, "groupTree");
+                targetTree.SelectedNode = targetTree.Nodes[0];
+                Driving("frmMergeTimetable", f => Ctl<Button>(f, "OkBtn").PerformClick(),
+                    () => Click(main, "pasteSpecialMenuItemClick"));
+                ArrayList merged = Sections(target);
+                Assert.Single(merged);
+                Assert.Equal("C" + tag, ((clsSection)merged[0]).CourseCode);
+                Assert.Equal("L1" + tag, ((clsSection)merged[0]).GetLecturerName());
+                Assert.Same(targetTree.Nodes[0], ((clsSection)merged[0]).ItemAtTreeView.Parent);
+                Assert.Single(Sections(source));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSectionFromTheTreeAndTheLists()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
+                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                tree.Focus();
+                tree.SelectedNode = ((clsSection)Sections(s)[0]).ItemAtTreeView;
+                Assert.True(tree.Focused);
+                Answering("Yes", () => { Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3); return null; });
+                Assert.Single(Sections(s));
+                Assert.Equal(new ArrayList { "C" + tag + "B" }, InGroup(tree.Nodes[0]));
+                Assert.Single(Ctl<ListView>(s, "courseList").Items);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FindSelectsTheSectionOfTheLecturerSought()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
+                Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                s.CourseTab.SelectedIndex = 0;
+                Click(main, "doFind");
+                frmFind find = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is frmFind) find = (frmFind)f;
+                Assert.NotNull(find);
+                try
+                {
+                    Ctl<TextBox>(find, "FindText").Text = "l2" + tag;
+                    Ctl<Button>(find, "OkBtn").PerformClick();
+                    Assert.Equal("B", ((clsSectionInGroup)Ctl<TreeView>(s, "groupTree").SelectedNode.Tag).theSection.sectionName);
+                    Ctl<TextBox>(find, "FindText").Text = "nothing" + tag;
+                    Answering("OK", () => { Ctl<Button>(find, "OkBtn").PerformClick(); return null; });
+                    Ctl<Button>(find, "CancelBtn").PerformClick();
+                    Assert.Equal("nothing" + tag, s.previousSearchText);
+                }
+                finally
+                {
+                    find.Dispose();
+                }
+            }
+            finally
+            {
+                main.Dispose();
+            }
         }
 
         [Fact]
