@@ -139,6 +139,132 @@ namespace Scheduler.Tests
             return tree.Nodes[0].LastNode;
         }
 
+        // Double-click on the first room's first time slot of Monday, adding this section there.
+        static void ManualAdd(frmSchedule s, clsSection section)
+        {
+            ListView day = (ListView)s.DayScheduleList[0];
+            Ctl<TabControl>(s, "TabDayList").SelectedIndex = 0;
+            Set(s, "_mouseX", day.Items[0].Bounds.Left + day.Columns[0].Width + 5);
+            Set(s, "_mouseY", day.Items[0].Bounds.Top + 2);
+            Driving("frmManualAddCourse", f =>
+            {
+                foreach (ListViewItem item in Ctl<ListView>(f, "UnassignList").Items)
+                    item.Selected = item.Tag == section;
+                Click(f, "AddCourse_Click");
+                Ctl<Button>(f, "AddBtn").PerformClick();
+            }, () => Answering("Yes", () => Click(s, "manualAddCourse_Click")));
+        }
+
+        [Fact]
+        public void SectionPropertiesChangeTheSectionAndItsLecturer()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
+                ListView list = Ctl<ListView>(s, "courseList");
+                clsSection a = (clsSection)Sections(s)[0];
+                Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                s.CourseTab.SelectedIndex = 2;
+                list.Focus();
+                a.ItemAtListView.Selected = true;
+                Assert.True(list.Focused);
+                Driving("frmCourseManagement", f =>
+                {
+                    Ctl<TextBox>(f, "SectionName").Text = "Z";
+                    Ctl<TextBox>(f, "ClassSize").Text = "25";
+                    TreeView lecs = Ctl<TreeView>(f, "LecturersTree");
+                    foreach (TreeNode n in lecs.Nodes)
+                        if (n.Tag is clsLecturer && ((clsLecturer)n.Tag).LecturerCode == "L2" + tag) lecs.SelectedNode = n;
+                    Ctl<Button>(f, "button1").PerformClick();
+                }, () => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 1); return null; });
+                Assert.Equal("Z", a.sectionName);
+                Assert.Equal(25, a.sectionSize);
+                Assert.Equal("L2" + tag, a.GetLecturerName());
+                Assert.Equal("Z", a.ItemAtListView.SubItems[3].Text);
+                Assert.Equal("L2" + tag, a.ItemAtListView.SubItems[5].Text);
+                Assert.Null(s.lecturerList.getLecturer("L1" + tag));
+                Assert.Equal(2, s.lecturerList.getLecturer("L2" + tag).SectionTaught.Count);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ManualAddPlacesTheSectionInTheSlot()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
+                clsSection a = (clsSection)Sections(s)[0];
+                ManualAdd(s, a);
+                Assert.Equal(new ArrayList { 0 }, a.theSlot);
+                Assert.Same(a, ((clsSlot)s.slotList[0]).GetCourse(0));
+                Assert.Contains("C" + tag, ((ListView)s.DayScheduleList[0]).Items[0].SubItems[1].Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CreatingTheTimetableAgainAsksBeforeItRemovesTheAssignments()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
+                clsSection a = (clsSection)Sections(s)[0];
+                ManualAdd(s, a);
+                Ctl<CheckBox>(s, "AllDayWednesday").Checked = true;
+                Answering("No", () => Click(s, "cmdCreateSchedule_Click"));
+                Assert.Equal(2, Ctl<TabControl>(s, "TabDayList").TabPages.Count);
+                Assert.Equal(new ArrayList { 0 }, a.theSlot);
+                Answering("Yes", () => Click(s, "cmdCreateSchedule_Click"));
+                Assert.Equal(3, Ctl<TabControl>(s, "TabDayList").TabPages.Count);
+                Assert.Equal(12, s.slotList.Count);
+                Assert.Empty(a.theSlot);
+                Assert.Equal(0, ((clsSlot)s.slotList[0]).TotalCourse());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PasteMergeRefusesTheSameWindowAndAnotherStructure()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule source = SmallTimetable(main, tag, "L1" + tag);
+                TreeView tree = Ctl<TreeView>(source, "groupTree");
+                tree.SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
+                Click(main, "copyToolStripMenuItemClick");
+                Answering("OK", () => Click(main, "pasteSpecialMenuItemClick"));
+                Assert.Single(Sections(source));
+                frmSchedule other = SmallTimetable(main, Tag());
+                Assert.Same(other, main.ActiveMdiChild);
+                Ctl<TreeView>(other, "groupTree").SelectedNode = Ctl<TreeView>(other, "groupTree").Nodes[0];
+                Answering("OK", () => Click(main, "pasteSpecialMenuItemClick"));
+                Answering("OK", () => Click(main, "pasteFromTable"));
+                Assert.Empty(Sections(other));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void CutAndPasteMovesTheSectionIntoTheGroup()
         {
