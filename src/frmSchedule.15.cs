@@ -49,9 +49,9 @@ namespace Scheduler
             totalDirectSlot = 0;
 
             initRoomOccupancy();
-            conflictListView.Items.Clear();
-            // Tag works as the conflict list's counter and goes back to 0 with the list.
-            conflictListView.Tag = 0;
+            ayg.Items.Clear();
+            // Tag works as the failure list's counter and goes back to 0 with the list.
+            ayg.Tag = 0;
         }
 
         //This function removes every included slot
@@ -1043,16 +1043,16 @@ namespace Scheduler
                 // Every row is renumbered before the match is checked, and after a removal the
                 // index is stepped back. The row moved into the gap is therefore renumbered on the
                 // next pass.
-                for (loop1 = 0; loop1 < conflictListView.Items.Count; loop1++)
+                for (loop1 = 0; loop1 < ayg.Items.Count; loop1++)
                 {
                     loop2 = loop1 + 1;
-                    item = (ListViewItem)conflictListView.Items[loop1];
+                    item = (ListViewItem)ayg.Items[loop1];
                     tempCourse2 = (clsSection)item.Tag;
-                    conflictListView.Items[loop1].SubItems[0].Text = loop2.ToString();
+                    ayg.Items[loop1].SubItems[0].Text = loop2.ToString();
                     if (tempCourse2 == tempCourse)
                     {
                         tempCourse.errorMessage = "";
-                        conflictListView.Items.RemoveAt(loop1);
+                        ayg.Items.RemoveAt(loop1);
                         loop1 = loop1 - 1;
                     }
 

@@ -265,6 +265,89 @@ namespace Scheduler.Tests
             }
         }
 
+        // Copies the window's first section, then merges it into the root of the target window.
+        static void MergeFirstSection(frmContainer main, frmSchedule source, frmSchedule target)
+        {
+            source.Activate();
+            Ctl<TreeView>(source, "groupTree").SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
+            Click(main, "copyToolStripMenuItemClick");
+            target.Activate();
+            Application.DoEvents();
+            Ctl<TreeView>(target, "groupTree").SelectedNode = Ctl<TreeView>(target, "groupTree").Nodes[0];
+            Driving("frmMergeTimetable", f => Ctl<Button>(f, "OkBtn").PerformClick(),
+                () => Answering("OK", () => Click(main, "pasteSpecialMenuItemClick")));
+        }
+
+        static clsSection Other(frmSchedule s, clsSection than)
+        {
+            foreach (clsSection x in Sections(s))
+                if (x != than) return x;
+            return null;
+        }
+
+        [Fact]
+        public void PasteMergeKeepsTheSlotOnlyWhereItIsFree()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule source = SmallTimetable(main, tag, "L1" + tag);
+                ManualAdd(source, (clsSection)Sections(source)[0]);
+                frmSchedule empty = SmallTimetable(main, tag);
+                MergeFirstSection(main, source, empty);
+                clsSection placed = (clsSection)Sections(empty)[0];
+                Assert.Equal(new ArrayList { 0 }, placed.theSlot);
+                Assert.Same(placed, ((clsSlot)empty.slotList[0]).GetCourse(0));
+
+                frmSchedule taken = SmallTimetable(main, tag, "L2" + tag);
+                clsSection own = (clsSection)Sections(taken)[0];
+                ManualAdd(taken, own);
+                MergeFirstSection(main, source, taken);
+                clsSection failed = Other(taken, own);
+                Assert.Equal("L1" + tag, failed.GetLecturerName());
+                Assert.Empty(failed.theSlot);
+                Assert.Same(failed, Ctl<ListView>(taken, "ayg").Items[0].Tag);
+                Assert.Equal(1, ((clsSlot)taken.slotList[0]).TotalCourse());
+                Assert.Same(own, ((clsSlot)taken.slotList[0]).GetCourse(0));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CopyAndPasteOfAGroupCopiesItsSections()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string tag = Tag();
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
+                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                TreeNode group = NewGroup(s);
+                tree.SelectedNode = ((clsSection)Sections(s)[0]).ItemAtTreeView;
+                Click(main, "menuItemCut_Click");
+                tree.SelectedNode = group;
+                Click(main, "pasteFromTable");
+                tree.SelectedNode = group;
+                Click(main, "copyToolStripMenuItemClick");
+                tree.SelectedNode = tree.Nodes[0];
+                Click(main, "pasteFromTable");
+                clsGroup root = (clsGroup)tree.Nodes[0].Tag;
+                Assert.Equal(2, root.childList.CountNode());
+                Assert.Equal(2, Sections(s).Count);
+                foreach (TreeNode n in tree.Nodes[0].Nodes)
+                    Assert.Single(InGroup(n));
+                Assert.Empty(InGroup(tree.Nodes[0]));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         [Fact]
         public void CutAndPasteMovesTheSectionIntoTheGroup()
         {
