@@ -114,6 +114,20 @@ namespace Scheduler.Tests
             return Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
+        // The main window behind the licence check, and a fresh tag for the test's own data.
+        static void Run(Action<frmContainer, string> test)
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                test(main, Tag());
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         static ArrayList Sections(frmSchedule s)
         {
             ArrayList all = new ArrayList();
@@ -158,10 +172,8 @@ namespace Scheduler.Tests
         [Fact]
         public void SectionPropertiesChangeTheSectionAndItsLecturer()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
                 ListView list = Ctl<ListView>(s, "courseList");
                 clsSection a = (clsSection)Sections(s)[0];
@@ -186,40 +198,28 @@ namespace Scheduler.Tests
                 Assert.Equal("L2" + tag, a.ItemAtListView.SubItems[5].Text);
                 Assert.Null(s.lecturerList.getLecturer("L1" + tag));
                 Assert.Equal(2, s.lecturerList.getLecturer("L2" + tag).SectionTaught.Count);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void ManualAddPlacesTheSectionInTheSlot()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
                 clsSection a = (clsSection)Sections(s)[0];
                 ManualAdd(s, a);
                 Assert.Equal(new ArrayList { 0 }, a.theSlot);
                 Assert.Same(a, ((clsSlot)s.slotList[0]).GetCourse(0));
                 Assert.Contains("C" + tag, ((ListView)s.DayScheduleList[0]).Items[0].SubItems[1].Text);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void CreatingTheTimetableAgainAsksBeforeItRemovesTheAssignments()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
                 clsSection a = (clsSection)Sections(s)[0];
                 ManualAdd(s, a);
@@ -232,20 +232,14 @@ namespace Scheduler.Tests
                 Assert.Equal(12, s.slotList.Count);
                 Assert.Empty(a.theSlot);
                 Assert.Equal(0, ((clsSlot)s.slotList[0]).TotalCourse());
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void PasteMergeRefusesTheSameWindowAndAnotherStructure()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule source = SmallTimetable(main, tag, "L1" + tag);
                 TreeView tree = Ctl<TreeView>(source, "groupTree");
                 tree.SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
@@ -258,11 +252,7 @@ namespace Scheduler.Tests
                 Answering("OK", () => Click(main, "pasteSpecialMenuItemClick"));
                 Answering("OK", () => Click(main, "pasteFromTable"));
                 Assert.Empty(Sections(other));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         // Copies the window's first section, then merges it into the root of the target window.
@@ -288,10 +278,8 @@ namespace Scheduler.Tests
         [Fact]
         public void PasteMergeKeepsTheSlotOnlyWhereItIsFree()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule source = SmallTimetable(main, tag, "L1" + tag);
                 ManualAdd(source, (clsSection)Sections(source)[0]);
                 frmSchedule empty = SmallTimetable(main, tag);
@@ -310,20 +298,14 @@ namespace Scheduler.Tests
                 Assert.Same(failed, Ctl<ListView>(taken, "ayg").Items[0].Tag);
                 Assert.Equal(1, ((clsSlot)taken.slotList[0]).TotalCourse());
                 Assert.Same(own, ((clsSlot)taken.slotList[0]).GetCourse(0));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void CopyAndPasteOfAGroupCopiesItsSections()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
                 TreeView tree = Ctl<TreeView>(s, "groupTree");
                 TreeNode group = NewGroup(s);
@@ -341,20 +323,61 @@ namespace Scheduler.Tests
                 foreach (TreeNode n in tree.Nodes[0].Nodes)
                     Assert.Single(InGroup(n));
                 Assert.Empty(InGroup(tree.Nodes[0]));
-            }
-            finally
+            });
+        }
+
+        [Fact]
+        public void AddingASectionTwiceIsRefused()
+        {
+            Run((main, tag) =>
             {
-                main.Dispose();
-            }
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
+                Driving("frmCourseManagement", f =>
+                {
+                    TreeView courses = Ctl<TreeView>(f, "CoursesTree");
+                    courses.SelectedNode = Node(courses.Nodes, "C" + tag);
+                    Ctl<TextBox>(f, "SectionName").Text = "A";
+                    Answering("OK", () => { Ctl<Button>(f, "button1").PerformClick(); return null; });
+                    Ctl<Button>(f, "button2").PerformClick();
+                }, () => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; });
+                Assert.Single(Sections(s));
+                Assert.Single(Ctl<ListView>(s, "courseList").Items);
+                Assert.Single(InGroup(Ctl<TreeView>(s, "groupTree").Nodes[0]));
+            });
+        }
+
+        [Fact]
+        public void DeletingAGroupRemovesItsSections()
+        {
+            Run((main, tag) =>
+            {
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
+                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                TreeNode group = NewGroup(s);
+                clsSection a = (clsSection)Sections(s)[0];
+                ManualAdd(s, a);
+                tree.SelectedNode = a.ItemAtTreeView;
+                Click(main, "menuItemCut_Click");
+                tree.SelectedNode = group;
+                Click(main, "pasteFromTable");
+                Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                s.CourseTab.SelectedIndex = 0;
+                tree.Focus();
+                tree.SelectedNode = group;
+                Answering("Yes", () => { Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3); return null; });
+                Assert.Equal(new ArrayList { Other(s, a) }, Sections(s));
+                Assert.Equal(0, ((clsGroup)tree.Nodes[0].Tag).childList.CountNode());
+                Assert.Single(tree.Nodes[0].Nodes);
+                Assert.Equal(0, ((clsSlot)s.slotList[0]).TotalCourse());
+                Assert.Null(s.lecturerList.getLecturer("L1" + tag));
+            });
         }
 
         [Fact]
         public void CutAndPasteMovesTheSectionIntoTheGroup()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
                 TreeView tree = Ctl<TreeView>(s, "groupTree");
                 TreeNode group = NewGroup(s);
@@ -369,20 +392,14 @@ namespace Scheduler.Tests
                 Assert.Same(group, a.ItemAtTreeView.Parent);
                 Assert.Equal(2, Sections(s).Count);
                 Assert.False(main.menuItem68.Enabled);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void CopyAndPasteAddsACopyOfTheSectionToTheGroup()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
                 TreeView tree = Ctl<TreeView>(s, "groupTree");
                 TreeNode group = NewGroup(s);
@@ -400,20 +417,14 @@ namespace Scheduler.Tests
                 Assert.Equal(new ArrayList { copy.CourseCode + copy.sectionName }, InGroup(group));
                 Assert.Equal(new ArrayList { "C" + tag + "A" }, InGroup(tree.Nodes[0]));
                 Assert.Equal(2, Ctl<ListView>(s, "courseList").Items.Count);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void PasteMergeCopiesTheSectionIntoAnotherTimetableOfTheSameStructure()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule source = SmallTimetable(main, tag, "L1" + tag);
                 frmSchedule target = SmallTimetable(main, tag);
                 Assert.Empty(Sections(target));
@@ -435,20 +446,14 @@ namespace Scheduler.Tests
                 Assert.Equal("L1" + tag, ((clsSection)merged[0]).GetLecturerName());
                 Assert.Same(targetTree.Nodes[0], ((clsSection)merged[0]).ItemAtTreeView.Parent);
                 Assert.Single(Sections(source));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void DeleteRemovesTheSectionFromTheTreeAndTheLists()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
                 TreeView tree = Ctl<TreeView>(s, "groupTree");
                 Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
@@ -459,20 +464,14 @@ namespace Scheduler.Tests
                 Assert.Single(Sections(s));
                 Assert.Equal(new ArrayList { "C" + tag + "B" }, InGroup(tree.Nodes[0]));
                 Assert.Single(Ctl<ListView>(s, "courseList").Items);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void FindSelectsTheSectionOfTheLecturerSought()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
                 Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
                 s.CourseTab.SelectedIndex = 0;
@@ -486,6 +485,12 @@ namespace Scheduler.Tests
                     Ctl<TextBox>(find, "FindText").Text = "l2" + tag;
                     Ctl<Button>(find, "OkBtn").PerformClick();
                     Assert.Equal("B", ((clsSectionInGroup)Ctl<TreeView>(s, "groupTree").SelectedNode.Tag).theSection.sectionName);
+                    Ctl<TextBox>(find, "FindText").Text = "c" + tag;
+                    foreach (string next in new[] { "A", "B", "A" })
+                    {
+                        Ctl<Button>(find, "OkBtn").PerformClick();
+                        Assert.Equal(next, ((clsSectionInGroup)Ctl<TreeView>(s, "groupTree").SelectedNode.Tag).theSection.sectionName);
+                    }
                     Ctl<TextBox>(find, "FindText").Text = "nothing" + tag;
                     Answering("OK", () => { Ctl<Button>(find, "OkBtn").PerformClick(); return null; });
                     Ctl<Button>(find, "CancelBtn").PerformClick();
@@ -495,31 +500,21 @@ namespace Scheduler.Tests
                 {
                     find.Dispose();
                 }
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void SmallTimetableThroughTheProgram()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run((main, tag) =>
             {
-                string tag = Tag();
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
                 Assert.Equal(2, Ctl<TabControl>(s, "TabDayList").TabPages.Count);
                 Assert.Equal(8, s.slotList.Count);
                 clsSectionList sections = Get<clsSectionList>(s, "theSectionList");
                 Assert.Equal(2, Ctl<ListView>(s, "courseList").Items.Count);
                 Assert.Equal(1, s.roomList.TotalRoom());
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
     }
 }
