@@ -504,16 +504,27 @@ namespace Scheduler.Tests
         }
 
         [Fact]
-        public void SmallTimetableThroughTheProgram()
+        public void CreateBlankTimetableThenAddRoomCourseAndSections()
         {
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
-                Assert.Equal(2, Ctl<TabControl>(s, "TabDayList").TabPages.Count);
+                Assert.Equal(new[] { 480, 720, 60 }, new[] { s.GeneralData.StartTime, s.GeneralData.EndTime, s.GeneralData.DurationPerSlot });
+                TabControl days = Ctl<TabControl>(s, "TabDayList");
+                Assert.Equal(new[] { "Monday", "Tuesday" }, new[] { days.TabPages[0].Text, days.TabPages[1].Text });
+                ListView monday = (ListView)s.DayScheduleList[0];
+                Assert.Equal(5, monday.Columns.Count);
+                Assert.Equal("08:00 AM - 09:00 AM", monday.Columns[1].Text);
                 Assert.Equal(8, s.slotList.Count);
-                clsSectionList sections = Get<clsSectionList>(s, "theSectionList");
+                Assert.Equal("R" + tag, s.roomList.GetRoom(0).RoomCode);
+                ArrayList all = Sections(s);
+                Assert.Equal(2, all.Count);
+                Assert.Equal(new[] { "A", "B" }, new[] { ((clsSection)all[0]).sectionName, ((clsSection)all[1]).sectionName });
+                Assert.Equal(new[] { "L1" + tag, "L2" + tag }, new[] { ((clsSection)all[0]).GetLecturerName(), ((clsSection)all[1]).GetLecturerName() });
+                Assert.Equal(new[] { 30, 60 }, new[] { ((clsSection)all[0]).sectionSize, ((clsSection)all[0]).sectionDuration });
+                Assert.Equal(2, s.lecturerList.CountNode());
                 Assert.Equal(2, Ctl<ListView>(s, "courseList").Items.Count);
-                Assert.Equal(1, s.roomList.TotalRoom());
+                Assert.Equal(2, InGroup(Ctl<TreeView>(s, "groupTree").Nodes[0]).Count);
             });
         }
     }
