@@ -36,11 +36,6 @@ namespace Scheduler.Tests
             }
         }
 
-        static T Ctl<T>(object f, string name)
-        {
-            return Get<T>(f, name);
-        }
-
         static TreeNode Node(TreeNodeCollection nodes, string text)
         {
             foreach (TreeNode n in nodes)
@@ -54,7 +49,7 @@ namespace Scheduler.Tests
 
         static void Tool(object s, string toolbar, string handler, int button)
         {
-            ToolBar bar = Ctl<ToolBar>(s, toolbar);
+            ToolBar bar = Get<ToolBar>(s, toolbar);
             Call(s, handler, bar, new ToolBarButtonClickEventArgs(bar.Buttons[button]));
         }
 
@@ -64,17 +59,17 @@ namespace Scheduler.Tests
         {
             Click(main, "menuItemNew_Click");
             frmSchedule s = (frmSchedule)main.ActiveMdiChild;
-            Ctl<NumericUpDown>(s, "StartHour").Value = 8;
-            Ctl<ComboBox>(s, "StartAMPM").Text = "AM";
-            Ctl<NumericUpDown>(s, "EndHour").Value = 12;
-            Ctl<ComboBox>(s, "EndAMPM").Text = "PM";
-            Ctl<NumericUpDown>(s, "DurationHour").Value = 1;
-            Ctl<NumericUpDown>(s, "DurationMinute").Value = 0;
-            Ctl<NumericUpDown>(s, "IntervalHour").Value = 0;
-            Ctl<NumericUpDown>(s, "IntervalMinute").Value = 0;
+            Get<NumericUpDown>(s, "StartHour").Value = 8;
+            Get<ComboBox>(s, "StartAMPM").Text = "AM";
+            Get<NumericUpDown>(s, "EndHour").Value = 12;
+            Get<ComboBox>(s, "EndAMPM").Text = "PM";
+            Get<NumericUpDown>(s, "DurationHour").Value = 1;
+            Get<NumericUpDown>(s, "DurationMinute").Value = 0;
+            Get<NumericUpDown>(s, "IntervalHour").Value = 0;
+            Get<NumericUpDown>(s, "IntervalMinute").Value = 0;
             string[] days = { "AllDayMonday", "AllDayTuesday", "AllDayWednesday", "AllDayThursday", "AllDayFriday", "AllDaySaturday", "AllDaySunday" };
             for (int d = 0; d < 7; d++)
-                Ctl<CheckBox>(s, days[d]).Checked = d < 2;
+                Get<CheckBox>(s, days[d]).Checked = d < 2;
             Answering("Yes", () => Click(main, "menuItemCreateBlankTimetable_Click"));
 
             bool fresh = Convert.ToInt32(Db("SELECT COUNT(*) FROM Room WHERE RoomCode = ?", "R" + tag)) == 0;
@@ -82,10 +77,10 @@ namespace Scheduler.Tests
                 Db("INSERT INTO Room (RoomCode, RoomName, RoomGroup, Description, Capacity, RoomType) VALUES (?, ?, 0, '', 40, '-Any Type-')", "R" + tag, "Room " + tag);
             Driving("frmRoomManagement", f =>
             {
-                TreeView rooms = Ctl<TreeView>(f, "RoomsTree");
+                TreeView rooms = Get<TreeView>(f, "RoomsTree");
                 rooms.SelectedNode = Node(rooms.Nodes, "R" + tag);
-                Ctl<Button>(f, "button2").PerformClick();
-                Ctl<Button>(f, "button1").PerformClick();
+                Get<Button>(f, "button2").PerformClick();
+                Get<Button>(f, "button1").PerformClick();
             }, () => { Tool(s, "atz", "RoomToolBar_ButtonClick", 0); return null; });
 
             if (fresh)
@@ -94,17 +89,17 @@ namespace Scheduler.Tests
                 Db("INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup, Description) VALUES (?, ?, 0, '')", l, l);
             Driving("frmCourseManagement", f =>
             {
-                TreeView courses = Ctl<TreeView>(f, "CoursesTree");
-                TreeView lecs = Ctl<TreeView>(f, "LecturersTree");
+                TreeView courses = Get<TreeView>(f, "CoursesTree");
+                TreeView lecs = Get<TreeView>(f, "LecturersTree");
                 courses.SelectedNode = Node(courses.Nodes, "C" + tag);
                 for (int i = 0; i < lecturers.Length; i++)
                 {
-                    Ctl<TextBox>(f, "SectionName").Text = ((char)('A' + i)).ToString();
+                    Get<TextBox>(f, "SectionName").Text = ((char)('A' + i)).ToString();
                     foreach (TreeNode n in lecs.Nodes)
                         if (n.Tag is clsLecturer && ((clsLecturer)n.Tag).LecturerCode == lecturers[i]) lecs.SelectedNode = n;
-                    Ctl<Button>(f, "button1").PerformClick();
+                    Get<Button>(f, "button1").PerformClick();
                 }
-                Ctl<Button>(f, "button2").PerformClick();
+                Get<Button>(f, "button2").PerformClick();
             }, () => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; });
             return s;
         }
@@ -147,7 +142,7 @@ namespace Scheduler.Tests
         // Timetable window with a "New Group" added under the root by the group toolbar.
         static TreeNode NewGroup(frmSchedule s)
         {
-            TreeView tree = Ctl<TreeView>(s, "groupTree");
+            TreeView tree = Get<TreeView>(s, "groupTree");
             tree.SelectedNode = tree.Nodes[0];
             Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 0);
             return tree.Nodes[0].LastNode;
@@ -157,15 +152,15 @@ namespace Scheduler.Tests
         static void ManualAdd(frmSchedule s, clsSection section)
         {
             ListView day = (ListView)s.DayScheduleList[0];
-            Ctl<TabControl>(s, "TabDayList").SelectedIndex = 0;
+            Get<TabControl>(s, "TabDayList").SelectedIndex = 0;
             Set(s, "_mouseX", day.Items[0].Bounds.Left + day.Columns[0].Width + 5);
             Set(s, "_mouseY", day.Items[0].Bounds.Top + 2);
             Driving("frmManualAddCourse", f =>
             {
-                foreach (ListViewItem item in Ctl<ListView>(f, "UnassignList").Items)
+                foreach (ListViewItem item in Get<ListView>(f, "UnassignList").Items)
                     item.Selected = item.Tag == section;
                 Click(f, "AddCourse_Click");
-                Ctl<Button>(f, "AddBtn").PerformClick();
+                Get<Button>(f, "AddBtn").PerformClick();
             }, () => Answering("Yes", () => Click(s, "manualAddCourse_Click")));
         }
 
@@ -175,21 +170,21 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
-                ListView list = Ctl<ListView>(s, "courseList");
+                ListView list = Get<ListView>(s, "courseList");
                 clsSection a = (clsSection)Sections(s)[0];
-                Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
                 s.CourseTab.SelectedIndex = 2;
                 list.Focus();
                 a.ItemAtListView.Selected = true;
                 Assert.True(list.Focused);
                 Driving("frmCourseManagement", f =>
                 {
-                    Ctl<TextBox>(f, "SectionName").Text = "Z";
-                    Ctl<TextBox>(f, "ClassSize").Text = "25";
-                    TreeView lecs = Ctl<TreeView>(f, "LecturersTree");
+                    Get<TextBox>(f, "SectionName").Text = "Z";
+                    Get<TextBox>(f, "ClassSize").Text = "25";
+                    TreeView lecs = Get<TreeView>(f, "LecturersTree");
                     foreach (TreeNode n in lecs.Nodes)
                         if (n.Tag is clsLecturer && ((clsLecturer)n.Tag).LecturerCode == "L2" + tag) lecs.SelectedNode = n;
-                    Ctl<Button>(f, "button1").PerformClick();
+                    Get<Button>(f, "button1").PerformClick();
                 }, () => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 1); return null; });
                 Assert.Equal("Z", a.sectionName);
                 Assert.Equal(25, a.sectionSize);
@@ -223,12 +218,12 @@ namespace Scheduler.Tests
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
                 clsSection a = (clsSection)Sections(s)[0];
                 ManualAdd(s, a);
-                Ctl<CheckBox>(s, "AllDayWednesday").Checked = true;
+                Get<CheckBox>(s, "AllDayWednesday").Checked = true;
                 Answering("No", () => Click(s, "cmdCreateSchedule_Click"));
-                Assert.Equal(2, Ctl<TabControl>(s, "TabDayList").TabPages.Count);
+                Assert.Equal(2, Get<TabControl>(s, "TabDayList").TabPages.Count);
                 Assert.Equal(new ArrayList { 0 }, a.theSlot);
                 Answering("Yes", () => Click(s, "cmdCreateSchedule_Click"));
-                Assert.Equal(3, Ctl<TabControl>(s, "TabDayList").TabPages.Count);
+                Assert.Equal(3, Get<TabControl>(s, "TabDayList").TabPages.Count);
                 Assert.Equal(12, s.slotList.Count);
                 Assert.Empty(a.theSlot);
                 Assert.Equal(0, ((clsSlot)s.slotList[0]).TotalCourse());
@@ -241,14 +236,14 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule source = SmallTimetable(main, tag, "L1" + tag);
-                TreeView tree = Ctl<TreeView>(source, "groupTree");
+                TreeView tree = Get<TreeView>(source, "groupTree");
                 tree.SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
                 Click(main, "copyToolStripMenuItemClick");
                 Answering("OK", () => Click(main, "pasteSpecialMenuItemClick"));
                 Assert.Single(Sections(source));
                 frmSchedule other = SmallTimetable(main, Tag());
                 Assert.Same(other, main.ActiveMdiChild);
-                Ctl<TreeView>(other, "groupTree").SelectedNode = Ctl<TreeView>(other, "groupTree").Nodes[0];
+                Get<TreeView>(other, "groupTree").SelectedNode = Get<TreeView>(other, "groupTree").Nodes[0];
                 Answering("OK", () => Click(main, "pasteSpecialMenuItemClick"));
                 Answering("OK", () => Click(main, "pasteFromTable"));
                 Assert.Empty(Sections(other));
@@ -259,12 +254,12 @@ namespace Scheduler.Tests
         static void MergeFirstSection(frmContainer main, frmSchedule source, frmSchedule target)
         {
             source.Activate();
-            Ctl<TreeView>(source, "groupTree").SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
+            Get<TreeView>(source, "groupTree").SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
             Click(main, "copyToolStripMenuItemClick");
             target.Activate();
             Application.DoEvents();
-            Ctl<TreeView>(target, "groupTree").SelectedNode = Ctl<TreeView>(target, "groupTree").Nodes[0];
-            Driving("frmMergeTimetable", f => Ctl<Button>(f, "OkBtn").PerformClick(),
+            Get<TreeView>(target, "groupTree").SelectedNode = Get<TreeView>(target, "groupTree").Nodes[0];
+            Driving("frmMergeTimetable", f => Get<Button>(f, "OkBtn").PerformClick(),
                 () => Answering("OK", () => Click(main, "pasteSpecialMenuItemClick")));
         }
 
@@ -295,7 +290,7 @@ namespace Scheduler.Tests
                 clsSection failed = Other(taken, own);
                 Assert.Equal("L1" + tag, failed.GetLecturerName());
                 Assert.Empty(failed.theSlot);
-                Assert.Same(failed, Ctl<ListView>(taken, "ayg").Items[0].Tag);
+                Assert.Same(failed, Get<ListView>(taken, "ayg").Items[0].Tag);
                 Assert.Equal(1, ((clsSlot)taken.slotList[0]).TotalCourse());
                 Assert.Same(own, ((clsSlot)taken.slotList[0]).GetCourse(0));
             });
@@ -307,7 +302,7 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
-                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                TreeView tree = Get<TreeView>(s, "groupTree");
                 TreeNode group = NewGroup(s);
                 tree.SelectedNode = ((clsSection)Sections(s)[0]).ItemAtTreeView;
                 Click(main, "menuItemCut_Click");
@@ -334,15 +329,15 @@ namespace Scheduler.Tests
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
                 Driving("frmCourseManagement", f =>
                 {
-                    TreeView courses = Ctl<TreeView>(f, "CoursesTree");
+                    TreeView courses = Get<TreeView>(f, "CoursesTree");
                     courses.SelectedNode = Node(courses.Nodes, "C" + tag);
-                    Ctl<TextBox>(f, "SectionName").Text = "A";
-                    Answering("OK", () => { Ctl<Button>(f, "button1").PerformClick(); return null; });
-                    Ctl<Button>(f, "button2").PerformClick();
+                    Get<TextBox>(f, "SectionName").Text = "A";
+                    Answering("OK", () => { Get<Button>(f, "button1").PerformClick(); return null; });
+                    Get<Button>(f, "button2").PerformClick();
                 }, () => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; });
                 Assert.Single(Sections(s));
-                Assert.Single(Ctl<ListView>(s, "courseList").Items);
-                Assert.Single(InGroup(Ctl<TreeView>(s, "groupTree").Nodes[0]));
+                Assert.Single(Get<ListView>(s, "courseList").Items);
+                Assert.Single(InGroup(Get<TreeView>(s, "groupTree").Nodes[0]));
             });
         }
 
@@ -352,7 +347,7 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
-                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                TreeView tree = Get<TreeView>(s, "groupTree");
                 TreeNode group = NewGroup(s);
                 clsSection a = (clsSection)Sections(s)[0];
                 ManualAdd(s, a);
@@ -360,7 +355,7 @@ namespace Scheduler.Tests
                 Click(main, "menuItemCut_Click");
                 tree.SelectedNode = group;
                 Click(main, "pasteFromTable");
-                Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
                 s.CourseTab.SelectedIndex = 0;
                 tree.Focus();
                 tree.SelectedNode = group;
@@ -379,7 +374,7 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
-                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                TreeView tree = Get<TreeView>(s, "groupTree");
                 TreeNode group = NewGroup(s);
                 clsSection a = (clsSection)Sections(s)[0];
                 tree.SelectedNode = a.ItemAtTreeView;
@@ -401,7 +396,7 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
-                TreeView tree = Ctl<TreeView>(s, "groupTree");
+                TreeView tree = Get<TreeView>(s, "groupTree");
                 TreeNode group = NewGroup(s);
                 clsSection a = (clsSection)Sections(s)[0];
                 tree.SelectedNode = a.ItemAtTreeView;
@@ -416,7 +411,7 @@ namespace Scheduler.Tests
                 Assert.Equal("L1" + tag, copy.GetLecturerName());
                 Assert.Equal(new ArrayList { copy.CourseCode + copy.sectionName }, InGroup(group));
                 Assert.Equal(new ArrayList { "C" + tag + "A" }, InGroup(tree.Nodes[0]));
-                Assert.Equal(2, Ctl<ListView>(s, "courseList").Items.Count);
+                Assert.Equal(2, Get<ListView>(s, "courseList").Items.Count);
             });
         }
 
@@ -430,15 +425,15 @@ namespace Scheduler.Tests
                 Assert.Empty(Sections(target));
                 source.Activate();
                 Application.DoEvents();
-                TreeView tree = Ctl<TreeView>(source, "groupTree");
+                TreeView tree = Get<TreeView>(source, "groupTree");
                 tree.SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
                 Click(main, "copyToolStripMenuItemClick");
                 target.Activate();
                 Application.DoEvents();
                 Assert.Same(target, main.ActiveMdiChild);
-                TreeView targetTree = Ctl<TreeView>(target, "groupTree");
+                TreeView targetTree = Get<TreeView>(target, "groupTree");
                 targetTree.SelectedNode = targetTree.Nodes[0];
-                Driving("frmMergeTimetable", f => Ctl<Button>(f, "OkBtn").PerformClick(),
+                Driving("frmMergeTimetable", f => Get<Button>(f, "OkBtn").PerformClick(),
                     () => Click(main, "pasteSpecialMenuItemClick"));
                 ArrayList merged = Sections(target);
                 Assert.Single(merged);
@@ -455,15 +450,15 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
-                TreeView tree = Ctl<TreeView>(s, "groupTree");
-                Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                TreeView tree = Get<TreeView>(s, "groupTree");
+                Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
                 tree.Focus();
                 tree.SelectedNode = ((clsSection)Sections(s)[0]).ItemAtTreeView;
                 Assert.True(tree.Focused);
                 Answering("Yes", () => { Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3); return null; });
                 Assert.Single(Sections(s));
                 Assert.Equal(new ArrayList { "C" + tag + "B" }, InGroup(tree.Nodes[0]));
-                Assert.Single(Ctl<ListView>(s, "courseList").Items);
+                Assert.Single(Get<ListView>(s, "courseList").Items);
             });
         }
 
@@ -473,7 +468,7 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
-                Ctl<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
                 s.CourseTab.SelectedIndex = 0;
                 Click(main, "doFind");
                 frmFind find = null;
@@ -482,18 +477,18 @@ namespace Scheduler.Tests
                 Assert.NotNull(find);
                 try
                 {
-                    Ctl<TextBox>(find, "FindText").Text = "l2" + tag;
-                    Ctl<Button>(find, "OkBtn").PerformClick();
-                    Assert.Equal("B", ((clsSectionInGroup)Ctl<TreeView>(s, "groupTree").SelectedNode.Tag).theSection.sectionName);
-                    Ctl<TextBox>(find, "FindText").Text = "c" + tag;
+                    Get<TextBox>(find, "FindText").Text = "l2" + tag;
+                    Get<Button>(find, "OkBtn").PerformClick();
+                    Assert.Equal("B", ((clsSectionInGroup)Get<TreeView>(s, "groupTree").SelectedNode.Tag).theSection.sectionName);
+                    Get<TextBox>(find, "FindText").Text = "c" + tag;
                     foreach (string next in new[] { "A", "B", "A" })
                     {
-                        Ctl<Button>(find, "OkBtn").PerformClick();
-                        Assert.Equal(next, ((clsSectionInGroup)Ctl<TreeView>(s, "groupTree").SelectedNode.Tag).theSection.sectionName);
+                        Get<Button>(find, "OkBtn").PerformClick();
+                        Assert.Equal(next, ((clsSectionInGroup)Get<TreeView>(s, "groupTree").SelectedNode.Tag).theSection.sectionName);
                     }
-                    Ctl<TextBox>(find, "FindText").Text = "nothing" + tag;
-                    Answering("OK", () => { Ctl<Button>(find, "OkBtn").PerformClick(); return null; });
-                    Ctl<Button>(find, "CancelBtn").PerformClick();
+                    Get<TextBox>(find, "FindText").Text = "nothing" + tag;
+                    Answering("OK", () => { Get<Button>(find, "OkBtn").PerformClick(); return null; });
+                    Get<Button>(find, "CancelBtn").PerformClick();
                     Assert.Equal("nothing" + tag, s.previousSearchText);
                 }
                 finally
@@ -510,7 +505,7 @@ namespace Scheduler.Tests
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
                 Assert.Equal(new[] { 480, 720, 60 }, new[] { s.GeneralData.StartTime, s.GeneralData.EndTime, s.GeneralData.DurationPerSlot });
-                TabControl days = Ctl<TabControl>(s, "TabDayList");
+                TabControl days = Get<TabControl>(s, "TabDayList");
                 Assert.Equal(new[] { "Monday", "Tuesday" }, new[] { days.TabPages[0].Text, days.TabPages[1].Text });
                 ListView monday = (ListView)s.DayScheduleList[0];
                 Assert.Equal(5, monday.Columns.Count);
@@ -523,8 +518,8 @@ namespace Scheduler.Tests
                 Assert.Equal(new[] { "L1" + tag, "L2" + tag }, new[] { ((clsSection)all[0]).GetLecturerName(), ((clsSection)all[1]).GetLecturerName() });
                 Assert.Equal(new[] { 30, 60 }, new[] { ((clsSection)all[0]).sectionSize, ((clsSection)all[0]).sectionDuration });
                 Assert.Equal(2, s.lecturerList.CountNode());
-                Assert.Equal(2, Ctl<ListView>(s, "courseList").Items.Count);
-                Assert.Equal(2, InGroup(Ctl<TreeView>(s, "groupTree").Nodes[0]).Count);
+                Assert.Equal(2, Get<ListView>(s, "courseList").Items.Count);
+                Assert.Equal(2, InGroup(Get<TreeView>(s, "groupTree").Nodes[0]).Count);
             });
         }
     }
