@@ -1198,7 +1198,7 @@ namespace Scheduler
 
             /// <summary>
             /// Returns true when a section of the given length, starting at slotID, would run
-            /// across a column boundary that differs from the day's column names in oldColumnNames.
+            /// across a column boundary that differs from the day's column names in aya.
             /// A mismatch means a break column sits between them. duration is counted in slot
             /// units.
             /// </summary>
@@ -1211,7 +1211,7 @@ namespace Scheduler
                 // because list-view column 0 is the label column.
                 int firstSlotID = getTabIndex(slotID) + 1;
                 ListView aList = (ListView)DayScheduleList[dayNo];
-                ArrayList oldColumnName = (ArrayList)oldColumnNames[dayNo];
+                ArrayList oldColumnName = (ArrayList)aya[dayNo];
                 
                 string currentSlot, oldSlot;
                 int loop, loop2;

@@ -48,7 +48,6 @@ namespace Scheduler
         private ArrayList roomFieldList = new ArrayList();
         private ArrayList courseGroupList = new ArrayList();
         private ArrayList lockList = new ArrayList();
-        private ArrayList oldColumnNames = new ArrayList();
         private ArrayList occurrenceList;
         private ArrayList slotExcluded;
         private ArrayList theDayEnglish;
