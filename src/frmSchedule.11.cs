@@ -107,11 +107,11 @@ namespace Scheduler
         public void ShowContainerCourseList()
         {
             clsSection section = theSectionList.FirstNode();
-            bak.Items.Clear();
+            pclocal.Items.Clear();
             if (ShowType.Equals("Not Assigned"))
-                bak.Columns[4].Width = 200;
+                pclocal.Columns[4].Width = 200;
             else
-                bak.Columns[4].Width = 0;
+                pclocal.Columns[4].Width = 0;
             while (section != null)
             {
                 AddToContainerListView(section, true);
@@ -126,7 +126,7 @@ namespace Scheduler
         /// </summary>
         public void AddToContainerListView(clsSection aNode, bool viewType)
         {
-            int itemNumber = bak.Items.Count + 1;
+            int itemNumber = pclocal.Items.Count + 1;
             bool showItem = true;
             ListViewItem item = new ListViewItem(itemNumber.ToString(), 0);
             // The slot text is also the assignment state the filters below test. Any assigned slot
@@ -170,7 +170,7 @@ namespace Scheduler
                 item.SubItems.Add(slotText);
                 item.SubItems.Add(aNode.errorMessage);
                 item.Tag = aNode;
-                bak.Items.Add(item);
+                pclocal.Items.Add(item);
             }
         }
 
@@ -210,7 +210,7 @@ namespace Scheduler
                     item.SubItems.Add("");
                 item.SubItems.Add(aNode.sectionName);
                 item.SubItems.Add(slotText);
-                bak.Items.Add(item);
+                pclocal.Items.Add(item);
             }
         }
 

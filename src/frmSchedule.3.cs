@@ -427,7 +427,7 @@ namespace Scheduler
             frmCourseManagement windowAddEditCourse = new
             frmCourseManagement(courseList, theSectionList,
             isDisplayLecturer, groupTree, theGroupTree,
-            lecturerList, roomDetailView, courseGroupList, CourseTreeView.Nodes[0], 
+            lecturerList, axc, courseGroupList, CourseTreeView.Nodes[0], 
             ttVersion);
             windowAddEditCourse.ShowDialog();
             if (CountBefore != courseList.Items.Count)
@@ -502,7 +502,7 @@ namespace Scheduler
             // course-group tree node can be moved.
             clsCourseGroup oldGroup = theSection.sectionGroupView;
             frmCourseManagement editClassWindow = new
-                frmCourseManagement(theSection, theSectionList, lecturerList, roomDetailView, courseGroupList, CourseTreeView.Nodes[0], this, isEdit);
+                frmCourseManagement(theSection, theSectionList, lecturerList, axc, courseGroupList, CourseTreeView.Nodes[0], this, isEdit);
             editClassWindow.ShowDialog();
 
             if (editClassWindow.DialogResult != DialogResult.Ignore)

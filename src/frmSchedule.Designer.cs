@@ -96,7 +96,6 @@ namespace Scheduler
         private System.Windows.Forms.TreeView CourseTreeView;
         private System.Windows.Forms.TreeView LecturerTreeView;
         private System.Windows.Forms.ListView courseList;
-        private System.Windows.Forms.ListView bak;
         private System.Windows.Forms.ListView axc;
         private System.Windows.Forms.ListView roomDetailView;
         private System.Windows.Forms.ListView lecturerListView;
@@ -383,7 +382,6 @@ namespace Scheduler
             this.CourseTreeView = new System.Windows.Forms.TreeView();
             this.LecturerTreeView = new System.Windows.Forms.TreeView();
             this.courseList = new System.Windows.Forms.ListView();
-            this.bak = new System.Windows.Forms.ListView();
             this.axc = new System.Windows.Forms.ListView();
             this.roomDetailView = new System.Windows.Forms.ListView();
             this.lecturerListView = new System.Windows.Forms.ListView();
@@ -1100,7 +1098,6 @@ namespace Scheduler
             this.tpCourses.Text = "Course";
             this.tpCourses.Controls.Add(this.toolBarCourseList);
             this.tpCourses.Controls.Add(this.courseList);
-            this.tpCourses.Controls.Add(this.bak);
             //
             // tpLecturers
             //
@@ -1178,21 +1175,6 @@ namespace Scheduler
             this.courseList.Columns.Add(this.describe);
             this.courseList.Location = new System.Drawing.Point(0, 42);
             this.courseList.Size = new System.Drawing.Size(860, 420);
-            //
-            // bak
-            //
-            this.bak.Name = "bak";
-            this.bak.View = System.Windows.Forms.View.Details;
-            this.bak.FullRowSelect = true;
-            this.bak.HideSelection = false;
-            this.bak.MultiSelect = false;
-            this.bak.Columns.Add("No", 100);
-            this.bak.Columns.Add("Code", 100);
-            this.bak.Columns.Add("Section", 100);
-            this.bak.Columns.Add("Slot", 100);
-            this.bak.Columns.Add("Error", 100);
-            this.bak.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.bak.Height = 110;
             //
             // axc
             //

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Reflection;
 using System.Windows.Forms;
 using Scheduler;
 using Xunit;
@@ -41,7 +42,8 @@ namespace Scheduler.Tests
             }
         }
 
-        // New window; two rooms; sections A1 (lecturer L1), A2 (L1), B1 (L2); blank timetable;
+        // New window; rooms R1 (any type), R2 (a new type); blank timetable; a new constraint group
+        // holding sections A1 (lecturer L1), A2 (L1), B1 (L2);
         // A1 placed on day 0, first time, room 0, and B1 on day 0, second time, room 1.
         static frmSchedule Timetable(out frmContainer main, out string id)
         {
@@ -59,10 +61,21 @@ namespace Scheduler.Tests
                     Get<TextBox>(f, "RoomCode").Text = r + tag;
                     Get<TextBox>(f, "RoomName").Text = "Room " + r + tag;
                     Get<TextBox>(f, "RoomCapacity").Text = "30";
-                    Get<ComboBox>(f, "RoomType").Text = "-Any Type-";
+                    Get<ComboBox>(f, "RoomType").Text = r == "R1" ? "-Any Type-" : "Type" + tag;
                     Click(f, "button2_Click");
                 }
             }, () => Call(s, "ShowRoomManagement"));
+            // Settings tab: 8 to 11 AM in one-hour slots, Monday and Tuesday.
+            Get<NumericUpDown>(s, "StartHour").Value = 8;
+            Get<NumericUpDown>(s, "EndHour").Value = 11;
+            Get<NumericUpDown>(s, "DurationHour").Value = 1;
+            Get<CheckBox>(s, "AllDayMonday").Checked = true;
+            Get<CheckBox>(s, "AllDayTuesday").Checked = true;
+            Answering("Yes", () => Click(m, "menuItemCreateBlankTimetable_Click"));
+            // The sections go into a new group of the constraint tree.
+            Call(s, "addGroup");
+            TreeView groups = Get<TreeView>(s, "groupTree");
+            groups.SelectedNode = groups.Nodes[0].LastNode;
             Driving<frmCourseManagement>(f =>
             {
                 foreach (string sec in new string[] { "A1|1", "A2|1", "B1|2" })
@@ -77,18 +90,11 @@ namespace Scheduler.Tests
                     Get<ComboBox>(f, "RoomType").Text = "-Any Type-";
                     TreeView lt = Get<TreeView>(f, "LecturersTree");
                     foreach (TreeNode n in lt.Nodes)
-                        if (n.Text.Contains("Lect" + sec.Substring(3) + " " + tag)) lt.SelectedNode = n;
+                        if (n.Text == "L" + sec.Substring(3) + tag) lt.SelectedNode = n;
                     Click(f, "button1_Click");
                 }
                 Click(f, "button2_Click");
             }, () => Call(s, "AddCourse"));
-            // Settings tab: 8 to 11 AM in one-hour slots, Monday and Tuesday.
-            Get<NumericUpDown>(s, "StartHour").Value = 8;
-            Get<NumericUpDown>(s, "EndHour").Value = 11;
-            Get<NumericUpDown>(s, "DurationHour").Value = 1;
-            Get<CheckBox>(s, "AllDayMonday").Checked = true;
-            Get<CheckBox>(s, "AllDayTuesday").Checked = true;
-            Answering("Yes", () => Click(m, "menuItemCreateBlankTimetable_Click"));
             Place(s, Section(s, "A" + id, "1"), 0, 1);
             Place(s, Section(s, "B" + id, "1"), 1, 2);
             return s;
@@ -116,26 +122,331 @@ namespace Scheduler.Tests
             }, () => Call(s, "manualPutCourse_Down", s.slotList[slotID], day.Items[row], column));
         }
 
-        [Fact]
-        public void LockAllAndUnlockAll()
+        // Runs a test on the small timetable; the main window is disposed after.
+        static void OnTimetable(Action<frmContainer, frmSchedule, string> test)
         {
             frmContainer main;
             string id;
             frmSchedule s = Timetable(out main, out id);
             try
             {
-                clsSection a1 = Section(s, "A" + id, "1"), b1 = Section(s, "B" + id, "1"), a2 = Section(s, "A" + id, "2");
-                Assert.Equal(1, a1.theSlot.Count);
-                Click(main, "menuItemLockAll_Click");
-                Assert.True(a1.isLock && b1.isLock);
-                Assert.False(a2.isLock);
-                Click(main, "menuItemUnlockAll_Click");
-                Assert.False(a1.isLock || b1.isLock);
+                test(main, s, id);
             }
             finally
             {
                 main.Dispose();
             }
+        }
+
+        // The right-click point of the container's status list (showing all sections), on the row
+        // of this section.
+        static void PointAt(frmContainer main, clsSection sec)
+        {
+            Get<ComboBox>(main, "SearchCourseList").SelectedItem = "All";
+            foreach (ListViewItem i in Get<ListView>(main, "TimetableCourseList").Items)
+                if (i.Tag == sec)
+                {
+                    Set(main, "TimetableListClickOrgX", i.Bounds.X + 2);
+                    Set(main, "TimetableListClickOrgY", i.Bounds.Y + 2);
+                }
+        }
+
+        static ArrayList Excluded(frmSchedule s)
+        {
+            return Get<ArrayList>(s, "slotExcluded");
+        }
+
+        [Fact]
+        public void LockAllAndUnlockAll()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsSection a1 = Section(s, "A" + id, "1"), b1 = Section(s, "B" + id, "1"), a2 = Section(s, "A" + id, "2");
+                Click(main, "menuItemLockAll_Click");
+                Assert.True(a1.isLock && b1.isLock);
+                Assert.False(a2.isLock);
+                Click(main, "menuItemUnlockAll_Click");
+                Assert.False(a1.isLock || b1.isLock);
+            });
+        }
+
+        [Fact]
+        public void LockAndUnlockInTheSelectedDay()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsSection a1 = Section(s, "A" + id, "1"), b1 = Section(s, "B" + id, "1");
+                TabControl days = Get<TabControl>(s, "TabDayList");
+                days.SelectedIndex = 1;
+                Click(main, "menuItemLockAllInDay_Click");
+                Assert.False(a1.isLock || b1.isLock);
+                days.SelectedIndex = 0;
+                Click(main, "menuItemLockAllInDay_Click");
+                Assert.True(a1.isLock && b1.isLock);
+                Click(main, "menuItemUnlockAllInDay_Click");
+                Assert.False(a1.isLock || b1.isLock);
+            });
+        }
+
+        [Fact]
+        public void LockAndUnlockASectionOfTheStatusList()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsSection a1 = Section(s, "A" + id, "1"), b1 = Section(s, "B" + id, "1"), a2 = Section(s, "A" + id, "2");
+                PointAt(main, a1);
+                Click(main, "lockCourseToolStripMenuItem_Click");
+                Assert.True(a1.isLock);
+                Assert.False(b1.isLock);
+                PointAt(main, a1);
+                Click(main, "menuItemUnlock_Click");
+                Assert.False(a1.isLock);
+                // A section with no slot can't be locked: the user is told so.
+                PointAt(main, a2);
+                Answering("OK", () => Click(main, "lockCourseToolStripMenuItem_Click"));
+                Assert.False(a2.isLock);
+            });
+        }
+
+        [Fact]
+        public void ExcludeAndIncludeTheSlotsOfADay()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                // Two rooms, three slots a day: Tuesday is slots 6 to 11.
+                Get<TabControl>(s, "TabDayList").SelectedIndex = 1;
+                Answering("Yes", () => Click(main, "buttonExcludeAllToolStripMenuItem_Click"));
+                Assert.Equal(new object[] { 6, 7, 8, 9, 10, 11 }, Excluded(s).ToArray());
+                Answering("Yes", () => Click(main, "menuItemIncludeAllInDay_Click"));
+                Assert.Empty(Excluded(s));
+            });
+        }
+
+        [Fact]
+        public void ExcludeAndIncludeAllSlotsKeepsTheUsedOnes()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                Answering("No", () => Click(main, "menuItemExcludeAllSlot_Click"));
+                Assert.Empty(Excluded(s));
+                Answering("Yes", () => Click(main, "menuItemExcludeAllSlot_Click"));
+                // A1 sits in slot 0 and B1 in slot 3: those stay usable.
+                Assert.Equal(10, Excluded(s).Count);
+                Assert.DoesNotContain(0, Excluded(s).ToArray());
+                Assert.DoesNotContain(3, Excluded(s).ToArray());
+                Answering("Yes", () => Click(main, "menuItemIncludeAllSlots_Click"));
+                Assert.Empty(Excluded(s));
+            });
+        }
+
+        [Fact]
+        public void CustomExcludeOneSlotOfOneRoom()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                Driving<frmCustomExclude>(f =>
+                {
+                    ComboBox day = Get<ComboBox>(f, "SpecificDay"), slot = Get<ComboBox>(f, "SpecificSlot");
+                    day.SelectedIndex = 1;
+                    slot.SelectedIndex = 2;
+                    Click(f, "AddBtn_Click");
+                    Get<ListBox>(f, "theSpecificRoom").SelectedIndex = 1;
+                    Click(f, "button4_Click");
+                    Click(f, "OKBtn_Click");
+                }, () => Click(main, "excludeIncludeSlotToolStripMenuItem_Click"));
+                // Tuesday (from 6), second slot (+2 rooms), second room (+1).
+                Assert.Equal(new object[] { 9 }, Excluded(s).ToArray());
+            });
+        }
+
+        [Fact]
+        public void ExcludeAndIncludeSections()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsSection a1 = Section(s, "A" + id, "1"), b1 = Section(s, "B" + id, "1"), a2 = Section(s, "A" + id, "2");
+                PointAt(main, a2);
+                Click(main, "excludeSectionToolStripMenuItem_Click");
+                Assert.True(a2.ExcludeSection);
+                PointAt(main, a2);
+                Click(main, "includeSectionToolStripMenuItem_Click");
+                Assert.False(a2.ExcludeSection);
+                // All sections: a locked one stays in.
+                PointAt(main, a1);
+                Click(main, "lockCourseToolStripMenuItem_Click");
+                Answering("Yes", () => Click(main, "selectAllAndExcludeMenuItem_Click"));
+                Assert.True(b1.ExcludeSection && a2.ExcludeSection);
+                Assert.False(a1.ExcludeSection);
+                Answering("Yes", () => Click(main, "selectAllAndIncludeMenuItem_Click"));
+                Assert.False(b1.ExcludeSection || a2.ExcludeSection);
+            });
+        }
+
+        [Fact]
+        public void HideAndShowSections()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsSection a1 = Section(s, "A" + id, "1"), a2 = Section(s, "A" + id, "2");
+                Answering("Yes", () => Click(main, "setHideMenuItem_Click"));
+                // Only sections with a slot are hidden.
+                Assert.True(a1.HideOutput);
+                Assert.False(a2.HideOutput);
+                Answering("Yes", () => Click(main, "setVisibleMenuItem_Click"));
+                Assert.False(a1.HideOutput);
+            });
+        }
+
+        [Fact]
+        public void HideAndShowLecturers()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsLecturer l1 = Section(s, "A" + id, "1").theLecturer, l2 = Section(s, "B" + id, "1").theLecturer;
+                Driving<frmSelectFewLecturer>(f =>
+                {
+                    BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+                    ((ListBox)typeof(frmSelectFew).GetField("ShownList", own).GetValue(f)).SelectedItem = l2.getLecturerName();
+                    typeof(frmSelectFew).GetMethod("MoveRightBtn_Click", own).Invoke(f, new object[] { null, EventArgs.Empty });
+                    typeof(frmSelectFew).GetMethod("OkBtn_Click", own).Invoke(f, new object[] { null, EventArgs.Empty });
+                }, () => Click(main, "hideShowFewLecturerMenuItem_Click"));
+                Assert.True(l2.hideLecturer);
+                Assert.False(l1.hideLecturer);
+            });
+        }
+
+        [Fact]
+        public void HighlightASectionAllSectionsAndClear()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsSection a1 = Section(s, "A" + id, "1"), b1 = Section(s, "B" + id, "1"), a2 = Section(s, "A" + id, "2");
+                PointAt(main, a1);
+                Click(main, "menuItemHighlightOrange_Click");
+                Assert.Equal(5, a1.sectionColor);
+                Assert.Equal(0, b1.sectionColor);
+                Click(main, "menuItemHighlightAllPurple_Click");
+                Assert.Equal(11, b1.sectionColor);
+                Assert.Equal(11, a2.sectionColor);
+                Click(main, "clearAllHlightMenuItem_Click");
+                Assert.Equal(0, a1.sectionColor + b1.sectionColor + a2.sectionColor);
+            });
+        }
+
+        [Fact]
+        public void SynchronizeDataWritesLecturersRoomsTypesAndCourses()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                Db("DELETE FROM Lecturer WHERE LecturerCode = ?", "L2" + id);
+                Answering("No", () => Click(main, "menuItemSynchronizeData_Click"));
+                Assert.Null(Db("SELECT RoomName FROM Room WHERE RoomCode = ?", "R1" + id));
+                Answering("Yes", () => Click(main, "menuItemSynchronizeData_Click"));
+                Assert.Equal("Lect2 " + id, Db("SELECT LecturerName FROM Lecturer WHERE LecturerCode = ?", "L2" + id));
+                Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Lecturer WHERE LecturerName = ?", "Lect1 " + id)));
+                Assert.Equal("Room R2" + id, Db("SELECT RoomName FROM Room WHERE RoomCode = ?", "R2" + id));
+                Assert.NotNull(Db("SELECT TypeID FROM RoomType WHERE RoomType = ?", "Type" + id));
+                Assert.Equal("Course A", Db("SELECT CourseName FROM Course WHERE CourseCode = ?", "A" + id));
+                Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Course WHERE CourseCode = ?", "A" + id)));
+                Assert.Equal(60L, Convert.ToInt64(Db("SELECT DefaultDuration FROM Course WHERE CourseCode = ?", "B" + id)));
+            });
+        }
+
+        [Fact]
+        public void GroupConstraintNotSameTimeKeepsOthersOffALockedSection()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsSection a1 = Section(s, "A" + id, "1"), b1 = Section(s, "B" + id, "1"), a2 = Section(s, "A" + id, "2");
+                Click(main, "menuItemLockAll_Click");
+                TreeView tree = Get<TreeView>(s, "groupTree");
+                clsGroup group = (clsGroup)tree.Nodes[0].LastNode.Tag;
+                Assert.Empty(a2.tabuList);
+                tree.SelectedNode = tree.Nodes[0].LastNode;
+                Driving<frmSetConstraint>(f =>
+                {
+                    Get<RadioButton>(f, "TimeSlotConstraint1").Checked = true;
+                    Click(f, "OKBtn_Click");
+                }, () => Call(s, "DetermineDoubleClick"));
+                Assert.Equal(1, group.TimeSlotConstraint);
+                // The sections before a locked one in the group may not take its time (those after
+                // it meet it as already placed when the scheduler reaches them).
+                Assert.Contains(b1, a2.tabuList.ToArray());
+                Assert.Contains(b1, a1.tabuList.ToArray());
+            });
+        }
+
+        [Fact]
+        public void CourseGroupConstraint()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                Call(s, "AddNewCourseGroup");
+                TreeView tree = Get<TreeView>(s, "CourseTreeView");
+                TreeNode node = null;
+                foreach (TreeNode n in tree.Nodes[0].Nodes)
+                    if (n.Tag is clsCourseGroup) node = n;
+                clsCourseGroup group = (clsCourseGroup)node.Tag;
+                tree.SelectedNode = node;
+                Driving<frmSetGroupConstraint>(f =>
+                {
+                    Get<RadioButton>(f, "ElectiveRadio").Checked = true;
+                    Click(f, "OkBtn_Click");
+                }, () => Click(s, "courseGroupTree_DoubleClick"));
+                Assert.Equal(2, group.timeConstraint);
+            });
+        }
+
+        [Fact]
+        public void LecturerPreferencesAndResetAll()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsLecturer l1 = Section(s, "A" + id, "1").theLecturer;
+                foreach (ListViewItem i in Get<ListView>(s, "axc").Items)
+                    i.Selected = i.Tag == l1;
+                Driving<frmLecturerPreferences>(f =>
+                {
+                    Get<ComboBox>(f, "DayCombo").SelectedIndex = 1;
+                    Get<ComboBox>(f, "SlotCombo").SelectedIndex = 2;
+                    Get<ComboBox>(f, "TimeIncludeCombo").SelectedIndex = 1;
+                    Click(f, "AddTimeBtn_Click");
+                    Get<ComboBox>(f, "RoomCombo").SelectedIndex = 1;
+                    Click(f, "AddRoomBtn_Click");
+                    Get<CheckBox>(f, "TimeMandatoryChk").Checked = true;
+                    Click(f, "OkBtn_Click");
+                }, () => Click(s, "cmdLecturerPreferences_Click"));
+                Assert.Equal("Tuesday", l1.theSpecificDay[0]);
+                Assert.Equal(((ListView)s.DayScheduleList[1]).Columns[2].Text, l1.theSpecificTime[0]);
+                Assert.Equal(false, l1.theTimeInclusion[0]);
+                Assert.Equal("R2" + id, l1.theSpecificRoom[0]);
+                Assert.True(l1.TimePreference);
+                Answering("Yes", () => Click(main, "menuItemResetLecturerPreference_Click"));
+                Assert.Empty(l1.theSpecificDay);
+                Assert.Empty(l1.theSpecificRoom);
+                Assert.False(l1.TimePreference);
+            });
+        }
+
+        [Fact]
+        public void TimeSlotSpreadOfAllLecturers()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsLecturer l1 = Section(s, "A" + id, "1").theLecturer, l2 = Section(s, "B" + id, "1").theLecturer;
+                Driving<frmInputBox>(f =>
+                {
+                    Get<TextBox>(f, "InputTxt").Text = "3";
+                    Click(f, "OkBtn_Click");
+                }, () => Answering("Yes", () => Click(main, "menuItemTimeSpreadMandatory_Click")));
+                Assert.Equal(2, l1.spreadOption);
+                Assert.Equal(3, l2.spreadSize);
+                Answering("Yes", () => Click(main, "menuItemTimeSpreadBestEffort_Click"));
+                Assert.Equal(1, l2.spreadOption);
+                Assert.Equal(3, l2.spreadSize);
+                Answering("No", () => Click(main, "menuItemTimeSpreadIgnore_Click"));
+                Assert.Equal(1, l1.spreadOption);
+            });
         }
     }
 }
