@@ -45,7 +45,7 @@ namespace Scheduler.Tests
         // New window; rooms R1 (any type), R2 (a new type); blank timetable; a new constraint group
         // holding sections A1 (lecturer L1), A2 (L1), B1 (L2);
         // A1 placed on day 0, first time, room 0, and B1 on day 0, second time, room 1.
-        static frmSchedule Timetable(out frmContainer main, out string id)
+        static frmSchedule Timetable(out frmContainer main, out string id, bool withBreak = false)
         {
             id = Guid.NewGuid().ToString("N").Substring(0, 6);
             string tag = id;
@@ -71,33 +71,48 @@ namespace Scheduler.Tests
             Get<NumericUpDown>(s, "DurationHour").Value = 1;
             Get<CheckBox>(s, "AllDayMonday").Checked = true;
             Get<CheckBox>(s, "AllDayTuesday").Checked = true;
+            if (withBreak)
+            {
+                // A break from 9 to 10 AM on all days.
+                Get<NumericUpDown>(s, "BreakStartHour").Value = 9;
+                Get<NumericUpDown>(s, "BreakEndHour").Value = 10;
+                Get<TextBox>(s, "avu").Text = "Break";
+                Click(s, "cmdAddBreak_Click");
+            }
             Answering("Yes", () => Click(m, "menuItemCreateBlankTimetable_Click"));
             // The sections go into a new group of the constraint tree.
             Call(s, "addGroup");
             TreeView groups = Get<TreeView>(s, "groupTree");
             groups.SelectedNode = groups.Nodes[0].LastNode;
+            AddSections(s, tag, "A1|1|1", "A2|1|1", "B1|2|1");
+            Place(s, Section(s, "A" + id, "1"), 0, 1);
+            Place(s, Section(s, "B" + id, "1"), 1, 2);
+            return s;
+        }
+
+        // Course-management dialog: one section per "course letter, section, lecturer, hours".
+        static void AddSections(frmSchedule s, string tag, params string[] sections)
+        {
             Driving<frmCourseManagement>(f =>
             {
-                foreach (string sec in new string[] { "A1|1", "A2|1", "B1|2" })
+                foreach (string sec in sections)
                 {
-                    Get<TextBox>(f, "CourseCode").Text = sec.Substring(0, 1) + tag;
-                    Get<TextBox>(f, "CourseName").Text = "Course " + sec.Substring(0, 1);
-                    Get<TextBox>(f, "SectionName").Text = sec.Substring(1, 1);
-                    Get<NumericUpDown>(f, "ClassHour").Value = 1;
+                    string[] v = sec.Split('|');
+                    Get<TextBox>(f, "CourseCode").Text = v[0].Substring(0, 1) + tag;
+                    Get<TextBox>(f, "CourseName").Text = "Course " + v[0].Substring(0, 1);
+                    Get<TextBox>(f, "SectionName").Text = v[0].Substring(1);
+                    Get<NumericUpDown>(f, "ClassHour").Value = int.Parse(v[2]);
                     Get<NumericUpDown>(f, "ClassMin").Value = 0;
                     Get<TextBox>(f, "ClassSize").Text = "20";
                     Get<TextBox>(f, "FreqPerWeek").Text = "1";
                     Get<ComboBox>(f, "RoomType").Text = "-Any Type-";
                     TreeView lt = Get<TreeView>(f, "LecturersTree");
                     foreach (TreeNode n in lt.Nodes)
-                        if (n.Text == "L" + sec.Substring(3) + tag) lt.SelectedNode = n;
+                        if (n.Text == "L" + v[1] + tag) lt.SelectedNode = n;
                     Click(f, "button1_Click");
                 }
                 Click(f, "button2_Click");
             }, () => Call(s, "AddCourse"));
-            Place(s, Section(s, "A" + id, "1"), 0, 1);
-            Place(s, Section(s, "B" + id, "1"), 1, 2);
-            return s;
         }
 
         static clsSection Section(frmSchedule s, string code, string name)
@@ -107,27 +122,28 @@ namespace Scheduler.Tests
             return null;
         }
 
-        // Manual add through the slot's dialog: room row, time column of day 0.
-        static void Place(frmSchedule s, clsSection sec, int row, int column)
+        // Manual add through the slot's dialog: room row, time column of the day.
+        static void Place(frmSchedule s, clsSection sec, int row, int column, int dayNo = 0, bool spanBreak = false)
         {
-            ListView day = (ListView)s.DayScheduleList[0];
-            int slotID = (int)Call(s, "getSlotByIndex", 0, row, column);
+            ListView day = (ListView)s.DayScheduleList[dayNo];
+            int slotID = (int)Call(s, "getSlotByIndex", dayNo, row, column);
             Driving<frmManualAddCourse>(f =>
             {
                 ListView u = Get<ListView>(f, "UnassignList");
                 foreach (ListViewItem i in u.Items)
                     i.Selected = i.Tag == sec;
                 Click(f, "AddCourse_Click");
+                Get<CheckBox>(f, "spanBreakChk").Checked = spanBreak;
                 Click(f, "AddBtn_Click");
             }, () => Call(s, "manualPutCourse_Down", s.slotList[slotID], day.Items[row], column));
         }
 
         // Runs a test on the small timetable; the main window is disposed after.
-        static void OnTimetable(Action<frmContainer, frmSchedule, string> test)
+        static void OnTimetable(Action<frmContainer, frmSchedule, string> test, bool withBreak = false)
         {
             frmContainer main;
             string id;
-            frmSchedule s = Timetable(out main, out id);
+            frmSchedule s = Timetable(out main, out id, withBreak);
             try
             {
                 test(main, s, id);
@@ -447,6 +463,41 @@ namespace Scheduler.Tests
                 Answering("No", () => Click(main, "menuItemTimeSpreadIgnore_Click"));
                 Assert.Equal(1, l1.spreadOption);
             });
+        }
+   
+        [Fact]
+        public void LockAndExcludeRefuseEachOther()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                clsSection a1 = Section(s, "A" + id, "1"), b1 = Section(s, "B" + id, "1");
+                PointAt(main, a1);
+                Click(main, "lockCourseToolStripMenuItem_Click");
+                PointAt(main, a1);
+                Answering("OK", () => Click(main, "excludeSectionToolStripMenuItem_Click"));
+                Assert.False(a1.ExcludeSection);
+                PointAt(main, b1);
+                Click(main, "excludeSectionToolStripMenuItem_Click");
+                PointAt(main, b1);
+                Answering("OK", () => Click(main, "lockCourseToolStripMenuItem_Click"));
+                Assert.False(b1.isLock);
+            });
+        }
+
+        [Fact]
+        public void ASectionSpansABreakOnlyWhenAllowed()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                // A day keeps 8-9 and 10-11; a two-hour section there runs over the break.
+                Assert.Equal(3, ((ListView)s.DayScheduleList[1]).Columns.Count);
+                AddSections(s, id, "C1|2|2");
+                clsSection c1 = Section(s, "C" + id, "1");
+                Answering("OK", () => { Place(s, c1, 0, 1, 1); return null; });
+                Assert.Empty(c1.theSlot);
+                Place(s, c1, 0, 1, 1, true);
+                Assert.Single(c1.theSlot);
+            }, true);
         }
     }
 }
