@@ -272,6 +272,15 @@ namespace Scheduler.Tests
                 }, () => Click(main, "excludeIncludeSlotToolStripMenuItem_Click"));
                 // Tuesday (from 6), second slot (+2 rooms), second room (+1).
                 Assert.Equal(new object[] { 9 }, Excluded(s).ToArray());
+                // A room with no time: every slot of that room, here to include.
+                Driving<frmCustomExclude>(f =>
+                {
+                    Get<RadioButton>(f, "includeSlot").Checked = true;
+                    Get<ListBox>(f, "theSpecificRoom").SelectedIndex = 1;
+                    Click(f, "button4_Click");
+                    Click(f, "OKBtn_Click");
+                }, () => Click(main, "excludeIncludeSlotToolStripMenuItem_Click"));
+                Assert.Empty(Excluded(s));
             });
         }
 
@@ -313,21 +322,34 @@ namespace Scheduler.Tests
             });
         }
 
+        // Moves this key from the Shown list to the Hidden list of a hide/show dialog and presses OK.
+        static void HideFew<T>(frmContainer main, string handler, string key) where T : frmSelectFew
+        {
+            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            Driving<T>(f =>
+            {
+                ((ListBox)typeof(frmSelectFew).GetField("ShownList", own).GetValue(f)).SelectedItem = key;
+                typeof(frmSelectFew).GetMethod("MoveRightBtn_Click", own).Invoke(f, new object[] { null, EventArgs.Empty });
+                typeof(frmSelectFew).GetMethod("OkBtn_Click", own).Invoke(f, new object[] { null, EventArgs.Empty });
+            }, () => Click(main, handler));
+        }
+
         [Fact]
-        public void HideAndShowLecturers()
+        public void HideAndShowLecturersRoomsAndCourseGroups()
         {
             OnTimetable((main, s, id) =>
             {
                 clsLecturer l1 = Section(s, "A" + id, "1").theLecturer, l2 = Section(s, "B" + id, "1").theLecturer;
-                Driving<frmSelectFewLecturer>(f =>
-                {
-                    BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
-                    ((ListBox)typeof(frmSelectFew).GetField("ShownList", own).GetValue(f)).SelectedItem = l2.getLecturerName();
-                    typeof(frmSelectFew).GetMethod("MoveRightBtn_Click", own).Invoke(f, new object[] { null, EventArgs.Empty });
-                    typeof(frmSelectFew).GetMethod("OkBtn_Click", own).Invoke(f, new object[] { null, EventArgs.Empty });
-                }, () => Click(main, "hideShowFewLecturerMenuItem_Click"));
+                HideFew<frmSelectFewLecturer>(main, "hideShowFewLecturerMenuItem_Click", l2.getLecturerName());
                 Assert.True(l2.hideLecturer);
                 Assert.False(l1.hideLecturer);
+                HideFew<frmSelectRoom>(main, "hideShowFewRoomsMenuItem_Click", "R1" + id);
+                Assert.True(s.roomList.GetRoom("R1" + id).hideOutput);
+                Assert.False(s.roomList.GetRoom("R2" + id).hideOutput);
+                Call(s, "AddNewCourseGroup");
+                clsCourseGroup group = (clsCourseGroup)Get<ArrayList>(s, "courseGroupList")[0];
+                HideFew<frmSelectFewGroup>(main, "hideShowCourseGroupsMenuItem_Click", group.Name);
+                Assert.True(group.hideOutput);
             });
         }
 
