@@ -376,12 +376,15 @@ namespace Scheduler.Tests
         {
             OnTimetable((main, s, id) =>
             {
+                // L2 is missing from the database; L1 is there under another code.
                 Db("DELETE FROM Lecturer WHERE LecturerCode = ?", "L2" + id);
+                Db("UPDATE Lecturer SET LecturerCode = ? WHERE LecturerCode = ?", "X1" + id, "L1" + id);
                 Answering("No", () => Click(main, "menuItemSynchronizeData_Click"));
                 Assert.Null(Db("SELECT RoomName FROM Room WHERE RoomCode = ?", "R1" + id));
                 Answering("Yes", () => Click(main, "menuItemSynchronizeData_Click"));
                 Assert.Equal("Lect2 " + id, Db("SELECT LecturerName FROM Lecturer WHERE LecturerCode = ?", "L2" + id));
                 Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Lecturer WHERE LecturerName = ?", "Lect1 " + id)));
+                Assert.Equal("X1" + id, Section(s, "A" + id, "1").theLecturer.LecturerCode);
                 Assert.Equal("Room R2" + id, Db("SELECT RoomName FROM Room WHERE RoomCode = ?", "R2" + id));
                 Assert.NotNull(Db("SELECT TypeID FROM RoomType WHERE RoomType = ?", "Type" + id));
                 Assert.Equal("Course A", Db("SELECT CourseName FROM Course WHERE CourseCode = ?", "A" + id));
@@ -411,6 +414,27 @@ namespace Scheduler.Tests
                 // it meet it as already placed when the scheduler reaches them).
                 Assert.Contains(b1, a2.tabuList.ToArray());
                 Assert.Contains(b1, a1.tabuList.ToArray());
+            });
+        }
+
+        [Fact]
+        public void ConstraintDialogWantsASlotForSpecificTime()
+        {
+            OnTimetable((main, s, id) =>
+            {
+                TreeView tree = Get<TreeView>(s, "groupTree");
+                clsGroup group = (clsGroup)tree.Nodes[0].LastNode.Tag;
+                tree.SelectedNode = tree.Nodes[0].LastNode;
+                bool stayed = false;
+                Driving<frmSetConstraint>(f =>
+                {
+                    Get<RadioButton>(f, "TimeSlotConstraint1").Checked = true;
+                    Get<CheckBox>(f, "SpecificTime").Checked = true;
+                    Answering("OK", () => Click(f, "OKBtn_Click"));
+                    stayed = f.Visible;
+                }, () => Call(s, "DetermineDoubleClick"));
+                Assert.True(stayed);
+                Assert.Equal(0, group.TimeSlotConstraint);
             });
         }
 
@@ -474,14 +498,15 @@ namespace Scheduler.Tests
                 clsLecturer l1 = Section(s, "A" + id, "1").theLecturer, l2 = Section(s, "B" + id, "1").theLecturer;
                 Driving<frmInputBox>(f =>
                 {
-                    Get<TextBox>(f, "InputTxt").Text = "3";
+                    Get<TextBox>(f, "InputTxt").Text = "500";
                     Click(f, "OkBtn_Click");
                 }, () => Answering("Yes", () => Click(main, "menuItemTimeSpreadMandatory_Click")));
+                // The gap is capped at 200.
                 Assert.Equal(2, l1.spreadOption);
-                Assert.Equal(3, l2.spreadSize);
+                Assert.Equal(200, l2.spreadSize);
                 Answering("Yes", () => Click(main, "menuItemTimeSpreadBestEffort_Click"));
                 Assert.Equal(1, l2.spreadOption);
-                Assert.Equal(3, l2.spreadSize);
+                Assert.Equal(200, l2.spreadSize);
                 Answering("No", () => Click(main, "menuItemTimeSpreadIgnore_Click"));
                 Assert.Equal(1, l1.spreadOption);
             });
