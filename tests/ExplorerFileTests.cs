@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Scheduler;
+using Xunit;
+
+namespace Scheduler.Tests
+{
+    // The Timetable Explorer of frmContainer (folders and timetables in ScheduleGroup and
+    // Schedules), the File menu (new, save, save as, close, open again, properties) and the
+    // workgroup configuration, each through the main window's own handlers.
+    public class ExplorerFileTests : Support
+    {
+        static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        // Runs the action while each step in turn drives the next dialog it opens; a step takes a
+        // form it can drive and returns true. Message boxes are read and answered by Box.
+        static object Driving(Func<object> action, params Func<Form, bool>[] steps)
+        {
+            int next = 0;
+            List<Form> taken = new List<Form>();
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (next < steps.Length && f.Visible && f.IsHandleCreated && !taken.Contains(f) && steps[next](f))
+                    {
+                        taken.Add(f);
+                        next++;
+                        return;
+                    }
+            };
+            t.Start();
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                t.Stop();
+                Assert.Equal(steps.Length, next);
+            }
+        }
+
+        static Func<Form, bool> On<F>(Action<F> drive) where F : Form
+        {
+            return f =>
+            {
+                if (!(f is F)) return false;
+                f.BeginInvoke(drive, f);
+                return true;
+            };
+        }
+
+        // Answers a message box with this button, keeping its text in said.
+        static Func<Form, bool> Box(string button, List<string> said)
+        {
+            return f =>
+            {
+                if (!f.GetType().Name.Contains("MessageBox")) return false;
+                if (said != null) said.Add(Get<string>(f, "msgbox_text"));
+                foreach (Control c in f.Controls)
+                    if (c is Button && c.Text.Replace("&", "") == button)
+                        f.BeginInvoke((MethodInvoker)((Button)c).PerformClick);
+                return true;
+            };
+        }
+
+        static void Tool(object f, string bar, string handler, int button)
+        {
+            Call(f, handler, null, new ToolBarButtonClickEventArgs(Get<ToolBar>(f, bar).Buttons[button]));
+        }
+
+        static void Text(Form f, string name, string value)
+        {
+            Control c = Get<Control>(f, name);
+            if (c is NumericUpDown) ((NumericUpDown)c).Value = Convert.ToDecimal(value);
+            else c.Text = value;
+        }
+
+        static TreeNode Node(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                if (n.Text == text) return n;
+                TreeNode inner = Node(n.Nodes, text);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        static TreeNode Node(frmContainer main, string text)
+        {
+            return Node(Get<TreeView>(main, "ScheduleTree").Nodes, text);
+        }
+
+        static int Folder(string name, int parent)
+        {
+            Db("INSERT INTO ScheduleGroup (GroupName, Parent, Description) VALUES (?, ?, '')", name, parent);
+            return Convert.ToInt32(Db("SELECT ScheduleGroupID FROM ScheduleGroup WHERE GroupName = ?", name));
+        }
+
+        static int Timetable(string name, int folder)
+        {
+            Db("INSERT INTO Schedules (ScheduleName, ScheduleGroup, Description) VALUES (?, ?, '')", name, folder);
+            return Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", name));
+        }
+
+        static object Row(string sql, object id) { return Db(sql, id); }
+
+        // The right mouse button on a node, as the explorer's context menu is opened.
+        static void RightClick(frmContainer main, TreeNode n)
+        {
+            Call(main, "ScheduleTree_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, n.Bounds.X + 2, n.Bounds.Y + 2, 0));
+        }
+
+        // Save (or Save As) from the File menu, naming the timetable in the save dialog, inside
+        // the folder of that name when one is given.
+        static void Save(frmContainer main, string handler, string name, string folder)
+        {
+            Driving(() => Click(main, handler), On<frmSaveSchedule>(f =>
+            {
+                if (folder != null)
+                {
+                    foreach (ListViewItem i in Get<ListView>(f, "FolderList").Items)
+                        i.Selected = i.Text == folder;
+                    Click(f, "FolderList_DoubleClick");
+                }
+                Text(f, "txtScheduleName", name);
+                Click(f, "btnSave_Click");
+            }));
+        }
+
+        static frmSchedule New(frmContainer main)
+        {
+            Click(main, "menuItemNew_Click");
+            return (frmSchedule)main.ActiveMdiChild;
+        }
+
+        [Fact]
+        public void NewFolderIsMadeInTheSelectedFolder()
+        {
+            int parent = Folder("Parent " + U(), 0);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                TreeView tree = Get<TreeView>(main, "ScheduleTree");
+                TreeNode p = Node(main, (string)Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", parent));
+                tree.SelectedNode = p;
+                Click(main, "AddFolderRightToolStripMenuItemClick");
+
+                TreeNode made = p.LastNode;
+                Assert.StartsWith("New Folder ", made.Text);
+                Assert.Equal(parent, Convert.ToInt32(Db("SELECT Parent FROM ScheduleGroup WHERE ScheduleGroupID = ?", made.Tag)));
+                Assert.Equal(made.Text, Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", made.Tag));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void RenameWritesTheNewNameAndRefusesASiblingsName()
+        {
+            string a = "A " + U(), b = "B " + U(), c = "C " + U();
+            int parent = Folder("Parent " + U(), 0);
+            int ia = Folder(a, parent);
+            Folder(b, parent);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                TreeNode n = Node(main, a);
+                n.Parent.Expand();
+                RightClick(main, n);
+                Click(main, "databaseTreeViewMenuRename_Click");
+                Assert.True(n.IsEditing);
+                NodeLabelEditEventArgs e = new NodeLabelEditEventArgs(n, c);
+                Call(main, "ScheduleTree_AfterLabelEdit", null, e);
+                Assert.False(e.CancelEdit);
+                Assert.Equal(c, Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", ia));
+
+                // a sibling folder's name is refused, the row keeps its name and the edit reopens
+                List<string> said = new List<string>();
+                e = new NodeLabelEditEventArgs(n, b);
+                Driving(() => Call(main, "ScheduleTree_AfterLabelEdit", null, e), Box("OK", said));
+                Assert.True(e.CancelEdit);
+                Assert.Contains(b + " already exist", said[0]);
+                Assert.Equal(c, Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", ia));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        // Drag and drop: ItemDrag keeps the dragged node, DragOver finds the node under the
+        // pointer (screen coordinates), DragDrop moves it and its row.
+        static void Drag(frmContainer main, TreeNode from, TreeNode to)
+        {
+            Set(main, "treeNode_MouseDown", from);
+            Rectangle r = to.Bounds;
+            // GetNodeAt turns the screen point into tree coordinates with these offsets
+            Point p = main.PointToScreen(new Point(r.X + 5 + 2, r.Y + 65 + 2));
+            DataObject data = new DataObject(DataFormats.Bitmap, new Bitmap(1, 1));
+            DragEventArgs e = new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.Move);
+            Call(main, "ScheduleTree_DragOver", null, e);
+            Assert.Equal(DragDropEffects.Move, e.Effect);
+            Call(main, "ScheduleTree_DragDrop", null, e);
+        }
+
+        [Fact]
+        public void DragAndDropMovesTimetablesAndFolders()
+        {
+            string a = "A " + U(), b = "B " + U(), t = "T " + U();
+            int ia = Folder(a, 0), ib = Folder(b, 0);
+            int it = Timetable(t, ia);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                Drag(main, Node(main, t), Node(main, b));
+                Assert.Equal(ib, Convert.ToInt32(Db("SELECT ScheduleGroup FROM Schedules WHERE ID = ?", it)));
+                Assert.Equal(b, Node(main, t).Parent.Text);
+
+                // a folder dropped on Root goes to the top level
+                Drag(main, Node(main, b), Get<TreeView>(main, "ScheduleTree").Nodes[0]);
+                Assert.Equal(0, Convert.ToInt32(Db("SELECT Parent FROM ScheduleGroup WHERE ScheduleGroupID = ?", ib)));
+
+                Drag(main, Node(main, b), Node(main, a));
+                Assert.Equal(ia, Convert.ToInt32(Db("SELECT Parent FROM ScheduleGroup WHERE ScheduleGroupID = ?", ib)));
+                Assert.Equal(a, Node(main, b).Parent.Text);
+                Assert.Equal(b, Node(main, t).Parent.Text);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesAFolderWithItsTimetablesAndTheirFiles()
+        {
+            string a = "A " + U(), t = "T " + U();
+            int ia = Folder(a, 0);
+            int ib = Folder("B " + U(), ia);
+            int it = Timetable(t, ib);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string src = Get<string>(main, "sourceFolder") + it + ".src";
+                File.WriteAllText(src, "SCHEDULEDATA");
+                TreeNode n = Node(main, a);
+                RightClick(main, n);
+                Driving(() => Click(main, "databaseTreeViewMenuDelete_Click"), Box("Yes", null));
+                Assert.Null(Node(main, a));
+                Assert.Null(Node(main, t));
+                Assert.Equal(0L, Convert.ToInt64(Db("SELECT COUNT(*) FROM ScheduleGroup WHERE ScheduleGroupID IN (?, ?)", ia, ib)));
+                Assert.Equal(0L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Schedules WHERE ID = ?", it)));
+                Assert.False(File.Exists(src));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WorkgroupConfigurationIsSavedToSystemVariables()
+        {
+            string db = "db" + U();
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                Driving(() => Click(main, "menuItemWorkgroupConfiguration_Click"), On<frmDataBaseConfiguration>(f =>
+                {
+                    Get<CheckBox>(f, "EnableChk").Checked = true;
+                    Text(f, "DatabaseName", db); Text(f, "ServerName", "srv"); Text(f, "UserName", "usr");
+                    Text(f, "Password", "pw"); Text(f, "PortNumber", "1433");
+                    Click(f, "OkBtn_Click");
+                }));
+                string[] names = { "DatabaseType", "DatabaseName", "ServerName", "UserName", "UserPassword", "PortNumber", "EnableWorkgroup" };
+                string[] values = { "SQL Server", db, "srv", "usr", "pw", "1433", "1" };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM SystemVariables WHERE Variable = ?", names[i])));
+                    Assert.Equal(values[i], Db("SELECT VariableValue FROM SystemVariables WHERE Variable = ?", names[i]));
+                }
+
+                // turned off, only the flag changes
+                Driving(() => Click(main, "menuItemWorkgroupConfiguration_Click"), On<frmDataBaseConfiguration>(f =>
+                {
+                    Assert.True(Get<CheckBox>(f, "EnableChk").Checked);
+                    Get<CheckBox>(f, "EnableChk").Checked = false;
+                    Click(f, "OkBtn_Click");
+                }));
+                Assert.Equal("0", Db("SELECT VariableValue FROM SystemVariables WHERE Variable = 'EnableWorkgroup'"));
+                Assert.Equal(db, Db("SELECT VariableValue FROM SystemVariables WHERE Variable = 'DatabaseName'"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
