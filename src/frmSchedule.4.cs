@@ -847,6 +847,9 @@ namespace Scheduler
 					
 				}
 
+				// The setting controls show the loaded general data, since CreateBlankSchedule reads
+				// it back from them.
+				displayGeneralData();
 				// Excluded slots are kept sorted after loading, whatever order the file had.
 				slotExcluded.Sort();
 				RefreshExcludedSlotList();

@@ -653,7 +653,8 @@ namespace Scheduler
 
             theData = getFirstToken(data, ",");
             data = getRemainingToken(data, ",");
-            GeneralData.CustomDateAdded = Convert.ToBoolean(theData);
+            // SaveOtherConfiguration writes true here while the custom date list is empty.
+            GeneralData.CustomDateAdded = !Convert.ToBoolean(theData);
 
             theData = getFirstToken(data, ",");
             data = getRemainingToken(data, ",");

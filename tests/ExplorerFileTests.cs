@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Scheduler;
 using Xunit;
@@ -17,8 +18,11 @@ namespace Scheduler.Tests
 
         // Runs the action while each step in turn drives the next dialog it opens; a step takes a
         // form it can drive and returns true. Message boxes are read and answered by Box.
+        static Exception failed;
+
         static object Driving(Func<object> action, params Func<Form, bool>[] steps)
         {
+            failed = null;
             int next = 0;
             List<Form> taken = new List<Form>();
             Timer t = new Timer();
@@ -41,6 +45,7 @@ namespace Scheduler.Tests
             finally
             {
                 t.Stop();
+                Assert.Null(failed);
                 Assert.Equal(steps.Length, next);
             }
         }
@@ -50,7 +55,8 @@ namespace Scheduler.Tests
             return f =>
             {
                 if (!(f is F)) return false;
-                f.BeginInvoke(drive, f);
+                // a step that fails closes its dialog, so the test fails and does not hang
+                f.BeginInvoke((MethodInvoker)delegate { try { drive((F)f); } catch (Exception x) { failed = x; f.Close(); } });
                 return true;
             };
         }
@@ -260,6 +266,128 @@ namespace Scheduler.Tests
                 Assert.Equal(0L, Convert.ToInt64(Db("SELECT COUNT(*) FROM ScheduleGroup WHERE ScheduleGroupID IN (?, ?)", ia, ib)));
                 Assert.Equal(0L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Schedules WHERE ID = ?", it)));
                 Assert.False(File.Exists(src));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SaveWritesTheRowAndSourceFileAndSaveAsACopy()
+        {
+            string t = "T " + U(), copy = "Copy " + U();
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule s = New(main);
+                Save(main, "menuItemSave_Click", t, null);
+                int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", t));
+                Assert.Equal(0, Convert.ToInt32(Db("SELECT ScheduleGroup FROM Schedules WHERE ID = ?", id)));
+                Assert.Equal(t + " - " + id, s.Text);
+                string src = Get<string>(main, "sourceFolder") + id + ".src";
+                Assert.Equal(new[] { "SCHEDULEDATA", t + " - " + id }, File.ReadAllLines(src).Take(2));
+                Assert.NotNull(Node(main, t));
+
+                // a saved timetable saves in place; Save As makes a new row and file
+                Click(main, "menuItemSave_Click");
+                Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Schedules WHERE ScheduleName = ?", t)));
+                Save(main, "menuItemSaveAs_Click", copy, null);
+                int id2 = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", copy));
+                Assert.NotEqual(id, id2);
+                Assert.Equal(copy + " - " + id2, s.Text);
+                Assert.True(File.Exists(Get<string>(main, "sourceFolder") + id2 + ".src"));
+                Assert.NotNull(Node(main, copy));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        // A timetable as the user makes it: its general data and a break, the blank timetable, a
+        // room and two sections through their dialogs, then generated.
+        static void Fill(frmContainer main, frmSchedule s, string u)
+        {
+            Get<NumericUpDown>(s, "StartHour").Value = 9;
+            Get<NumericUpDown>(s, "EndHour").Value = 5;
+            Get<ComboBox>(s, "EndAMPM").Text = "PM";
+            Get<NumericUpDown>(s, "DurationMinute").Value = 30;
+            foreach (string d in new[] { "Monday", "Tuesday", "Wednesday" })
+                Get<CheckBox>(s, "AllDay" + d).Checked = true;
+            Get<NumericUpDown>(s, "BreakStartHour").Value = 12;
+            Get<NumericUpDown>(s, "BreakEndHour").Value = 1;
+            Get<ComboBox>(s, "BreakStartAMPM").Text = "PM";
+            Get<ComboBox>(s, "BreakEndAMPM").Text = "PM";
+            Click(s, "cmdAddBreak_Click");
+            Click(main, "menuItemCreateBlankTimetable_Click");
+            Driving(() => { Tool(s, "atz", "RoomToolBar_ButtonClick", 0); return null; }, On<frmRoomManagement>(f =>
+            {
+                Text(f, "RoomCode", "R" + u); Text(f, "RoomName", "R" + u); Text(f, "RoomCapacity", "40"); Text(f, "RoomType", "Lab");
+                Click(f, "button2_Click");
+                f.Close();
+            }));
+            Driving(() => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; }, On<frmCourseManagement>(f =>
+            {
+                foreach (string sec in new[] { "A", "B" })
+                {
+                    Text(f, "CourseCode", "C" + u); Text(f, "CourseName", "Course " + u); Text(f, "SectionName", sec);
+                    Text(f, "ClassSize", "20"); Text(f, "ClassHour", "1"); Text(f, "ClassMin", "0"); Text(f, "FreqPerWeek", "1");
+                    Get<ComboBox>(f, "GroupCombo").SelectedIndex = 0;
+                    Text(f, "RoomType", "Lab");
+                    Click(f, "button1_Click");
+                }
+                Click(f, "button2_Click");
+            }));
+            Driving(() => Click(main, "menuItemGenerateSchedule_Click"), On<frmGenerateSchedule>(f => Click(f, "OkBtn_Click")));
+        }
+
+        static string Sections(frmSchedule s)
+        {
+            string all = "";
+            for (clsSection c = Get<clsSectionList>(s, "theSectionList").FirstNode(); c != null; c = c.nextNode)
+                all += c.CourseCode + c.sectionName + " " + c.sectionSize + " " + c.sectionDuration + " @" + string.Join(",", c.theSlot.ToArray()) + ";";
+            return all;
+        }
+
+        static string General(frmSchedule s)
+        {
+            clsGeneralData g = s.GeneralData;
+            string all = g.StartTime + " " + g.EndTime + " " + g.DurationPerSlot + " " + g.IntervalBetweenSlot + " " + string.Join(",", g.DayToInclude);
+            foreach (clsBreakTime b in g.theBreakTime)
+                all += " " + b.Day + b.StartTime + "-" + b.EndTime;
+            return all;
+        }
+
+        [Fact]
+        public void CloseAndOpenAgainFromTheExplorerGivesWhatWasSaved()
+        {
+            string u = U(), t = "T " + u;
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule s = New(main);
+                Fill(main, s, u);
+                string general = General(s), sections = Sections(s);
+                Assert.StartsWith("540 1020 30 0 True,True,True,False", general);
+                Assert.EndsWith("720-780", general);
+                Assert.Contains("@", sections);
+                Assert.DoesNotContain("@;", sections);
+                Save(main, "menuItemSave_Click", t, null);
+                int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", t));
+
+                Click(main, "menuItemClose_Click");
+                Assert.Empty(main.MdiChildren);
+                Assert.Equal(0, Get<int>(main, "NumOpenDocument"));
+
+                Get<TreeView>(main, "ScheduleTree").SelectedNode = Node(main, t);
+                Click(main, "ScheduleTree_DoubleClick");
+                frmSchedule again = (frmSchedule)main.ActiveMdiChild;
+                Assert.NotSame(s, again);
+                Assert.Equal(t + " - " + id, again.Text);
+                Assert.Equal(general, General(again));
+                Assert.Equal(sections, Sections(again));
+                Assert.Equal(1, Get<int>(main, "NumOpenDocument"));
             }
             finally
             {
