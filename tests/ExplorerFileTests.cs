@@ -120,6 +120,7 @@ namespace Scheduler.Tests
         // The right mouse button on a node, as the explorer's context menu is opened.
         static void RightClick(frmContainer main, TreeNode n)
         {
+            n.EnsureVisible();
             Call(main, "ScheduleTree_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, n.Bounds.X + 2, n.Bounds.Y + 2, 0));
         }
 
@@ -180,7 +181,6 @@ namespace Scheduler.Tests
             try
             {
                 TreeNode n = Node(main, a);
-                n.Parent.Expand();
                 RightClick(main, n);
                 Click(main, "databaseTreeViewMenuRename_Click");
                 Assert.True(n.IsEditing);
@@ -207,6 +207,7 @@ namespace Scheduler.Tests
         // pointer (screen coordinates), DragDrop moves it and its row.
         static void Drag(frmContainer main, TreeNode from, TreeNode to)
         {
+            to.EnsureVisible();
             Set(main, "treeNode_MouseDown", from);
             Rectangle r = to.Bounds;
             // GetNodeAt turns the screen point into tree coordinates with these offsets
@@ -388,6 +389,67 @@ namespace Scheduler.Tests
                 Assert.Equal(general, General(again));
                 Assert.Equal(sections, Sections(again));
                 Assert.Equal(1, Get<int>(main, "NumOpenDocument"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PropertiesShowTheSavedNameAndDates()
+        {
+            string t = "T " + U();
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                New(main);
+                Save(main, "menuItemSave_Click", t, null);
+                int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", t));
+                DateTime created = DateTime.Parse((string)Db("SELECT CAST(DateCreated AS TEXT) FROM Schedules WHERE ID = ?", id));
+                List<string> said = new List<string>();
+                Driving(() => Click(main, "menuItemFileProperties_Click"), Box("OK", said));
+                Assert.StartsWith("Date Created:\t" + created.ToLongDateString() + " (" + created.ToLongTimeString() + ")", said[0]);
+
+                RightClick(main, Node(main, t));
+                Driving(() => Click(main, "databaseTreeViewMenuProperties_Click"), Box("OK", said));
+                Assert.StartsWith("File Name:\t" + t + "\nDate Created:\t" + created.ToLongDateString(), said[1]);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AnOpenTimetableIsRenamedInItsWindowAndIsNotDeleted()
+        {
+            string a = "A " + U(), t = "T " + U(), t2 = "T2 " + U();
+            int ia = Folder(a, 0);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule s = New(main);
+                Save(main, "menuItemSave_Click", t, a);
+                int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", t));
+                Assert.Equal(ia, Convert.ToInt32(Db("SELECT ScheduleGroup FROM Schedules WHERE ID = ?", id)));
+
+                TreeNode n = Node(main, t);
+                Call(main, "ScheduleTree_AfterLabelEdit", null, new NodeLabelEditEventArgs(n, t2));
+                Assert.Equal(t2, Db("SELECT ScheduleName FROM Schedules WHERE ID = ?", id));
+                Assert.Equal(t2 + " - " + id, s.Text);
+                Assert.Equal(t2, s.GetScheduleName());
+                n.Text = t2;
+
+                // the folder holding it is kept, with the timetable's row and file
+                List<string> said = new List<string>();
+                RightClick(main, Node(main, a));
+                Driving(() => Click(main, "databaseTreeViewMenuDelete_Click"), Box("Yes", null), Box("OK", said));
+                Assert.Contains("currently open", said[0]);
+                Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Schedules WHERE ID = ?", id)));
+                Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM ScheduleGroup WHERE ScheduleGroupID = ?", ia)));
+                Assert.True(File.Exists(Get<string>(main, "sourceFolder") + id + ".src"));
+                Assert.NotNull(Node(main, t2));
             }
             finally
             {
