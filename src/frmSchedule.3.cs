@@ -30,10 +30,11 @@ namespace Scheduler
                 else if (winSaveChange == DialogResult.Cancel)
                 {
                     e.Cancel = true;
+                    return;
                 }
             }
-            // The parent's open-document count is reduced on every pass through this handler,
-            // including when Cancel above keeps the form open.
+            // The parent's open-document count is reduced for each window that closes; Cancel
+            // above keeps the form open and counted.
             frmContainer parent = (frmContainer)this.ParentForm;
             parent.ReduceOpenDocument();
         }

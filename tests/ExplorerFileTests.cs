@@ -397,6 +397,29 @@ namespace Scheduler.Tests
         }
 
         [Fact]
+        public void ClosingAnUnsavedTimetableAsksAndCancelKeepsItOpenAndCounted()
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule s = New(main);
+                List<string> said = new List<string>();
+                Driving(() => Click(main, "menuItemClose_Click"), Box("Cancel", said));
+                Assert.StartsWith("Do you want to save change to Untitled", said[0]);
+                Assert.Same(s, main.ActiveMdiChild);
+                Assert.Equal(1, Get<int>(main, "NumOpenDocument"));
+
+                Driving(() => Click(main, "menuItemClose_Click"), Box("No", null));
+                Assert.Empty(main.MdiChildren);
+                Assert.Equal(0, Get<int>(main, "NumOpenDocument"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void PropertiesShowTheSavedNameAndDates()
         {
             string t = "T " + U();
