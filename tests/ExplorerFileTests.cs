@@ -112,7 +112,7 @@ namespace Scheduler.Tests
         static int Timetable(string name, int folder)
         {
             Db("INSERT INTO Schedules (ScheduleName, ScheduleGroup, Description) VALUES (?, ?, '')", name, folder);
-            return Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", name));
+            return Convert.ToInt32(Db("SELECT MAX(ID) FROM Schedules WHERE ScheduleName = ?", name));
         }
 
         static object Row(string sql, object id) { return Db(sql, id); }
@@ -207,6 +207,7 @@ namespace Scheduler.Tests
         // pointer (screen coordinates), DragDrop moves it and its row.
         static void Drag(frmContainer main, TreeNode from, TreeNode to)
         {
+            from.EnsureVisible();
             to.EnsureVisible();
             Set(main, "treeNode_MouseDown", from);
             Rectangle r = to.Bounds;
@@ -240,6 +241,16 @@ namespace Scheduler.Tests
                 Assert.Equal(ia, Convert.ToInt32(Db("SELECT Parent FROM ScheduleGroup WHERE ScheduleGroupID = ?", ib)));
                 Assert.Equal(a, Node(main, b).Parent.Text);
                 Assert.Equal(b, Node(main, t).Parent.Text);
+
+                // a timetable of the same name in the target folder refuses the drop
+                int same = Timetable(t, 0);
+                Call(main, "RefreshToolStripMenuItemClick");
+                TreeView tree = Get<TreeView>(main, "ScheduleTree");
+                List<string> said = new List<string>();
+                Driving(() => { Drag(main, Node(main, b).Nodes[0], tree.Nodes[0]); return null; }, Box("OK", said));
+                Assert.Contains(t + " already exist", said[0]);
+                Assert.Equal(ib, Convert.ToInt32(Db("SELECT ScheduleGroup FROM Schedules WHERE ID = ?", it)));
+                Assert.Equal(0, Convert.ToInt32(Db("SELECT ScheduleGroup FROM Schedules WHERE ID = ?", same)));
             }
             finally
             {
