@@ -431,6 +431,36 @@ namespace Scheduler.Tests
         }
 
         [Fact]
+        public void OpenFromTheFileMenuOpensASavedTimetableOnce()
+        {
+            string t = "T " + U();
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                New(main);
+                Save(main, "menuItemSave_Click", t, null);
+                int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", t));
+                Click(main, "menuItemClose_Click");
+                Func<Form, bool> pick = On<frmSaveSchedule>(f =>
+                {
+                    Text(f, "txtScheduleName", t);
+                    Click(f, "btnSave_Click");
+                });
+                Driving(() => Click(main, "menuItemOpen_Click"), pick);
+                Assert.Equal(t + " - " + id, main.ActiveMdiChild.Text);
+
+                // opened again, the open window is the one shown
+                Driving(() => Click(main, "menuItemOpen_Click"), pick);
+                Assert.Single(main.MdiChildren);
+                Assert.Equal(1, Get<int>(main, "NumOpenDocument"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
         public void PropertiesShowTheSavedNameAndDates()
         {
             string t = "T " + U();
