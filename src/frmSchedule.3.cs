@@ -246,6 +246,7 @@ namespace Scheduler
                 }
             }
             lecturerList.RefreshLecturerListView(TabDayList, roomDetailView, DayScheduleList, roomList, GeneralData);
+            lecturerList.RefreshLecturerListView(axc);
 
             if (position != -1 && position < roomDetailView.Items.Count)
             {

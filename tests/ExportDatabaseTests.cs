@@ -1,0 +1,321 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Scheduler;
+using Xunit;
+
+namespace Scheduler.Tests
+{
+    // Export (timetable file, Excel and CSV outputs) and import, and the Courses and Lecturers
+    // databases, each through frmContainer's menu handlers as the user reaches them.
+    public class ExportDatabaseTests : Support
+    {
+        // Runs open (which shows a modal form of type T) while a timer drives that form with act;
+        // the form is closed after act if act left it open.
+        static void InDialog<T>(Action<T> act, Action open) where T : Form
+        {
+            Exception failure = null;
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T && f.Visible)
+                    {
+                        t.Stop();
+                        try { act((T)f); }
+                        catch (Exception e) { failure = e; }
+                        if (f.Visible) f.Close();
+                        return;
+                    }
+            };
+            t.Start();
+            try { open(); }
+            finally { t.Stop(); }
+            if (failure != null) throw new Exception("in " + typeof(T).Name, failure);
+        }
+
+        static TreeNode Find(TreeNodeCollection nodes, Predicate<TreeNode> match)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                if (match(n)) return n;
+                TreeNode found = Find(n.Nodes, match);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        static string Tag()
+        {
+            return Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        // File > New, then a course and lecturer of the database added as a section through the
+        // Courses tab's Add button (frmCourseManagement), as the user does.
+        static frmSchedule NewTimetableWithSection(frmContainer main, string code, string lecturer)
+        {
+            Db("INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES (?, ?, 0, '', 1, 30, 60, 1)", code, "Name " + code);
+            Db("INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup, Description) VALUES (?, ?, 0, '')", "L" + code, lecturer);
+            Click(main, "menuItemNew_Click");
+            frmSchedule s = (frmSchedule)main.ActiveMdiChild;
+            ToolBar bar = Get<ToolBar>(s, "toolBarCourseList");
+            InDialog<frmCourseManagement>(cm =>
+            {
+                TreeView courses = Get<TreeView>(cm, "CoursesTree");
+                courses.SelectedNode = Find(courses.Nodes, n => n.ImageIndex == 2 && n.Text == code);
+                TreeView lecturers = Get<TreeView>(cm, "LecturersTree");
+                lecturers.SelectedNode = Find(lecturers.Nodes, n => n.ImageIndex == 2 && ((clsLecturer)n.Tag).LecturerCode == "L" + code);
+                Click(cm, "button1_Click");
+                Click(cm, "button2_Click");
+            }, () => Call(s, "ToolBarCourseList_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[0])));
+            Assert.Equal(code, Get<clsSectionList>(s, "theSectionList").FirstNode().CourseCode);
+            return s;
+        }
+
+        // Runs open while a timer answers the file dialog it shows (Mono's own dialog form) with
+        // this full file name, as the user types it and presses Save or Open.
+        static void InFileDialog(string file, Action open)
+        {
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().FullName.Contains("CommonDialog") && f.Visible)
+                    {
+                        t.Stop();
+                        foreach (Control c in f.Controls)
+                            if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList)
+                                c.Text = file;
+                        foreach (Control c in f.Controls)
+                            if (c is Button && (c.Text == "Save" || c.Text == "Open"))
+                                ((Button)c).PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+            try { open(); }
+            finally { t.Stop(); }
+        }
+
+        // Runs job on a new timetable holding one section of a new course taught by a new lecturer.
+        static void WithTimetable(Action<frmContainer, frmSchedule, string> job)
+        {
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string code = "E" + Tag();
+                job(main, NewTimetableWithSection(main, code, "Ann " + code), code);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        static string TempFile(string code, string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), code + "." + ext);
+        }
+
+        // File > Export > Timetable File writes the .TDat; File > Import reads it into a new
+        // window with the same section and lecturer (the offer to save answered No).
+        [Fact]
+        public void TimetableFileExportAndImport()
+        {
+            WithTimetable((main, s, code) =>
+            {
+                string file = TempFile(code, "TDat");
+                InFileDialog(file, () => Click(main, "menuItemExportTimetableFile_Click"));
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal("SCHEDULEDATA", lines[0]);
+                Assert.Equal("*EOF*", lines[lines.Length - 1]);
+                Assert.Contains(lines, l => l.StartsWith("ScheduleSection,") && l.Contains("," + code + ",") && l.Contains(",Ann " + code + ","));
+
+                InFileDialog(file, () => Answering("No", () => Click(main, "menuItemImport_Click")));
+                frmSchedule imported = (frmSchedule)main.ActiveMdiChild;
+                Assert.NotSame(s, imported);
+                clsSection section = Get<clsSectionList>(imported, "theSectionList").FirstNode();
+                Assert.Equal(code, section.CourseCode);
+                Assert.Equal("Ann " + code, section.theLecturer.getLecturerName());
+                File.Delete(file);
+            });
+        }
+
+        // A file that is not a timetable's is refused with the error message and its window closed.
+        [Fact]
+        public void ImportRefusesAFileThatIsNotATimetable()
+        {
+            WithTimetable((main, s, code) =>
+            {
+                string file = TempFile(code, "TDat");
+                File.WriteAllText(file, "ROOMDATA\n");
+                int before = main.MdiChildren.Length;
+                InFileDialog(file, () => Answering("OK", () => Click(main, "menuItemImport_Click")));
+                Application.DoEvents();
+                Assert.Equal(before, main.MdiChildren.Length);
+                File.Delete(file);
+            });
+        }
+
+        // File > Export > Timetable to Print in Excel, the dialog's defaults: a day's grid of the
+        // blank timetable made from the settings, one column a time slot.
+        [Fact]
+        public void TimetableToPrintInExcel()
+        {
+            WithTimetable((main, s, code) =>
+            {
+                // the timetable's settings as the user sets them: Monday, 8 to 11 AM, 1 hour slots
+                Get<NumericUpDown>(s, "StartHour").Value = 8;
+                Get<NumericUpDown>(s, "EndHour").Value = 11;
+                Get<NumericUpDown>(s, "DurationHour").Value = 1;
+                Get<CheckBox>(s, "AllDayMonday").Checked = true;
+                Click(main, "menuItemCreateBlankTimetable_Click");
+                string file = TempFile(code, "TOut");
+                InFileDialog(file, () => InDialog<frmExportExcel>(x => Click(x, "OkBtn_Click"),
+                    () => Click(main, "menuItemExportToExcel_Click")));
+                Assert.Equal(new[] { "Monday", "Room,08:00AM - 09:00AM,09:00AM - 10:00AM,10:00AM - 11:00AM", "EndOfData" }, File.ReadAllLines(file));
+                File.Delete(file);
+            });
+        }
+
+        // File > Export > Lecturer List: the lecturers' summary with the section's lecturer.
+        [Fact]
+        public void LecturerListToPrintInExcel()
+        {
+            WithTimetable((main, s, code) =>
+            {
+                string file = TempFile(code, "TOut");
+                InFileDialog(file, () => Click(main, "menuItemExportLacturerList_Click"));
+                Assert.Contains("Ann " + code, File.ReadAllText(file));
+                File.Delete(file);
+            });
+        }
+
+        // File > Export > Course List and CSV Export: the fields ticked in frmCSVExport in their
+        // order; the course list adds the running number, the CSV its header.
+        [Fact]
+        public void CourseListAndCsvExport()
+        {
+            WithTimetable((main, s, code) =>
+            {
+                Action<frmCSVExport> pick = f =>
+                {
+                    CheckedListBox fields = Get<CheckedListBox>(f, "FieldList");
+                    for (int i = 0; i < fields.Items.Count; i++)
+                        fields.SetItemChecked(i, i == 0 || i == 3);
+                    fields.SelectedIndex = 3;
+                    for (int i = 0; i < 3; i++)
+                        Click(f, "UpBtn_Click");
+                    Click(f, "OkBtn_Click");
+                };
+                string list = TempFile(code, "TOut");
+                InFileDialog(list, () => InDialog(pick, () => Click(main, "menuItemExportCourseList_Click")));
+                Assert.Equal(new[] { "No,Lecturer,Course Code", "1,Ann " + code + "," + code }, File.ReadAllLines(list));
+
+                string csv = TempFile(code, "csv");
+                InFileDialog(csv, () => InDialog(pick, () => Click(main, "menuItemExportToCSV_Click")));
+                Assert.Equal(new[] { "Lecturer,Course Code", "Ann " + code + "," + code }, File.ReadAllLines(csv));
+                File.Delete(list);
+                File.Delete(csv);
+            });
+        }
+
+        // The print options' Select Fields: the room-based list keeps the fields ticked in
+        // frmCSVExport, in order, and the page-per-lecturer choice.
+        [Fact]
+        public void PrintOptionsExportFields()
+        {
+            WithTimetable((main, s, code) =>
+            {
+                Get<RadioButton>(s, "rbRoomBased").Checked = true;
+                InDialog<frmCSVExport>(f =>
+                {
+                    CheckedListBox fields = Get<CheckedListBox>(f, "FieldList");
+                    for (int i = 0; i < fields.Items.Count; i++)
+                        fields.SetItemChecked(i, fields.Items[i].Equals("Room") || fields.Items[i].Equals("Course Code"));
+                    Get<CheckBox>(f, "PagePerLecturerChk").Checked = true;
+                    Click(f, "OkBtn_Click");
+                }, () => Click(s, "openExportFieldForm"));
+                Assert.Equal(new object[] { "Course Code", "Room" }, Get<ArrayList>(s, "roomFieldList").ToArray());
+                Assert.True(Get<clsPrintData>(s, "thePrintData").pagePerLecturer);
+            });
+        }
+
+        // File > Courses: a folder, a course in it, both renamed, then the folder deleted with
+        // its course.
+        [Fact]
+        public void CoursesDatabase()
+        {
+            string name = "C" + Tag();
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                InDialog<frmCourses>(f => ItemDatabase(f, "CoursesTree", "CourseCode", "CourseName", "Field_Enter", "Field_Enter", "Field_Leave", "Field_Leave", name,
+                    "SELECT GroupName FROM CourseGroup WHERE CourseGroupID = ?", "SELECT CourseCode FROM Course WHERE CourseID = ? AND CourseGroup = ?"),
+                    () => Click(main, "ManageCourses_Click"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        // File > Lecturers/Teachers: the same on LecturerGroup and Lecturer.
+        [Fact]
+        public void LecturersDatabase()
+        {
+            string name = "T" + Tag();
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                InDialog<frmLecturers>(f => ItemDatabase(f, "LecturersTree", "LecturerCode", "LecturerName", "LecturerCode_Enter", "LecturerName_Enter", "LecturerCode_Leave", "LecturerName_Leave", name,
+                    "SELECT GroupName FROM LecturerGroup WHERE LecturerGroupID = ?", "SELECT LecturerCode FROM Lecturer WHERE LecturerID = ? AND LecturerGroup = ?"),
+                    () => Click(main, "ManageInstructors_Click"));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        static void ItemDatabase(Form f, string treeName, string codeBox, string nameBox, string codeEnter, string nameEnter, string codeLeave, string nameLeave,
+            string name, string groupSql, string itemSql)
+        {
+            TreeView tree = Get<TreeView>(f, treeName);
+            ToolBar bar = Get<ToolBar>(f, "toolBar1");
+            Action<int> button = i => Call(f, "toolBar1_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[i]));
+            tree.SelectedNode = tree.Nodes[0];
+            button(0);
+            TreeNode folder = tree.Nodes[tree.Nodes.Count - 1];
+            Assert.Equal(0, folder.ImageIndex);
+            tree.SelectedNode = folder;
+            button(1);
+            TreeNode item = folder.LastNode;
+            Assert.Equal(2, item.ImageIndex);
+
+            TextBox names = Get<TextBox>(f, nameBox);
+            Call(f, nameEnter, names, EventArgs.Empty);
+            names.Text = "G" + name;
+            Call(f, nameLeave, names, EventArgs.Empty);
+            Assert.Equal("G" + name, Db(groupSql, folder.Tag));
+            Assert.Equal("G" + name, folder.Text);
+
+            tree.SelectedNode = item;
+            TextBox codes = Get<TextBox>(f, codeBox);
+            Call(f, codeEnter, codes, EventArgs.Empty);
+            codes.Text = name;
+            Call(f, codeLeave, codes, EventArgs.Empty);
+            Assert.Equal(name, Db(itemSql, item.Tag, folder.Tag));
+
+            tree.SelectedNode = folder;
+            Answering("Yes", () => Call(f, "delete_click"));
+            Assert.Null(Db(groupSql, folder.Tag));
+            Assert.Null(Db(itemSql, item.Tag, folder.Tag));
+            Assert.DoesNotContain(folder, tree.Nodes.Cast<TreeNode>());
+        }
+    }
+}
