@@ -53,9 +53,9 @@ namespace Scheduler.Tests
             return Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
-        // File > New, then a course and lecturer of the database added as a section through the
+        // File > New, then a course and lecturer of the database added as sections 1..n through the
         // Courses tab's Add button (frmCourseManagement), as the user does.
-        static frmSchedule NewTimetableWithSection(frmContainer main, string code, string lecturer)
+        static frmSchedule NewTimetableWithSection(frmContainer main, string code, string lecturer, int sections)
         {
             Db("INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES (?, ?, 0, '', 1, 30, 60, 1)", code, "Name " + code);
             Db("INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup, Description) VALUES (?, ?, 0, '')", "L" + code, lecturer);
@@ -68,7 +68,8 @@ namespace Scheduler.Tests
                 courses.SelectedNode = Find(courses.Nodes, n => n.ImageIndex == 2 && n.Text == code);
                 TreeView lecturers = Get<TreeView>(cm, "LecturersTree");
                 lecturers.SelectedNode = Find(lecturers.Nodes, n => n.ImageIndex == 2 && ((clsLecturer)n.Tag).LecturerCode == "L" + code);
-                Click(cm, "button1_Click");
+                for (int i = 0; i < sections; i++)
+                    Click(cm, "button1_Click");
                 Click(cm, "button2_Click");
             }, () => Call(s, "ToolBarCourseList_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[0])));
             Assert.Equal(code, Get<clsSectionList>(s, "theSectionList").FirstNode().CourseCode);
@@ -101,14 +102,14 @@ namespace Scheduler.Tests
             finally { t.Stop(); }
         }
 
-        // Runs job on a new timetable holding one section of a new course taught by a new lecturer.
-        static void WithTimetable(Action<frmContainer, frmSchedule, string> job)
+        // Runs job on a new timetable holding sections of a new course taught by a new lecturer.
+        static void WithTimetable(Action<frmContainer, frmSchedule, string> job, int sections = 1)
         {
             frmContainer main = ContainerTests.OpenContainer();
             try
             {
                 string code = "E" + Tag();
-                job(main, NewTimetableWithSection(main, code, "Ann " + code), code);
+                job(main, NewTimetableWithSection(main, code, "Ann " + code, sections), code);
             }
             finally
             {
@@ -182,7 +183,8 @@ namespace Scheduler.Tests
             });
         }
 
-        // File > Export > Lecturer List: the lecturers' summary with the section's lecturer.
+        // File > Export > Lecturer List: the Lecturers tab's list, the section's lecturer numbered 1
+        // with the course and section taught.
         [Fact]
         public void LecturerListToPrintInExcel()
         {
@@ -190,38 +192,78 @@ namespace Scheduler.Tests
             {
                 string file = TempFile(code, "TOut");
                 InFileDialog(file, () => Click(main, "menuItemExportLacturerList_Click"));
-                Assert.Contains("Ann " + code, File.ReadAllText(file));
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal("No,Lecturer,Course,Section", lines[0]);
+                Assert.StartsWith("1,Ann " + code, lines[1]);
+                Assert.EndsWith("," + code + " - Name " + code + ",1", lines[1]);
                 File.Delete(file);
             });
         }
 
         // File > Export > Course List and CSV Export: the fields ticked in frmCSVExport in their
-        // order; the course list adds the running number, the CSV its header.
+        // order (none ticked is refused); the course list numbers each course once when similar
+        // courses are grouped, the CSV has a header and a row a section.
         [Fact]
         public void CourseListAndCsvExport()
         {
             WithTimetable((main, s, code) =>
             {
-                Action<frmCSVExport> pick = f =>
+                Action<frmCSVExport, bool> pick = (f, group) =>
                 {
                     CheckedListBox fields = Get<CheckedListBox>(f, "FieldList");
                     for (int i = 0; i < fields.Items.Count; i++)
-                        fields.SetItemChecked(i, i == 0 || i == 3);
+                        fields.SetItemChecked(i, false);
+                    Answering("OK", () => Click(f, "OkBtn_Click"));
+                    Assert.True(f.Visible);
+                    fields.SetItemChecked(0, true);
+                    fields.SetItemChecked(3, true);
                     fields.SelectedIndex = 3;
                     for (int i = 0; i < 3; i++)
                         Click(f, "UpBtn_Click");
+                    Get<CheckBox>(f, "GroupSimilarChk").Checked = group;
                     Click(f, "OkBtn_Click");
                 };
                 string list = TempFile(code, "TOut");
-                InFileDialog(list, () => InDialog(pick, () => Click(main, "menuItemExportCourseList_Click")));
-                Assert.Equal(new[] { "No,Lecturer,Course Code", "1,Ann " + code + "," + code }, File.ReadAllLines(list));
+                InFileDialog(list, () => InDialog<frmCSVExport>(f => pick(f, true), () => Click(main, "menuItemExportCourseList_Click")));
+                Assert.Equal(new[] { "No,Lecturer,Course Code", "1,Ann " + code + "," + code, ",Ann " + code + "," }, File.ReadAllLines(list));
 
                 string csv = TempFile(code, "csv");
-                InFileDialog(csv, () => InDialog(pick, () => Click(main, "menuItemExportToCSV_Click")));
-                Assert.Equal(new[] { "Lecturer,Course Code", "Ann " + code + "," + code }, File.ReadAllLines(csv));
+                InFileDialog(csv, () => InDialog<frmCSVExport>(f => pick(f, false), () => Click(main, "menuItemExportToCSV_Click")));
+                Assert.Equal(new[] { "Lecturer,Course Code", "Ann " + code + "," + code, "Ann " + code + "," + code }, File.ReadAllLines(csv));
                 File.Delete(list);
                 File.Delete(csv);
-            });
+            }, 2);
+        }
+
+        // The explorer's context menu Export: the saved timetable's Source/<ID>.src copied to the
+        // chosen file, with the success message.
+        [Fact]
+        public void ExplorerExportsASavedTimetable()
+        {
+            string name = "W" + Tag();
+            Db("INSERT INTO ScheduleGroup (GroupName, Parent, Description) VALUES (?, 0, '')", name);
+            object folder = Db("SELECT ScheduleGroupID FROM ScheduleGroup WHERE GroupName = ?", name);
+            Db("INSERT INTO Schedules (ScheduleName, ScheduleGroup, Description, DateCreated, DateModified, ScheduleCreated, ScheduleGenerated, ScheduleAttempt) VALUES (?, ?, '', '', '', False, False, 1)", name, folder);
+            int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleGroup = ?", folder));
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                string source = Get<string>(main, "sourceFolder") + id + ".src";
+                File.WriteAllText(source, "SCHEDULEDATA\n" + name + "\n");
+                TreeView tree = Get<TreeView>(main, "ScheduleTree");
+                TreeNode node = Find(tree.Nodes, n => n.Text == name && id.Equals(n.Tag));
+                node.EnsureVisible();
+                Call(main, "ScheduleTree_MouseDown", tree, new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+                string file = TempFile(name, "TDat");
+                InFileDialog(file, () => Answering("OK", () => Click(main, "databaseTreeViewMenuExport_Click")));
+                Assert.Equal(File.ReadAllText(source), File.ReadAllText(file));
+                File.Delete(file);
+                File.Delete(source);
+            }
+            finally
+            {
+                main.Dispose();
+            }
         }
 
         // The print options' Select Fields: the room-based list keeps the fields ticked in
@@ -245,8 +287,8 @@ namespace Scheduler.Tests
             });
         }
 
-        // File > Courses: a folder, a course in it, both renamed, then the folder deleted with
-        // its course.
+        // File > Courses: a folder, a course in it, both renamed (a code another course has is
+        // refused), then the folder deleted with its courses.
         [Fact]
         public void CoursesDatabase()
         {
@@ -311,10 +353,22 @@ namespace Scheduler.Tests
             Call(f, codeLeave, codes, EventArgs.Empty);
             Assert.Equal(name, Db(itemSql, item.Tag, folder.Tag));
 
+            // a second item may not take that code: refused, its own code put back
+            button(1);
+            TreeNode other = folder.LastNode;
+            tree.SelectedNode = other;
+            string own = codes.Text;
+            Call(f, codeEnter, codes, EventArgs.Empty);
+            codes.Text = name;
+            Answering("OK", () => Call(f, codeLeave, codes, EventArgs.Empty));
+            Assert.Equal(own, codes.Text);
+            Assert.Equal(own, Db(itemSql, other.Tag, folder.Tag));
+
             tree.SelectedNode = folder;
             Answering("Yes", () => Call(f, "delete_click"));
             Assert.Null(Db(groupSql, folder.Tag));
             Assert.Null(Db(itemSql, item.Tag, folder.Tag));
+            Assert.Null(Db(itemSql, other.Tag, folder.Tag));
             Assert.DoesNotContain(folder, tree.Nodes.Cast<TreeNode>());
         }
     }
