@@ -123,7 +123,8 @@ namespace Scheduler.Tests
         }
 
         // File > Export > Timetable File writes the .TDat; File > Import reads it into a new
-        // window with the same section and lecturer (the offer to save answered No).
+        // window with the same section and lecturer (the offer to save answered No), which exports
+        // the same file again.
         [Fact]
         public void TimetableFileExportAndImport()
         {
@@ -142,6 +143,14 @@ namespace Scheduler.Tests
                 clsSection section = Get<clsSectionList>(imported, "theSectionList").FirstNode();
                 Assert.Equal(code, section.CourseCode);
                 Assert.Equal("Ann " + code, section.theLecturer.getLecturerName());
+                // exported again, the file is the same but for the window's title (and the custom
+                // dates' default, the day each window was made)
+                string again = TempFile(code + "b", "TDat");
+                InFileDialog(again, () => Click(main, "menuItemExportTimetableFile_Click"));
+                string[] relines = File.ReadAllLines(again);
+                Assert.NotEqual(lines[1], relines[1]);
+                Assert.Equal(lines.Where((l, i) => i != 1 && !l.StartsWith("ScheduleGeneralData,")), relines.Where((l, i) => i != 1 && !l.StartsWith("ScheduleGeneralData,")));
+                File.Delete(again);
                 File.Delete(file);
             });
         }
@@ -162,21 +171,37 @@ namespace Scheduler.Tests
             });
         }
 
-        // File > Export > Timetable to Print in Excel, the dialog's defaults: a day's grid of the
+        // The timetable's settings as the user sets them (Monday, 8 to 11 AM, 1 hour slots), then
+        // Timetable > Create Blank Timetable.
+        static void CreateBlank(frmContainer main, frmSchedule s)
+        {
+            Get<NumericUpDown>(s, "StartHour").Value = 8;
+            Get<NumericUpDown>(s, "EndHour").Value = 11;
+            Get<NumericUpDown>(s, "DurationHour").Value = 1;
+            Get<CheckBox>(s, "AllDayMonday").Checked = true;
+            Click(main, "menuItemCreateBlankTimetable_Click");
+        }
+
+        // File > Export > Timetable to Print in Excel (a time gap that does not divide the slots is
+        // refused), the dialog's defaults: a day's grid of the
         // blank timetable made from the settings, one column a time slot.
         [Fact]
         public void TimetableToPrintInExcel()
         {
             WithTimetable((main, s, code) =>
             {
-                // the timetable's settings as the user sets them: Monday, 8 to 11 AM, 1 hour slots
-                Get<NumericUpDown>(s, "StartHour").Value = 8;
-                Get<NumericUpDown>(s, "EndHour").Value = 11;
-                Get<NumericUpDown>(s, "DurationHour").Value = 1;
-                Get<CheckBox>(s, "AllDayMonday").Checked = true;
-                Click(main, "menuItemCreateBlankTimetable_Click");
+                CreateBlank(main, s);
                 string file = TempFile(code, "TOut");
-                InFileDialog(file, () => InDialog<frmExportExcel>(x => Click(x, "OkBtn_Click"),
+                InFileDialog(file, () => InDialog<frmExportExcel>(x =>
+                {
+                    // continuous time with a gap that does not divide the 60 minute slot: refused
+                    Get<RadioButton>(x, "TimeFormat2").Checked = true;
+                    Get<NumericUpDown>(x, "TimeGapUpDown").Value = 25;
+                    Answering("OK", () => Click(x, "OkBtn_Click"));
+                    Assert.True(x.Visible);
+                    Get<RadioButton>(x, "TimeFormat1").Checked = true;
+                    Click(x, "OkBtn_Click");
+                },
                     () => Click(main, "menuItemExportToExcel_Click")));
                 Assert.Equal(new[] { "Monday", "Room,08:00AM - 09:00AM,09:00AM - 10:00AM,10:00AM - 11:00AM", "EndOfData" }, File.ReadAllLines(file));
                 File.Delete(file);
