@@ -1,0 +1,288 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Scheduler;
+using Xunit;
+
+namespace Scheduler.Tests
+{
+    // Generating, the reports, printing and cross-checking, on a small timetable made through the
+    // program's own dialogs: rooms through frmRoomManagement, sections through frmCourseManagement.
+    public class GenerateReportTests : Support
+    {
+        static Exception failure;
+
+        // A step takes an open dialog of its type once, after the dialog is shown, and drives it
+        // from the message loop (so a dialog it opens in turn gets the next step).
+        internal static Func<Form, bool> On<F>(Action<F> drive) where F : Form
+        {
+            return delegate(Form f)
+            {
+                if (!(f is F)) return false;
+                f.BeginInvoke((MethodInvoker)delegate { try { drive((F)f); } catch (Exception e) { failure = e; f.Close(); } });
+                return true;
+            };
+        }
+
+        internal static Func<Form, bool> Answer(string button)
+        {
+            return delegate(Form f)
+            {
+                if (!f.GetType().Name.Contains("MessageBox")) return false;
+                foreach (Control c in f.Controls)
+                    if (c is Button && c.Text.Replace("&", "") == button)
+                        f.BeginInvoke((MethodInvoker)((Button)c).PerformClick);
+                return true;
+            };
+        }
+
+        // Runs the action while the steps, in turn, drive the dialogs it opens.
+        internal static object Driving(Func<object> action, params Func<Form, bool>[] steps)
+        {
+            int next = 0;
+            failure = null;
+            List<Form> taken = new List<Form>();
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (next < steps.Length && f.Visible && f.IsHandleCreated && !taken.Contains(f) && steps[next](f))
+                    {
+                        taken.Add(f);
+                        next++;
+                        return;
+                    }
+            };
+            t.Start();
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                t.Stop();
+                if (failure != null) throw new Exception("A dialog step failed", failure);
+                Assert.Equal(steps.Length, next);
+            }
+        }
+
+        internal static void Tool(frmSchedule s, string bar, string handler, int button)
+        {
+            Call(s, handler, null, new ToolBarButtonClickEventArgs(Get<ToolBar>(s, bar).Buttons[button]));
+        }
+
+        static void Text(Form f, string name, string value)
+        {
+            Control c = Get<Control>(f, name);
+            if (c is NumericUpDown) ((NumericUpDown)c).Value = Convert.ToDecimal(value);
+            else c.Text = value;
+        }
+
+        // Rooms as "code capacity type".
+        internal static void AddRooms(frmSchedule s, params string[] rooms)
+        {
+            List<Func<Form, bool>> steps = new List<Func<Form, bool>>();
+            steps.Add(On<frmRoomManagement>(f =>
+            {
+                foreach (string r in rooms)
+                {
+                    string[] p = r.Split(' ');
+                    Text(f, "RoomCode", p[0]); Text(f, "RoomName", p[0]); Text(f, "RoomCapacity", p[1]); Text(f, "RoomType", p[2]);
+                    Click(f, "button2_Click");
+                }
+                f.Close();
+            }));
+            Driving(() => { Tool(s, "atz", "RoomToolBar_ButtonClick", 0); return null; }, steps.ToArray());
+        }
+
+        // Sections as "course section size roomType lecturer group" ("-" for none), of courses in
+        // the database; a group named the first time is made as the dialog's New Group button does.
+        internal static void AddSections(frmSchedule s, params string[] sections)
+        {
+            Driving(() => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; }, On<frmCourseManagement>(f =>
+            {
+                foreach (string x in sections)
+                {
+                    string[] p = x.Split(' ');
+                    TreeView courses = Get<TreeView>(f, "CoursesTree"), lecturers = Get<TreeView>(f, "LecturersTree");
+                    foreach (TreeNode n in courses.Nodes)
+                        if (n.Text == p[0]) courses.SelectedNode = n;
+                    Text(f, "SectionName", p[1]); Text(f, "ClassSize", p[2]); Text(f, "RoomType", p[3] == "-" ? "" : p[3]);
+                    lecturers.SelectedNode = null;
+                    foreach (TreeNode n in lecturers.Nodes)
+                        if (n.Text.Contains(p[4])) lecturers.SelectedNode = n;
+                    ComboBox g = Get<ComboBox>(f, "GroupCombo");
+                    if (p[5] == "-") g.SelectedIndex = 0;
+                    else if (!g.Items.Contains(p[5])) Call(f, "addGroupOnTheFly", p[5]);
+                    g.SelectedItem = p[5] == "-" ? g.Items[0] : p[5];
+                    Click(f, "button1_Click");
+                }
+                Click(f, "button2_Click");
+            }));
+        }
+
+        internal static string Course(string code, int minutes)
+        {
+            Db("INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES (?, ?, 0, '', 1, 10, ?, 1)", code, code, minutes);
+            return code;
+        }
+
+        // The timetable's settings as the user sets them: days from Monday, hours from 8 AM, an
+        // hour a slot.
+        internal static void Setup(frmSchedule s, int days, int hours)
+        {
+            Get<NumericUpDown>(s, "StartHour").Value = 8;
+            Get<NumericUpDown>(s, "EndHour").Value = 8 + hours;
+            Get<NumericUpDown>(s, "DurationHour").Value = 1;
+            string[] names = { "Monday", "Tuesday", "Wednesday", "Thursday", "Friday" };
+            for (int i = 0; i < days; i++)
+                Get<CheckBox>(s, "AllDay" + names[i]).Checked = true;
+        }
+
+        internal static string Lecturer(string name)
+        {
+            Db("INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup) VALUES (?, ?, 0)", name, name);
+            return name;
+        }
+
+        static void Generate(frmContainer main, params Func<Form, bool>[] more)
+        {
+            List<Func<Form, bool>> steps = new List<Func<Form, bool>>();
+            steps.Add(On<frmGenerateSchedule>(f => Click(f, "OkBtn_Click")));
+            steps.AddRange(more);
+            Driving(() => Click(main, "menuItemGenerateSchedule_Click"), steps.ToArray());
+        }
+
+        static Dictionary<clsSection, int> Slots(frmSchedule s)
+        {
+            Dictionary<clsSection, int> slots = new Dictionary<clsSection, int>();
+            for (clsSection x = Get<clsSectionList>(s, "theSectionList").FirstNode(); x != null; x = x.nextNode)
+                slots[x] = x.theSlot.Count > 0 ? (int)x.theSlot[0] : -1;
+            return slots;
+        }
+
+        // Every placed section is in a room big enough and of its type, and no room, lecturer or
+        // course group has two sections at one time (slot = day block + time * rooms + room).
+        static void AssertNoClash(frmSchedule s)
+        {
+            int rooms = s.roomList.TotalRoom();
+            List<string> taken = new List<string>();
+            foreach (KeyValuePair<clsSection, int> p in Slots(s))
+            {
+                if (p.Value < 0) continue;
+                clsSection x = p.Key;
+                clsRoom room = s.roomList.GetRoom(p.Value % rooms);
+                Assert.True(room.RoomCapacity >= x.sectionSize, x.showSection() + " in " + room.RoomCode);
+                if (!x.roomType.Equals("") && !x.roomType.StartsWith("-")) Assert.Equal(x.roomType, room.RoomType);
+                foreach (string key in new[] { "room " + room.RoomCode, "lecturer " + x.GetLecturerName(), "group " + (x.sectionGroupView == null ? x.showSection() : x.sectionGroupView.Name) })
+                {
+                    Assert.DoesNotContain(key + " " + p.Value / rooms, taken);
+                    taken.Add(key + " " + p.Value / rooms);
+                }
+            }
+        }
+
+        // No clash, nothing on Tuesday (excluded), the locked sections where they were, and
+        // every section placed or listed as failed with a reason.
+        static void AssertPlaced(frmSchedule s, Dictionary<clsSection, int> locked)
+        {
+            AssertNoClash(s);
+            int perDay = 2 * s.roomList.TotalRoom();
+            Dictionary<string, string> failed = Failed(s);
+            foreach (KeyValuePair<clsSection, int> p in Slots(s))
+            {
+                if (locked.ContainsKey(p.Key)) Assert.Equal(locked[p.Key], p.Value);
+                Assert.False(p.Value >= perDay && p.Value < 2 * perDay, p.Key.showSection() + " on Tuesday");
+                Assert.Equal(p.Value < 0, failed.ContainsKey(p.Key.showSection()));
+                if (p.Value < 0) Assert.NotEqual("", failed[p.Key.showSection()]);
+            }
+        }
+
+        // Sections left out of the timetable, with the reason the failure list gives.
+        static Dictionary<string, string> Failed(frmSchedule s)
+        {
+            Dictionary<string, string> failed = new Dictionary<string, string>();
+            foreach (ListViewItem i in Get<ListView>(s, "ayg").Items)
+                failed[((clsSection)i.Tag).showSection()] = i.SubItems[4].Text;
+            return failed;
+        }
+
+        // Two rooms, three days of two hours; Ann teaches two sections of one course group, Cid five
+        // sections (more than the four free hours once Tuesday is excluded); X is too big for
+        // any room.
+        static frmSchedule Small(frmContainer main, string u)
+        {
+            string ann = Lecturer("Ann" + u), bob = Lecturer("Bob" + u), cid = Lecturer("Cid" + u);
+            string m = Course("M" + u, 60), p = Course("P" + u, 60), x = Course("X" + u, 60);
+            Click(main, "menuItemNew_Click");
+            frmSchedule s = (frmSchedule)main.ActiveMdiChild;
+            Setup(s, 3, 2);
+            Click(main, "menuItemCreateBlankTimetable_Click");
+            AddRooms(s, "L" + u + " 30 Lab", "H" + u + " 60 Hall");
+            AddSections(s, m + " A 20 Lab " + ann + " G" + u, m + " B 50 - " + ann + " G" + u, x + " A 100 - " + bob + " -",
+                p + " 1 10 - " + cid + " -", p + " 2 10 - " + cid + " -", p + " 3 10 - " + cid + " -", p + " 4 10 - " + cid + " -", p + " 5 10 - " + cid + " -");
+            return s;
+        }
+
+        [Fact]
+        public void GenerateKeepsTheRulesTheLocksAndTheExclusionsAndListsWhatFails()
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 6);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule s = Small(main, u);
+                TabControl days = Get<TabControl>(s, "TabDayList");
+                days.SelectedIndex = 1;
+                Driving(() => Click(main, "buttonExcludeAllToolStripMenuItem_Click"), Answer("Yes"));
+                Generate(main);
+                AssertPlaced(s, new Dictionary<clsSection, int>());
+                Dictionary<string, string> failed = Failed(s);
+                Assert.Equal("Cannot find room with suitable capacity", failed["X" + u + " : A"]);
+                Assert.Contains("Lecturer time conflict", failed.Values);
+
+                // Monday's sections locked, then generated again.
+                days.SelectedIndex = 0;
+                Click(main, "menuItemLockAllInDay_Click");
+                Dictionary<clsSection, int> monday = new Dictionary<clsSection, int>();
+                foreach (KeyValuePair<clsSection, int> p in Slots(s))
+                    if (p.Value >= 0 && p.Value < 2 * s.roomList.TotalRoom()) monday[p.Key] = p.Value;
+                Assert.NotEmpty(monday);
+                Generate(main);
+                AssertPlaced(s, monday);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        // Cancel stops the run after its current attempt; the user then restores the timetable
+        // as it was (No) or keeps the best result found so far (Yes).
+        [Fact]
+        public void CancelledGenerateRestoresOrKeeps()
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 6);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule s = Small(main, u);
+                Generate(main);
+                Dictionary<clsSection, int> before = Slots(s);
+                Get<NumericUpDown>(s, "NumAttempt").Value = 1000000;
+                Generate(main, On<frmProcessing>(f => Click(f, "CancelBtn_Click")), Answer("No"));
+                Assert.Equal(before, Slots(s));
+                Generate(main, On<frmProcessing>(f => Click(f, "CancelBtn_Click")), Answer("Yes"));
+                AssertNoClash(s);
+                Assert.Contains(-1, Slots(s).Values);
+                Assert.True(new List<int>(Slots(s).Values).FindAll(v => v >= 0).Count >= 4);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+    }
+}
