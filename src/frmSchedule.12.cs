@@ -197,6 +197,9 @@ namespace Scheduler
             {
                 bat.Items.Add(TabDayList.TabPages[i].Text);
             }
+            // The day chart starts on "All Days", as the day filter does, so the report has a
+            // chart to draw before the user picks one.
+            bat.SelectedIndex = 0;
         }
         private void ccx()
         {

@@ -284,5 +284,59 @@ namespace Scheduler.Tests
                 main.Dispose();
             }
         }
+
+        static string Label(frmSchedule s, string panel, string name)
+        {
+            return Get<Panel>(s, panel).Controls[name].Text;
+        }
+
+        // View > Report, then the report button: the day chart (share of the sections on each day
+        // and not assigned), a room's usage, and, refreshed, the lecturers' workloads.
+        [Fact]
+        public void ReportsShowTheDaysTheRoomsAndTheWorkloads()
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 6);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule s = Small(main, u);
+                Get<TabControl>(s, "TabDayList").SelectedIndex = 1;
+                Driving(() => Click(main, "buttonExcludeAllToolStripMenuItem_Click"), Answer("Yes"));
+                Generate(main);
+                int rooms = s.roomList.TotalRoom(), monday = 0, inLab = 0, cid = 0;
+                foreach (KeyValuePair<clsSection, int> p in Slots(s))
+                {
+                    if (p.Value >= 0 && p.Value < 2 * rooms) monday++;
+                    if (p.Value >= 0 && s.roomList.GetRoom(p.Value % rooms).RoomCode == "L" + u) inLab++;
+                    if (p.Value >= 0 && p.Key.GetLecturerName().StartsWith("Cid")) cid++;
+                }
+
+                Click(main, "menuItemViewReport_Click");
+                Assert.Equal(2, Get<TabControl>(s, "tabControlSchedular").SelectedIndex);
+                Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 2);
+                Assert.Equal("Monday", Label(s, "bas", "labelCourseUse20"));
+                Assert.Equal(Math.Round(monday * 100.0 / 8) + "%", Label(s, "bas", "labelCourseUse30"));
+                Assert.Equal("0%", Label(s, "bas", "labelCourseUse31"));
+                Assert.Equal("Not Assigned", Label(s, "bas", "labelCourseUse23"));
+                Assert.Equal(Math.Round(Failed(s).Count * 100.0 / 8) + "%", Label(s, "bas", "labelCourseUse33"));
+
+                Get<ComboBox>(s, "bao").SelectedItem = "L" + u;
+                List<string> usage = new List<string>();
+                foreach (Control c in Get<Panel>(s, "bam").Controls) usage.Add(c.Text);
+                Assert.Contains("TOTAL SPACE = 6", usage);
+                Assert.Contains("Occupied = " + inLab + " (" + Math.Round(inLab * 100.0 / 6) + "%)", usage);
+
+                Tool(s, "toolBarLecturerList", "ToolBarLecturerList_ButtonClick", 3);
+                List<string> totals = new List<string>();
+                foreach (ListViewItem i in Get<ListView>(s, "roomDetailView").Items)
+                    if (i.SubItems.Count > 6 && i.SubItems[5].Text == "Total") totals.Add(i.SubItems[6].Text);
+                Assert.Contains("2 H 0 M", totals);
+                Assert.Contains(cid + " H 0 M", totals);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
     }
 }
