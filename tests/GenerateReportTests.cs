@@ -48,10 +48,19 @@ namespace Scheduler.Tests
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
-                    if (next < steps.Length && f.Visible && f.IsHandleCreated && !taken.Contains(f) && steps[next](f))
+                    if (f.Visible && f.IsHandleCreated && !taken.Contains(f))
                     {
+                        if (next < steps.Length && steps[next](f))
+                            next++;
+                        else if (f.GetType().Name.Contains("MessageBox"))
+                        {
+                            // A message no step expects fails the test and is closed, not left open.
+                            failure = new Exception("Unexpected message: " + f.Text);
+                            f.BeginInvoke((MethodInvoker)f.Close);
+                        }
+                        else
+                            continue;
                         taken.Add(f);
-                        next++;
                         return;
                     }
             };
@@ -332,6 +341,47 @@ namespace Scheduler.Tests
                     if (i.SubItems.Count > 6 && i.SubItems[5].Text == "Total") totals.Add(i.SubItems[6].Text);
                 Assert.Contains("2 H 0 M", totals);
                 Assert.Contains(cid + " H 0 M", totals);
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        // Print (the print tab's Print button) as the lecturer-based timetable, one page a day, to
+        // a preview controller that keeps the pages; then the room-based lecturer timetables, a
+        // page for each lecturer, to the default printer (the PDF queue here).
+        [Fact]
+        public void PrintPrintsADayAPageAndALecturerAPage()
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 6);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule s = Small(main, u);
+                Generate(main);
+                System.Drawing.Printing.PrintDocument doc = Get<System.Drawing.Printing.PrintDocument>(s, "thePrintDocument");
+                System.Drawing.Printing.PreviewPrintController preview = new System.Drawing.Printing.PreviewPrintController();
+                doc.PrintController = preview;
+                Click(s, "prepareDataPrint");
+                Assert.Equal(3, preview.GetPreviewPageInfo().Length);
+                List<string> names = new List<string>();
+                foreach (ListView page in Get<ArrayList>(doc, "thePages")) names.Add(page.Tag as string);
+                Assert.Equal(new[] { "Monday", "Tuesday", "Wednesday" }, names.ToArray());
+
+                int printed = 0;
+                doc.PrintController = new System.Drawing.Printing.StandardPrintController();
+                doc.PrintPage += delegate { printed++; };
+                Get<RadioButton>(s, "rbRoomBased").Checked = true;
+                Driving(() => Click(s, "openExportFieldForm"), On<frmCSVExport>(f =>
+                {
+                    CheckedListBox fields = Get<CheckedListBox>(f, "FieldList");
+                    foreach (string field in new[] { "Course Code", "Section Name", "Day" }) fields.SetItemChecked(fields.Items.IndexOf(field), true);
+                    Get<CheckBox>(f, "PagePerLecturerChk").Checked = true;
+                    Click(f, "OkBtn_Click");
+                }));
+                Click(s, "prepareDataPrint");
+                Assert.Equal(3, printed);
             }
             finally
             {
