@@ -2064,6 +2064,7 @@ namespace Scheduler
             //
             this.DoNotCrossCheck.Name = "DoNotCrossCheck";
             this.DoNotCrossCheck.Text = "Do not cross check";
+            this.DoNotCrossCheck.Checked = true;
             this.DoNotCrossCheck.Location = new System.Drawing.Point(235, 540);
             this.DoNotCrossCheck.Size = new System.Drawing.Size(150, 22);
             //

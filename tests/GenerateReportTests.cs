@@ -25,6 +25,15 @@ namespace Scheduler.Tests
             };
         }
 
+        static string Texts(Control c)
+        {
+            string all = c.Text;
+            foreach (System.Reflection.FieldInfo fi in c.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+                if (fi.FieldType == typeof(string)) all += " " + fi.GetValue(c);
+            foreach (Control child in c.Controls) all += " " + Texts(child);
+            return all;
+        }
+
         internal static Func<Form, bool> Answer(string button)
         {
             return delegate(Form f)
@@ -55,7 +64,7 @@ namespace Scheduler.Tests
                         else if (f.GetType().Name.Contains("MessageBox"))
                         {
                             // A message no step expects fails the test and is closed, not left open.
-                            failure = new Exception("Unexpected message: " + f.Text);
+                            failure = new Exception("Unexpected message: " + f.Text + " " + Texts(f));
                             f.BeginInvoke((MethodInvoker)f.Close);
                         }
                         else
@@ -386,6 +395,60 @@ namespace Scheduler.Tests
             finally
             {
                 main.Dispose();
+            }
+        }
+
+        static frmSchedule OneDay(frmContainer main, string u, string lecturer, params string[] sections)
+        {
+            Click(main, "menuItemNew_Click");
+            frmSchedule s = (frmSchedule)main.ActiveMdiChild;
+            Setup(s, 1, 3);
+            Click(main, "menuItemCreateBlankTimetable_Click");
+            AddRooms(s, "R" + u + " 30 Lab");
+            List<string> list = new List<string>();
+            foreach (string x in sections) list.Add(x + " 10 - " + lecturer + " -");
+            AddSections(s, list.ToArray());
+            return s;
+        }
+
+        // Timetable A, saved, has Ann at two of Monday's three hours. Timetable B cross-checks A
+        // (the cross-check files button, and "Do not cross check" cleared): of Ann's two sections
+        // in B, one gets the hour left and the other fails for the cross-check.
+        [Fact]
+        public void CrossCheckKeepsALecturerOutOfHoursTakenInAnotherTimetable()
+        {
+            string u = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string ann = Lecturer("Ann" + u), a = Course("A" + u, 60), b = Course("B" + u, 60);
+            frmContainer main = ContainerTests.OpenContainer();
+            try
+            {
+                frmSchedule first = OneDay(main, u, ann, a + " 1", a + " 2");
+                Generate(main);
+                Driving(() => Click(main, "menuItemSave_Click"), On<frmSaveSchedule>(f => { Get<TextBox>(f, "txtScheduleName").Text = "CC" + u; Click(f, "btnSave_Click"); }));
+                int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", "CC" + u));
+                List<int> taken = new List<int>(Slots(first).Values);
+
+                frmSchedule s = OneDay(main, u + "b", ann, b + " 1", b + " 2");
+                Assert.True(Get<CheckBox>(s, "DoNotCrossCheck").Checked);
+                Get<CheckBox>(s, "DoNotCrossCheck").Checked = false;
+                Driving(() => Click(s, "EditCrossCheckFiles_Click"), On<frmCrossCheckFile>(f =>
+                {
+                    TreeView tree = Get<TreeView>(f, "ScheduleTree");
+                    foreach (TreeNode n in tree.Nodes)
+                        if (id.Equals(n.Tag)) tree.SelectedNode = n;
+                    Click(f, "AddFileBtn_Click");
+                    Click(f, "OkBtn_Click");
+                }));
+                Assert.Equal(1, Get<ListView>(s, "bjy").Items.Count);
+                Generate(main);
+                Dictionary<clsSection, int> slots = Slots(s);
+                Assert.Equal(1, new List<int>(slots.Values).FindAll(v => v >= 0 && !taken.Contains(v)).Count);
+                Assert.Equal(new[] { "Lecturer cross check time conflict" }, new List<string>(Failed(s).Values).ToArray());
+            }
+            finally
+            {
+                main.Dispose();
+                Db("DELETE FROM Schedules WHERE ScheduleName = ?", "CC" + u);
             }
         }
     }
