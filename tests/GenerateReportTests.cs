@@ -25,6 +25,7 @@ namespace Scheduler.Tests
             };
         }
 
+        // What a form shows, for a failure message (Mono's message box keeps its text in a field).
         static string Texts(Control c)
         {
             string all = c.Text;
