@@ -532,6 +532,14 @@ namespace Scheduler
 			// current settings.
 			ccs();
 			
+			bool isFirstTablePage = true;
+			
+			// The flag is saved as true only while CustomDate has no items.
+			if (CustomDate.Items.Count != 0)
+			{
+				isFirstTablePage = false;
+			}
+			
 			// DayToInclude is written as seven fields, indices 0 to 6. The loader's field order
 			// must match this line.
 			aString = "ScheduleGeneralData," + FileID + "," + GeneralData.StartTime +
@@ -543,7 +551,7 @@ namespace Scheduler
 				GeneralData.DayToInclude[4] + "," + GeneralData.DayToInclude[5] + "," +
 				GeneralData.DayToInclude[6] + "," +
 				divideByBillion(GeneralData.CustomFrom.Ticks) + "," +
-				divideByBillion(GeneralData.CustomTo.Ticks) + "," + GeneralData.CustomDateAdded
+				divideByBillion(GeneralData.CustomTo.Ticks) + "," + isFirstTablePage
 				 + "," + GeneralData.LecturerTimeSlotConflict + "," +
 				GeneralData.doNotCrossCheck + "," + GeneralData.scheduleQuality.ToString();
 
@@ -845,9 +853,6 @@ namespace Scheduler
 				// Excluded slots are kept sorted after loading, whatever order the file had.
 				slotExcluded.Sort();
 				RefreshExcludedSlotList();
-				// The settings read from the file go into their controls, as the database open
-				// path shows them, because the blank timetable below is built from the controls.
-				displayGeneralData();
 				// Clearing bah marks the loaded data as needing no review, and ExportSchedule then
 				// skips cct.
 				bah = false;

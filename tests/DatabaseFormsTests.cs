@@ -159,7 +159,7 @@ namespace Scheduler.Tests
             TreeView tree = Get<TreeView>(f, "ScheduleTree");
             TreeNode node = null;
             foreach (TreeNode n in tree.Nodes)
-                if (folder.Equals(n.Tag))
+                if (folder.Equals(n.Tag) && n.Text == name)
                     node = n;
             Assert.Equal(new string[] { "T1", "T2" }, new string[] { node.Nodes[0].Text, node.Nodes[1].Text });
 
