@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using Scheduler;
 using Xunit;
@@ -11,37 +10,6 @@ namespace Scheduler.Tests
     // preferences, lock, include/exclude, hide/show, highlight, synchronize data.
     public class ConstraintTests : Support
     {
-        // Runs the action; the first open form of type T it shows is handed to drive (then closed
-        // if still open), as the user would fill and close it.
-        static object Driving<T>(Action<T> drive, Func<object> action) where T : Form
-        {
-            Exception failed = null;
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Visible)
-                    {
-                        t.Stop();
-                        try { drive((T)f); }
-                        catch (Exception ex) { failed = ex; }
-                        if (f.Visible) f.Close();
-                        return;
-                    }
-            };
-            t.Start();
-            try
-            {
-                return action();
-            }
-            finally
-            {
-                t.Stop();
-                if (failed != null) throw new Exception("dialog", failed);
-            }
-        }
-
         // New window; rooms R1 (any type), R2 (a new type); blank timetable; a new constraint group
         // holding sections A1 (lecturer L1), A2 (L1), B1 (L2);
         // A1 placed on day 0, first time, room 0, and B1 on day 0, second time, room 1.
@@ -325,12 +293,11 @@ namespace Scheduler.Tests
         // Moves this key from the Shown list to the Hidden list of a hide/show dialog and presses OK.
         static void HideFew<T>(frmContainer main, string handler, string key) where T : frmSelectFew
         {
-            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
             Driving<T>(f =>
             {
-                ((ListBox)typeof(frmSelectFew).GetField("ShownList", own).GetValue(f)).SelectedItem = key;
-                typeof(frmSelectFew).GetMethod("MoveRightBtn_Click", own).Invoke(f, new object[] { null, EventArgs.Empty });
-                typeof(frmSelectFew).GetMethod("OkBtn_Click", own).Invoke(f, new object[] { null, EventArgs.Empty });
+                Get<ListBox>(f, "ShownList").SelectedItem = key;
+                Click(f, "MoveRightBtn_Click");
+                Click(f, "OkBtn_Click");
             }, () => Click(main, handler));
         }
 

@@ -1,36 +1,14 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
-using System.Reflection;
 using System.Windows.Forms;
 using Scheduler;
 using Xunit;
 
 namespace Scheduler.Tests
 {
-    public class DialogTests
+    public class DialogTests : Support
     {
-        // The dialogs are driven as their callers see them: controls set, then the OK handler.
-        static object Control(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return f.GetValue(form);
-            }
-            throw new ArgumentException(name);
-        }
-
-        static void Click(object form, string handler)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (m != null) { m.Invoke(form, new object[] { null, EventArgs.Empty }); return; }
-            }
-            throw new ArgumentException(handler);
-        }
-
         // Runs the action while a timer offers each open form (the dialogs the action opens) to
         // answer, and counts the forms answer took.
         static int Answering(Func<Form, bool> answer, Action action)
@@ -66,7 +44,7 @@ namespace Scheduler.Tests
         {
             // frmSchedule.20: the class size of a group, read with Convert.ToInt32.
             frmInputBox form = new frmInputBox("Enter the Class Size", "", "Change Class Size in Group", true, true, "");
-            ((TextBox)Control(form, "InputTxt")).Text = "35";
+            Get<TextBox>(form, "InputTxt").Text = "35";
             Click(form, "OkBtn_Click");
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal(35, Convert.ToInt32(form.inputResult));
@@ -79,7 +57,7 @@ namespace Scheduler.Tests
         public void InputBoxRefusesABadNumber(string text)
         {
             frmInputBox form = new frmInputBox("Enter the number of sections", "", "Add multiple sections", true, true, "");
-            ((TextBox)Control(form, "InputTxt")).Text = text;
+            Get<TextBox>(form, "InputTxt").Text = text;
             Assert.Equal(1, ClickDismissingMessages(form, "OkBtn_Click"));
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
             Assert.Null(form.inputResult);
@@ -108,8 +86,8 @@ namespace Scheduler.Tests
         {
             // frmSchedule.20 hides the selected keys and shows the unselected ones.
             FewForm form = new FewForm();
-            ListBox shown = (ListBox)Control(form, "ShownList");
-            ListBox hidden = (ListBox)Control(form, "HiddenList");
+            ListBox shown = Get<ListBox>(form, "ShownList");
+            ListBox hidden = Get<ListBox>(form, "HiddenList");
             shown.SetSelected(shown.Items.IndexOf("R3"), true);
             Click(form, "MoveRightBtn_Click");
             hidden.SetSelected(hidden.Items.IndexOf("R2"), true);
@@ -133,8 +111,8 @@ namespace Scheduler.Tests
             Click(form, "OkBtn_Click");
             Assert.Equal(-1, form.generateQuality);
 
-            ((RadioButton)Control(form, "AttemptsRadio")).Checked = true;
-            ((NumericUpDown)Control(form, "AttemptsNum")).Value = 25;
+            Get<RadioButton>(form, "AttemptsRadio").Checked = true;
+            Get<NumericUpDown>(form, "AttemptsNum").Value = 25;
             Click(form, "OkBtn_Click");
             Assert.Equal(25, form.generateQuality);
         }
@@ -143,8 +121,8 @@ namespace Scheduler.Tests
         public void MergeTimetableOptionsFollowTheirBoxes()
         {
             frmMergeTimetable form = new frmMergeTimetable();
-            ((CheckBox)Control(form, "AllowClashChk")).Checked = true;
-            ((CheckBox)Control(form, "SynchronizeChk")).Checked = true;
+            Get<CheckBox>(form, "AllowClashChk").Checked = true;
+            Get<CheckBox>(form, "SynchronizeChk").Checked = true;
             Click(form, "OkBtn_Click");
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.True(form.allowClash && form.synchronizeWhenComplete);
@@ -153,7 +131,7 @@ namespace Scheduler.Tests
 
         static object[] Items(object form, string list)
         {
-            return new ArrayList(((ListBox)Control(form, list)).Items).ToArray();
+            return new ArrayList(Get<ListBox>(form, list).Items).ToArray();
         }
 
         [Fact]
@@ -199,7 +177,7 @@ namespace Scheduler.Tests
             slot.AddCourse(a);
             slot.AddCourse(b);
             frmSelectCourse form = new frmSelectCourse(slot, "Remove Course", "", "", "Remove", "Remove All");
-            ListView list = (ListView)Control(form, "SectionList");
+            ListView list = Get<ListView>(form, "SectionList");
             list.Items[0].Selected = false;
             Assert.Equal(1, ClickDismissingMessages(form, "OkBtn_Click"));
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
@@ -233,7 +211,7 @@ namespace Scheduler.Tests
                 {
                     if (f.GetType().Name.Contains("MessageBox")) { f.Close(); return true; }
                     if (!(f is frmInputBox) || !f.Visible || f.DialogResult != DialogResult.None) return false;
-                    ((TextBox)Control(f, "InputTxt")).Text = name;
+                    Get<TextBox>(f, "InputTxt").Text = name;
                     Click(f, "OkBtn_Click");
                     return true;
                 }, delegate { Click(form, "NewGroupBtn_Click"); });
@@ -260,7 +238,7 @@ namespace Scheduler.Tests
                 tree.AddSectionToGroup(tree.rootNode, s);
             }
             frmSelectConstraintTree form = new frmSelectConstraintTree(tree, m, sections, showTree);
-            TreeView view = (TreeView)Control(form, "SectionTree");
+            TreeView view = Get<TreeView>(form, "SectionTree");
             Assert.Equal(1, ClickDismissingMessages(form, "OkBtn_Click"));
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
 
@@ -280,7 +258,7 @@ namespace Scheduler.Tests
             form.Show();    // a radio button unchecks the others of its box once shown
             try
             {
-                ((CheckBox)Control(form, "IgnoreConflictChk")).Checked = true;
+                Get<CheckBox>(form, "IgnoreConflictChk").Checked = true;
                 Click(form, "OkBtn_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal(1, group.timeConstraint);
@@ -289,9 +267,9 @@ namespace Scheduler.Tests
 
                 form = new frmSetGroupConstraint(group);
                 form.Show();
-                ((RadioButton)Control(form, "ElectiveRadio")).Checked = true;
-                Assert.False(((CheckBox)Control(form, "IgnoreConflictChk")).Enabled);
-                ((CheckBox)Control(form, "ApplyToAllChk")).Checked = true;
+                Get<RadioButton>(form, "ElectiveRadio").Checked = true;
+                Assert.False(Get<CheckBox>(form, "IgnoreConflictChk").Enabled);
+                Get<CheckBox>(form, "ApplyToAllChk").Checked = true;
                 Click(form, "OkBtn_Click");
                 Assert.Equal(2, group.timeConstraint);
                 Assert.True(form.applyToAll);
@@ -319,12 +297,12 @@ namespace Scheduler.Tests
             monday.Columns.Add("");
             monday.Columns.Add("08:00-09:00");
             frmLecturerPreferences form = new frmLecturerPreferences(tan, rooms, new ArrayList(new object[] { monday }), days);
-            ((ComboBox)Control(form, "SlotCombo")).SelectedIndex = 1;
-            ((ComboBox)Control(form, "TimeIncludeCombo")).SelectedIndex = 1;   // Exclude
-            ((ComboBox)Control(form, "TimePriorityCombo")).SelectedIndex = 1;  // High
+            Get<ComboBox>(form, "SlotCombo").SelectedIndex = 1;
+            Get<ComboBox>(form, "TimeIncludeCombo").SelectedIndex = 1;   // Exclude
+            Get<ComboBox>(form, "TimePriorityCombo").SelectedIndex = 1;  // High
             Click(form, "AddTimeBtn_Click");
-            ((ComboBox)Control(form, "RoomCombo")).SelectedIndex = 1;
-            ((ComboBox)Control(form, "RoomPriorityCombo")).SelectedIndex = 2;  // Low
+            Get<ComboBox>(form, "RoomCombo").SelectedIndex = 1;
+            Get<ComboBox>(form, "RoomPriorityCombo").SelectedIndex = 2;  // Low
             Click(form, "AddRoomBtn_Click");
             Click(form, "OkBtn_Click");
 
@@ -355,13 +333,13 @@ namespace Scheduler.Tests
             Assert.Equal("-No Change-", form.newGroup);
 
             form.DialogResult = DialogResult.None;
-            ((CheckBox)Control(form, "DurationChk")).Checked = true;
+            Get<CheckBox>(form, "DurationChk").Checked = true;
             Assert.Equal(1, ClickDismissingMessages(form, "OkBtn_Click"));   // 0 minutes
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
 
-            ((NumericUpDown)Control(form, "ClassHour")).Value = 1;
-            ((NumericUpDown)Control(form, "ClassMin")).Value = 30;
-            ((ComboBox)Control(form, "GroupCombo")).SelectedItem = "-None-";
+            Get<NumericUpDown>(form, "ClassHour").Value = 1;
+            Get<NumericUpDown>(form, "ClassMin").Value = 30;
+            Get<ComboBox>(form, "GroupCombo").SelectedItem = "-None-";
             Click(form, "OkBtn_Click");
             Assert.Equal(90, form.newDuration);
             Assert.Equal("-None-", form.newGroup);
@@ -378,12 +356,12 @@ namespace Scheduler.Tests
                 form.Show();
                 try
                 {
-                    ((TextBox)Control(form, "header1")).Text = "Faculty";
-                    ((TextBox)Control(form, "header3")).Text = "Term 2";
-                    ((ComboBox)Control(form, "fontSizeCombo")).Text = "14";
-                    ((RadioButton)Control(form, "alignRight")).Checked = true;
-                    ((RadioButton)Control(form, "orderEnd")).Checked = true;
-                    ((Button)Control(form, ok ? "OKBtn" : "CancelBtn")).PerformClick();
+                    Get<TextBox>(form, "header1").Text = "Faculty";
+                    Get<TextBox>(form, "header3").Text = "Term 2";
+                    Get<ComboBox>(form, "fontSizeCombo").Text = "14";
+                    Get<RadioButton>(form, "alignRight").Checked = true;
+                    Get<RadioButton>(form, "orderEnd").Checked = true;
+                    Get<Button>(form, ok ? "OKBtn" : "CancelBtn").PerformClick();
                     Assert.Equal(ok ? DialogResult.OK : DialogResult.Cancel, form.DialogResult);
                 }
                 finally
@@ -412,27 +390,27 @@ namespace Scheduler.Tests
                 frmSchedule t = (frmSchedule)main.ActiveMdiChild;
                 clsSection s = new clsSection(1, "CS1", "Intro", "1");
                 s.sectionDuration = 60;
-                ((clsSectionList)Control(t, "theSectionList")).AddNode(s);
-                clsGroupTree tree = (clsGroupTree)Control(t, "theGroupTree");
+                Get<clsSectionList>(t, "theSectionList").AddNode(s);
+                clsGroupTree tree = Get<clsGroupTree>(t, "theGroupTree");
                 tree.AddSectionToGroup(tree.rootNode, s);
                 t.CreateBlankSchedule(false, false, false);
                 foreach (int attempts in new[] { 2, 100000 })
                 {
-                    typeof(frmSchedule).GetField("bsl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(t, attempts);
+                    Set(t, "bsl", attempts);
                     frmProcessing form = new frmProcessing(1, t, "");
-                    BackgroundWorker worker = (BackgroundWorker)Control(form, "worker");
+                    BackgroundWorker worker = Get<BackgroundWorker>(form, "worker");
                     bool waited = false;
                     if (attempts > 2)
                         form.Shown += delegate     // after the dialog's own Shown has started the job
                         {
-                            ((Button)Control(form, "CancelBtn")).PerformClick();
+                            Get<Button>(form, "CancelBtn").PerformClick();
                             waited = worker.IsBusy && form.Visible;
                         };
                     form.ShowDialog();
                     Assert.Equal(attempts > 2, waited);
                     Assert.False(worker.IsBusy);
                     Assert.Equal(attempts == 2 ? DialogResult.OK : DialogResult.Cancel, form.DialogResult);
-                    Assert.True((int)Control(t, "axt") > 0);
+                    Assert.True(Get<int>(t, "axt") > 0);
                     form.Dispose();
                 }
             }

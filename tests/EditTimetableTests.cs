@@ -10,49 +10,6 @@ namespace Scheduler.Tests
     // copy, paste, paste (merge), delete, find), driven as the user drives them.
     public class EditTimetableTests : Support
     {
-        // Runs the action while a timer answers the first open form of this type with fill.
-        static object Driving(string formType, Action<Form> fill, Func<object> action)
-        {
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == formType && f.Visible)
-                    {
-                        t.Stop();
-                        fill(f);
-                        return;
-                    }
-            };
-            t.Start();
-            try
-            {
-                return action();
-            }
-            finally
-            {
-                t.Stop();
-            }
-        }
-
-        static TreeNode Node(TreeNodeCollection nodes, string text)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                if (n.Text == text) return n;
-                TreeNode found = Node(n.Nodes, text);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
-        static void Tool(object s, string toolbar, string handler, int button)
-        {
-            ToolBar bar = Get<ToolBar>(s, toolbar);
-            Call(s, handler, bar, new ToolBarButtonClickEventArgs(bar.Buttons[button]));
-        }
-
         // A new window, Monday and Tuesday 8:00 AM to 12:00 PM in one-hour slots, created blank;
         // a room and a course in the databases, added to it with one section per lecturer.
         internal static frmSchedule SmallTimetable(frmContainer main, string tag, params string[] lecturers)
@@ -75,19 +32,19 @@ namespace Scheduler.Tests
             bool fresh = Convert.ToInt32(Db("SELECT COUNT(*) FROM Room WHERE RoomCode = ?", "R" + tag)) == 0;
             if (fresh)
                 Db("INSERT INTO Room (RoomCode, RoomName, RoomGroup, Description, Capacity, RoomType) VALUES (?, ?, 0, '', 40, '-Any Type-')", "R" + tag, "Room " + tag);
-            Driving("frmRoomManagement", f =>
+            Driving<frmRoomManagement>(f =>
             {
                 TreeView rooms = Get<TreeView>(f, "RoomsTree");
                 rooms.SelectedNode = Node(rooms.Nodes, "R" + tag);
                 Get<Button>(f, "button2").PerformClick();
                 Get<Button>(f, "button1").PerformClick();
-            }, () => { Tool(s, "atz", "RoomToolBar_ButtonClick", 0); return null; });
+            }, () => Tool(s, "atz", "RoomToolBar_ButtonClick", 0));
 
             if (fresh)
                 Db("INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES (?, ?, 0, '', 1, 30, 60, 1)", "C" + tag, "Course " + tag);
             foreach (string l in lecturers)
                 Db("INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup, Description) VALUES (?, ?, 0, '')", l, l);
-            Driving("frmCourseManagement", f =>
+            Driving<frmCourseManagement>(f =>
             {
                 TreeView courses = Get<TreeView>(f, "CoursesTree");
                 TreeView lecs = Get<TreeView>(f, "LecturersTree");
@@ -100,27 +57,14 @@ namespace Scheduler.Tests
                     Get<Button>(f, "button1").PerformClick();
                 }
                 Get<Button>(f, "button2").PerformClick();
-            }, () => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; });
+            }, () => Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0));
             return s;
-        }
-
-        static string Tag()
-        {
-            return Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
         // The main window behind the licence check, and a fresh tag for the test's own data.
         static void Run(Action<frmContainer, string> test)
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
-            {
-                test(main, Tag());
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            Run(main => test(main, Tag()));
         }
 
         static ArrayList Sections(frmSchedule s)
@@ -155,7 +99,7 @@ namespace Scheduler.Tests
             Get<TabControl>(s, "TabDayList").SelectedIndex = 0;
             Set(s, "_mouseX", day.Items[0].Bounds.Left + day.Columns[0].Width + 5);
             Set(s, "_mouseY", day.Items[0].Bounds.Top + 2);
-            Driving("frmManualAddCourse", f =>
+            Driving<frmManualAddCourse>(f =>
             {
                 foreach (ListViewItem item in Get<ListView>(f, "UnassignList").Items)
                     item.Selected = item.Tag == section;
@@ -177,7 +121,7 @@ namespace Scheduler.Tests
                 list.Focus();
                 a.ItemAtListView.Selected = true;
                 Assert.True(list.Focused);
-                Driving("frmCourseManagement", f =>
+                Driving<frmCourseManagement>(f =>
                 {
                     Get<TextBox>(f, "SectionName").Text = "Z";
                     Get<TextBox>(f, "ClassSize").Text = "25";
@@ -185,7 +129,7 @@ namespace Scheduler.Tests
                     foreach (TreeNode n in lecs.Nodes)
                         if (n.Tag is clsLecturer && ((clsLecturer)n.Tag).LecturerCode == "L2" + tag) lecs.SelectedNode = n;
                     Get<Button>(f, "button1").PerformClick();
-                }, () => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 1); return null; });
+                }, () => Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 1));
                 Assert.Equal("Z", a.sectionName);
                 Assert.Equal(25, a.sectionSize);
                 Assert.Equal("L2" + tag, a.GetLecturerName());
@@ -259,7 +203,7 @@ namespace Scheduler.Tests
             target.Activate();
             Application.DoEvents();
             Get<TreeView>(target, "groupTree").SelectedNode = Get<TreeView>(target, "groupTree").Nodes[0];
-            Driving("frmMergeTimetable", f => Get<Button>(f, "OkBtn").PerformClick(),
+            Driving<frmMergeTimetable>(f => Get<Button>(f, "OkBtn").PerformClick(),
                 () => Answering("OK", () => Click(main, "pasteSpecialMenuItemClick")));
         }
 
@@ -327,14 +271,14 @@ namespace Scheduler.Tests
             Run((main, tag) =>
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
-                Driving("frmCourseManagement", f =>
+                Driving<frmCourseManagement>(f =>
                 {
                     TreeView courses = Get<TreeView>(f, "CoursesTree");
                     courses.SelectedNode = Node(courses.Nodes, "C" + tag);
                     Get<TextBox>(f, "SectionName").Text = "A";
                     Answering("OK", () => { Get<Button>(f, "button1").PerformClick(); return null; });
                     Get<Button>(f, "button2").PerformClick();
-                }, () => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; });
+                }, () => Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0));
                 Assert.Single(Sections(s));
                 Assert.Single(Get<ListView>(s, "courseList").Items);
                 Assert.Single(InGroup(Get<TreeView>(s, "groupTree").Nodes[0]));
@@ -359,7 +303,7 @@ namespace Scheduler.Tests
                 s.CourseTab.SelectedIndex = 0;
                 tree.Focus();
                 tree.SelectedNode = group;
-                Answering("Yes", () => { Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3); return null; });
+                Answering("Yes", () => Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3));
                 Assert.Equal(new ArrayList { Other(s, a) }, Sections(s));
                 Assert.Equal(0, ((clsGroup)tree.Nodes[0].Tag).childList.CountNode());
                 Assert.Single(tree.Nodes[0].Nodes);
@@ -433,7 +377,7 @@ namespace Scheduler.Tests
                 Assert.Same(target, main.ActiveMdiChild);
                 TreeView targetTree = Get<TreeView>(target, "groupTree");
                 targetTree.SelectedNode = targetTree.Nodes[0];
-                Driving("frmMergeTimetable", f => Get<Button>(f, "OkBtn").PerformClick(),
+                Driving<frmMergeTimetable>(f => Get<Button>(f, "OkBtn").PerformClick(),
                     () => Click(main, "pasteSpecialMenuItemClick"));
                 ArrayList merged = Sections(target);
                 Assert.Single(merged);
@@ -455,7 +399,7 @@ namespace Scheduler.Tests
                 tree.Focus();
                 tree.SelectedNode = ((clsSection)Sections(s)[0]).ItemAtTreeView;
                 Assert.True(tree.Focused);
-                Answering("Yes", () => { Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3); return null; });
+                Answering("Yes", () => Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3));
                 Assert.Single(Sections(s));
                 Assert.Equal(new ArrayList { "C" + tag + "B" }, InGroup(tree.Nodes[0]));
                 Assert.Single(Get<ListView>(s, "courseList").Items);

@@ -14,90 +14,6 @@ namespace Scheduler.Tests
     // workgroup configuration, each through the main window's own handlers.
     public class ExplorerFileTests : Support
     {
-        static string U() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        // Runs the action while each step in turn drives the next dialog it opens; a step takes a
-        // form it can drive and returns true. Message boxes are read and answered by Box.
-        static Exception failed;
-
-        static object Driving(Func<object> action, params Func<Form, bool>[] steps)
-        {
-            failed = null;
-            int next = 0;
-            List<Form> taken = new List<Form>();
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (next < steps.Length && f.Visible && f.IsHandleCreated && !taken.Contains(f) && steps[next](f))
-                    {
-                        taken.Add(f);
-                        next++;
-                        return;
-                    }
-            };
-            t.Start();
-            try
-            {
-                return action();
-            }
-            finally
-            {
-                t.Stop();
-                Assert.Null(failed);
-                Assert.Equal(steps.Length, next);
-            }
-        }
-
-        static Func<Form, bool> On<F>(Action<F> drive) where F : Form
-        {
-            return f =>
-            {
-                if (!(f is F)) return false;
-                // a step that fails closes its dialog, so the test fails and does not hang
-                f.BeginInvoke((MethodInvoker)delegate { try { drive((F)f); } catch (Exception x) { failed = x; f.Close(); } });
-                return true;
-            };
-        }
-
-        // Answers a message box with this button, keeping its text in said.
-        static Func<Form, bool> Box(string button, List<string> said)
-        {
-            return f =>
-            {
-                if (!f.GetType().Name.Contains("MessageBox")) return false;
-                if (said != null) said.Add(Get<string>(f, "msgbox_text"));
-                foreach (Control c in f.Controls)
-                    if (c is Button && c.Text.Replace("&", "") == button)
-                        f.BeginInvoke((MethodInvoker)((Button)c).PerformClick);
-                return true;
-            };
-        }
-
-        static void Tool(object f, string bar, string handler, int button)
-        {
-            Call(f, handler, null, new ToolBarButtonClickEventArgs(Get<ToolBar>(f, bar).Buttons[button]));
-        }
-
-        static void Text(Form f, string name, string value)
-        {
-            Control c = Get<Control>(f, name);
-            if (c is NumericUpDown) ((NumericUpDown)c).Value = Convert.ToDecimal(value);
-            else c.Text = value;
-        }
-
-        static TreeNode Node(TreeNodeCollection nodes, string text)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                if (n.Text == text) return n;
-                TreeNode inner = Node(n.Nodes, text);
-                if (inner != null) return inner;
-            }
-            return null;
-        }
-
         static TreeNode Node(frmContainer main, string text)
         {
             return Node(Get<TreeView>(main, "ScheduleTree").Nodes, text);
@@ -128,7 +44,7 @@ namespace Scheduler.Tests
         // the folder of that name when one is given.
         static void Save(frmContainer main, string handler, string name, string folder)
         {
-            Driving(() => Click(main, handler), On<frmSaveSchedule>(f =>
+            Driving<frmSaveSchedule>(f =>
             {
                 if (folder != null)
                 {
@@ -138,7 +54,7 @@ namespace Scheduler.Tests
                 }
                 Text(f, "txtScheduleName", name);
                 Click(f, "btnSave_Click");
-            }));
+            }, () => Click(main, handler));
         }
 
         static frmSchedule New(frmContainer main)
@@ -150,9 +66,8 @@ namespace Scheduler.Tests
         [Fact]
         public void NewFolderIsMadeInTheSelectedFolder()
         {
-            int parent = Folder("Parent " + U(), 0);
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            int parent = Folder("Parent " + Tag(), 0);
+            Run(main =>
             {
                 TreeView tree = Get<TreeView>(main, "ScheduleTree");
                 TreeNode p = Node(main, (string)Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", parent));
@@ -163,22 +78,17 @@ namespace Scheduler.Tests
                 Assert.StartsWith("New Folder ", made.Text);
                 Assert.Equal(parent, Convert.ToInt32(Db("SELECT Parent FROM ScheduleGroup WHERE ScheduleGroupID = ?", made.Tag)));
                 Assert.Equal(made.Text, Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", made.Tag));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void RenameWritesTheNewNameAndRefusesASiblingsName()
         {
-            string a = "A " + U(), b = "B " + U(), c = "C " + U();
-            int parent = Folder("Parent " + U(), 0);
+            string a = "A " + Tag(), b = "B " + Tag(), c = "C " + Tag();
+            int parent = Folder("Parent " + Tag(), 0);
             int ia = Folder(a, parent);
             Folder(b, parent);
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
                 TreeNode n = Node(main, a);
                 RightClick(main, n);
@@ -192,15 +102,11 @@ namespace Scheduler.Tests
                 // a sibling folder's name is refused, the row keeps its name and the edit reopens
                 List<string> said = new List<string>();
                 e = new NodeLabelEditEventArgs(n, b);
-                Driving(() => Call(main, "ScheduleTree_AfterLabelEdit", null, e), Box("OK", said));
+                Answering("OK", () => Call(main, "ScheduleTree_AfterLabelEdit", null, e), said);
                 Assert.True(e.CancelEdit);
                 Assert.Contains(b + " already exist", said[0]);
                 Assert.Equal(c, Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", ia));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         // Drag and drop: ItemDrag keeps the dragged node, DragOver finds the node under the
@@ -223,11 +129,10 @@ namespace Scheduler.Tests
         [Fact]
         public void DragAndDropMovesTimetablesAndFolders()
         {
-            string a = "A " + U(), b = "B " + U(), t = "T " + U();
+            string a = "A " + Tag(), b = "B " + Tag(), t = "T " + Tag();
             int ia = Folder(a, 0), ib = Folder(b, 0);
             int it = Timetable(t, ia);
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
                 Drag(main, Node(main, t), Node(main, b));
                 Assert.Equal(ib, Convert.ToInt32(Db("SELECT ScheduleGroup FROM Schedules WHERE ID = ?", it)));
@@ -247,50 +152,42 @@ namespace Scheduler.Tests
                 Call(main, "RefreshToolStripMenuItemClick");
                 TreeView tree = Get<TreeView>(main, "ScheduleTree");
                 List<string> said = new List<string>();
-                Driving(() => { Drag(main, Node(main, b).Nodes[0], tree.Nodes[0]); return null; }, Box("OK", said));
+                Answering("OK", () => { Drag(main, Node(main, b).Nodes[0], tree.Nodes[0]); return null; }, said);
                 Assert.Contains(t + " already exist", said[0]);
                 Assert.Equal(ib, Convert.ToInt32(Db("SELECT ScheduleGroup FROM Schedules WHERE ID = ?", it)));
                 Assert.Equal(0, Convert.ToInt32(Db("SELECT ScheduleGroup FROM Schedules WHERE ID = ?", same)));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void DeleteRemovesAFolderWithItsTimetablesAndTheirFiles()
         {
-            string a = "A " + U(), t = "T " + U();
+            string a = "A " + Tag(), t = "T " + Tag();
             int ia = Folder(a, 0);
-            int ib = Folder("B " + U(), ia);
+            int ib = Folder("B " + Tag(), ia);
             int it = Timetable(t, ib);
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
                 string src = Get<string>(main, "sourceFolder") + it + ".src";
                 File.WriteAllText(src, "SCHEDULEDATA");
                 TreeNode n = Node(main, a);
                 RightClick(main, n);
-                Driving(() => Click(main, "databaseTreeViewMenuDelete_Click"), Box("Yes", null));
+                List<string> said = new List<string>();
+                Answering("Yes", () => Click(main, "databaseTreeViewMenuDelete_Click"), said);
+                Assert.Single(said);
                 Assert.Null(Node(main, a));
                 Assert.Null(Node(main, t));
                 Assert.Equal(0L, Convert.ToInt64(Db("SELECT COUNT(*) FROM ScheduleGroup WHERE ScheduleGroupID IN (?, ?)", ia, ib)));
                 Assert.Equal(0L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Schedules WHERE ID = ?", it)));
                 Assert.False(File.Exists(src));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void SaveWritesTheRowAndSourceFileAndSaveAsACopy()
         {
-            string t = "T " + U(), copy = "Copy " + U();
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            string t = "T " + Tag(), copy = "Copy " + Tag();
+            Run(main =>
             {
                 frmSchedule s = New(main);
                 Save(main, "menuItemSave_Click", t, null);
@@ -310,11 +207,7 @@ namespace Scheduler.Tests
                 Assert.Equal(copy + " - " + id2, s.Text);
                 Assert.True(File.Exists(Get<string>(main, "sourceFolder") + id2 + ".src"));
                 Assert.NotNull(Node(main, copy));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         // A timetable as the user makes it: its general data and a break, the blank timetable, a
@@ -333,13 +226,12 @@ namespace Scheduler.Tests
             Get<ComboBox>(s, "BreakEndAMPM").Text = "PM";
             Click(s, "cmdAddBreak_Click");
             Click(main, "menuItemCreateBlankTimetable_Click");
-            Driving(() => { Tool(s, "atz", "RoomToolBar_ButtonClick", 0); return null; }, On<frmRoomManagement>(f =>
+            Driving<frmRoomManagement>(f =>
             {
                 Text(f, "RoomCode", "R" + u); Text(f, "RoomName", "R" + u); Text(f, "RoomCapacity", "40"); Text(f, "RoomType", "Lab");
                 Click(f, "button2_Click");
-                f.Close();
-            }));
-            Driving(() => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; }, On<frmCourseManagement>(f =>
+            }, () => Tool(s, "atz", "RoomToolBar_ButtonClick", 0));
+            Driving<frmCourseManagement>(f =>
             {
                 foreach (string sec in new[] { "A", "B" })
                 {
@@ -350,8 +242,8 @@ namespace Scheduler.Tests
                     Click(f, "button1_Click");
                 }
                 Click(f, "button2_Click");
-            }));
-            Driving(() => Click(main, "menuItemGenerateSchedule_Click"), On<frmGenerateSchedule>(f => Click(f, "OkBtn_Click")));
+            }, () => Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0));
+            Driving<frmGenerateSchedule>(f => Click(f, "OkBtn_Click"), () => Click(main, "menuItemGenerateSchedule_Click"));
         }
 
         static string Sections(frmSchedule s)
@@ -374,9 +266,8 @@ namespace Scheduler.Tests
         [Fact]
         public void CloseAndOpenAgainFromTheExplorerGivesWhatWasSaved()
         {
-            string u = U(), t = "T " + u;
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            string u = Tag(), t = "T " + u;
+            Run(main =>
             {
                 frmSchedule s = New(main);
                 Fill(main, s, u);
@@ -400,98 +291,79 @@ namespace Scheduler.Tests
                 Assert.Equal(general, General(again));
                 Assert.Equal(sections, Sections(again));
                 Assert.Equal(1, Get<int>(main, "NumOpenDocument"));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void ClosingAnUnsavedTimetableAsksAndCancelKeepsItOpenAndCounted()
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
                 frmSchedule s = New(main);
                 List<string> said = new List<string>();
-                Driving(() => Click(main, "menuItemClose_Click"), Box("Cancel", said));
+                Answering("Cancel", () => Click(main, "menuItemClose_Click"), said);
                 Assert.StartsWith("Do you want to save change to Untitled", said[0]);
                 Assert.Same(s, main.ActiveMdiChild);
                 Assert.Equal(1, Get<int>(main, "NumOpenDocument"));
 
-                Driving(() => Click(main, "menuItemClose_Click"), Box("No", null));
+                Answering("No", () => Click(main, "menuItemClose_Click"), said);
+                Assert.Equal(2, said.Count);
                 Assert.Empty(main.MdiChildren);
                 Assert.Equal(0, Get<int>(main, "NumOpenDocument"));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void OpenFromTheFileMenuOpensASavedTimetableOnce()
         {
-            string t = "T " + U();
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            string t = "T " + Tag();
+            Run(main =>
             {
                 New(main);
                 Save(main, "menuItemSave_Click", t, null);
                 int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", t));
                 Click(main, "menuItemClose_Click");
-                Func<Form, bool> pick = On<frmSaveSchedule>(f =>
+                Action<frmSaveSchedule> pick = f =>
                 {
                     Text(f, "txtScheduleName", t);
                     Click(f, "btnSave_Click");
-                });
-                Driving(() => Click(main, "menuItemOpen_Click"), pick);
+                };
+                Driving(pick, () => Click(main, "menuItemOpen_Click"));
                 Assert.Equal(t + " - " + id, main.ActiveMdiChild.Text);
 
                 // opened again, the open window is the one shown
-                Driving(() => Click(main, "menuItemOpen_Click"), pick);
+                Driving(pick, () => Click(main, "menuItemOpen_Click"));
                 Assert.Single(main.MdiChildren);
                 Assert.Equal(1, Get<int>(main, "NumOpenDocument"));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void PropertiesShowTheSavedNameAndDates()
         {
-            string t = "T " + U();
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            string t = "T " + Tag();
+            Run(main =>
             {
                 New(main);
                 Save(main, "menuItemSave_Click", t, null);
                 int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleName = ?", t));
                 DateTime created = DateTime.Parse((string)Db("SELECT CAST(DateCreated AS TEXT) FROM Schedules WHERE ID = ?", id));
                 List<string> said = new List<string>();
-                Driving(() => Click(main, "menuItemFileProperties_Click"), Box("OK", said));
+                Answering("OK", () => Click(main, "menuItemFileProperties_Click"), said);
                 Assert.StartsWith("Date Created:\t" + created.ToLongDateString() + " (" + created.ToLongTimeString() + ")", said[0]);
 
                 RightClick(main, Node(main, t));
-                Driving(() => Click(main, "databaseTreeViewMenuProperties_Click"), Box("OK", said));
+                Answering("OK", () => Click(main, "databaseTreeViewMenuProperties_Click"), said);
                 Assert.StartsWith("File Name:\t" + t + "\nDate Created:\t" + created.ToLongDateString(), said[1]);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void AnOpenTimetableIsRenamedInItsWindowAndIsNotDeleted()
         {
-            string a = "A " + U(), t = "T " + U(), t2 = "T2 " + U();
+            string a = "A " + Tag(), t = "T " + Tag(), t2 = "T2 " + Tag();
             int ia = Folder(a, 0);
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
                 frmSchedule s = New(main);
                 Save(main, "menuItemSave_Click", t, a);
@@ -506,35 +378,31 @@ namespace Scheduler.Tests
                 n.Text = t2;
 
                 // the folder holding it is kept, with the timetable's row and file
-                List<string> said = new List<string>();
+                List<string> asked = new List<string>(), said = new List<string>();
                 RightClick(main, Node(main, a));
-                Driving(() => Click(main, "databaseTreeViewMenuDelete_Click"), Box("Yes", null), Box("OK", said));
+                Answering("Yes", () => Answering("OK", () => Click(main, "databaseTreeViewMenuDelete_Click"), said), asked);
+                Assert.Single(asked);
                 Assert.Contains("currently open", said[0]);
                 Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM Schedules WHERE ID = ?", id)));
                 Assert.Equal(1L, Convert.ToInt64(Db("SELECT COUNT(*) FROM ScheduleGroup WHERE ScheduleGroupID = ?", ia)));
                 Assert.True(File.Exists(Get<string>(main, "sourceFolder") + id + ".src"));
                 Assert.NotNull(Node(main, t2));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         [Fact]
         public void WorkgroupConfigurationIsSavedToSystemVariables()
         {
-            string db = "db" + U();
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            string db = "db" + Tag();
+            Run(main =>
             {
-                Driving(() => Click(main, "menuItemWorkgroupConfiguration_Click"), On<frmDataBaseConfiguration>(f =>
+                Driving<frmDataBaseConfiguration>(f =>
                 {
                     Get<CheckBox>(f, "EnableChk").Checked = true;
                     Text(f, "DatabaseName", db); Text(f, "ServerName", "srv"); Text(f, "UserName", "usr");
                     Text(f, "Password", "pw"); Text(f, "PortNumber", "1433");
                     Click(f, "OkBtn_Click");
-                }));
+                }, () => Click(main, "menuItemWorkgroupConfiguration_Click"));
                 string[] names = { "DatabaseType", "DatabaseName", "ServerName", "UserName", "UserPassword", "PortNumber", "EnableWorkgroup" };
                 string[] values = { "SQL Server", db, "srv", "usr", "pw", "1433", "1" };
                 for (int i = 0; i < names.Length; i++)
@@ -544,19 +412,15 @@ namespace Scheduler.Tests
                 }
 
                 // turned off, only the flag changes
-                Driving(() => Click(main, "menuItemWorkgroupConfiguration_Click"), On<frmDataBaseConfiguration>(f =>
+                Driving<frmDataBaseConfiguration>(f =>
                 {
                     Assert.True(Get<CheckBox>(f, "EnableChk").Checked);
                     Get<CheckBox>(f, "EnableChk").Checked = false;
                     Click(f, "OkBtn_Click");
-                }));
+                }, () => Click(main, "menuItemWorkgroupConfiguration_Click"));
                 Assert.Equal("0", Db("SELECT VariableValue FROM SystemVariables WHERE Variable = 'EnableWorkgroup'"));
                 Assert.Equal(db, Db("SELECT VariableValue FROM SystemVariables WHERE Variable = 'DatabaseName'"));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
     }
 }

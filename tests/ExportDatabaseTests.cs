@@ -12,47 +12,6 @@ namespace Scheduler.Tests
     // databases, each through frmContainer's menu handlers as the user reaches them.
     public class ExportDatabaseTests : Support
     {
-        // Runs open (which shows a modal form of type T) while a timer drives that form with act;
-        // the form is closed after act if act left it open.
-        static void InDialog<T>(Action<T> act, Action open) where T : Form
-        {
-            Exception failure = null;
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Visible)
-                    {
-                        t.Stop();
-                        try { act((T)f); }
-                        catch (Exception e) { failure = e; }
-                        if (f.Visible) f.Close();
-                        return;
-                    }
-            };
-            t.Start();
-            try { open(); }
-            finally { t.Stop(); }
-            if (failure != null) throw new Exception("in " + typeof(T).Name, failure);
-        }
-
-        static TreeNode Find(TreeNodeCollection nodes, Predicate<TreeNode> match)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                if (match(n)) return n;
-                TreeNode found = Find(n.Nodes, match);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
-        static string Tag()
-        {
-            return Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
         // File > New, then a course and lecturer of the database added as sections 1..n through the
         // Courses tab's Add button (frmCourseManagement), as the user does.
         static frmSchedule NewTimetableWithSection(frmContainer main, string code, string lecturer, int sections)
@@ -61,60 +20,28 @@ namespace Scheduler.Tests
             Db("INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup, Description) VALUES (?, ?, 0, '')", "L" + code, lecturer);
             Click(main, "menuItemNew_Click");
             frmSchedule s = (frmSchedule)main.ActiveMdiChild;
-            ToolBar bar = Get<ToolBar>(s, "toolBarCourseList");
-            InDialog<frmCourseManagement>(cm =>
+            Driving<frmCourseManagement>(cm =>
             {
                 TreeView courses = Get<TreeView>(cm, "CoursesTree");
-                courses.SelectedNode = Find(courses.Nodes, n => n.ImageIndex == 2 && n.Text == code);
+                courses.SelectedNode = Node(courses.Nodes, n => n.ImageIndex == 2 && n.Text == code);
                 TreeView lecturers = Get<TreeView>(cm, "LecturersTree");
-                lecturers.SelectedNode = Find(lecturers.Nodes, n => n.ImageIndex == 2 && ((clsLecturer)n.Tag).LecturerCode == "L" + code);
+                lecturers.SelectedNode = Node(lecturers.Nodes, n => n.ImageIndex == 2 && ((clsLecturer)n.Tag).LecturerCode == "L" + code);
                 for (int i = 0; i < sections; i++)
                     Click(cm, "button1_Click");
                 Click(cm, "button2_Click");
-            }, () => Call(s, "ToolBarCourseList_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[0])));
+            }, () => Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0));
             Assert.Equal(code, Get<clsSectionList>(s, "theSectionList").FirstNode().CourseCode);
             return s;
-        }
-
-        // Runs open while a timer answers the file dialog it shows (Mono's own dialog form) with
-        // this full file name, as the user types it and presses Save or Open.
-        static void InFileDialog(string file, Action open)
-        {
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().FullName.Contains("CommonDialog") && f.Visible)
-                    {
-                        t.Stop();
-                        foreach (Control c in f.Controls)
-                            if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList)
-                                c.Text = file;
-                        foreach (Control c in f.Controls)
-                            if (c is Button && (c.Text == "Save" || c.Text == "Open"))
-                                ((Button)c).PerformClick();
-                        return;
-                    }
-            };
-            t.Start();
-            try { open(); }
-            finally { t.Stop(); }
         }
 
         // Runs job on a new timetable holding sections of a new course taught by a new lecturer.
         static void WithTimetable(Action<frmContainer, frmSchedule, string> job, int sections = 1)
         {
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
                 string code = "E" + Tag();
                 job(main, NewTimetableWithSection(main, code, "Ann " + code, sections), code);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         static string TempFile(string code, string ext)
@@ -192,7 +119,7 @@ namespace Scheduler.Tests
             {
                 CreateBlank(main, s);
                 string file = TempFile(code, "TOut");
-                InFileDialog(file, () => InDialog<frmExportExcel>(x =>
+                InFileDialog(file, () => Driving<frmExportExcel>(x =>
                 {
                     // continuous time with a gap that does not divide the 60 minute slot: refused
                     Get<RadioButton>(x, "TimeFormat2").Checked = true;
@@ -249,11 +176,11 @@ namespace Scheduler.Tests
                     Click(f, "OkBtn_Click");
                 };
                 string list = TempFile(code, "TOut");
-                InFileDialog(list, () => InDialog<frmCSVExport>(f => pick(f, true), () => Click(main, "menuItemExportCourseList_Click")));
+                InFileDialog(list, () => Driving<frmCSVExport>(f => pick(f, true), () => Click(main, "menuItemExportCourseList_Click")));
                 Assert.Equal(new[] { "No,Lecturer,Course Code", "1,Ann " + code + "," + code, ",Ann " + code + "," }, File.ReadAllLines(list));
 
                 string csv = TempFile(code, "csv");
-                InFileDialog(csv, () => InDialog<frmCSVExport>(f => pick(f, false), () => Click(main, "menuItemExportToCSV_Click")));
+                InFileDialog(csv, () => Driving<frmCSVExport>(f => pick(f, false), () => Click(main, "menuItemExportToCSV_Click")));
                 Assert.Equal(new[] { "Lecturer,Course Code", "Ann " + code + "," + code, "Ann " + code + "," + code }, File.ReadAllLines(csv));
                 File.Delete(list);
                 File.Delete(csv);
@@ -270,13 +197,12 @@ namespace Scheduler.Tests
             object folder = Db("SELECT ScheduleGroupID FROM ScheduleGroup WHERE GroupName = ?", name);
             Db("INSERT INTO Schedules (ScheduleName, ScheduleGroup, Description, DateCreated, DateModified, ScheduleCreated, ScheduleGenerated, ScheduleAttempt) VALUES (?, ?, '', '', '', False, False, 1)", name, folder);
             int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleGroup = ?", folder));
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
                 string source = Get<string>(main, "sourceFolder") + id + ".src";
                 File.WriteAllText(source, "SCHEDULEDATA\n" + name + "\n");
                 TreeView tree = Get<TreeView>(main, "ScheduleTree");
-                TreeNode node = Find(tree.Nodes, n => n.Text == name && id.Equals(n.Tag));
+                TreeNode node = Node(tree.Nodes, n => n.Text == name && id.Equals(n.Tag));
                 node.EnsureVisible();
                 Call(main, "ScheduleTree_MouseDown", tree, new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
                 string file = TempFile(name, "TDat");
@@ -284,11 +210,7 @@ namespace Scheduler.Tests
                 Assert.Equal(File.ReadAllText(source), File.ReadAllText(file));
                 File.Delete(file);
                 File.Delete(source);
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         // The print options' Select Fields: the room-based list keeps the fields ticked in
@@ -299,7 +221,7 @@ namespace Scheduler.Tests
             WithTimetable((main, s, code) =>
             {
                 Get<RadioButton>(s, "rbRoomBased").Checked = true;
-                InDialog<frmCSVExport>(f =>
+                Driving<frmCSVExport>(f =>
                 {
                     CheckedListBox fields = Get<CheckedListBox>(f, "FieldList");
                     for (int i = 0; i < fields.Items.Count; i++)
@@ -318,17 +240,12 @@ namespace Scheduler.Tests
         public void CoursesDatabase()
         {
             string name = "C" + Tag();
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
-                InDialog<frmCourses>(f => ItemDatabase(f, "CoursesTree", "CourseCode", "CourseName", "Field_Enter", "Field_Enter", "Field_Leave", "Field_Leave", name,
+                Driving<frmCourses>(f => ItemDatabase(f, "CoursesTree", "CourseCode", "CourseName", "Field_Enter", "Field_Enter", "Field_Leave", "Field_Leave", name,
                     "SELECT GroupName FROM CourseGroup WHERE CourseGroupID = ?", "SELECT CourseCode FROM Course WHERE CourseID = ? AND CourseGroup = ?"),
                     () => Click(main, "ManageCourses_Click"));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         // File > Lecturers/Teachers: the same on LecturerGroup and Lecturer.
@@ -336,17 +253,12 @@ namespace Scheduler.Tests
         public void LecturersDatabase()
         {
             string name = "T" + Tag();
-            frmContainer main = ContainerTests.OpenContainer();
-            try
+            Run(main =>
             {
-                InDialog<frmLecturers>(f => ItemDatabase(f, "LecturersTree", "LecturerCode", "LecturerName", "LecturerCode_Enter", "LecturerName_Enter", "LecturerCode_Leave", "LecturerName_Leave", name,
+                Driving<frmLecturers>(f => ItemDatabase(f, "LecturersTree", "LecturerCode", "LecturerName", "LecturerCode_Enter", "LecturerName_Enter", "LecturerCode_Leave", "LecturerName_Leave", name,
                     "SELECT GroupName FROM LecturerGroup WHERE LecturerGroupID = ?", "SELECT LecturerCode FROM Lecturer WHERE LecturerID = ? AND LecturerGroup = ?"),
                     () => Click(main, "ManageInstructors_Click"));
-            }
-            finally
-            {
-                main.Dispose();
-            }
+            });
         }
 
         static void ItemDatabase(Form f, string treeName, string codeBox, string nameBox, string codeEnter, string nameEnter, string codeLeave, string nameLeave,

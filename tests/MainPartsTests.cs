@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using Scheduler;
 using Xunit;
@@ -8,29 +7,19 @@ using Xunit;
 namespace Scheduler.Tests
 {
     // The main window's dialogs, driven through their controls and handlers (not shown).
-    public class MainPartsTests
+    public class MainPartsTests : Support
     {
-        static T Ctl<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        static void Click(Form f, string handler)
-        {
-            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-        }
-
         // frmContainer saves these members to SystemVariables, EnableWorkgroup as "1" or "0".
         [Fact]
         public void WorkgroupSettingsAfterOk()
         {
             frmDataBaseConfiguration on = new frmDataBaseConfiguration(true);
-            Ctl<ComboBox>(on, "DatabaseType").SelectedIndex = 0;
-            Ctl<TextBox>(on, "DatabaseName").Text = "tt";
-            Ctl<TextBox>(on, "ServerName").Text = "srv";
-            Ctl<TextBox>(on, "UserName").Text = "u";
-            Ctl<TextBox>(on, "Password").Text = "p";
-            Ctl<TextBox>(on, "PortNumber").Text = "1433";
+            Get<ComboBox>(on, "DatabaseType").SelectedIndex = 0;
+            Get<TextBox>(on, "DatabaseName").Text = "tt";
+            Get<TextBox>(on, "ServerName").Text = "srv";
+            Get<TextBox>(on, "UserName").Text = "u";
+            Get<TextBox>(on, "Password").Text = "p";
+            Get<TextBox>(on, "PortNumber").Text = "1433";
             Click(on, "OkBtn_Click");
             Assert.Equal(DialogResult.OK, on.DialogResult);
             Assert.Equal(1, on.EnableWorkgroup);
@@ -38,8 +27,8 @@ namespace Scheduler.Tests
                 new string[] { on.databaseType, on.databaseName, on.serverName, on.userName, on.password, on.portNumber });
 
             frmDataBaseConfiguration off = new frmDataBaseConfiguration(true);
-            Ctl<CheckBox>(off, "EnableChk").Checked = false;
-            Assert.False(Ctl<TextBox>(off, "ServerName").Enabled);
+            Get<CheckBox>(off, "EnableChk").Checked = false;
+            Assert.False(Get<TextBox>(off, "ServerName").Enabled);
             Click(off, "OkBtn_Click");
             Assert.Equal(0, off.EnableWorkgroup);
         }
@@ -49,7 +38,7 @@ namespace Scheduler.Tests
         public void CsvExportKeepsTickedFieldsInOrder()
         {
             frmCSVExport f = new frmCSVExport(1);
-            CheckedListBox list = Ctl<CheckedListBox>(f, "FieldList");
+            CheckedListBox list = Get<CheckedListBox>(f, "FieldList");
             for (int i = 3; i < list.Items.Count; i++)
             {
                 list.SetItemChecked(i, false);
@@ -57,7 +46,7 @@ namespace Scheduler.Tests
             list.SelectedIndex = 1;                 // Course Name goes first
             Click(f, "UpBtn_Click");
             list.SetItemChecked(2, false);          // Section Name out
-            Ctl<CheckBox>(f, "GroupSimilarChk").Checked = true;
+            Get<CheckBox>(f, "GroupSimilarChk").Checked = true;
             Click(f, "OkBtn_Click");
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(new object[] { "Course Name", "Course Code" }, f.result.ToArray());
@@ -71,7 +60,7 @@ namespace Scheduler.Tests
         {
             ArrayList fields = new ArrayList(new string[] { "Room", "Lecturer" });
             frmCSVExport f = new frmCSVExport(2, fields, true, false, true);
-            Assert.False(Ctl<CheckBox>(f, "PagePerLecturerChk").Visible);
+            Assert.False(Get<CheckBox>(f, "PagePerLecturerChk").Visible);
             Click(f, "OkBtn_Click");
             Assert.Equal(fields.ToArray(), f.result.ToArray());
             Assert.Equal(new bool[] { true, false, true }, new bool[] { f.groupSimilarCourse, f.pagePerLecturer, f.showOneMerge });
@@ -82,12 +71,12 @@ namespace Scheduler.Tests
         public void WebExportOptionsAfterOk()
         {
             frmExportWeb f = new frmExportWeb(90, 10, new ArrayList());
-            Ctl<CheckBox>(f, "Page1").Checked = false;
-            Ctl<CheckBox>(f, "Page4").Checked = true;
-            Ctl<CheckBox>(f, "Page8").Checked = true;
-            Ctl<CheckBox>(f, "Include2").Checked = true;
-            Ctl<RadioButton>(f, "ShortTime").Checked = true;
-            Ctl<RadioButton>(f, "SmallFont").Checked = true;
+            Get<CheckBox>(f, "Page1").Checked = false;
+            Get<CheckBox>(f, "Page4").Checked = true;
+            Get<CheckBox>(f, "Page8").Checked = true;
+            Get<CheckBox>(f, "Include2").Checked = true;
+            Get<RadioButton>(f, "ShortTime").Checked = true;
+            Get<RadioButton>(f, "SmallFont").Checked = true;
             Click(f, "OkBtn_Click");
             Assert.Equal(DialogResult.OK, f.DialogResult);
             Assert.Equal(new object[] { false, false, false, true, false, false, false, true }, f.exportType.ToArray());
