@@ -91,9 +91,10 @@ namespace Scheduler.Tests
             Call(save, "newFolder");
             ListView list = Get<ListView>(save, "FolderList");
             string id = Db("SELECT MAX(ScheduleGroupID) FROM ScheduleGroup").ToString();
+            object made = Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", id);
             ListViewItem folder = null;
             foreach (ListViewItem item in list.Items)
-                if (id.Equals(item.Tag))
+                if (id.Equals(item.Tag) && made.Equals(item.Text))
                     folder = item;
             Call(save, "FolderList_AfterLabelEdit", null, new LabelEditEventArgs(folder.Index, name));
             Assert.Equal(name, Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ? AND Parent = 0", id));

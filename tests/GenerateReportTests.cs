@@ -15,7 +15,7 @@ namespace Scheduler.Tests
 
         // A step takes an open dialog of its type once, after the dialog is shown, and drives it
         // from the message loop (so a dialog it opens in turn gets the next step).
-        internal static Func<Form, bool> On<F>(Action<F> drive) where F : Form
+        static Func<Form, bool> On<F>(Action<F> drive) where F : Form
         {
             return delegate(Form f)
             {
@@ -35,7 +35,7 @@ namespace Scheduler.Tests
             return all;
         }
 
-        internal static Func<Form, bool> Answer(string button)
+        static Func<Form, bool> Answer(string button)
         {
             return delegate(Form f)
             {
@@ -48,7 +48,7 @@ namespace Scheduler.Tests
         }
 
         // Runs the action while the steps, in turn, drive the dialogs it opens.
-        internal static object Driving(Func<object> action, params Func<Form, bool>[] steps)
+        static object Driving(Func<object> action, params Func<Form, bool>[] steps)
         {
             int next = 0;
             failure = null;
@@ -87,20 +87,8 @@ namespace Scheduler.Tests
             }
         }
 
-        internal static void Tool(frmSchedule s, string bar, string handler, int button)
-        {
-            Call(s, handler, null, new ToolBarButtonClickEventArgs(Get<ToolBar>(s, bar).Buttons[button]));
-        }
-
-        static void Text(Form f, string name, string value)
-        {
-            Control c = Get<Control>(f, name);
-            if (c is NumericUpDown) ((NumericUpDown)c).Value = Convert.ToDecimal(value);
-            else c.Text = value;
-        }
-
         // Rooms as "code capacity type".
-        internal static void AddRooms(frmSchedule s, params string[] rooms)
+        static void AddRooms(frmSchedule s, params string[] rooms)
         {
             List<Func<Form, bool>> steps = new List<Func<Form, bool>>();
             steps.Add(On<frmRoomManagement>(f =>
@@ -118,7 +106,7 @@ namespace Scheduler.Tests
 
         // Sections as "course section size roomType lecturer group" ("-" for none), of courses in
         // the database; a group named the first time is made as the dialog's New Group button does.
-        internal static void AddSections(frmSchedule s, params string[] sections)
+        static void AddSections(frmSchedule s, params string[] sections)
         {
             Driving(() => { Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 0); return null; }, On<frmCourseManagement>(f =>
             {
@@ -142,7 +130,7 @@ namespace Scheduler.Tests
             }));
         }
 
-        internal static string Course(string code, int minutes)
+        static string Course(string code, int minutes)
         {
             Db("INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES (?, ?, 0, '', 1, 10, ?, 1)", code, code, minutes);
             return code;
@@ -150,7 +138,7 @@ namespace Scheduler.Tests
 
         // The timetable's settings as the user sets them: days from Monday, hours from 8 AM, an
         // hour a slot.
-        internal static void Setup(frmSchedule s, int days, int hours)
+        static void Setup(frmSchedule s, int days, int hours)
         {
             Get<NumericUpDown>(s, "StartHour").Value = 8;
             Get<NumericUpDown>(s, "EndHour").Value = 8 + hours;
@@ -160,7 +148,7 @@ namespace Scheduler.Tests
                 Get<CheckBox>(s, "AllDay" + names[i]).Checked = true;
         }
 
-        internal static string Lecturer(string name)
+        static string Lecturer(string name)
         {
             Db("INSERT INTO Lecturer (LecturerCode, LecturerName, LecturerGroup) VALUES (?, ?, 0)", name, name);
             return name;
