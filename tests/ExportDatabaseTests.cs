@@ -195,14 +195,14 @@ namespace Scheduler.Tests
             string name = "W" + Tag();
             Db("INSERT INTO ScheduleGroup (GroupName, Parent, Description) VALUES (?, 0, '')", name);
             object folder = Db("SELECT ScheduleGroupID FROM ScheduleGroup WHERE GroupName = ?", name);
-            Db("INSERT INTO Schedules (ScheduleName, ScheduleGroup, Description, DateCreated, DateModified, ScheduleCreated, ScheduleGenerated, ScheduleAttempt) VALUES (?, ?, '', '', '', False, False, 1)", name, folder);
+            Db("INSERT INTO Schedules (ScheduleName, ScheduleGroup, Description, DateCreated, DateModified, ScheduleCreated, ScheduleGenerated, ScheduleAttempt) VALUES (?, ?, '', '', '', False, False, 1)", name + "T", folder);
             int id = Convert.ToInt32(Db("SELECT ID FROM Schedules WHERE ScheduleGroup = ?", folder));
             Run(main =>
             {
                 string source = Get<string>(main, "sourceFolder") + id + ".src";
                 File.WriteAllText(source, "SCHEDULEDATA\n" + name + "\n");
                 TreeView tree = Get<TreeView>(main, "ScheduleTree");
-                TreeNode node = Node(tree.Nodes, n => n.Text == name && id.Equals(n.Tag));
+                TreeNode node = Node(tree.Nodes, n => n.Text == name + "T" && id.Equals(n.Tag));
                 node.EnsureVisible();
                 Call(main, "ScheduleTree_MouseDown", tree, new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
                 string file = TempFile(name, "TDat");
