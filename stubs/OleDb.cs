@@ -25,6 +25,7 @@ namespace System.Data.OleDb
 	{
 		private string connectionString = "";
 		internal SqliteConnection sqlite;
+		internal ArrayList readers = new ArrayList();
 
 		public OleDbConnection()
 		{
@@ -65,7 +66,11 @@ namespace System.Data.OleDb
 		{
 			if (sqlite != null)
 			{
-				sqlite.Close();
+				// Readers left open go first, with their statements: none is left for the
+				// finalizer thread to free, which crashes SQLite once the connection is gone.
+				foreach (OleDbDataReader reader in readers.ToArray())
+					reader.Close();
+				sqlite.Dispose();
 				sqlite = null;
 			}
 		}
@@ -112,7 +117,8 @@ namespace System.Data.OleDb
 
 		public OleDbDataReader ExecuteReader()
 		{
-			return new OleDbDataReader(Prepare().ExecuteReader());
+			SqliteCommand command = Prepare();
+			return new OleDbDataReader(command, command.ExecuteReader(), connection);
 		}
 
 		public object ExecuteScalar()
@@ -169,11 +175,16 @@ namespace System.Data.OleDb
 
 	public class OleDbDataReader
 	{
+		private SqliteCommand command;
 		private SqliteDataReader reader;
+		private OleDbConnection connection;
 
-		internal OleDbDataReader(SqliteDataReader reader)
+		internal OleDbDataReader(SqliteCommand command, SqliteDataReader reader, OleDbConnection connection)
 		{
+			this.command = command;
 			this.reader = reader;
+			this.connection = connection;
+			connection.readers.Add(this);
 		}
 
 		public bool Read()
@@ -184,6 +195,8 @@ namespace System.Data.OleDb
 		public void Close()
 		{
 			reader.Close();
+			command.Dispose();
+			connection.readers.Remove(this);
 		}
 
 		public int FieldCount

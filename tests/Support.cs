@@ -130,7 +130,6 @@ namespace Scheduler.Tests
                 foreach (Form f in Application.OpenForms)
                     if (f.GetType().FullName.Contains("CommonDialog") && f.Visible)
                     {
-                        t.Stop();
                         foreach (Control c in f.Controls)
                             if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList)
                                 c.Text = file;
