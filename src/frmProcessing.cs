@@ -6,10 +6,13 @@ using System.Windows.Forms;
 namespace Scheduler
 {
 	/// <summary>
-	/// Shows the progress while a timetable job runs on a background worker. Job 1 is
-	/// frmSchedule.startGeneratingSchedule. The dialog closes with OK when the job ends by itself,
-	/// and with Cancel when the user cancelled: Cancel (or closing the window) only asks the job
-	/// to stop, and the dialog waits for it to stop, so the caller finds a finished partial result.
+	/// Shows the progress while a timetable job runs. Job 1 is frmSchedule.startGeneratingSchedule,
+	/// which reports to and checks the worker after each attempt. The job runs on the dialog's own
+	/// thread: under Mono, the lists and trees it fills can't be touched from another thread
+	/// without corrupting the process, so each progress report lets the dialog draw itself and
+	/// take the user's Cancel. The dialog closes with OK when the job ends by itself, and with
+	/// Cancel when the user cancelled: Cancel (or closing the window) only asks the job to stop,
+	/// and the dialog waits for it to stop, so the caller finds a finished partial result.
 	/// </summary>
 	public class frmProcessing : System.Windows.Forms.Form
 	{
@@ -36,7 +39,17 @@ namespace Scheduler
 
 		private void frmProcessing_Shown(object sender, System.EventArgs e)
 		{
-			worker.RunWorkerAsync();
+			DoWorkEventArgs work = new DoWorkEventArgs(null);
+			Exception error = null;
+			try
+			{
+				worker_DoWork(worker, work);
+			}
+			catch (Exception ex)
+			{
+				error = ex;
+			}
+			worker_RunWorkerCompleted(worker, new RunWorkerCompletedEventArgs(null, error, work.Cancel));
 		}
 
 		private void worker_DoWork(object sender, DoWorkEventArgs e)
@@ -52,6 +65,7 @@ namespace Scheduler
 		private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			Progress.Value = e.ProgressPercentage;
+			Application.DoEvents();
 		}
 
 		private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -107,9 +121,7 @@ namespace Scheduler
 			// 
 			this.worker.WorkerReportsProgress = true;
 			this.worker.WorkerSupportsCancellation = true;
-			this.worker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.worker_DoWork);
 			this.worker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.worker_ProgressChanged);
-			this.worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.worker_RunWorkerCompleted);
 			// 
 			// MessageLbl
 			// 

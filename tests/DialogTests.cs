@@ -383,7 +383,6 @@ namespace Scheduler.Tests
             // A new timetable has no slots: its one section fails every attempt, so the job runs all
             // the attempts that bsl (frmGenerateSchedule's choice) asks for.
             frmContainer main = ContainerTests.OpenContainer();
-            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;    // as frmSchedule.14 sets it
             try
             {
                 Click(main, "menuItemNew_Click");
@@ -398,17 +397,21 @@ namespace Scheduler.Tests
                 {
                     Set(t, "bsl", attempts);
                     frmProcessing form = new frmProcessing(1, t, "");
-                    BackgroundWorker worker = Get<BackgroundWorker>(form, "worker");
                     bool waited = false;
-                    if (attempts > 2)
-                        form.Shown += delegate     // after the dialog's own Shown has started the job
-                        {
-                            Get<Button>(form, "CancelBtn").PerformClick();
-                            waited = worker.IsBusy && form.Visible;
-                        };
+                    // Cancel pressed while the job runs: the dialog stays until the job stops.
+                    Timer press = new Timer();
+                    press.Interval = 50;
+                    press.Tick += delegate
+                    {
+                        if (!form.Visible) return;
+                        press.Stop();
+                        Get<Button>(form, "CancelBtn").PerformClick();
+                        waited = form.Visible;
+                    };
+                    press.Enabled = attempts > 2;
                     form.ShowDialog();
+                    press.Stop();
                     Assert.Equal(attempts > 2, waited);
-                    Assert.False(worker.IsBusy);
                     Assert.Equal(attempts == 2 ? DialogResult.OK : DialogResult.Cancel, form.DialogResult);
                     Assert.True(Get<int>(t, "axt") > 0);
                     form.Dispose();
@@ -416,7 +419,6 @@ namespace Scheduler.Tests
             }
             finally
             {
-                System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;
                 main.Dispose();
             }
         }
