@@ -14,8 +14,17 @@ using OleDbCommand = sched::System.Data.OleDb.OleDbCommand;
 namespace Scheduler.Tests
 {
     // What the tests use to reach the forms' own members and handlers, and the database.
-    public class Support
+    public class Support : IDisposable
     {
+        // After each test, the fonts, brushes and graphics that its forms left are freed while
+        // nothing draws, not by the finalizer thread while the next test draws (the test host's
+        // crashes show libgdiplus's heap corrupted).
+        public void Dispose()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
         // A private field or method of the form's own type or of a type it derives from.
         static FieldInfo Field(object f, string name)
         {
