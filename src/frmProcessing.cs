@@ -39,44 +39,25 @@ namespace Scheduler
 
 		private void frmProcessing_Shown(object sender, System.EventArgs e)
 		{
-			DoWorkEventArgs work = new DoWorkEventArgs(null);
 			Exception error = null;
 			try
 			{
-				worker_DoWork(worker, work);
+				if (processType == 1)
+				{
+					theSchedule.startGeneratingSchedule(worker);
+				}
 			}
 			catch (Exception ex)
 			{
 				error = ex;
 			}
-			worker_RunWorkerCompleted(worker, new RunWorkerCompletedEventArgs(null, error, work.Cancel));
-		}
-
-		private void worker_DoWork(object sender, DoWorkEventArgs e)
-		{
-			BackgroundWorker bg = (BackgroundWorker)sender;
-			if (processType == 1)
-			{
-				theSchedule.startGeneratingSchedule(bg);
-			}
-			e.Cancel = bg.CancellationPending;
-		}
-
-		private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
-		{
-			Progress.Value = e.ProgressPercentage;
-			Application.DoEvents();
-		}
-
-		private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-		{
 			jobDone = true;
-			if (e.Error != null)
+			if (error != null)
 			{
-				MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				DialogResult = DialogResult.Cancel;
 			}
-			else if (e.Cancelled)
+			else if (worker.CancellationPending)
 			{
 				DialogResult = DialogResult.Cancel;
 			}
@@ -86,6 +67,12 @@ namespace Scheduler
 				DialogResult = DialogResult.OK;
 			}
 			this.Close();
+		}
+
+		private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			Progress.Value = e.ProgressPercentage;
+			Application.DoEvents();
 		}
 
 		private void CancelBtn_Click(object sender, System.EventArgs e)
