@@ -909,9 +909,15 @@ namespace Scheduler
 					                         
 					cdq();
 					
-					refreshLecturerList();
-					
 				}
+				
+				// The views are built from the loaded data, as openAndSortAllNecessary builds them.
+				showList(true);
+				refreshLecturerList();
+				displayColumn();
+				RefreshRoomListView();
+				RefreshGroupTreeButtonClick();
+				RefreshCourseGroupTree();
 				
 				// When an existing file is opened, the title, tree roots and ids come from the
 				// caller, not from the file.

@@ -283,6 +283,7 @@ namespace Scheduler.Tests
                 Assert.Empty(main.MdiChildren);
                 Assert.Equal(0, Get<int>(main, "NumOpenDocument"));
 
+                Get<ComboBox>(main, "SearchCourseList").Text = "All";
                 Get<TreeView>(main, "ScheduleTree").SelectedNode = Node(main, t);
                 Click(main, "ScheduleTree_DoubleClick");
                 frmSchedule again = (frmSchedule)main.ActiveMdiChild;
@@ -291,6 +292,10 @@ namespace Scheduler.Tests
                 Assert.Equal(general, General(again));
                 Assert.Equal(sections, Sections(again));
                 Assert.Equal(1, Get<int>(main, "NumOpenDocument"));
+                // every view is built from the loaded sections
+                Assert.Equal(2, Get<ListView>(again, "courseList").Items.Count);
+                Assert.NotNull(Node(Get<TreeView>(again, "groupTree").Nodes, n => n.SelectedImageIndex == 3));
+                Assert.Equal(2, Get<ListView>(again, "pclocal").Items.Count);
             });
         }
 
