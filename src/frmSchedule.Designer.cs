@@ -99,7 +99,6 @@ namespace Scheduler
         private System.Windows.Forms.ListView axc;
         private System.Windows.Forms.ListView roomDetailView;
         private System.Windows.Forms.ListView lecturerListView;
-        private System.Windows.Forms.ListView conflictListView;
         private System.Windows.Forms.ListView BreakTimeList;
         private System.Windows.Forms.ListView bjy;
         private System.Windows.Forms.ListView bpx;
@@ -350,7 +349,6 @@ namespace Scheduler
         private System.Windows.Forms.ContextMenu cmRoomGroupList;
         private System.Windows.Forms.ContextMenu cmScheduledList;
         private System.Windows.Forms.ContextMenu cmReport;
-        private System.Windows.Forms.TabPage tpConflicts;
         private System.Windows.Forms.TabPage tpRoomUsage;
         private System.Windows.Forms.TabPage tpDayReport;
         private System.Windows.Forms.GroupBox grpInclude;
@@ -385,7 +383,6 @@ namespace Scheduler
             this.axc = new System.Windows.Forms.ListView();
             this.roomDetailView = new System.Windows.Forms.ListView();
             this.lecturerListView = new System.Windows.Forms.ListView();
-            this.conflictListView = new System.Windows.Forms.ListView();
             this.BreakTimeList = new System.Windows.Forms.ListView();
             this.bjy = new System.Windows.Forms.ListView();
             this.bpx = new System.Windows.Forms.ListView();
@@ -639,7 +636,6 @@ namespace Scheduler
             this.cmScheduledList = new System.Windows.Forms.ContextMenu();
             this.RoomListView = new System.Windows.Forms.ListView();
             this.cmReport = new System.Windows.Forms.ContextMenu();
-            this.tpConflicts = new System.Windows.Forms.TabPage();
             this.tpRoomUsage = new System.Windows.Forms.TabPage();
             this.tpDayReport = new System.Windows.Forms.TabPage();
             this.grpInclude = new System.Windows.Forms.GroupBox();
@@ -680,7 +676,6 @@ namespace Scheduler
             this.tpRequirement.SuspendLayout();
             this.tpRoomGroups.SuspendLayout();
             this.tpWorkload.SuspendLayout();
-            this.tpConflicts.SuspendLayout();
             this.tpRoomUsage.SuspendLayout();
             this.tpDayReport.SuspendLayout();
             this.grpInclude.SuspendLayout();
@@ -1034,11 +1029,13 @@ namespace Scheduler
             this.bsj.Click += new System.EventHandler(this.openFontDialog);
             this.cmReport.MenuItems.Add(this.bsj);
             //
-            // imageList: left empty; the trees' image indexes and the drag image (Images[2]) have no art yet
+            // imageList: blank placeholders for the trees' image indexes (0 to 13) and the drag image (Images[2])
             //
             this.imageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
             this.imageList.ImageSize = new System.Drawing.Size(16, 16);
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
+            for (int i = 0; i < 14; i++)
+                this.imageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             //
             // tabControlSchedular
             //
@@ -1049,7 +1046,6 @@ namespace Scheduler
             this.tabControlSchedular.Controls.Add(this.tpTimetable);
             this.tabControlSchedular.Controls.Add(this.tpData);
             this.tabControlSchedular.Controls.Add(this.tpReport);
-            this.tabControlSchedular.Controls.Add(this.tpConflicts);
             this.tabControlSchedular.Controls.Add(this.tpRoomUsage);
             this.tabControlSchedular.Controls.Add(this.tpDayReport);
             //
@@ -1223,18 +1219,6 @@ namespace Scheduler
             this.lecturerListView.Location = new System.Drawing.Point(0, 300);
             this.lecturerListView.Size = new System.Drawing.Size(860, 260);
             //
-            // conflictListView
-            //
-            this.conflictListView.Name = "conflictListView";
-            this.conflictListView.View = System.Windows.Forms.View.Details;
-            this.conflictListView.FullRowSelect = true;
-            this.conflictListView.HideSelection = false;
-            this.conflictListView.MultiSelect = false;
-            this.conflictListView.Columns.Add("Section", 100);
-            this.conflictListView.Columns.Add("Slot", 100);
-            this.conflictListView.Columns.Add("Conflict", 100);
-            this.conflictListView.Dock = System.Windows.Forms.DockStyle.Fill;
-            //
             // BreakTimeList
             //
             this.BreakTimeList.Name = "BreakTimeList";
@@ -1282,8 +1266,11 @@ namespace Scheduler
             this.ayg.HideSelection = false;
             this.ayg.MultiSelect = false;
             this.ayg.ContextMenu = this.cmScheduledList;
-            this.ayg.Columns.Add("Section", 100);
-            this.ayg.Columns.Add("Slot", 100);
+            this.ayg.Columns.Add("No", 40);
+            this.ayg.Columns.Add("Course", 70);
+            this.ayg.Columns.Add("Course Name", 100);
+            this.ayg.Columns.Add("Section", 60);
+            this.ayg.Columns.Add("Reason", 200);
             this.ayg.Location = new System.Drawing.Point(5, 225);
             this.ayg.Size = new System.Drawing.Size(255, 200);
             //
@@ -1494,10 +1481,11 @@ namespace Scheduler
             this.toolBarCourseGroupList.TextAlign = System.Windows.Forms.ToolBarTextAlign.Right;
             this.toolBarCourseGroupList.Dock = System.Windows.Forms.DockStyle.Top;
             this.toolBarCourseGroupList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Group"));
+            this.toolBarCourseGroupList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Course"));
+            this.toolBarCourseGroupList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Edit"));
             this.toolBarCourseGroupList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Delete"));
             this.toolBarCourseGroupList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Refresh"));
             this.toolBarCourseGroupList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Expand All"));
-            this.toolBarCourseGroupList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Collapse All"));
             //
             // toolBarCourseList
             //
@@ -2772,24 +2760,18 @@ namespace Scheduler
             this.RoomListView.Location = new System.Drawing.Point(0, 42);
             this.RoomListView.Size = new System.Drawing.Size(860, 530);
             //
-            // tpConflicts
-            //
-            this.tpConflicts.Name = "tpConflicts";
-            this.tpConflicts.Text = "Conflicts";
-            this.tpConflicts.Controls.Add(this.conflictListView);
-            //
             // tpRoomUsage
             //
             this.tpRoomUsage.Name = "tpRoomUsage";
             this.tpRoomUsage.Text = "Room Usage";
-            this.tpRoomUsage.Controls.Add(this.bas);
+            this.tpRoomUsage.Controls.Add(this.bam);
             this.tpRoomUsage.Controls.Add(this.bao);
             //
             // tpDayReport
             //
             this.tpDayReport.Name = "tpDayReport";
             this.tpDayReport.Text = "Day Report";
-            this.tpDayReport.Controls.Add(this.bam);
+            this.tpDayReport.Controls.Add(this.bas);
             this.tpDayReport.Controls.Add(this.bat);
             //
             // grpInclude
@@ -2828,8 +2810,8 @@ namespace Scheduler
             this.groupTree.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
             this.groupTree.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterCollapse);
             this.groupTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView1_DragLeave);
-            this.groupTree.DragOver += new System.Windows.Forms.DragEventHandler(this.treeView1_DragOver);
-            this.groupTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView1_DragEnter);
+            this.groupTree.DragOver += new System.Windows.Forms.DragEventHandler(this.treeView1_DragEnter);
+            this.groupTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView1_DragOver);
             this.groupTree.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeView1_ItemDrag);
             this.groupTree.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView1_BeforeLabelEdit);
             this.groupTree.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView1_AfterLabelEdit);
@@ -2981,7 +2963,6 @@ namespace Scheduler
             this.tpRequirement.ResumeLayout(false);
             this.tpRoomGroups.ResumeLayout(false);
             this.tpWorkload.ResumeLayout(false);
-            this.tpConflicts.ResumeLayout(false);
             this.tpRoomUsage.ResumeLayout(false);
             this.tpDayReport.ResumeLayout(false);
             this.grpInclude.ResumeLayout(false);

@@ -7,7 +7,7 @@ namespace Scheduler
     public partial class frmSchedule : Form
     {
         /// <summary>
-        /// Keeps the conflict list in step with the sections. Rows of sections that now hold a slot
+        /// Keeps the failure list in step with the sections. Rows of sections that now hold a slot
         /// are dropped; with rebuild, every included section without a slot that has no row yet is
         /// added with its last failure reason. Rows are numbered from 1 and Tag keeps the count,
         /// as the list's counter.
@@ -16,13 +16,13 @@ namespace Scheduler
         {
             int i;
             ArrayList listed = new ArrayList();
-            for (i = 0; i < conflictListView.Items.Count; i++)
+            for (i = 0; i < ayg.Items.Count; i++)
             {
-                clsSection aSection = (clsSection)conflictListView.Items[i].Tag;
+                clsSection aSection = (clsSection)ayg.Items[i].Tag;
                 if (aSection.theSlot.Count > 0)
                 {
                     aSection.errorMessage = "";
-                    conflictListView.Items.RemoveAt(i);
+                    ayg.Items.RemoveAt(i);
                     i--;
                 }
                 else
@@ -42,28 +42,28 @@ namespace Scheduler
                         aItem.SubItems.Add(aSection.sectionName);
                         aItem.SubItems.Add(aSection.errorMessage);
                         aItem.Tag = aSection;
-                        conflictListView.Items.Add(aItem);
+                        ayg.Items.Add(aItem);
                     }
                 }
             }
-            for (i = 0; i < conflictListView.Items.Count; i++)
+            for (i = 0; i < ayg.Items.Count; i++)
             {
-                conflictListView.Items[i].SubItems[0].Text = (i + 1).ToString();
+                ayg.Items[i].SubItems[0].Text = (i + 1).ToString();
             }
-            conflictListView.Tag = conflictListView.Items.Count;
+            ayg.Tag = ayg.Items.Count;
         }
 
         /// <summary>
-        /// The conflict list's menu acts on its rows, so its items are enabled only while the list
+        /// The failure list's menu acts on its rows, so its items are enabled only while the list
         /// holds any.
         /// </summary>
         private void refreshConflictMenuSet()
         {
-            if (conflictListView.ContextMenu != null)
+            if (ayg.ContextMenu != null)
             {
-                foreach (MenuItem anItem in conflictListView.ContextMenu.MenuItems)
+                foreach (MenuItem anItem in ayg.ContextMenu.MenuItems)
                 {
-                    anItem.Enabled = conflictListView.Items.Count > 0;
+                    anItem.Enabled = ayg.Items.Count > 0;
                 }
             }
         }

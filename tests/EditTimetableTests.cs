@@ -147,7 +147,9 @@ namespace Scheduler.Tests
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
                 clsSection a = (clsSection)Sections(s)[0];
+                Call(s, "recordFailure", a, 4, 1, "");
                 ManualAdd(s, a);
+                Assert.Empty(Get<ListView>(s, "ayg").Items);
                 Assert.Equal(new ArrayList { 0 }, a.theSlot);
                 Assert.Same(a, ((clsSlot)s.slotList[0]).GetCourse(0));
                 Assert.Contains("C" + tag, ((ListView)s.DayScheduleList[0]).Items[0].SubItems[1].Text);
@@ -303,6 +305,7 @@ namespace Scheduler.Tests
                 s.CourseTab.SelectedIndex = 0;
                 tree.Focus();
                 tree.SelectedNode = group;
+                Assert.Equal("Delete", Get<ToolBar>(s, "toolBarCourseGroupList").Buttons[3].Text);
                 Answering("Yes", () => Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3));
                 Assert.Equal(new ArrayList { Other(s, a) }, Sections(s));
                 Assert.Equal(0, ((clsGroup)tree.Nodes[0].Tag).childList.CountNode());
@@ -321,6 +324,9 @@ namespace Scheduler.Tests
                 TreeView tree = Get<TreeView>(s, "groupTree");
                 TreeNode group = NewGroup(s);
                 clsSection a = (clsSection)Sections(s)[0];
+                // a drag reads its image; the root is never dragged
+                Call(s, "treeView1_ItemDrag", tree, new ItemDragEventArgs(MouseButtons.Left, tree.Nodes[0]));
+                Assert.Null(Get<TreeNode>(s, "axu"));
                 tree.SelectedNode = a.ItemAtTreeView;
                 Click(main, "menuItemCut_Click");
                 Assert.True(main.menuItem68.Enabled);

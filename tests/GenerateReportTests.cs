@@ -327,6 +327,7 @@ namespace Scheduler.Tests
                 Assert.Equal("Not Assigned", Label(s, "bas", "labelCourseUse23"));
                 Assert.Equal(Math.Round(Failed(s).Count * 100.0 / 8) + "%", Label(s, "bas", "labelCourseUse33"));
 
+                Assert.Same(Get<ComboBox>(s, "bao").Parent, Get<Panel>(s, "bam").Parent);
                 Get<ComboBox>(s, "bao").SelectedItem = "L" + u;
                 List<string> usage = new List<string>();
                 foreach (Control c in Get<Panel>(s, "bam").Controls) usage.Add(c.Text);
