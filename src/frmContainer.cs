@@ -3028,7 +3028,7 @@ namespace Scheduler
             string newDuplicateName = e.Label;
 
             //cancel if empty edit
-            if (newDuplicateName == null || newDuplicateName.Equals(tn.Text))
+            if (string.IsNullOrEmpty(newDuplicateName) || newDuplicateName.Equals(tn.Text))
             {
                 newDuplicateName = tn.Text;
                 e.CancelEdit = true;
@@ -3070,8 +3070,9 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Returns false and shows a message if a sibling of the same kind (same image index)
-        /// already has this name. Folders and timetables may share a name.
+        /// Returns false and shows a message if a sibling of the same kind (a timetable has image 2,
+        /// a folder 0 or 1, expanded or not) already has this name. Folders and timetables may
+        /// share a name.
         /// </summary>
         private bool verifyDuplicateName(TreeNode tn, string newDuplicateName)
         {
@@ -3096,7 +3097,7 @@ namespace Scheduler
                 if (tn.Parent != null)
                 {
                     if (newDuplicateName.Equals((string)foundNode.Nodes[i].Text)
-                        && foundNode.Nodes[i].ImageIndex == tn.ImageIndex)
+                        && (foundNode.Nodes[i].ImageIndex == 2) == (tn.ImageIndex == 2))
                     {
                         verify = false;
                         break;
@@ -3105,7 +3106,7 @@ namespace Scheduler
                 else
                 {
                     if (newDuplicateName.Equals((string)ScheduleTree.Nodes[i].Text)
-                        && ScheduleTree.Nodes[i].ImageIndex == tn.ImageIndex)
+                        && (ScheduleTree.Nodes[i].ImageIndex == 2) == (tn.ImageIndex == 2))
                     {
                         verify = false;
                         break;

@@ -800,7 +800,7 @@ namespace Scheduler
 			{
 				insertRoomTypeIntoDatabase();
 			}
-			if(!gRoomList.AddNode(aRoom))
+			if(!gRoomList.AddNodeSorted(aRoom))
 			{
 				MessageBox.Show("The Room already exist in the list.","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				RoomsTree.Focus();
@@ -899,9 +899,9 @@ namespace Scheduler
 				for(int i=0;i<roomToMach.Count;i++)
 				{
 					clsRoom aRoom = (clsRoom)roomToMach[i];
-					// AddNode's result is ignored, so rooms already in the list are skipped
+					// AddNodeSorted's result is ignored, so rooms already in the list are skipped
 					// without a message.
-					gRoomList.AddNode(aRoom);
+					gRoomList.AddNodeSorted(aRoom);
 				}
 			}
 		}

@@ -1040,9 +1040,9 @@ namespace Scheduler
 
                     //store the latest saved file to source
                     string pFileNameSrc = Application.StartupPath + @"/Source/" + FileID.ToString() + ".src";
-                    ExportSchedule(pFileNameSrc);
-
-                    RemoveDirty();
+                    // A declined rebuild writes nothing, and the timetable stays unsaved.
+                    if (ExportSchedule(pFileNameSrc))
+                        RemoveDirty();
                     Cursor.Current = Cursors.Default; //back to the normal cursor
                     // Returns 1 for a new file or a new folder, 2 for an overwrite, 3 when only a
                     // folder was added, and 0 when the save was cancelled or declined.

@@ -46,6 +46,16 @@ namespace Scheduler
                 // change".
                 if (canChangeCG)
                 {
+                    // The section leaves its course group's own list and joins the new one's, as
+                    // the section edit moves it.
+                    if (temp.theSection.sectionGroupView != null)
+                    {
+                        temp.theSection.sectionGroupView.removeSection(temp.theSection);
+                    }
+                    if (targetCourseGroup != null)
+                    {
+                        targetCourseGroup.addSection(temp.theSection);
+                    }
                     temp.theSection.sectionGroupView = targetCourseGroup;
                 }
             }

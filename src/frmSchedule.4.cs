@@ -591,17 +591,8 @@ namespace Scheduler
 		}
 		
 		// Exports the schedule
-		public void ExportSchedule(string thePath)
+		public bool ExportSchedule(string thePath)
 		{
-			
-			System.IO.FileStream SaveFile =
-				new System.IO.FileStream(thePath,
-				                         System.IO.FileMode.Create);
-				                         
-			// Overall order: header, identity line, rooms, general data, excluded slots, groups,
-			// lecturers, group constraints, cross checks, print data, "*EOF*". ImportSchedule
-			// reads the sections in this same order.
-			System.IO.StreamWriter SaveText = new System.IO.StreamWriter(SaveFile);
 			
 			bool saveData = true;
 			
@@ -625,6 +616,17 @@ namespace Scheduler
 					CreateBlankSchedule(false, false, true);
 					
 				}
+				
+				// The file is opened only once the data is to be written, so a declined rebuild
+				// leaves it as it was.
+				System.IO.FileStream SaveFile =
+					new System.IO.FileStream(thePath,
+					                         System.IO.FileMode.Create);
+					                         
+				// Overall order: header, identity line, rooms, general data, excluded slots, groups,
+				// lecturers, group constraints, cross checks, print data, "*EOF*". ImportSchedule
+				// reads the sections in this same order.
+				System.IO.StreamWriter SaveText = new System.IO.StreamWriter(SaveFile);
 				
 				System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 				
@@ -675,6 +677,7 @@ namespace Scheduler
 			
 			System.Windows.Forms.Cursor.Current = Cursors.Default;
 			
+			return saveData;
 		}
 		
 		// Imports a schedule from the given file.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Scheduler;
 using Xunit;
@@ -316,6 +317,28 @@ namespace Scheduler.Tests
         }
 
         [Fact]
+        public void ChangeSectionDetailInGroupMovesItsSectionsToTheCourseGroup()
+        {
+            Run((main, tag) =>
+            {
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
+                Call(s, "AddNewCourseGroup");
+                clsCourseGroup group = (clsCourseGroup)Get<ArrayList>(s, "courseGroupList")[0];
+                TreeNode root = Get<TreeView>(s, "groupTree").Nodes[0];
+                Set(s, "_mouseX", root.Bounds.X + 2);
+                Set(s, "_mouseY", root.Bounds.Y + 2);
+                Driving<frmChangeSectionDetailInGroup>(f =>
+                {
+                    Get<ComboBox>(f, "GroupCombo").SelectedItem = group.Name;
+                    Click(f, "OkBtn_Click");
+                }, () => Answering("Yes", () => Click(s, "ChangeSectionDetailInGroup_Click")));
+                clsSection a = (clsSection)Sections(s)[0];
+                Assert.Same(group, a.sectionGroupView);
+                Assert.Same(a, group.getSection(0));
+            });
+        }
+
+        [Fact]
         public void CutAndPasteMovesTheSectionIntoTheGroup()
         {
             Run((main, tag) =>
@@ -470,6 +493,16 @@ namespace Scheduler.Tests
                 Assert.Equal(2, s.lecturerList.CountNode());
                 Assert.Equal(2, Get<ListView>(s, "courseList").Items.Count);
                 Assert.Equal(2, InGroup(Get<TreeView>(s, "groupTree").Nodes[0]).Count);
+
+                // the room added again is refused
+                List<string> said = new List<string>();
+                Driving<frmRoomManagement>(f =>
+                {
+                    TreeView rooms = Get<TreeView>(f, "RoomsTree");
+                    rooms.SelectedNode = Node(rooms.Nodes, "R" + tag);
+                    Answering("OK", () => { Get<Button>(f, "button2").PerformClick(); return null; }, said);
+                }, () => Tool(s, "atz", "RoomToolBar_ButtonClick", 0));
+                Assert.Equal(new List<string> { "The Room already exist in the list." }, said);
             });
         }
     }

@@ -87,7 +87,7 @@ namespace Scheduler.Tests
             string a = "A " + Tag(), b = "B " + Tag(), c = "C " + Tag();
             int parent = Folder("Parent " + Tag(), 0);
             int ia = Folder(a, parent);
-            Folder(b, parent);
+            Timetable("T " + Tag(), Folder(b, parent));
             Run(main =>
             {
                 TreeNode n = Node(main, a);
@@ -99,7 +99,14 @@ namespace Scheduler.Tests
                 Assert.False(e.CancelEdit);
                 Assert.Equal(c, Db("SELECT GroupName FROM ScheduleGroup WHERE ScheduleGroupID = ?", ia));
 
-                // a sibling folder's name is refused, the row keeps its name and the edit reopens
+                // an empty name is cancelled
+                e = new NodeLabelEditEventArgs(n, "");
+                Call(main, "ScheduleTree_AfterLabelEdit", null, e);
+                Assert.True(e.CancelEdit);
+
+                // a sibling folder's name, expanded or not, is refused, the row keeps its name
+                // and the edit reopens
+                Node(main, b).Expand();
                 List<string> said = new List<string>();
                 e = new NodeLabelEditEventArgs(n, b);
                 Answering("OK", () => Call(main, "ScheduleTree_AfterLabelEdit", null, e), said);
@@ -207,6 +214,13 @@ namespace Scheduler.Tests
                 Assert.Equal(copy + " - " + id2, s.Text);
                 Assert.True(File.Exists(Get<string>(main, "sourceFolder") + id2 + ".src"));
                 Assert.NotNull(Node(main, copy));
+
+                // the days changed and the rebuild declined: the file stays, the timetable unsaved
+                string saved = File.ReadAllText(Get<string>(main, "sourceFolder") + id2 + ".src");
+                Get<CheckBox>(s, "AllDaySunday").Checked = !Get<CheckBox>(s, "AllDaySunday").Checked;
+                Answering("No", () => Click(main, "menuItemSave_Click"));
+                Assert.Equal(saved, File.ReadAllText(Get<string>(main, "sourceFolder") + id2 + ".src"));
+                Assert.Equal(0, s.GetDirtyStatus());
             });
         }
 
