@@ -379,13 +379,50 @@ namespace Scheduler.Tests
                     Get<CheckBox>(f, "PagePerLecturerChk").Checked = true;
                     Click(f, "OkBtn_Click");
                 }));
+                // the ticked custom header, footer (left, centre, right) and page numbers print
+                clsPrintData data = Get<clsPrintData>(s, "thePrintData");
+                data.customHeader1 = "Head" + u;
+                data.customFooterLeft1 = "Left" + u;
+                data.customFooterCenter2 = "Centre" + u;
+                data.customFooterRight1 = "Right" + u;
+                foreach (string box in new[] { "chkPrintCustomerHeader", "chkPrintCustomerFooter", "chkPrintNumberPageNumber" })
+                    Get<CheckBox>(s, box).Checked = true;
+                // Mono's PDF output takes the page's hundredths of an inch for points, and its page
+                // bounds are the margins' bounds: margins (as Page Setup sets them) keep the page's
+                // foot and right side on the PDF page
+                doc.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(50, 200, 50, 150);
+                DateTime start = DateTime.Now;
                 Click(s, "prepareDataPrint");
                 Assert.Equal(3, printed);
+                string text = "";
+                while (!text.Contains("Right" + u) && DateTime.Now < start.AddSeconds(60))
+                {
+                    System.Threading.Thread.Sleep(500);
+                    text = Printed(start);
+                }
+                foreach (string line in new[] { "Head" + u, "Left" + u, "Centre" + u, "Right" + u, "Page 1", "Page 3" })
+                    Assert.Contains(line, text);
             }
             finally
             {
                 main.Dispose();
             }
+        }
+
+        // The text of the PDF printer's files (cups-pdf writes them into ~/PDF) written since then.
+        static string Printed(DateTime since)
+        {
+            string text = "";
+            string folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            if (System.IO.Directory.Exists(folder))
+                foreach (string pdf in System.IO.Directory.GetFiles(folder, "*.pdf"))
+                    if (System.IO.File.GetLastWriteTime(pdf) >= since)
+                    {
+                        System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                        text += p.StandardOutput.ReadToEnd();
+                        p.WaitForExit();
+                    }
+            return text;
         }
 
         static frmSchedule OneDay(frmContainer main, string u, string lecturer, params string[] sections)

@@ -291,12 +291,34 @@ namespace Scheduler
 
 		/// <summary>
 		/// Prints the header and, from totalPrinted on, the rows of pageSetupList that fit, in the
-		/// template's columns. Break cells ("BREAK%^&", description, "^^^", slots) are shaded and
-		/// show their description. Once every row is out, the next template starts on a new page.
+		/// template's columns, with the custom header, footer and page number the options tick.
+		/// Break cells ("BREAK%^&", description, "^^^", slots) are shaded and show their
+		/// description. Once every row is out, the next template starts on a new page.
 		/// </summary>
 		private void printRows(ListView template, PrintPageEventArgs e, Rectangle bounds, float scale, int rowHeight)
 		{
 			Graphics g = e.Graphics;
+			// What the print options tick: the custom header (before or after the content, in
+			// its alignment), the custom footer (at the page's foot, midway, or after the
+			// content) and the page number (at the foot). The rows keep clear of them.
+			Font customHeaderFont = new Font(printHeaderFont.FontFamily, printer.customHeaderFontSize);
+			Font customFooterFont = new Font(printHeaderFont.FontFamily, printer.customFooterFontSize);
+			string[] customHeader = { printer.customHeader1, printer.customHeader2, printer.customHeader3 };
+			string[] footerLeft = { printer.customFooterLeft1, printer.customFooterLeft2, printer.customFooterLeft3, printer.customFooterLeft4, printer.customFooterLeft5 };
+			string[] footerCenter = { printer.customFooterCenter1, printer.customFooterCenter2, printer.customFooterCenter3, printer.customFooterCenter4, printer.customFooterCenter5 };
+			string[] footerRight = { printer.customFooterRight1, printer.customFooterRight2, printer.customFooterRight3, printer.customFooterRight4, printer.customFooterRight5 };
+			StringAlignment headerAlignment = StringAlignment.Far;
+			if (printer.alignment == 0)
+				headerAlignment = StringAlignment.Near;
+			else if (printer.alignment == 1)
+				headerAlignment = StringAlignment.Center;
+			int headerLines = printer.showCustomHeader ? filledLines(customHeader) : 0;
+			int footerLines = printer.showCustomFooter ? System.Math.Max(filledLines(footerLeft), System.Math.Max(filledLines(footerCenter), filledLines(footerRight))) : 0;
+			int foot = bounds.Bottom - (printer.printPageNumber ? (int)printFont.GetHeight(g) : 0);
+			int footerHeight = footerLines * (int)customFooterFont.GetHeight(g);
+			bounds.Height = foot - footerHeight - headerLines * (int)customHeaderFont.GetHeight(g) - bounds.Y;
+			if (printer.customOrder == 0)
+				bounds.Y = bounds.Y + printLines(g, customHeader, headerLines, customHeaderFont, headerAlignment, bounds.Y);
 			Pen pen = new Pen(borderColor);
 			int headerHeight = (int)printHeaderFont.GetHeight(g) + 4;
 			int y = bounds.Y;
@@ -310,6 +332,18 @@ namespace Scheduler
 				y = y + rowHeight;
 				totalPrinted++;
 			}
+			if (printer.customOrder != 0)
+				y = y + printLines(g, customHeader, headerLines, customHeaderFont, headerAlignment, y);
+			int footerY = foot - footerHeight;
+			if (printer.customFooterPosition == 1)
+				footerY = (y + footerY) / 2;
+			else if (printer.customFooterPosition == 2)
+				footerY = y;
+			printLines(g, footerLeft, footerLines, customFooterFont, StringAlignment.Near, footerY);
+			printLines(g, footerCenter, footerLines, customFooterFont, StringAlignment.Center, footerY);
+			printLines(g, footerRight, footerLines, customFooterFont, StringAlignment.Far, footerY);
+			if (printer.printPageNumber)
+				printLines(g, new string[] { "Page " + pageCounter }, 1, printFont, StringAlignment.Center, foot);
 			if (totalPrinted >= pageSetupList.Items.Count)
 			{
 				totalPrinted = 0;
@@ -324,6 +358,34 @@ namespace Scheduler
 				setColumnType();
 			}
 			e.HasMorePages = (columnListViewCounter < columnListViews.Count);
+		}
+
+		// the custom header's lines, or the custom footer's rows, print up to the last one filled,
+		// as findTitleTotalLine counts the title's
+		private static int filledLines(string[] lines)
+		{
+			int total = 0;
+			for (int i = 0; i < lines.Length; i++)
+				if (lines[i].Trim() != "")
+					total = i + 1;
+			return total;
+		}
+
+		// the first count lines from y across the page area, aligned; returns their height
+		private int printLines(Graphics g, string[] lines, int count, Font font, StringAlignment alignment, int y)
+		{
+			int lineHeight = (int)font.GetHeight(g);
+			for (int i = 0; i < count; i++)
+			{
+				float x = pageLeft;
+				float width = g.MeasureString(lines[i], font).Width;
+				if (alignment == StringAlignment.Center)
+					x = pageLeft + (pageWidth - width) / 2;
+				else if (alignment == StringAlignment.Far)
+					x = pageLeft + pageWidth - width;
+				g.DrawString(lines[i], font, printColor, x, y + i * lineHeight);
+			}
+			return count * lineHeight;
 		}
 
 		// one row of cells; a null item prints the column headers
@@ -358,6 +420,8 @@ namespace Scheduler
 							link = " [" + int.Parse(text.Substring(linkMark + 3)).ToString() + "]";
 						text = text.Substring(0, text.IndexOf("^^^")) + link;
 					}
+					// getSectionLabel joins a label's lines with "###"
+					text = text.Replace("###", "\n");
 				}
 				g.DrawString(text, font, printColor, cell, flags);
 				if (printBorder)
