@@ -1079,13 +1079,13 @@ namespace Scheduler
             //
             this.tpGroups.Name = "tpGroups";
             this.tpGroups.Text = "Group";
+            this.tpGroups.Controls.Add(this.toolBarCourseGroupList);
             this.tpGroups.Controls.Add(this.groupTree);
             //
             // tpCourseGroups
             //
             this.tpCourseGroups.Name = "tpCourseGroups";
             this.tpCourseGroups.Text = "Course Group";
-            this.tpCourseGroups.Controls.Add(this.toolBarCourseGroupList);
             this.tpCourseGroups.Controls.Add(this.CourseTreeView);
             //
             // tpCourses
@@ -1118,7 +1118,7 @@ namespace Scheduler
             // groupTree
             //
             this.groupTree.Name = "groupTree";
-            this.groupTree.Location = new System.Drawing.Point(0, 0);
+            this.groupTree.Location = new System.Drawing.Point(0, 42);
             this.groupTree.Size = new System.Drawing.Size(860, 520);
             this.groupTree.AllowDrop = true;
             this.groupTree.LabelEdit = true;
