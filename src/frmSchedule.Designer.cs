@@ -1118,7 +1118,7 @@ namespace Scheduler
             // groupTree
             //
             this.groupTree.Name = "groupTree";
-            this.groupTree.Location = new System.Drawing.Point(0, 42);
+            this.groupTree.Location = new System.Drawing.Point(0, 31);
             this.groupTree.Size = new System.Drawing.Size(860, 520);
             this.groupTree.AllowDrop = true;
             this.groupTree.LabelEdit = true;

@@ -360,6 +360,17 @@ namespace Scheduler.Tests
                 Assert.Same(group, a.ItemAtTreeView.Parent);
                 Assert.Equal(2, Sections(s).Count);
                 Assert.False(main.menuItem68.Enabled);
+
+                // dragged (as ItemDrag keeps it) and dropped where the pointer shows the root
+                Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                s.CourseTab.SelectedIndex = 0;
+                Set(s, "axu", a.ItemAtTreeView);
+                System.Drawing.Point p = tree.PointToScreen(new System.Drawing.Point(tree.Nodes[0].Bounds.X + 2, tree.Nodes[0].Bounds.Y + 2));
+                DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.Bitmap, new System.Drawing.Bitmap(1, 1)), 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.Move);
+                Call(s, "treeView1_DragEnter", null, e);
+                Call(s, "treeView1_DragLeave", null, e);
+                Assert.Equal(new ArrayList { "C" + tag + "A", "C" + tag + "B" }, InGroup(tree.Nodes[0]));
+                Assert.Empty(InGroup(group));
             });
         }
 
