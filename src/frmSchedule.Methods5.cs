@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Windows.Forms;
 
 namespace Scheduler
@@ -7,50 +6,12 @@ namespace Scheduler
     public partial class frmSchedule : Form
     {
         /// <summary>
-        /// Keeps the failure list in step with the sections. Rows of sections that now hold a slot
-        /// are dropped; with rebuild, every included section without a slot that has no row yet is
-        /// added with its last failure reason. Rows are numbered from 1 and Tag keeps the count,
-        /// as the list's counter.
+        /// Keeps the failure list in step with the sections: cdq drops the rows of sections that
+        /// now hold a slot. Nothing sets firstTime, so the list is never rebuilt here.
         /// </summary>
         private void buildConflictList(bool rebuild)
         {
-            int i;
-            ArrayList listed = new ArrayList();
-            for (i = 0; i < ayg.Items.Count; i++)
-            {
-                clsSection aSection = (clsSection)ayg.Items[i].Tag;
-                if (aSection.theSlot.Count > 0)
-                {
-                    aSection.errorMessage = "";
-                    ayg.Items.RemoveAt(i);
-                    i--;
-                }
-                else
-                {
-                    listed.Add(aSection);
-                }
-            }
-            if (rebuild)
-            {
-                for (clsSection aSection = theSectionList.FirstNode(); aSection != null; aSection = aSection.nextNode)
-                {
-                    if (aSection.theSlot.Count == 0 && !aSection.ExcludeSection && !listed.Contains(aSection))
-                    {
-                        ListViewItem aItem = new ListViewItem("", 0);
-                        aItem.SubItems.Add(aSection.CourseCode);
-                        aItem.SubItems.Add(aSection.CourseName);
-                        aItem.SubItems.Add(aSection.sectionName);
-                        aItem.SubItems.Add(aSection.errorMessage);
-                        aItem.Tag = aSection;
-                        ayg.Items.Add(aItem);
-                    }
-                }
-            }
-            for (i = 0; i < ayg.Items.Count; i++)
-            {
-                ayg.Items[i].SubItems[0].Text = (i + 1).ToString();
-            }
-            ayg.Tag = ayg.Items.Count;
+            cdq();
         }
 
         /// <summary>
