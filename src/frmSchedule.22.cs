@@ -1400,9 +1400,9 @@ namespace Scheduler
 		private void cyz(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
 			int index = 0;
-			// Dispatch follows button position in toolBarCourseList, so reordering the buttons changes what each
+			// Dispatch follows button position in brg, so reordering the buttons changes what each
 			// one does.
-			index = toolBarCourseList.Buttons.IndexOf(e.Button);
+			index = brg.Buttons.IndexOf(e.Button);
 			switch (index)
 			{
 				case 0:

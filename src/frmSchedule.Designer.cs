@@ -135,6 +135,7 @@ namespace Scheduler
         private System.Windows.Forms.ColumnHeader RoomHeader;
         private System.Windows.Forms.ToolBar toolBarCourseGroupList;
         private System.Windows.Forms.ToolBar toolBarCourseList;
+        private System.Windows.Forms.ToolBar brg;
         private System.Windows.Forms.ToolBar toolBarLecturerList;
         private System.Windows.Forms.ToolBar atz;
         private System.Windows.Forms.Panel groupRequirementPanel;
@@ -419,6 +420,7 @@ namespace Scheduler
             this.RoomHeader = new System.Windows.Forms.ColumnHeader();
             this.toolBarCourseGroupList = new System.Windows.Forms.ToolBar();
             this.toolBarCourseList = new System.Windows.Forms.ToolBar();
+            this.brg = new System.Windows.Forms.ToolBar();
             this.toolBarLecturerList = new System.Windows.Forms.ToolBar();
             this.atz = new System.Windows.Forms.ToolBar();
             this.groupRequirementPanel = new System.Windows.Forms.Panel();
@@ -1086,6 +1088,7 @@ namespace Scheduler
             //
             this.tpCourseGroups.Name = "tpCourseGroups";
             this.tpCourseGroups.Text = "Course Group";
+            this.tpCourseGroups.Controls.Add(this.brg);
             this.tpCourseGroups.Controls.Add(this.CourseTreeView);
             //
             // tpCourses
@@ -1130,7 +1133,7 @@ namespace Scheduler
             // CourseTreeView
             //
             this.CourseTreeView.Name = "CourseTreeView";
-            this.CourseTreeView.Location = new System.Drawing.Point(0, 42);
+            this.CourseTreeView.Location = new System.Drawing.Point(0, 51);
             this.CourseTreeView.Size = new System.Drawing.Size(860, 520);
             this.CourseTreeView.AllowDrop = true;
             this.CourseTreeView.LabelEdit = true;
@@ -1499,6 +1502,20 @@ namespace Scheduler
             this.toolBarCourseList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Calculate"));
             this.toolBarCourseList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Show Lecturer"));
             this.toolBarCourseList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Hide Lecturer"));
+            //
+            // brg
+            //
+            this.brg.Name = "brg";
+            this.brg.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
+            this.brg.ShowToolTips = true;
+            this.brg.TextAlign = System.Windows.Forms.ToolBarTextAlign.Right;
+            this.brg.Dock = System.Windows.Forms.DockStyle.Top;
+            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Course"));
+            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Edit"));
+            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Delete"));
+            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Group"));
+            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Refresh"));
+            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Expand All"));
             //
             // toolBarLecturerList
             //
@@ -2850,6 +2867,7 @@ namespace Scheduler
             this.bpq.CheckedChanged += new System.EventHandler(this.cxe);
             this.toolBarCourseList.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.ToolBarCourseList_ButtonClick);
             this.toolBarCourseGroupList.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.ToolBarCourseGroupList_ButtonClick);
+            this.brg.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.cyz);
             this.toolBarLecturerList.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.ToolBarLecturerList_ButtonClick);
             this.atz.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.RoomToolBar_ButtonClick);
             this.courseList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ScrollListView);

@@ -410,12 +410,23 @@ namespace Scheduler.Tests
         {
             OnTimetable((main, s, id) =>
             {
-                Call(s, "AddNewCourseGroup");
+                Tool(s, "brg", "cyz", 3);
                 TreeView tree = Get<TreeView>(s, "CourseTreeView");
-                TreeNode node = null;
+                TreeNode node = null, section = null;
                 foreach (TreeNode n in tree.Nodes[0].Nodes)
-                    if (n.Tag is clsCourseGroup) node = n;
+                    if (n.Tag is clsCourseGroup) node = n; else section = n;
+                Assert.Equal("New Group 1", node.Text);
                 clsCourseGroup group = (clsCourseGroup)node.Tag;
+
+                // a section dropped where the pointer shows the group joins it
+                Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                s.CourseTab.SelectedIndex = 1;
+                Set(s, "axu", section);
+                System.Drawing.Point p = tree.PointToScreen(new System.Drawing.Point(node.Bounds.X + 2, node.Bounds.Y + 2));
+                DragEventArgs e = new DragEventArgs(new DataObject(), 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.Move);
+                Call(s, "courseGroupTree_DragOver", null, e);
+                Call(s, "courseGroupTree_DragDrop", null, e);
+                Assert.Same(group, ((clsSection)section.Tag).sectionGroupView);
                 tree.SelectedNode = node;
                 Driving<frmSetGroupConstraint>(f =>
                 {
