@@ -1165,13 +1165,12 @@ namespace Scheduler
             this.courseList.Columns.Add(this.classCode);
             this.courseList.Columns.Add(this.courseCode);
             this.courseList.Columns.Add(this.courseName);
-            this.courseList.Columns.Add(this.lecturer);
+            this.courseList.Columns.Add(this.type);
             this.courseList.Columns.Add(this.roomType);
+            this.courseList.Columns.Add(this.lecturer);
             this.courseList.Columns.Add(this.sizOfClass);
             this.courseList.Columns.Add(this.duration);
             this.courseList.Columns.Add(this.frequency);
-            this.courseList.Columns.Add(this.type);
-            this.courseList.Columns.Add(this.describe);
             this.courseList.Location = new System.Drawing.Point(0, 42);
             this.courseList.Size = new System.Drawing.Size(860, 420);
             //
@@ -1403,7 +1402,7 @@ namespace Scheduler
             //
             // type
             //
-            this.type.Text = "Type";
+            this.type.Text = "Section";
             this.type.Width = 80;
             //
             // describe

@@ -502,8 +502,20 @@ namespace Scheduler.Tests
                 Assert.Equal(new[] { "L1" + tag, "L2" + tag }, new[] { ((clsSection)all[0]).GetLecturerName(), ((clsSection)all[1]).GetLecturerName() });
                 Assert.Equal(new[] { 30, 60 }, new[] { ((clsSection)all[0]).sectionSize, ((clsSection)all[0]).sectionDuration });
                 Assert.Equal(2, s.lecturerList.CountNode());
-                Assert.Equal(2, Get<ListView>(s, "courseList").Items.Count);
+                ListView list = Get<ListView>(s, "courseList");
+                Assert.Equal(2, list.Items.Count);
                 Assert.Equal(2, InGroup(Get<TreeView>(s, "groupTree").Nodes[0]).Count);
+                // each Course-tab header names the cells under it, grouped (Show Lecturer) or not
+                clsSection a = (clsSection)all[0];
+                Dictionary<string, string> cell = new Dictionary<string, string> { { "No", "1" }, { "Code", a.CourseCode }, { "Course Name", a.CourseName },
+                    { "Section", "A" }, { "Room Type", a.roomType }, { "Lecturer", "L1" + tag }, { "Size", "30" }, { "Duration", "1 H 0 M" }, { "Frequency", "1" } };
+                foreach (int button in new[] { 3, 4 })
+                {
+                    Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", button);
+                    Assert.Equal(cell.Count, list.Columns.Count);
+                    for (int c = 0; c < list.Columns.Count; c++)
+                        Assert.Equal(cell[list.Columns[c].Text], list.Items[0].SubItems[c].Text);
+                }
 
                 // the room added again is refused
                 List<string> said = new List<string>();
