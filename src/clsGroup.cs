@@ -190,8 +190,8 @@ namespace Scheduler
             // of the parent's rooms.
             if (aParent.SpecificRoom)
             {
-                // RemoveInSpecificRoom removes items while this loop moves forward, so the item
-                // after a removed one is skipped. RemoveInSpecificRoom also clears SpecificRoom
+                // RemoveInSpecificRoom removes items while this loop moves forward, so the index
+                // steps back after each removal. RemoveInSpecificRoom also clears SpecificRoom
                 // when the list becomes empty.
                 for (int i = 0; i < theSpecificRoom.Count; i++)
                 {
@@ -199,6 +199,7 @@ namespace Scheduler
                     if (!aParent.InSpecificRoom(aDay))
                     {
                         RemoveInSpecificRoom(aDay);
+                        i--;
                     }
                 }
 
@@ -209,6 +210,7 @@ namespace Scheduler
                         aDay = (string)aParent.theSpecificRoom[j];
                         theSpecificRoom.Add(aDay);
                     }
+                    this.SpecificRoom = true;
                 }
             }
 

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Scheduler;
@@ -143,6 +144,18 @@ namespace Scheduler.Tests
             Assert.Equal(1, b.GroupParent);
             Assert.Same(a, tree.rootNode.childList.FirstNode());
             Assert.Equal(1, tree.rootNode.childList.CountNode());
+
+            // moved with the parent's constraint, a group keeps only the parent's rooms; with none
+            // of its own left, it takes all of them and stays bound to them
+            clsGroup c = new clsGroup("C", 3);
+            tree.AddChild(tree.rootNode, c);
+            c.SpecificRoom = true;
+            c.theSpecificRoom.AddRange(new[] { "R2", "R3" });
+            a.SpecificRoom = true;
+            a.theSpecificRoom.Add("R1");
+            tree.SwapNode(c, a, true);
+            Assert.Equal(new ArrayList { "R1" }, c.theSpecificRoom);
+            Assert.True(c.SpecificRoom);
         }
 
         [Fact]
