@@ -90,6 +90,14 @@ namespace Scheduler
         {
             // theNode as node variable
             clsGroup node = theNode;
+            if (node == last)
+            {
+                last = node.prevNode;
+            }
+            if (next == node)
+            {
+                next = node.nextNode ?? (node == first ? null : first);
+            }
 
             // if the node is the first one, assign first to the second node and 
             // set the prev pointer of the new first node to null
@@ -126,11 +134,19 @@ namespace Scheduler
             // theNode as node variable
             clsGroup node = theNode;
 
+            if (node == last)
+            {
+                last = node.prevNode;
+            }
+            if (next == node)
+            {
+                next = node.nextNode ?? (node == first ? null : first);
+            }
+
             // if the node is the first one, assign first to the second node and 
             // set the prev pointer of the new first node to null
             if (node == first)
             {
-                // last is not updated when the tail is detached or deleted.
                 first = first.nextNode;
                 if (first != null)
                 {
