@@ -104,6 +104,16 @@ namespace Scheduler
             // theNode as node variable
             clsLecturer node = theNode;
 
+            // move last and the current node pointer away from the node being removed
+            if (node == last)
+            {
+                last = node.prevNode;
+            }
+            if (node == next)
+            {
+                next = (node.nextNode != null) ? node.nextNode : node.prevNode;
+            }
+
             // if the node is the first one, assign first to the second node and 
             // set the prev pointer of the new first node to null
             if (node == first)
