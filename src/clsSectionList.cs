@@ -156,12 +156,15 @@ namespace Scheduler
 			// set the prev pointer of the new first node to null
 			if (node==first)
 			{
-				// The last pointer is not updated here, so deleting the tail node leaves last
-				// pointing at the removed node.
+				// If the removed node was also the tail, the list is now empty and last is cleared.
 				first = first.nextNode;
 				if (first != null)
 				{
 					first.prevNode = null;
+				}
+				else
+				{
+					last = null;
 				}
 				// Dispose runs after unlinking, so the removed node's own nextNode and prevNode
 				// still point into the list.
@@ -175,6 +178,10 @@ namespace Scheduler
 				if (node.nextNode != null)
 				{
 					node.nextNode.prevNode = node.prevNode;
+				}
+				else
+				{
+					last = node.prevNode;
 				}
 				node.Dispose();
 			}
@@ -215,6 +222,10 @@ namespace Scheduler
                     {
                         first.prevNode = null;
                     }
+                    else
+                    {
+                        last = null;
+                    }
                     // dispose the node that want to be deleted
                     node.Dispose();
                 }
@@ -226,6 +237,10 @@ namespace Scheduler
                     if (anchorNode.nextNode != null)
                     {
                         node.nextNode.prevNode = anchorNode;
+                    }
+                    else
+                    {
+                        last = anchorNode;
                     }
                     // dispose the node that want to be deleted
                     node.Dispose();
