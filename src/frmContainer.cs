@@ -2270,9 +2270,10 @@ namespace Scheduler
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-                ErrorMessage(0);
+                MessageBox.Show("Error in saving timetable.\n" + ex.Message,
+                    "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -2890,6 +2891,11 @@ namespace Scheduler
         /// </summary>
         private void deleteActionToolStripMenuItemClick()
         {
+            if (ScheduleTree.SelectedNode == null)
+            {
+                return;
+            }
+
             if (ScheduleTree.SelectedNode.ImageIndex == 4)
             {
                 System.Windows.Forms.MessageBox.Show("You cannot delete the root.", 
@@ -3731,6 +3737,8 @@ namespace Scheduler
 			RegistryKey mykey;
 			RegistryKey Site;
 
+			try
+			{
 			Site = Registry.LocalMachine.OpenSubKey("Software", true);
 
 			mykey = Site.OpenSubKey("ttpv2", true);
@@ -3748,6 +3756,13 @@ namespace Scheduler
 
 			mykey.Close();
 			Site.Close();
+			}
+			catch (System.Security.SecurityException)
+			{
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
 
 		}
 
