@@ -214,6 +214,10 @@ namespace Scheduler
         private void Courses_DoubleClick(object sender, EventArgs e)
         {
             // A double-click acts as Add on the row now selected.
+            if (this.Courses.SelectedIndex < 0)
+            {
+                return;
+            }
             this.AddBtn_Click(this, new EventArgs());
         }
     }
