@@ -29,7 +29,7 @@ namespace Scheduler
             courseGroupList = cgList;
             theGroupTreeNode = aTNode;
             addGroupInFormList();
-            GroupCombo.SelectedIndex = 0;
+            GroupCombo.SelectedItem = "- None -";
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 			theTreeView = aGroup;
 

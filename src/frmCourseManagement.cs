@@ -167,9 +167,9 @@ namespace Scheduler
             }
             else
             {
-                // Item 0 is "- None -" when no group sorts ahead of it, since GroupCombo is
-                // sorted. It is used when the section belongs to no course group.
-                this.GroupCombo.SelectedItem = GroupCombo.Items[0];
+                // The "- None -" entry is selected by its text, since GroupCombo is sorted.
+                // It is used when the section belongs to no course group.
+                this.GroupCombo.SelectedItem = "- None -";
             }
             
 
@@ -1309,7 +1309,7 @@ namespace Scheduler
         {
             if (toUpdate == true)
             {
-                updateClassToDatabase();
+                Add();
             }
         }
 
