@@ -731,6 +731,7 @@ namespace Scheduler
 
 		private void ExportType3_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if (!this.ExportType3.Checked) return;
 			this.ExportType = 3;
 			// Grouping by lecturer already names the lecturer, so the Lecturer field is unticked.
 			// The user can tick it again.
@@ -782,6 +783,7 @@ namespace Scheduler
 
 		private void ExportFormat3_CheckedChanged(object sender, System.EventArgs e)
 		{
+			if (!this.ExportFormat3.Checked) return;
 			this.ExportFormat = 3;
 			this.OrganizeByGroupChk.Enabled = true;
 			this.IncUngroup.Enabled = false;
