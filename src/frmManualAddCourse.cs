@@ -81,6 +81,8 @@ namespace Scheduler
                 newItem.SubItems.Add(aSection.sectionName);
                 if(aSection.theLecturer!=null)
                     newItem.SubItems.Add(aSection.theLecturer.getLecturerName());
+                else
+                    newItem.SubItems.Add("");
                 newItem.SubItems.Add(aSection.sectionSize.ToString());
                 newItem.SubItems.Add(aSection.classType);
                 newItem.SubItems.Add(aSection.getDurationDisplayText(aSection.sectionDuration));
