@@ -20,7 +20,7 @@ namespace Scheduler
 
 		private ArrayList mRtypes = new ArrayList();
 		private ArrayList mRoomTypeList = new ArrayList();
-		private ArrayList roomToMach ;
+		private ArrayList roomToMach = new ArrayList();
 		private clsRoom thisRoom;
 		private clsRoomList gRoomList;
 		private frmSchedule myparent;
