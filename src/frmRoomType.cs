@@ -340,6 +340,12 @@ namespace Scheduler
 				this.ResetEdit();
 				return;
 			}
+			if (!text.Equals(newName, StringComparison.OrdinalIgnoreCase) && this.RoomTypeExists(newName))
+			{
+				System.Windows.Forms.MessageBox.Show("The room type you entered already exist. Please enter another name", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+				this.NewTypeTxt.Focus();
+				return;
+			}
 			string connectionString = this.oleDbConnection1.ConnectionString.ToString();
 			string text2 = "";
 			text2 = "UPDATE RoomType SET RoomType = ? WHERE RoomType = ?";
