@@ -707,6 +707,8 @@ namespace Scheduler
 		}
 		private void delete_click()
 		{
+			if (RoomsTree.SelectedNode == null)
+				return;
 			// The root has no database row and is never deleted.
 			if (RoomsTree.SelectedNode.ImageIndex == ROOT) {
 				MessageBox.Show("You cannot delete the root.",
@@ -1128,11 +1130,14 @@ namespace Scheduler
 					TreeNode thisNode = currentNode;
 					currentNode = currentNode.NextNode;
 					
-					sql = "DELETE FROM RoomGroup WHERE RoomGroupID = "+thisNode.Tag.ToString();
-					cmd.CommandText = sql;
-					connection.Open();
-					cmd.ExecuteScalar();
-					connection.Close();
+					if (thisNode.ImageIndex != ROOM)
+					{
+						sql = "DELETE FROM RoomGroup WHERE RoomGroupID = "+thisNode.Tag.ToString();
+						cmd.CommandText = sql;
+						connection.Open();
+						cmd.ExecuteScalar();
+						connection.Close();
+					}
 				}
 				sql="DELETE FROM RoomGroup WHERE RoomGroupID = "+ServiceNode.Tag.ToString();
 				cmd.CommandText = sql;
@@ -1806,6 +1811,7 @@ namespace Scheduler
                 if(!importReadFromFile(fileName)) {
 					MessageBox.Show("An error occur when importing the data file. Please ensure that it is the correct data file or the file is not corrupted.",
                                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					reloadRoom();
 				}
 				else {
 					reloadRoom();
@@ -1824,8 +1830,13 @@ namespace Scheduler
 			string strline ="";
 			Cursor.Current = Cursors.WaitCursor;
 
-			FileStream fs = new FileStream(filename, FileMode.Open);
-			StreamReader sr = new StreamReader(fs);
+			bool allImported = true;
+			FileStream fs = null;
+			StreamReader sr = null;
+			try
+			{
+			fs = new FileStream(filename, FileMode.Open);
+			sr = new StreamReader(fs);
 			while(!sr.EndOfStream)
 			{
 				strline = sr.ReadLine();
@@ -1835,16 +1846,25 @@ namespace Scheduler
 					if (type.Equals("ROOM MANAGEMENT"))
 					{
 						strline = leftOverString(strline,",");
-						importInsertRoom(connection, strline);
+						if (!importInsertRoom(connection, strline))
+							allImported = false;
 					}
 				}
 			}
             
-			sr.Close();
-			fs.Close();
-			connection.Close();
-			Cursor.Current = Cursors.Default;
-			return true;
+			}
+			catch
+			{
+				allImported = false;
+			}
+			finally
+			{
+				if (sr != null) sr.Close();
+				if (fs != null) fs.Close();
+				connection.Close();
+				Cursor.Current = Cursors.Default;
+			}
+			return allImported;
 		}
 
 		/// <summary>

@@ -56,9 +56,18 @@ namespace Scheduler.Tests
             File.Delete(file);
             Assert.Equal(0L, Db("SELECT RoomGroup FROM Room WHERE RoomCode = ? AND Capacity = 1 AND RoomType = '-Any Type-'", code));
 
+            // a room of the folder whose ID is also another group's ID: that group stays
+            tree.SelectedNode = folder;
+            Call(f, "NewRoom_click");
+            object other = folder.LastNode.Tag;
+            if (!other.Equals(folder.Tag) && Db("SELECT GroupName FROM RoomGroup WHERE RoomGroupID = ?", other) == null)
+                Db("INSERT INTO RoomGroup (RoomGroupID, GroupName, Parent) VALUES (?, ?, 0)", other, "Other " + other);
             tree.SelectedNode = folder;
             Answering("Yes", () => Call(f, "delete_click"));
             Assert.Null(Db("SELECT GroupName FROM RoomGroup WHERE RoomGroupID = ?", folder.Tag));
+            if (!other.Equals(folder.Tag))
+                Assert.NotNull(Db("SELECT GroupName FROM RoomGroup WHERE RoomGroupID = ?", other));
+            Db("DELETE FROM RoomGroup WHERE GroupName = ?", "Other " + other);
         }
     
         // Room types: one added, then deleted; "-Any Type-" stays first.
