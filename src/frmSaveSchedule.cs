@@ -473,8 +473,9 @@ namespace Scheduler
 				}
 				else
 				{
-					// The name matched a folder, not a schedule, so FolderListAction opens the
-					// selected item rather than the typed one.
+					// The name matched a folder, not a schedule, so it is selected and opened by
+					// FolderListAction.
+					selection.Selected = true;
 					FolderListAction ();
 				}
 			}
