@@ -378,10 +378,8 @@ namespace Scheduler
         /*The main export function. It should export all the schedule at school level.*/
         public void ExportScheduleToTextSchool(string thePath, int ExportType, int TimeGap, int ExportFormat, bool IncludeUngroup, bool OrganizeByGroup, int TimeSlotPosition, bool includeSummary, bool TimeStructureFormat)
         {
-            // The file is created before the consistency check, so a rejected time gap still
-            // leaves an empty file behind. The stream is also not closed on the error path.
-            FileStream resultFile = new FileStream(thePath, FileMode.Create);
-            StreamWriter resultFileStream = new StreamWriter(resultFile);
+            // The file is created only after the consistency check passes, and the stream is
+            // closed on every path.
             // baz must be set before checkConsistency and MergeCourse run, since both step through
             // the columns by it.
             baz = TimeGap;
@@ -397,6 +395,10 @@ namespace Scheduler
             // Otherwise later calls to GetColumnNo would return -1 and be used as an index.
             if (checkConsistency())
             {
+                FileStream resultFile = new FileStream(thePath, FileMode.Create);
+                StreamWriter resultFileStream = new StreamWriter(resultFile);
+                try
+                {
                 Cursor.Current = Cursors.WaitCursor;
                 if (ExportFormat == 1) //if it is school level export
                 {
@@ -571,7 +573,11 @@ namespace Scheduler
                 }
                 // "EndOfData" always ends the file, after the optional lecturer summary.
                 resultFileStream.WriteLine("EndOfData");
-                resultFileStream.Close();
+                }
+                finally
+                {
+                    resultFileStream.Close();
+                }
                 Cursor.Current = Cursors.Default;
             }
             else
