@@ -162,7 +162,8 @@ namespace Scheduler
         private void ccv()
         {
             // "All" comes first, so index 0 means no day filter and each day sits at its tab index
-            // + 1. Nothing clears Items here, so repeated calls add the entries again.
+            // + 1. Items are cleared first, so repeated calls do not add the entries again.
+            bnb.Items.Clear();
             bnb.Items.Add("All");
            
                 for (int i = 0; i < TabDayList.TabPages.Count; i++)
