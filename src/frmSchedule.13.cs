@@ -691,15 +691,18 @@ namespace Scheduler
 			int durationConst = 0;
 			durationConst = timeConst;
 			int index;
+			int dayStart = 0;
 			for(i=0;i<DayScheduleList.Count;i++)
 			{
+				if(i > 0)
+					dayStart += roomList.TotalRoom() * GeneralData.TotalSlots(i-1);
 				for(j=0;j<roomList.TotalRoom();j++)
 				{
 					for(k=1;k<durationConst;k++)
 					{
 						// Removes the last durationConst-1 rows of each day for every room,
 						// because a run starting there would cross the day's end.
-						index = j + (GeneralData.TotalSlots(i) - k) * roomList.TotalRoom() + i * roomList.TotalRoom() * GeneralData.TotalSlots(i);
+						index = j + (GeneralData.TotalSlots(i) - k) * roomList.TotalRoom() + dayStart;
 						removeSlot(index, sl);
 					}
 				}
