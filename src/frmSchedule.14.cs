@@ -1012,9 +1012,9 @@ namespace Scheduler
 							if(insideSection.theParent.TimeSlotConstraint==4 && insideSection.theParent.RoomConstraint==2 && insideSection.theParent.mergeFail)
 							{
 								recordFailure(insideSection.theSection,15,1,"");
-								// This assumes a merged group has a parent. A root group with
-								// mergeFail set would fail here on a null parent.
-								if( insideSection.theParent.parentNode.TimeSlotConstraint==4 && insideSection.theParent.parentNode.RoomConstraint==2)
+								// A root group has no parent, so the parent is marked only
+								// when it exists and is itself merged.
+								if( insideSection.theParent.parentNode!=null && insideSection.theParent.parentNode.TimeSlotConstraint==4 && insideSection.theParent.parentNode.RoomConstraint==2)
 								{
 									insideSection.theParent.parentNode.mergeFail=true;
 								}
@@ -1246,7 +1246,7 @@ namespace Scheduler
 
 				// Total capacity is computed once, at the top of a merged chain, and copied down
 				// to every descendant.
-				if(n12.parentNode==null || (n12.parentNode.TimeSlotConstraint!=4 && n12.parentNode.RoomConstraint!=2))
+				if(n12.parentNode==null || (n12.parentNode.TimeSlotConstraint!=4 || n12.parentNode.RoomConstraint!=2))
 				{
 					int totalCapacity=SumSectionSize(n12,0);
 					SetMergeCapacity(n12,totalCapacity);
