@@ -101,9 +101,11 @@ namespace Scheduler
                 }
                 //nope, then get next column range
                 startPoint = endPoint;
-                // On the last column this reads Columns[loop+1], one past the end. The loop only
-                // gets there when the position lies beyond every column.
-                endPoint = endPoint + thisListView.Columns[loop+1].Width;
+                // On the last column there is no next range, so Columns[loop+1] is not read.
+                if (loop + 1 < thisListView.Columns.Count)
+                {
+                    endPoint = endPoint + thisListView.Columns[loop+1].Width;
+                }
 
             }
             return columnIndex;
@@ -500,12 +502,15 @@ namespace Scheduler
                             if (aCourse.theSlot.Count > 0)
                             {
                                 // In the all-sections branch, a Cancel from setSectionLockStatus
-                                // ends the walk. After each success while locking, the
-                                // unassigned-slot prompt is shown as well.
+                                // ends the walk. While locking, a section with no slot raises
+                                // the unassigned-slot prompt.
                                 if (!setSectionLockStatus(aCourse, lockStatus))
                                 {
                                     break;
                                 }
+                            }
+                            else
+                            {
                                 if (lockStatus)
                                 {
                                     //ask if the user would like to continue
@@ -874,7 +879,7 @@ namespace Scheduler
 
                     // A column of -1 passes to getSlotByIndex before this check. The slot ID it
                     // gives is only used when the column is valid.
-                    if (columnID >= 0 && slotID >= 0)
+                    if (columnID > 0 && slotID >= 0)
                     {
                         desiredSlot = (clsSlot)slotList[slotID];
                         manualPutCourse_Down(desiredSlot, desiredTimeSlotView, columnID);
@@ -898,7 +903,7 @@ namespace Scheduler
                     itemRow = desiredTimeSlotView.Index;
                     columnID = getColumnByPosition(_mouseX - itemLeft, aList);
                     slotID = getSlotByIndex(column_clicked, itemRow, columnID);
-                    if (columnID >= 0 && slotID >= 0)
+                    if (columnID > 0 && slotID >= 0)
                     {
                         desiredSlot = (clsSlot)slotList[slotID];
                         manualPutCourse_Down(desiredSlot, desiredTimeSlotView, columnID);

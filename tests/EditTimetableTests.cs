@@ -148,6 +148,13 @@ namespace Scheduler.Tests
             {
                 frmSchedule s = SmallTimetable(main, tag, "L1" + tag);
                 clsSection a = (clsSection)Sections(s)[0];
+                // Tuesday's time label column holds no slot: nothing is offered there (not Monday's
+                // last hour)
+                ListView tuesday = (ListView)s.DayScheduleList[1];
+                Get<TabControl>(s, "TabDayList").SelectedIndex = 1;
+                Set(s, "_mouseX", tuesday.Items[0].Bounds.Left + 5);
+                Set(s, "_mouseY", tuesday.Items[0].Bounds.Top + 2);
+                Assert.Throws<Xunit.Sdk.TrueException>(() => Driving<frmManualAddCourse>(f => { }, () => Click(s, "manualAddCourse_Click")));
                 Call(s, "recordFailure", a, 4, 1, "");
                 ManualAdd(s, a);
                 Assert.Empty(Get<ListView>(s, "ayg").Items);
