@@ -811,7 +811,7 @@ namespace Scheduler
                 if ((this.axw.ImageIndex == 13) || (this.axw.ImageIndex == 0))
                 {
                     tag = (clsCourseGroup) this.axw.Tag;
-                    if (tag.hideOutput)
+                    if ((tag != null) && tag.hideOutput)
                     {
                         this.axv.ForeColor = Color.LightGray;
                     }
