@@ -560,8 +560,9 @@ namespace Scheduler {
                                         // clashes because the end 11 lies in (10, 12], while 12–13
                                         // after 10–12 does not because the start 12 is not less
                                         // than 12. A section that fully encloses the other one
-                                        // (8–13 against 10–12) passes both tests.
-                                        if (start >= otherStart && start < otherEnd) {
+                                        // (8–13 against 10–12) clashes because it starts before
+                                        // and ends after otherStart.
+                                        if ((start >= otherStart && start < otherEnd) || (start < otherStart && end > otherStart)) {
                                             section.theSlot.Clear();
                                             return false;
                                         }
@@ -611,7 +612,7 @@ namespace Scheduler {
                                 string dayString2 = schedule.getDayString((int)section2.theSlot[0]);
                                 if (dayString.Equals(dayString2)) {
                                     schedule.getSectionTimeRange(section2, ref otherStart, ref otherEnd);
-                                    if (start >= otherStart && start < otherEnd) {
+                                    if ((start >= otherStart && start < otherEnd) || (start < otherStart && end > otherStart)) {
                                         return false;
                                     }
 
