@@ -958,7 +958,7 @@ namespace Scheduler
                     }
                 }
 
-                if (moveHeader == 2 && renewColumn > 0)
+                if (moveHeader == 2 && renewColumn > 1)
                 {
                     if (header.Equals("Course") || header.Equals("Course Code") || header.Equals("Course Name"))
                     {
