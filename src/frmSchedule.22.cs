@@ -975,7 +975,7 @@ namespace Scheduler
 						axv.ForeColor = axz.ForeColor;
 					}
 				}
-				else if (axv.ImageIndex != 9)
+				else if ((axv != null) && (axv.ImageIndex != 9))
 				{
 					axv.BackColor = axz.BackColor;
 					axv.ForeColor = axz.ForeColor;
@@ -1067,8 +1067,8 @@ namespace Scheduler
 					}
 				}
 
-				clsRoomGroup group = (clsRoomGroup)axw.Tag;
-				if (group.hideOutput)
+				clsRoomGroup group = axw.Tag as clsRoomGroup;
+				if ((group != null) && group.hideOutput)
 				{
 					axv.ForeColor = Color.LightGray;
 				}
@@ -1255,13 +1255,13 @@ namespace Scheduler
 									section.theLecturer = newLecturer;
 									section.ItemAtTreeView.Text = section.showSectionWithLecturer();
 
+									// Every moved section is unlocked, before the clashing ones
+									// lose their slot: a locked section keeps its slot.
+									section.isLock = false;
 									if ((bool)conflicts[index] == true)
 									{
-										// Only clashing sections lose their slot, but every moved
-										// section is unlocked.
-										section.theSlot.Clear();
+										RemoveSectionSlotAssignment(section, false);
 									}
-									section.isLock = false;
 								}
 
 								lecturerList.DeleteNode(oldLecturer);
