@@ -85,7 +85,7 @@ namespace Scheduler
         m_streamWriter.WriteLine(s_output);
         s_output = "css:function(el, targetclass, action){";
         m_streamWriter.WriteLine(s_output);
-        s_output = "var needle=new RegExp(\"(^|\\s+)\"+targetclass+\"($|\\s+)\", \"ig\")";
+        s_output = "var needle=new RegExp(\"(^|\\\\s+)\"+targetclass+\"($|\\\\s+)\", \"ig\")";
         m_streamWriter.WriteLine(s_output);
         s_output = "if (action==\"check\")";
         m_streamWriter.WriteLine(s_output);
