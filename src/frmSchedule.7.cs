@@ -227,8 +227,8 @@ namespace Scheduler
                 else
                 {
                     this.BuildMasterByGroup(TimeSlotPosition, TimeStructureFormat, arrayList);
-                    // The group master is always written here without the per-group headings. In
-                    // the other TimeFormat branch, OrganizeByGroup is passed on instead.
+                    // The group master is always written here without the per-group headings, as
+                    // it is in the other TimeFormat branch.
                     this.WriteMasterTextFile(thePath, arrayList, false, IncludeUngroup, 4);
                 }
             }
@@ -251,7 +251,7 @@ namespace Scheduler
             else
             {
                 this.BuildMasterByGroup(TimeSlotPosition, TimeStructureFormat, arrayList);
-                this.WriteMasterTextFile(thePath, arrayList, OrganizeByGroup, IncludeUngroup, 4);
+                this.WriteMasterTextFile(thePath, arrayList, false, IncludeUngroup, 4);
             }
         }
 
