@@ -1262,6 +1262,8 @@ namespace Scheduler
                         {
                             canMerge = true;
                             targetRow = (ListViewItem)rowList[k];
+                            column = j;
+                            currentText = row.SubItems[column].Text;
 
                             // A run is the cells equal to its first text, plus any break-marker
                             // cells between them. Once a different text appears, the run ends.
