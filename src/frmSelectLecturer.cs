@@ -332,6 +332,16 @@ namespace Scheduler
 			}
 		}
 		
+		private void FindLecturerTxt_Enter(object sender, System.EventArgs e)
+		{
+			this.AcceptButton = null;
+		}
+
+		private void FindLecturerTxt_Leave(object sender, System.EventArgs e)
+		{
+			this.AcceptButton = this.OkBtn;
+		}
+
 		private void LecturersTree_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode.Equals(Keys.Return))
@@ -465,6 +475,8 @@ namespace Scheduler
 			this.FindLecturerTxt.Size = new System.Drawing.Size(278, 20);
 			this.FindLecturerTxt.TabIndex = 70;
 			this.FindLecturerTxt.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FindLecturerTxt_KeyUp);
+			this.FindLecturerTxt.Enter += new System.EventHandler(this.FindLecturerTxt_Enter);
+			this.FindLecturerTxt.Leave += new System.EventHandler(this.FindLecturerTxt_Leave);
 			// 
 			// frmSelectLecturer
 			// 
