@@ -2334,8 +2334,8 @@ namespace Scheduler
 		/// Validates, then commits tempGroup to theGroup. The main constraints are written only if
 		/// something changed and, for a group with sub-groups, the user confirms; committing also
 		/// re-derives every descendant's constraints. Schedule mode, distribution priority, span
-		/// across break and room fit are compared and written separately, only when the main commit
-		/// did not run.
+		/// across break and room fit are compared and written separately, unless the user declined
+		/// the confirmation.
 		/// </summary>
 		private void OKBtn_Click(object sender, System.EventArgs e)
 		{
@@ -2456,7 +2456,7 @@ namespace Scheduler
 				GroupChanged= true;
 			}
 			
-			if(!GroupChanged)
+			if(!GroupChanged || changed)
 			{
 				if(tempGroup.distributionPriority != theGroup.distributionPriority)
 				{

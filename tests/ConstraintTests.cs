@@ -374,9 +374,11 @@ namespace Scheduler.Tests
                 Driving<frmSetConstraint>(f =>
                 {
                     Get<RadioButton>(f, "TimeSlotConstraint1").Checked = true;
+                    Get<RadioButton>(f, "ScheduleMode2").Checked = true;
                     Click(f, "OKBtn_Click");
                 }, () => Call(s, "DetermineDoubleClick"));
                 Assert.Equal(1, group.TimeSlotConstraint);
+                Assert.Equal(2, group.ScheduleMode);    // written with the constraint, not dropped
                 // The sections before a locked one in the group may not take its time (those after
                 // it meet it as already placed when the scheduler reaches them).
                 Assert.Contains(b1, a2.tabuList.ToArray());
