@@ -41,7 +41,7 @@ namespace Scheduler
 			this.lecturerList.RefreshLecturerListView(this.LecturerListView);
 		}
 
-		public frmLecturerList(System.Windows.Forms.TabControl DayTab, ArrayList DayScheduleList, clsRoomList roomList, clsGeneralData GeneralData, clsLecturerList aLecList, ArrayList occupiedLecturer, bool allowReplace)
+		public frmLecturerList(System.Windows.Forms.TabControl DayTab, ArrayList DayScheduleList, clsRoomList roomList, clsGeneralData GeneralData, clsLecturerList aLecList, ArrayList occupiedLecturer, bool slotIsEmpty)
 		{
 			this.InitializeComponent();
 			this.lecturerList = aLecList;
@@ -50,7 +50,7 @@ namespace Scheduler
 			// lecturers left.
 			this.RemoveOccupiedLecturers(occupiedLecturer);
 			this.RenumberRows();
-			if (allowReplace)
+			if (slotIsEmpty)
 			{
 				this.ReplaceBtn.Enabled = false;
 			}

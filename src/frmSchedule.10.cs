@@ -913,9 +913,9 @@ namespace Scheduler
         }
 
         /*Change the folder group image to open folder image*/
-        private void treeView1_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+        private void treeView1_AfterExpand(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
-            // Image index 0 is the tree's root, which keeps its own image. Any other node selected
+            // Image index 0 is the tree's root, which keeps its own image. Any other node expanded
             // here takes image 1.
             if (e.Node.ImageIndex != 0)
             {
@@ -934,10 +934,10 @@ namespace Scheduler
             }
         }
 
-        private void treeView1_DragLeave(object sender, DragEventArgs e)
+        private void treeView1_DragDrop(object sender, DragEventArgs e)
         {
-            // Passing -1 makes dropNodeAlg ask dragCheck for confirmation. The drop itself is
-            // carried out when the drag leaves the tree, and the highlight is then cleared.
+            // Passing -1 makes dropNodeAlg ask dragCheck for confirmation. The drop is carried
+            // out here, and the highlight is then cleared.
             dropNodeAlg(-1);
             axv.BackColor = this.axz.BackColor;
             axv.ForeColor = this.axz.ForeColor;
@@ -1125,7 +1125,7 @@ namespace Scheduler
         }
 
         /*change cursor icon when dragging the group file*/
-        private void treeView1_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
+        private void treeView1_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
         {
             if ((e.Data.GetDataPresent(System.Windows.Forms.DataFormats.Bitmap)))
             {
@@ -1138,7 +1138,7 @@ namespace Scheduler
         }
 
         /*Change the color of the node*/
-        private void treeView1_DragEnter(object sender, DragEventArgs e)
+        private void treeView1_DragOver(object sender, DragEventArgs e)
         {
             System.Windows.Forms.TreeNode i;
             i = fetchDestination(e.X, e.Y, 0);

@@ -223,10 +223,10 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Converts a day (tab page) name, a time label and a room name into a slot ID. It returns
-        /// -1 when the time label or the room column is not found.
+        /// Converts a day (tab page) name, a room code and a time label into a slot ID. It returns
+        /// -1 when the room or the time column is not found.
         /// </summary>
-        private int getSlotByIndex(string lectureName, string timeString, string roomName)
+        private int getSlotByIndex(string dayName, string roomCode, string timeText)
         {
             int i;
             int tempSlotID = -1;
@@ -234,20 +234,20 @@ namespace Scheduler
             
             //searching for the tab page Index, as the index is the same
             //as the number of the daylist
-            int lectureIndex = cdu(lectureName);
+            int dayIndex = cdu(dayName);
 
             //scanning for the row Index
-            j = getSlotRoomIndex(timeString);
+            j = getSlotRoomIndex(roomCode);
             if( j == -1)
             {
                 return -1;
             }
-            ListView tempLst = (ListView)DayScheduleList[lectureIndex];
+            ListView tempLst = (ListView)DayScheduleList[dayIndex];
             //looping for the column
             //note that we skip the first column (0)
             for (i = 1; i < tempLst.Columns.Count; i++)
             {
-                if (tempLst.Columns[i].Text.Equals(roomName))
+                if (tempLst.Columns[i].Text.Equals(timeText))
                 {
                     tempSlotID = i;
                     break;
@@ -259,7 +259,7 @@ namespace Scheduler
             //else return -1
             if (tempSlotID > 0)
             {
-                slotID = getSlotByIndex(lectureIndex, j, tempSlotID);
+                slotID = getSlotByIndex(dayIndex, j, tempSlotID);
             }
             else
             {

@@ -2823,11 +2823,11 @@ namespace Scheduler
             //
             this.Closing += new System.ComponentModel.CancelEventHandler(this.frmSchedule_FormClosing);
             this.Layout += new System.Windows.Forms.LayoutEventHandler(this.frmSchedule_Layout);
-            this.groupTree.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.groupTree.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterExpand);
             this.groupTree.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterCollapse);
-            this.groupTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView1_DragLeave);
-            this.groupTree.DragOver += new System.Windows.Forms.DragEventHandler(this.treeView1_DragEnter);
-            this.groupTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView1_DragOver);
+            this.groupTree.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView1_DragDrop);
+            this.groupTree.DragOver += new System.Windows.Forms.DragEventHandler(this.treeView1_DragOver);
+            this.groupTree.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView1_DragEnter);
             this.groupTree.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeView1_ItemDrag);
             this.groupTree.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView1_BeforeLabelEdit);
             this.groupTree.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView1_AfterLabelEdit);

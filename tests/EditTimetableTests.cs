@@ -374,8 +374,8 @@ namespace Scheduler.Tests
                 Set(s, "axu", a.ItemAtTreeView);
                 System.Drawing.Point p = tree.PointToScreen(new System.Drawing.Point(tree.Nodes[0].Bounds.X + 2, tree.Nodes[0].Bounds.Y + 2));
                 DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.Bitmap, new System.Drawing.Bitmap(1, 1)), 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.Move);
-                Call(s, "treeView1_DragEnter", null, e);
-                Call(s, "treeView1_DragLeave", null, e);
+                Call(s, "treeView1_DragOver", null, e);
+                Call(s, "treeView1_DragDrop", null, e);
                 Assert.Equal(new ArrayList { "C" + tag + "A", "C" + tag + "B" }, InGroup(tree.Nodes[0]));
                 Assert.Empty(InGroup(group));
             });
