@@ -208,7 +208,7 @@ namespace Scheduler
 				
 				groupName = reader.GetString(1);
 
-				LecturersTree.Nodes.Add(new System.Windows.Forms.TreeNode(groupName, 0, 0));
+				LecturersTree.Nodes.Add(new System.Windows.Forms.TreeNode(groupName, groupImageIndex, groupImageIndex));
 				LecturersTree.Nodes[p].Tag = id;
 				
 				addSubGroupIntoTree(this.LecturersTree.Nodes[p]);
@@ -247,7 +247,7 @@ namespace Scheduler
 				id = (int)reader.GetInt32(0);				
 				int value = (int)reader.GetInt32(2);				
 				groupName = reader.GetString(1);
-				Parent.Nodes.Add(new System.Windows.Forms.TreeNode(groupName, 0, 0));
+				Parent.Nodes.Add(new System.Windows.Forms.TreeNode(groupName, groupImageIndex, groupImageIndex));
 				Parent.LastNode.Tag = id;
 				
 				addSubGroupIntoTree (Parent.LastNode);	
@@ -297,7 +297,7 @@ namespace Scheduler
 				theLecturer.LecturerCode = lecturerCode;
 				if(parentTag.Equals("0"))
 				{
-					LecturersTree.Nodes.Add(new System.Windows.Forms.TreeNode(theLecturer.getLecturerFullName(), 2,2));
+					LecturersTree.Nodes.Add(new System.Windows.Forms.TreeNode(theLecturer.getLecturerFullName(), lecturerImageIndex, lecturerImageIndex));
 					this.theLecturerIDList.addItem(theLecturer);
 					
 					LecturersTree.Nodes[p].Tag = theLecturer;
@@ -313,7 +313,7 @@ namespace Scheduler
 				}
 				else
 				{
-					Parent.Nodes.Add(new System.Windows.Forms.TreeNode(theLecturer.getLecturerShortLongName(),2,2));
+					Parent.Nodes.Add(new System.Windows.Forms.TreeNode(theLecturer.getLecturerShortLongName(), lecturerImageIndex, lecturerImageIndex));
 					this.theLecturerIDList.addItem(theLecturer);
 
 					Parent.LastNode.Tag = theLecturer;
@@ -369,7 +369,7 @@ namespace Scheduler
 				
 				groupName = reader.GetString(1);
 
-				CoursesTree.Nodes.Add(new System.Windows.Forms.TreeNode(groupName, 0, 0));
+				CoursesTree.Nodes.Add(new System.Windows.Forms.TreeNode(groupName, groupImageIndex, groupImageIndex));
 				CoursesTree.Nodes[p].Tag = id;
 				
 				addSubGroup(this.CoursesTree.Nodes[p]);
@@ -419,7 +419,7 @@ namespace Scheduler
 				
 				
 				groupName = reader.GetString(1);
-				Parent.Nodes.Add(new System.Windows.Forms.TreeNode(groupName, 0, 0));
+				Parent.Nodes.Add(new System.Windows.Forms.TreeNode(groupName, groupImageIndex, groupImageIndex));
 				Parent.LastNode.Tag = id;
 				
 				addSubGroup (Parent.LastNode);
@@ -479,7 +479,7 @@ namespace Scheduler
 				string tag1 = courseid.ToString() + "|" + courseCode + "|" + courseName + "|" + classSize + "|" + durationTime + "|" + frequencyPerWeek;
 				if(parentTag.Equals("0") == true)
 				{
-					CoursesTree.Nodes.Add(new System.Windows.Forms.TreeNode(courseCode, 2,2));
+					CoursesTree.Nodes.Add(new System.Windows.Forms.TreeNode(courseCode, courseImageIndex, courseImageIndex));
 					CoursesTree.Nodes[p].Tag = tag1;
 					newSection.ItemAtTreeView = CoursesTree.Nodes[p];
 
@@ -488,7 +488,7 @@ namespace Scheduler
 				}
 				else
 				{
-					Parent.Nodes.Add(new System.Windows.Forms.TreeNode(courseCode, 2,2));
+					Parent.Nodes.Add(new System.Windows.Forms.TreeNode(courseCode, courseImageIndex, courseImageIndex));
 					Parent.LastNode.Tag = tag1;
 					
 					newSection.ItemAtTreeView = Parent.LastNode;

@@ -54,7 +54,7 @@ namespace Scheduler
         {
             // Image index 2 marks a course node; group nodes use 0 and the root uses 3. The tag is
             // only parsed for index 2, because only course nodes carry the "|" string.
-            if (e.Node.ImageIndex == 2)
+            if (e.Node.ImageIndex == courseImageIndex)
             {
                 string courseTag = e.Node.Tag.ToString();
                 populateDataUsingSection(courseTag);
@@ -425,7 +425,7 @@ namespace Scheduler
                 clsLecturer theLecturerInSection;
 
                 if (LecturersTree.SelectedNode != null 
-                    && LecturersTree.SelectedNode.ImageIndex == 2)
+                    && LecturersTree.SelectedNode.ImageIndex == lecturerImageIndex)
                 {
                     theLecturerInSection = (clsLecturer)LecturersTree.SelectedNode.Tag;
 
@@ -445,9 +445,9 @@ namespace Scheduler
                     lastTreeNode = theTreeView.Nodes[0];
                 }
 
-                // Image 3 marks a section node, so the section goes into that section's parent
+                // sectionImageIndex marks a section node, so the section goes into that section's parent
                 // group instead.
-                if (lastTreeNode.SelectedImageIndex == 3)
+                if (lastTreeNode.SelectedImageIndex == sectionImageIndex)
                 {
                     lastTreeNode = lastTreeNode.Parent;
                 }
@@ -493,7 +493,7 @@ namespace Scheduler
 
                 // Image index 3 is the section icon, which is also used elsewhere to recognise
                 // section nodes.
-                System.Windows.Forms.TreeNode subNode = new System.Windows.Forms.TreeNode(newSection.showSectionWithLecturer(), 3, 3);
+                System.Windows.Forms.TreeNode subNode = new System.Windows.Forms.TreeNode(newSection.showSectionWithLecturer(), sectionImageIndex, sectionImageIndex);
                 subNode.Tag = newSection;
                 newSection.ItemAtCourseGroupTreeView = subNode;
                 treeNode.Nodes.Add(subNode);
@@ -557,7 +557,7 @@ namespace Scheduler
                 }
             }
             if (toContinue == true && LecturersTree.SelectedNode != null
-                    && LecturersTree.SelectedNode.ImageIndex == 2)
+                    && LecturersTree.SelectedNode.ImageIndex == lecturerImageIndex)
             {
                 clsLecturer lec = (clsLecturer)LecturersTree.SelectedNode.Tag;
 
@@ -586,7 +586,7 @@ namespace Scheduler
                 theSection.roomType = RoomType.Text;
                 theSection.classType = ClassType.Text;
                 if (LecturersTree.SelectedNode != null
-                        && LecturersTree.SelectedNode.ImageIndex == 2)
+                        && LecturersTree.SelectedNode.ImageIndex == lecturerImageIndex)
                 {
                     // AddNode's result replaces lecTag, so the comparison below is against the
                     // instance held in the list.
@@ -1045,8 +1045,8 @@ namespace Scheduler
             System.Windows.Forms.TreeNode subNode;
             clsCourseGroup group;
 
-            // Image index 13 matches courseGroupImageIndex in the caller's group tree image list.
-            subNode = new System.Windows.Forms.TreeNode(groupName, 13, 13);
+            // courseGroupImageIndex is the course group image in the caller's tree image list.
+            subNode = new System.Windows.Forms.TreeNode(groupName, courseGroupImageIndex, courseGroupImageIndex);
             group = new clsCourseGroup(groupName);
             subNode.Tag = group;
             group.theTreeNode = subNode;
@@ -1320,7 +1320,7 @@ namespace Scheduler
         {
             // This uses SelectedImageIndex, unlike AfterSelect, which checks ImageIndex. Course
             // nodes set both to 2. It throws if no node is selected.
-            if (CoursesTree.SelectedNode.SelectedImageIndex == 2)
+            if (CoursesTree.SelectedNode.SelectedImageIndex == courseImageIndex)
             {
                 Add();
             }
