@@ -458,7 +458,7 @@ namespace Scheduler
             {
                 // Only schedule nodes (image 2) can be added. A click on a group or the Root does
                 // nothing.
-                if (ScheduleTree.SelectedNode.ImageIndex == 2)
+                if (ScheduleTree.SelectedNode.ImageIndex == SCHEDULENODE)
                 {
                     if ((int)ScheduleTree.SelectedNode.Tag != sourceFileID)
                     {

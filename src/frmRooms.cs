@@ -699,7 +699,7 @@ namespace Scheduler
 				cmd.ExecuteScalar();
 				connection.Close();
 				RoomsTree.Nodes.Clear();
-				TreeNode rootNode = new TreeNode("Root", 4, 4);
+				TreeNode rootNode = new TreeNode("Root", ROOT, ROOT);
 				RoomsTree.Nodes.Add(rootNode);
 				initialGroup(0);
 				Cursor.Current = Cursors.Default;
