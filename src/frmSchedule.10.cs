@@ -24,7 +24,7 @@ namespace Scheduler
             x = new ColumnHeader();
             x.Text = "Room";
             e2.Columns.Add(x);
-            for (k = earliestTime; k <= latestTime; k = k + baz)
+            for (k = earliestTime; k <= latestTime; k = k + exportTimeGap)
             {
                 x = new ColumnHeader();
                 x.Text = FormatTime(k);
@@ -41,7 +41,7 @@ namespace Scheduler
                 y = e.Items[y2];
                 v = new ListViewItem(y.Text);
 
-                for (k = earliestTime; k <= latestTime; k = k + baz)
+                for (k = earliestTime; k <= latestTime; k = k + exportTimeGap)
                     v.SubItems.Add("");
                 CheckBreaks(e2, lessonThisDay, v);
 
@@ -97,12 +97,12 @@ namespace Scheduler
 
                                 //the slot "windows" might not be the most suitable term. It basically target at a window of a certain length. The "windows" is the 1 block in the ( row x column ) in the timetable
                                 //check whether this course can fit into this window
-                                if (s2.sectionDuration % baz != 0) //the course have remaining minutes, not fit into the window properly.
+                                if (s2.sectionDuration % exportTimeGap != 0) //the course have remaining minutes, not fit into the window properly.
                                     reachZeroPt = true;
                                 // The number of timetable columns the section covers is rounded
                                 // up. For example, with a gap of 30, a 90-minute section covers 3
                                 // columns and a 100-minute section covers 4.
-                                lengthInTerm = s2.sectionDuration / baz; //how many window the course can occupy
+                                lengthInTerm = s2.sectionDuration / exportTimeGap; //how many window the course can occupy
                                 if (reachZeroPt) //occupy extra window if the course has remaining minutes.
                                     lengthInTerm = lengthInTerm + 1;
                                 // The end bound is moved forward for every BREAK cell it meets, so
@@ -156,7 +156,7 @@ namespace Scheduler
             x = new ColumnHeader();
             x.Text = "Day";
             ret2.Columns.Add(x);
-            for (j = earliestTime; j <= latestTime; j = j + baz)
+            for (j = earliestTime; j <= latestTime; j = j + exportTimeGap)
             {
                 x = new ColumnHeader();
                 x.Text = FormatTime(j);
@@ -184,7 +184,7 @@ namespace Scheduler
                 lv = ret.Items[e];
                 lv2 = new ListViewItem(te32);
 
-                for (j = earliestTime; j <= latestTime; j = j + baz)
+                for (j = earliestTime; j <= latestTime; j = j + exportTimeGap)
                     lv2.SubItems.Add("");
                 CheckBreaks(ret2, lessonInThisDay, lv2);
 
@@ -219,9 +219,9 @@ namespace Scheduler
                                 }
                                 
                                 //check whether this course can fit into this window
-                                if (q.sectionDuration % baz != 0) //the course have remaining minutes, not fit into the window properly.
+                                if (q.sectionDuration % exportTimeGap != 0) //the course have remaining minutes, not fit into the window properly.
                                     reachZeroPt = true;
-                                lengthInTerm = q.sectionDuration / baz;
+                                lengthInTerm = q.sectionDuration / exportTimeGap;
                                 //the slot "windows" might not be the most suitable term. It basically target at a window of a certain length. The "windows" is the 1 block in the ( row x column ) in the timetable
                                 if (reachZeroPt)
                                     lengthInTerm = lengthInTerm + 1;
@@ -264,7 +264,7 @@ namespace Scheduler
             x = new ColumnHeader();
             x.Text = "Day";
             ret.Columns.Add(x);
-            for (j = earliestTime; j <= latestTime; j = j + baz)
+            for (j = earliestTime; j <= latestTime; j = j + exportTimeGap)
             {
                 x = new ColumnHeader();
                 x.Text = FormatTime(j);
@@ -280,7 +280,7 @@ namespace Scheduler
                 lessons.Clear();
                 lessons = GetBreakList(thePath);
                 y2 = new ListViewItem(thePath);
-                for (j = earliestTime; j <= latestTime; j = j + baz)
+                for (j = earliestTime; j <= latestTime; j = j + exportTimeGap)
                     y2.SubItems.Add("");
                 CheckBreaks(ret, lessons, y2);
                 ret.Items.Add(y2);
@@ -293,9 +293,9 @@ namespace Scheduler
                 if (!s.HideOutput)
                 {
                     bool reachZeroPt = false;
-                    if (s.sectionDuration % baz != 0) //window shifting
+                    if (s.sectionDuration % exportTimeGap != 0) //window shifting
                         reachZeroPt = true;
-                    lengthInTerm = s.sectionDuration / baz;
+                    lengthInTerm = s.sectionDuration / exportTimeGap;
                     if (reachZeroPt)
                         lengthInTerm = lengthInTerm + 1;
                     if (s.theSlot.Count > 0)
@@ -380,9 +380,9 @@ namespace Scheduler
         {
             // The file is created only after the consistency check passes, and the stream is
             // closed on every path.
-            // baz must be set before checkConsistency and MergeCourse run, since both step through
+            // exportTimeGap must be set before checkConsistency and MergeCourse run, since both step through
             // the columns by it.
-            baz = TimeGap;
+            exportTimeGap = TimeGap;
             ArrayList lv = new ArrayList();
             int k, j, i;
             clsRoom room;
@@ -601,9 +601,9 @@ namespace Scheduler
                 x.Text = "Day";
                 e.Columns.Add(x);
                 ArrayList lv = new ArrayList();
-                // Builds a reference header stepping from the earliest to the latest time by baz.
+                // Builds a reference header stepping from the earliest to the latest time by exportTimeGap.
                 // Every day column must match one of these headers exactly.
-                for (k = earliestTime; k <= latestTime; k = k + baz)
+                for (k = earliestTime; k <= latestTime; k = k + exportTimeGap)
                 {
                     x = new ColumnHeader();
                     x.Text = FormatTime(k);
@@ -619,7 +619,7 @@ namespace Scheduler
                         
                         String e2 = dayView.Columns[i].Text.Substring(0, 8); 
                         j = GetColumnNo(e2, e);
-                        // Any day column with no match means baz does not divide the slot timing.
+                        // Any day column with no match means exportTimeGap does not divide the slot timing.
                         if (j == -1)
                             return false;
                     }
@@ -641,7 +641,7 @@ namespace Scheduler
             bool done;
             int index=1;
 
-            e = axc;
+            e = lecturerSectionListView;
 
             text = GetHeaderString(e);
             k2.WriteLine(text);
@@ -879,7 +879,7 @@ namespace Scheduler
                 /**************************************************************/
                 theSectionList.DeleteNode(s); //remove the section from the sectionlist
 
-                lecturerList.RefreshLecturerListView(axc);
+                lecturerList.RefreshLecturerListView(lecturerSectionListView);
                 MakeDirty();
                 if (retrieveOtherPane)
                 {
@@ -939,8 +939,8 @@ namespace Scheduler
             // Passing -1 makes dropNodeAlg ask dragCheck for confirmation. The drop is carried
             // out here, and the highlight is then cleared.
             dropNodeAlg(-1);
-            axv.BackColor = this.axz.BackColor;
-            axv.ForeColor = this.axz.ForeColor;
+            highlightedNode.BackColor = this.defaultColorNode.BackColor;
+            highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
         }
 
         /*This function performs the drop action*/
@@ -963,38 +963,38 @@ namespace Scheduler
             {
                 // A clone is added and the original removed, so the model's tree links are
                 // repointed to the clone afterwards.
-                newNode = (System.Windows.Forms.TreeNode)axu.Clone();
+                newNode = (System.Windows.Forms.TreeNode)dragSourceNode.Clone();
                 if (newNode.ImageIndex == 2)
                 {
                     newNode.ImageIndex = 1;
                 }
                 // Images 1 and 2 are groups, 0 is the root and 3 is a section. Dropping onto a
                 // section places the node under that section's parent.
-                if (axw.ImageIndex == 2 || axw.ImageIndex == 1)
+                if (dropTargetNode.ImageIndex == 2 || dropTargetNode.ImageIndex == 1)
                 {
-                    axu.Remove();
-                    axw.Nodes.Add(newNode);
-                    axw.Expand();
-                    dragCheck(axu, axw, theReturn, newNode); //if it is group, change the group constraint
+                    dragSourceNode.Remove();
+                    dropTargetNode.Nodes.Add(newNode);
+                    dropTargetNode.Expand();
+                    dragCheck(dragSourceNode, dropTargetNode, theReturn, newNode); //if it is group, change the group constraint
                 }
-                else if ((axw.ImageIndex == 0)) //if it is drop on the head of the tree
+                else if ((dropTargetNode.ImageIndex == 0)) //if it is drop on the head of the tree
                 {
                     // A node already under the root and dropped on the root is left in place.
-                    if (axu.Parent!= null)
+                    if (dragSourceNode.Parent!= null)
                     {
-                        axu.Remove();
-                        axw.Nodes.Add(newNode);
-                        dragCheck(axu, axw, theReturn, newNode);
+                        dragSourceNode.Remove();
+                        dropTargetNode.Nodes.Add(newNode);
+                        dragCheck(dragSourceNode, dropTargetNode, theReturn, newNode);
                     }
                 }
-                else if (axw.ImageIndex == 3)
+                else if (dropTargetNode.ImageIndex == 3)
                 {
-                    axu.Remove();
-                    if (axw.Parent != null)
+                    dragSourceNode.Remove();
+                    if (dropTargetNode.Parent != null)
                     {
-                        axw.Parent.Nodes.Add(newNode);
-                        axw.Expand();
-                        dragCheck(axu, axw.Parent, theReturn, newNode);
+                        dropTargetNode.Parent.Nodes.Add(newNode);
+                        dropTargetNode.Expand();
+                        dragCheck(dragSourceNode, dropTargetNode.Parent, theReturn, newNode);
                     }
                 }
                 return true;
@@ -1069,20 +1069,20 @@ namespace Scheduler
         private int dragCheck()
         {
             System.Windows.Forms.DialogResult theReturn;
-            if (axw == null) //incase if it drop to the blank area
+            if (dropTargetNode == null) //incase if it drop to the blank area
                 return 0;
 
             // Dropping onto itself or onto its current parent changes nothing, so the move is
             // treated as cancelled.
-            if ((object)axu == (object)axw) //if it is drop at the same place, means not drop, return 0
+            if ((object)dragSourceNode == (object)dropTargetNode) //if it is drop at the same place, means not drop, return 0
                 return 0;
 
-            if ((object)axu.Parent == (object)axw) //if it is drop at the same place, means not drop, return 0
+            if ((object)dragSourceNode.Parent == (object)dropTargetNode) //if it is drop at the same place, means not drop, return 0
                 return 0;
 
-            if ((axu.ImageIndex == 1) || (axu.ImageIndex == 2))
+            if ((dragSourceNode.ImageIndex == 1) || (dragSourceNode.ImageIndex == 2))
             {
-                if (!checkGroupConstraints(axw))
+                if (!checkGroupConstraints(dropTargetNode))
                 {
                     theReturn = MessageBox.Show("The constraint of the group you are about to move and all the sub-groups will be set to the constraint of the parent otherwise they may become inconsistent.\n(Note that Schedule Mode, Distribution Priority and Span Across Break will not be changed)" + "\nDo you want to proceed?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (theReturn != System.Windows.Forms.DialogResult.Yes)
@@ -1164,30 +1164,30 @@ namespace Scheduler
                 {
                     i.BackColor = System.Drawing.Color.DarkKhaki;
                     i.ForeColor = System.Drawing.Color.White;
-                    if ((object)axv != null)
+                    if ((object)highlightedNode != null)
                     {
-                        if ((object)axv != (object)i)
+                        if ((object)highlightedNode != (object)i)
                         {
-                            axv.BackColor = this.axz.BackColor;
-                            axv.ForeColor = this.axz.ForeColor;
+                            highlightedNode.BackColor = this.defaultColorNode.BackColor;
+                            highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
                         }
                     }
                 }//If Section
                 else if (i.ImageIndex == 2 || i.ImageIndex == 1)
                 {
-                    if ((object)axv != null)
-                        if ((object)axv != (object)i)
+                    if ((object)highlightedNode != null)
+                        if ((object)highlightedNode != (object)i)
                         {
-                            axv.BackColor = this.axz.BackColor;
-                            axv.ForeColor = this.axz.ForeColor;
+                            highlightedNode.BackColor = this.defaultColorNode.BackColor;
+                            highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
                         }
                 }
-                else if (axv != null && axv.ImageIndex != 3) //initial section value
+                else if (highlightedNode != null && highlightedNode.ImageIndex != 3) //initial section value
                 {
-                    axv.BackColor = this.axz.BackColor;
-                    axv.ForeColor = this.axz.ForeColor;
+                    highlightedNode.BackColor = this.defaultColorNode.BackColor;
+                    highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
                 }
-                axv = i;
+                highlightedNode = i;
                 e.Effect = System.Windows.Forms.DragDropEffects.Move;
             }
             else
@@ -1196,13 +1196,13 @@ namespace Scheduler
             }
             // The last node under the pointer, which may be null, becomes the drop target read by
             // dragCheck.
-            axw = i;
+            dropTargetNode = i;
         }
 
         /*get the tree node that is going to drop target*/
         private System.Windows.Forms.TreeNode fetchDestination(int x, int p, int q)
         {
-            System.Windows.Forms.TreeNode r = axu;
+            System.Windows.Forms.TreeNode r = dragSourceNode;
             System.Drawing.Point e = new System.Drawing.Point(x, p);
             e = this.PointToClient(e);
             if (q == 0)
@@ -1231,14 +1231,14 @@ namespace Scheduler
                     System.Windows.Forms.TreeNode i2 = r;
                     // A node inside the dragged subtree cannot be a target, so any hit there
                     // returns null.
-                    for (; i2 != null && (object)i2 != (object)axu; i2 = i2.Parent) ;
+                    for (; i2 != null && (object)i2 != (object)dragSourceNode; i2 = i2.Parent) ;
                     if (i2 == null)
                         return r;
                     return null;
                 }
 
                 // The search walks visible nodes from the dragged node toward the point.
-                if (e.Y > axu.Bounds.Y)
+                if (e.Y > dragSourceNode.Bounds.Y)
                     r = r.NextVisibleNode;
                 else
                     r = r.PrevVisibleNode;
@@ -1257,7 +1257,7 @@ namespace Scheduler
                 // Any pending cut or copy is cancelled before a drag starts.
                 undoCut();
                 vparent.undoCopy();
-                axu = q;
+                dragSourceNode = q;
                 this.DoDragDrop(p, System.Windows.Forms.DragDropEffects.All);
             }
         }

@@ -216,16 +216,16 @@ namespace Scheduler
 
         private void RoomToolBar_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
         {
-            switch (atz.Buttons.IndexOf(e.Button))
+            switch (toolBarRoomList.Buttons.IndexOf(e.Button))
             {
                 case 0:
                     ShowRoomManagement();
                     break;
                 case 1:
-                    cxt();
+                    addNewRoomGroup();
                     break;
                 case 2:
-                    cxi();
+                    deleteSelectedRoomOrGroup();
                     break;
                 case 3:
                     RemoveAllRooms();
@@ -271,7 +271,7 @@ namespace Scheduler
 
         /// <summary>
         /// Changes are detected by comparing the room count before and after the dialog. An edit
-        /// that leaves the count the same takes the other path and only clears bsz.
+        /// that leaves the count the same takes the other path and only clears roomTransformationData.
         /// </summary>
         private void ShowRoomManagement()
         {
@@ -286,7 +286,7 @@ namespace Scheduler
                 MakeDirty();
                 return;
             }
-            bsz.Clear();
+            roomTransformationData.Clear();
         }
 
         /// <summary>
@@ -307,12 +307,12 @@ namespace Scheduler
                     room.roomGroup = null;
                     roomList.DeleteNode(room);
                 }
-                bpx.Items.Clear();
+                groupRoomListView.Items.Clear();
                 // Selection falls back to rootRoomView's tree node once all room nodes are gone.
                 LecturerTreeView.SelectedNode = rootRoomView.theTreeNode;
                 RefreshRoomListView();
                 LecturerTreeView.Focus();
-                bah = true;
+                isStructureChanged = true;
                 MakeDirty();
             }
         }
@@ -757,8 +757,8 @@ namespace Scheduler
                 {
                     clsRoom room = (clsRoom)LecturerTreeView.SelectedNode.Tag;
                     roomMenuEditRoom_Click(room);
-                    room.ItemAtRoomGroupTreeView.Text = room.getRoomTextDisplay(bpn.Checked, bpq.Checked, bpp.Checked);
-                    cxf(room);
+                    room.ItemAtRoomGroupTreeView.Text = room.getRoomTextDisplay(chkShowRoomCode.Checked, chkShowCapacity.Checked, chkShowRoomName.Checked);
+                    displayRoomDetails(room);
                     RefreshScheduleGrid(false);
                     LecturerTreeView.Focus();
                     return;
@@ -896,18 +896,18 @@ namespace Scheduler
                 MessageBox.Show("Start time must be earlier than end time.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            if (GeneralData.AddBreakTime(avu.Text, startTime, endTime, avy.Text))
+            if (GeneralData.AddBreakTime(txtBreakDescription.Text, startTime, endTime, cbBreakDay.Text))
             {
                 // These calls also write the normalised values back into the time pickers.
                 string startText = FormatTime(BreakStartHour, BreakStartMinute, BreakStartAMPM, startTime);
                 string endText = FormatTime(BreakEndHour, BreakEndMinute, BreakEndAMPM, endTime);
                 ListViewItem item = new ListViewItem(startText, 0);
                 item.SubItems.Add(endText);
-                item.SubItems.Add(avy.Text);
-                item.SubItems.Add(avu.Text);
+                item.SubItems.Add(cbBreakDay.Text);
+                item.SubItems.Add(txtBreakDescription.Text);
                 BreakTimeList.Items.Add(item);
                 MakeDirty();
-                bah = true;
+                isStructureChanged = true;
                 return;
             }
             MessageBox.Show("Scheduler detected that there is overlapping of break time.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -961,7 +961,7 @@ namespace Scheduler
                     else if (BreakTimeList.Items.Count > 0)
                         BreakTimeList.Items[breakIndex - 1].Selected = true;
                     MakeDirty();
-                    bah = true;
+                    isStructureChanged = true;
                 }
             }
         }
@@ -988,7 +988,7 @@ namespace Scheduler
                     CustomDateTo.Enabled = false;
                     GeneralData.IsCustom = false;
                     CustomDate.Enabled = false;
-                    awx.Enabled = false;
+                    cmdAddCustomDay.Enabled = false;
                     FillBreakDayList(false);
                 }
                 else
@@ -997,11 +997,11 @@ namespace Scheduler
                     CustomDateTo.Enabled = true;
                     GeneralData.IsCustom = true;
                     CustomDate.Enabled = true;
-                    awx.Enabled = true;
+                    cmdAddCustomDay.Enabled = true;
                     FillBreakDayList(true);
                 }
                 MakeDirty();
-                bah = true;
+                isStructureChanged = true;
             }
         }
 
@@ -1025,46 +1025,46 @@ namespace Scheduler
         {
             if (!customDays)
             {
-                avy.Items.Clear();
-                avy.Items.Add("All Days");
-                avy.Items.Add("Monday");
-                avy.Items.Add("Tuesday");
-                avy.Items.Add("Wednesday");
-                avy.Items.Add("Thursday");
-                avy.Items.Add("Friday");
-                avy.Items.Add("Saturday");
-                avy.Items.Add("Sunday");
-                avy.Text = "All Days";
+                cbBreakDay.Items.Clear();
+                cbBreakDay.Items.Add("All Days");
+                cbBreakDay.Items.Add("Monday");
+                cbBreakDay.Items.Add("Tuesday");
+                cbBreakDay.Items.Add("Wednesday");
+                cbBreakDay.Items.Add("Thursday");
+                cbBreakDay.Items.Add("Friday");
+                cbBreakDay.Items.Add("Saturday");
+                cbBreakDay.Items.Add("Sunday");
+                cbBreakDay.Text = "All Days";
                 return;
             }
-            avy.Items.Clear();
-            avy.Items.Add("All Days");
+            cbBreakDay.Items.Clear();
+            cbBreakDay.Items.Add("All Days");
             if (CustomDate.Items.Count != 0)
             {
                 DateTime day = new DateTime(CustomDateFrom.Value.Year, CustomDateFrom.Value.Month, CustomDateFrom.Value.Day);
                 DateTime lastDay = new DateTime(CustomDateTo.Value.Year, CustomDateTo.Value.Month, CustomDateTo.Value.Day);
                 for (; day <= lastDay; day = day.AddDays(1d))
                 {
-                    avy.Items.Add(day.ToLongDateString());
+                    cbBreakDay.Items.Add(day.ToLongDateString());
                 }
             }
-            avy.Text = "All Days";
+            cbBreakDay.Text = "All Days";
         }
 
         /// <summary>
-        /// Any interval change also sets bez.
+        /// Any interval change also sets rbQualityCustom.
         /// </summary>
         private void TimeInterval_ValueChanged(object sender, EventArgs e)
         {
             scheduleAttempt = (int)NumAttempt.Value;
-            bez.Checked = true;
+            rbQualityCustom.Checked = true;
         }
 
         private void cmdAddCustomDay_Click(object sender, EventArgs e)
         {
             AddCustomDays();
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         /// <summary>
@@ -1126,121 +1126,121 @@ namespace Scheduler
                 isChecked = true;
             GeneralData.SetCustomDateCheck(index, isChecked);
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting1_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting2_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting3_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting4_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting5_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting6_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting7_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting8_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting9_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting10_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting11_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting12_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting13_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting14_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting15_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting16_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting17_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting18_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void GeneralSetting19_Changed(object sender, EventArgs e)
         {
             MakeDirty();
-            bah = true;
+            isStructureChanged = true;
         }
 
         private void cmdLecturerPreferences_Click(object sender, EventArgs e)
@@ -1311,13 +1311,13 @@ namespace Scheduler
         /// </summary>
         private void ShowLecturerPreferences()
         {
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
             ListViewItem selectedItem = new ListViewItem("");
             for (int index = 0; index < itemCount; index++)
             {
-                if (axc.Items[index].Selected)
+                if (lecturerSectionListView.Items[index].Selected)
                 {
-                    selectedItem = axc.Items[index];
+                    selectedItem = lecturerSectionListView.Items[index];
                     break;
                 }
             }

@@ -10,7 +10,7 @@ namespace Scheduler
 {
     public partial class frmSchedule : Form
     {
-        private void ccs()
+        private void copySettingsToGeneralData()
         {
             GeneralData.StartTime = ToMinutes((int)StartHour.Value, (int)StartMinute.Value, StartAMPM.Text);
             GeneralData.EndTime = ToMinutes((int)EndHour.Value, (int)EndMinute.Value, EndAMPM.Text);
@@ -30,7 +30,7 @@ namespace Scheduler
             GeneralData.CustomTo = CustomDateTo.Value;
         }
 
-        private bool cct()
+        private bool confirmStructureChangeReset()
         {
             DialogResult dr;
             dr = MessageBox.Show("Timetabler Plus detected that the structure of the timetable has changed.\nAll the information (Exclusion/Locking/Course Assignment), specific room and specific time and lecturer preferences will be reset" +
@@ -43,7 +43,7 @@ namespace Scheduler
             return true;
         }
 
-        private bool ccu()
+        private bool confirmTimetableReset()
         {
             DialogResult dr;
             dr = MessageBox.Show("This process will reset the timetable.\nAll the course assignment will be removed.\nDo you want to proceed?",
@@ -68,23 +68,23 @@ namespace Scheduler
                         
             // Form values are copied into GeneralData before any check, so a declined prompt still
             // keeps the new settings.
-            ccs();
+            copySettingsToGeneralData();
             
             // The prompt is shown only when the caller asks for it and a timetable already exists.
             if ((check == true) && (ScheduleCreated == true))
             {
-                // When bah is set, the structure-changed prompt is shown and no lock call is made.
-                // bah is cleared further down once the rebuild finishes.
-                if (bah == true)
+                // When isStructureChanged is set, the structure-changed prompt is shown and no lock call is made.
+                // isStructureChanged is cleared further down once the rebuild finishes.
+                if (isStructureChanged == true)
                 {
-                    if (cct() == false)
+                    if (confirmStructureChangeReset() == false)
                     {
                         isValid = false;
                     }
                 }
                 else
                 {
-                    if (ccu() == false)
+                    if (confirmTimetableReset() == false)
                     {
                         isValid = false;
                     }
@@ -109,11 +109,11 @@ namespace Scheduler
                     }
                 }
                 // The order matters. Old pages are removed first, then new pages are built, and
-                // building them sets each day's slot count. ccz sizes slotList from those counts,
+                // building them sets each day's slot count. resetSlotList sizes slotList from those counts,
                 // so it cannot run earlier.
-                cda();
-                cdb();
-                ccz();
+                removeDayTabs();
+                createDayTabs();
+                resetSlotList();
                 room_Transform();
                 Size containerSize;
                 // The margins leave room inside the tab container for its tab strip and borders.
@@ -121,7 +121,7 @@ namespace Scheduler
                 DayGridSizeAdjustment(containerSize);
                 // Set before the refresh steps, so any later call with check true will prompt.
                 ScheduleCreated = true;
-                if (bah == true)
+                if (isStructureChanged == true)
                 {
                     initTimeTable();
                 }
@@ -133,13 +133,13 @@ namespace Scheduler
                         ResetSchedule();
                     }
                 }
-                ccv();
+                fillMergeByDayList();
                 // Exclusion colouring is reapplied after the slot list and grids have been
                 // rebuilt.
-                ccx();
+                colorExcludedSlots();
                 // Cleared only after initTimeTable has had its chance to run for a structure change.
-                bah = false;
-                ccw();
+                isStructureChanged = false;
+                fillReportDayList();
 
                 drawSchedule();
 
@@ -159,18 +159,18 @@ namespace Scheduler
 
         
 
-        private void ccv()
+        private void fillMergeByDayList()
         {
             // "All" comes first, so index 0 means no day filter and each day sits at its tab index
             // + 1. Items are cleared first, so repeated calls do not add the entries again.
-            bnb.Items.Clear();
-            bnb.Items.Add("All");
+            cbMergeByDay.Items.Clear();
+            cbMergeByDay.Items.Add("All");
            
                 for (int i = 0; i < TabDayList.TabPages.Count; i++)
                 {
-                    bnb.Items.Add(TabDayList.TabPages[i].Text);
+                    cbMergeByDay.Items.Add(TabDayList.TabPages[i].Text);
                 }
-                bnb.SelectedIndex = 0;
+                cbMergeByDay.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -178,31 +178,31 @@ namespace Scheduler
         /// </summary>
         public int getGenerateQuality()
         {
-            if (bey.Checked == true)
+            if (rbQuality1.Checked == true)
                 return 10;
-            else if (bex.Checked == true)
+            else if (rbQuality2.Checked == true)
                 return 40;
-            else if (bew.Checked == true)
+            else if (rbQuality3.Checked == true)
                 return 80;
             else
                 return -1;
         }
 
-        private void ccw()
+        private void fillReportDayList()
         {
             // The two fixed entries come first, so day entries start at index 2.
-            bat.Items.Clear();
-            bat.Items.Add("All Days");
-            bat.Items.Add("Course Assignment");
+            comboBoxReportDay.Items.Clear();
+            comboBoxReportDay.Items.Add("All Days");
+            comboBoxReportDay.Items.Add("Course Assignment");
             for (int i = 0; i < TabDayList.TabPages.Count; i++)
             {
-                bat.Items.Add(TabDayList.TabPages[i].Text);
+                comboBoxReportDay.Items.Add(TabDayList.TabPages[i].Text);
             }
             // The day chart starts on "All Days", as the day filter does, so the report has a
             // chart to draw before the user picks one.
-            bat.SelectedIndex = 0;
+            comboBoxReportDay.SelectedIndex = 0;
         }
-        private void ccx()
+        private void colorExcludedSlots()
         {
             for (int i = 0; i < slotExcluded.Count; i++)
             {
@@ -211,7 +211,7 @@ namespace Scheduler
             }
         }
 
-        private void ccy()
+        private void colorLockedSlots()
         {
             // lockList holds locked slot numbers. Each one is coloured in the grid and in every view of
             // the sections it holds.
@@ -348,13 +348,13 @@ namespace Scheduler
            
         }
 
-        private void ccz()
+        private void resetSlotList()
         {
-            // One null entry per slot across all days. This must run after cdb has rebuilt
-            // DayScheduleList and the per-day slot counts, since cds reads both.
+            // One null entry per slot across all days. This must run after createDayTabs has rebuilt
+            // DayScheduleList and the per-day slot counts, since getTotalSlotCount reads both.
             slotList.Clear();
             int pos=0;
-            for (pos = 0; pos < cds(); pos++)
+            for (pos = 0; pos < getTotalSlotCount(); pos++)
             {
                 slotList.Add(null);
             }
@@ -363,7 +363,7 @@ namespace Scheduler
         /// <summary>
         /// Delete the information in the schedule.
         /// </summary>
-        private void cda()
+        private void removeDayTabs()
         {
             int i=0;
             // Each grid is disposed before its tab is removed. The count is read before the Clear
@@ -381,12 +381,12 @@ namespace Scheduler
                 TabDayList.TabPages.RemoveAt(0);
             }
             DayScheduleList.Clear();
-            // aya holds one list per day, parallel to DayScheduleList, so both are cleared
+            // dayTimeLabelList holds one list per day, parallel to DayScheduleList, so both are cleared
             // together.
-            aya.Clear();
+            dayTimeLabelList.Clear();
         }
 
-        private void cdb()
+        private void createDayTabs()
         {
             int pos=0, day=0;
             Day theDay;
@@ -404,7 +404,7 @@ namespace Scheduler
                     if (GeneralData.DayToInclude[pos])
                     {
                         theDay = (Day)pos;
-                        aPage = cdc(theDay.ToString(), day, theDay.ToString());
+                        aPage = createDayTabPage(theDay.ToString(), day, theDay.ToString());
                         this.TabDayList.Controls.AddRange(new Control[] { aPage });
                         day++;
                     }
@@ -429,9 +429,9 @@ namespace Scheduler
                         formattedDate = formattedDate.Substring(0, 3);
                         aStringDate = currDate.Day.ToString() + "-" + currDate.Month.ToString() + "-" + currDate.Year.ToString() + " (" + formattedDate + ")";
 
-                        // The long date string, not the tab text, is passed to cde, where it is
+                        // The long date string, not the tab text, is passed to addTimeSlotColumns, where it is
                         // matched against break-day names.
-                        aPage = cdc(aStringDate, pos, currDate.ToLongDateString());
+                        aPage = createDayTabPage(aStringDate, pos, currDate.ToLongDateString());
                         this.TabDayList.Controls.AddRange(new Control[] { aPage });
                         pos++;
                     }
@@ -440,17 +440,17 @@ namespace Scheduler
             
         }
 
-        private TabPage cdc(string theDay, int page, string date)
+        private TabPage createDayTabPage(string theDay, int page, string date)
         {
             TabPage aPage = new TabPage(theDay);
             ListView aLView;
-            aLView = this.cdd(theDay, page, date);
-            // DayScheduleList and aya get one entry per page, in page order. Slot numbering
+            aLView = this.createDayGrid(theDay, page, date);
+            // DayScheduleList and dayTimeLabelList get one entry per page, in page order. Slot numbering
             // depends on this order.
             DayScheduleList.Add(aLView);
             ArrayList bkList;
             bkList = getTimeSlotLabels(date);
-            aya.Add(bkList);
+            dayTimeLabelList.Add(bkList);
 
             aPage.Controls.AddRange(new Control[] { aLView });
 
@@ -463,7 +463,7 @@ namespace Scheduler
             return aPage;
         }
 
-        private ListView cdd(string day, int page, string date)
+        private ListView createDayGrid(string day, int page, string date)
         {
             ListView aLView = new ListView();
             aLView.GridLines = true;
@@ -477,9 +477,9 @@ namespace Scheduler
             aLView.FullRowSelect = true;
             aLView.Scrollable = true;
 
-            aLView.ContextMenu = ayn;
+            aLView.ContextMenu = cmDaySchedule;
             aLView.ShowItemToolTips = true;
-            // The Tag holds the page index. cde and cdf read it to find this day's slot count and
+            // The Tag holds the page index. addTimeSlotColumns and addRoomRow read it to find this day's slot count and
             // offset.
             aLView.Tag = page;
             aLView.MouseUp += new MouseEventHandler(this.lstViewAtSchedule_MouseDown);
@@ -489,20 +489,20 @@ namespace Scheduler
             aLView.KeyUp +=new KeyEventHandler(this.daySchedule_KeyDown);
             
             
-            // Columns must be built first, because cde records the day's slot count and cdf then
+            // Columns must be built first, because addTimeSlotColumns records the day's slot count and addRoomRow then
             // reads that count.
-            this.cde(aLView, date);
+            this.addTimeSlotColumns(aLView, date);
             int aCounter;
             clsRoom aRoom;
             for (aCounter = 0; aCounter < roomList.TotalRoom(); aCounter++)
             {
                 aRoom = roomList.GetRoom(aCounter);
-                this.cdf(aLView, aRoom.RoomCode, GeneralData.TotalSlots(page), roomList.TotalRoom());
+                this.addRoomRow(aLView, aRoom.RoomCode, GeneralData.TotalSlots(page), roomList.TotalRoom());
             }
             return aLView;
         }
 
-        private void cde(ListView grd, string day)
+        private void addTimeSlotColumns(ListView grd, string day)
         {
             string aHeader;
             int i, j, totalslot;
@@ -558,7 +558,7 @@ namespace Scheduler
             GeneralData.SetTotalSlot(totalslot, (int)grd.Tag);
         }
 
-        private void cdf(ListView grd, string topic, int totalslot, int totalroom)
+        private void addRoomRow(ListView grd, string topic, int totalslot, int totalroom)
         {
             ListViewItem lstItem = new ListViewItem(topic, 0);
             lstItem.ToolTipText = topic;
@@ -584,7 +584,7 @@ namespace Scheduler
         /// <summary>
         /// Refresh the scheduled view table by choosing different date format.
         /// </summary>
-        private void cdg()
+        private void rebuildDayGridRows()
         {
             ListView grd;
             clsRoom aRoom;
@@ -600,45 +600,45 @@ namespace Scheduler
                 for (i = 0; i < roomList.TotalRoom(); i++)
                 {
                     aRoom = roomList.GetRoom(i);
-                    this.cdf(grd, aRoom.RoomCode, GeneralData.TotalSlots(pos), roomList.TotalRoom());
+                    this.addRoomRow(grd, aRoom.RoomCode, GeneralData.TotalSlots(pos), roomList.TotalRoom());
                 }
             }
         }
 
-        private void cdh(int maxMinute)
+        private void showProgress(int maxMinute)
         {
-            ayj.Minimum = 0;
-            ayj.Maximum = maxMinute;
-            ayj.Step = 1;
-            ayj.Value = 0;
-            ayi.Visible = true;
-            ayi.Refresh();
+            scheduleProgressBar.Minimum = 0;
+            scheduleProgressBar.Maximum = maxMinute;
+            scheduleProgressBar.Step = 1;
+            scheduleProgressBar.Value = 0;
+            lblProcessing.Visible = true;
+            lblProcessing.Refresh();
         }
 
-        private void cdi()
+        private void hideProgress()
         {
-            ayi.Visible = false;
+            lblProcessing.Visible = false;
         }
 
-        private void cdj()
+        private void stepProgress()
         {
-            ayj.PerformStep();
-            ayi.Refresh();
+            scheduleProgressBar.PerformStep();
+            lblProcessing.Refresh();
         }
 
         //Display the status in the form
         private void showError(int add)
         {
-            axr += add;
+            currentPenalty += add;
         }
 
-        private void cdl(clsSection section, int status)
+        private void recordFailureWithLastReason(clsSection section, int status)
         {
             // With earlier entries present, the last entry's reason text is reused. Otherwise
             // reason 13 is used.
-            if (ayg.Items.Count > 0)
+            if (failureList.Items.Count > 0)
             {
-                ListViewItem lstItem = ayg.Items[ayg.Items.Count - 1];
+                ListViewItem lstItem = failureList.Items[failureList.Items.Count - 1];
                 this.recordFailure(section, -1, status, lstItem.SubItems[4].Text);
             }
             else
@@ -653,7 +653,7 @@ namespace Scheduler
             if (section.isLock == false) //mustn't be locked.
             {
                 // The list's Tag holds the last order number shown. It must already be an int.
-                int orderID = (int)ayg.Tag;
+                int orderID = (int)failureList.Tag;
                 int slotNum;
                 if (section.theSlot.Count > 0)
                 {
@@ -667,7 +667,7 @@ namespace Scheduler
                 // An empty msgText means the reason is looked up from msgNo.
                 if (msgText.Equals(""))
                 {
-                    aText = this.cdr(msgNo, slotNum);
+                    aText = this.getFailureMessage(msgNo, slotNum);
                 }
                 else
                 {
@@ -677,20 +677,20 @@ namespace Scheduler
                 orderID = orderID + 1;
                 ListViewItem aItem;
                 aItem = new ListViewItem(orderID.ToString(), 0);
-                ayg.Tag = orderID;
+                failureList.Tag = orderID;
                 aItem.SubItems.Add(section.CourseCode);
                 aItem.SubItems.Add(section.CourseName);
                 aItem.SubItems.Add(section.sectionName);
                 aItem.SubItems.Add(aText);
                 aItem.Tag = section;
                 
-                // Adds 500 to axr for every unplaced entry.
+                // Adds 500 to currentPenalty for every unplaced entry.
                 this.showError(500);
-                ayg.Items.AddRange(new ListViewItem[] { aItem });
+                failureList.Items.AddRange(new ListViewItem[] { aItem });
             }
         }
 
-        private void cdn(ListView source, ListView target)
+        private void copyListViewItems(ListView source, ListView target)
         {
             target.Items.Clear();
             int pos = 0, pos2 = 0;
@@ -706,62 +706,62 @@ namespace Scheduler
             }
         }
 
-        private void cdo()
+        private void archiveFailureList()
         {
-            aza.Items.Clear();
+            archivedFailureList.Items.Clear();
             int pos = 0;
-            for (pos = 0; pos < ayg.Items.Count; pos++)
+            for (pos = 0; pos < failureList.Items.Count; pos++)
             {
                 int pos2;
-                ListViewItem lstItem = new ListViewItem(ayg.Items[pos].SubItems[0].Text);
-                for (pos2 = 1; pos2 < ayg.Items[pos].SubItems.Count; pos2++)
+                ListViewItem lstItem = new ListViewItem(failureList.Items[pos].SubItems[0].Text);
+                for (pos2 = 1; pos2 < failureList.Items[pos].SubItems.Count; pos2++)
                 {
-                    lstItem.SubItems.Add(ayg.Items[pos].SubItems[pos2].Text);
+                    lstItem.SubItems.Add(failureList.Items[pos].SubItems[pos2].Text);
                 }
-                lstItem.Tag = ayg.Items[pos].Tag;
-                aza.Items.AddRange(new ListViewItem[] { lstItem });
+                lstItem.Tag = failureList.Items[pos].Tag;
+                archivedFailureList.Items.AddRange(new ListViewItem[] { lstItem });
             }
         }
 
-        private void cdp()
+        private void restoreFailureList()
         {
-            ayg.Items.Clear();
+            failureList.Items.Clear();
             int pos = 0;
-            for (pos = 0; pos < aza.Items.Count; pos++)
+            for (pos = 0; pos < archivedFailureList.Items.Count; pos++)
             {
                 int pos2;
-                ListViewItem lstItem = new ListViewItem(aza.Items[pos].SubItems[0].Text);
-                for (pos2 = 1; pos2 < aza.Items[pos].SubItems.Count; pos2++)
+                ListViewItem lstItem = new ListViewItem(archivedFailureList.Items[pos].SubItems[0].Text);
+                for (pos2 = 1; pos2 < archivedFailureList.Items[pos].SubItems.Count; pos2++)
                 {
-                    lstItem.SubItems.Add(aza.Items[pos].SubItems[pos2].Text);
+                    lstItem.SubItems.Add(archivedFailureList.Items[pos].SubItems[pos2].Text);
                 }
-                lstItem.Tag = aza.Items[pos].Tag;
-                ayg.Items.AddRange(new ListViewItem[] { lstItem });
+                lstItem.Tag = archivedFailureList.Items[pos].Tag;
+                failureList.Items.AddRange(new ListViewItem[] { lstItem });
             }
         }
 
-        private void cdq()
+        private void removePlacedFromFailureList()
         {
             clsSection aSection;
             int pos = 0;
             // Entries whose sections have since got a slot are removed. pos-- re-checks the item
             // that shifted into this index. Sections still unplaced keep their reason text.
-            for (pos = 0; pos < ayg.Items.Count; pos++)
+            for (pos = 0; pos < failureList.Items.Count; pos++)
             {
-                aSection = (clsSection)ayg.Items[pos].Tag;
+                aSection = (clsSection)failureList.Items[pos].Tag;
                 if (aSection.theSlot.Count > 0)
                 {
-                    ayg.Items[pos].Remove();
+                    failureList.Items[pos].Remove();
                     pos--;
                 }
                 else
                 {
-                    aSection.errorMessage = ayg.Items[pos].SubItems[4].Text;
+                    aSection.errorMessage = failureList.Items[pos].SubItems[4].Text;
                 }
             }
         }
 
-        private string cdr(int errorMessage, int slotNumber)
+        private string getFailureMessage(int errorMessage, int slotNumber)
         {
             switch (errorMessage)
             {
@@ -822,7 +822,7 @@ namespace Scheduler
         /// Total slot count is rooms × slots, summed over all days. Example: 3 rooms with 4 and 5
         /// slots gives 27.
         /// </summary>
-        private int cds()
+        private int getTotalSlotCount()
         {
             int pos;
             int totalSlot = 0;
@@ -840,16 +840,16 @@ namespace Scheduler
             aForm.ShowDialog();
             if (aForm.DialogResult == DialogResult.OK)
             {
-               bsl = aForm.generateQuality;
+               requestedAttemptCount = aForm.generateQuality;
                this.GenerateScheduleInBackground();
             }
         }
 
-        private bool cdt()
+        private bool hasEnoughSlots()
         {
             // The total number of classes is compared with the total slot count, and the user
             // decides whether to continue when there are too few.
-            if (theSectionList.GetTotalClass() <= this.cds())
+            if (theSectionList.GetTotalClass() <= this.getTotalSlotCount())
             {
                 return true;
             }
@@ -863,7 +863,7 @@ namespace Scheduler
             return false;
         }
 
-        private bool cdt(clsGroup currGroup, ArrayList mSlotList)
+        private bool hasEnoughSlots(clsGroup currGroup, ArrayList mSlotList)
         {
             // This overload counts sections including sub-groups. msg is built but never shown;
             // the method just returns false.
@@ -884,7 +884,7 @@ namespace Scheduler
         /// <summary>
         /// Returns the index of the tab whose text matches, or -1.
         /// </summary>
-        private int cdu(string day)
+        private int getDayTabIndex(string day)
         {
             int pos;
             for (pos = 0; pos < TabDayList.TabCount; pos++)
@@ -897,11 +897,11 @@ namespace Scheduler
             return -1;
         }
 
-        private int cdv(string day, string TopicName)
+        private int getTimeColumnIndex(string day, string TopicName)
         {
             int pos, pos2;
             // A day with no tab gives -1 here, and the index below then throws.
-            pos2 = this.cdu(day);
+            pos2 = this.getDayTabIndex(day);
 
             ListView tmpGrid;
             tmpGrid = (ListView)DayScheduleList[pos2];
@@ -1045,14 +1045,14 @@ namespace Scheduler
             }
         }
 
-        private void ceb(int currSlot, ArrayList removedPos)
+        private void removeSlotsAcrossBreak(int currSlot, ArrayList removedPos)
         {
             int dayPos = this.getTabPageIndex(currSlot);
             int timeSlot = this.getTabIndex(currSlot) + 1;
             ListView theSchedule = (ListView)DayScheduleList[dayPos];
-            // aya holds the day's time labels including breaks, unlike the grid columns. A gap
+            // dayTimeLabelList holds the day's time labels including breaks, unlike the grid columns. A gap
             // between adjacent columns in that list marks a break.
-            ArrayList timeArray = (ArrayList)aya[dayPos];
+            ArrayList timeArray = (ArrayList)dayTimeLabelList[dayPos];
             string theTime = theSchedule.Columns[timeSlot].Text;
             string aTime;
 
@@ -1147,14 +1147,14 @@ namespace Scheduler
                 pos++;
             }
             // When a section may not span a break, the positions across the break are handled in
-            // ceb.
+            // removeSlotsAcrossBreak.
             if (!currSection.theParent.SpanAcrossBreak)
             {
-                this.ceb(currSlot, removedPos);
+                this.removeSlotsAcrossBreak(currSlot, removedPos);
             }
         }
 
-        private void ced(int currSlot, ArrayList removedPos, int beforeDuration, int afterDuration, int frequency)
+        private void removeSlotsWithinSpread(int currSlot, ArrayList removedPos, int beforeDuration, int afterDuration, int frequency)
         {
             int pos, pos2;
             int startSec = -1, endSec = -1;
@@ -1297,7 +1297,7 @@ namespace Scheduler
             }
         }
 
-        private void cef(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
+        private void markShortRunsBeforeSlot(int currSlot, ArrayList availablePos, int duration, ArrayList courseSlot)
         {
             int subSlot;
             subSlot = this.CountLinkedSlots(duration);
@@ -1363,7 +1363,7 @@ namespace Scheduler
             for (pos = 0; pos < tmpPreferredSlot.Count; pos++)
             {
                 int aTime = (int)tmpPreferredSlot[pos];
-                this.cef(aTime, locList, duration, courseSlot);
+                this.markShortRunsBeforeSlot(aTime, locList, duration, courseSlot);
             }
         }
 
@@ -1374,7 +1374,7 @@ namespace Scheduler
             for (pos = 0; pos < slotExcluded.Count; pos++)
             {
                 int aTime = (int)slotExcluded[pos];
-                this.cef(aTime, availablePos, duration, courseSlot);
+                this.markShortRunsBeforeSlot(aTime, availablePos, duration, courseSlot);
             }
         }
 
@@ -1410,7 +1410,7 @@ namespace Scheduler
             for (pos = 0; pos < occupiedList.Count; pos++)
             {
                 int aPos = (int)occupiedList[pos];
-                this.cef(aPos, availablePos, duration, courseSlot);
+                this.markShortRunsBeforeSlot(aPos, availablePos, duration, courseSlot);
             }
         }
 

@@ -574,7 +574,7 @@ namespace Scheduler
 					int ctr = 0;
 					u = beginIndex;
 					lv = (ListView)DayScheduleList[q];
-					timeList = (ArrayList)aya[q];
+					timeList = (ArrayList)dayTimeLabelList[q];
 					for(i=1;i<lv.Columns.Count;i++)
 					{
 						dN = lv.Columns[i].Text;
@@ -1125,9 +1125,9 @@ namespace Scheduler
 			int dayTime1 = 0;
 			int k;
 			
-			for(k=0;k < bkk.Count; k++)
+			for(k=0;k < crossCheckSchedules.Count; k++)
 			{
-				f = (frmSchedule)bkk[k];
+				f = (frmSchedule)crossCheckSchedules[k];
 				l1 = (clsLecturer)f.lecturerList.getLecturer(l.getLecturerName());
 				
 				if(l1 != null)

@@ -178,7 +178,7 @@ namespace Scheduler
 						if(taught.theSlot.Count > 0)
 						{
 							openSlot=(int)taught.theSlot[0];
-							ced(openSlot,slots,taught.sectionDuration,spreadSize,section.sectionDuration);
+							removeSlotsWithinSpread(openSlot,slots,taught.sectionDuration,spreadSize,section.sectionDuration);
 						}
 					}
 				}
@@ -774,7 +774,7 @@ namespace Scheduler
 									else
 									{
 										
-										if(!e.theSection.roomType.Equals(bqr))//ignore room type for container
+										if(!e.theSection.roomType.Equals(noRoomType))//ignore room type for container
 											keepMatchingRoomType(e, tempList);
 
 										if(tempList.Count==0)
@@ -1060,14 +1060,14 @@ namespace Scheduler
 				else
 				{
 					// When candidates run out, the remaining unvisited sections are cancelled.
-					// Once firstCancel is set, cdl is called instead of recordFailure code 13.
+					// Once firstCancel is set, recordFailureWithLastReason is called instead of recordFailure code 13.
 					if(!insideSection.theSection.visited && !insideSection.theSection.ExcludeSection)
 					{
 						if(canbeRed)
 						{
 							if(firstCancel)
 							{
-								cdl(insideSection.theSection,1);
+								recordFailureWithLastReason(insideSection.theSection,1);
 								firstCancel=true;
 							}
 							else
@@ -1291,9 +1291,9 @@ namespace Scheduler
 				applyGroupSlotConstraint(n12.parentNode,tempList,s3);
 			}
 
-			// axs trails axr, so each group records only its own increase.
-			n12.PenaltyValue=axr-axs;
-			axs=axr;
+			// lastRecordedPenalty trails currentPenalty, so each group records only its own increase.
+			n12.PenaltyValue=currentPenalty-lastRecordedPenalty;
+			lastRecordedPenalty=currentPenalty;
 			
 		}
 
@@ -1324,39 +1324,39 @@ namespace Scheduler
 			int i;
 			frmSchedule temp;
 
-			this.bkk.Clear();
+			this.crossCheckSchedules.Clear();
 			
-			this.bkl.Visible=true;
+			this.lblCrossCheckStatus.Visible=true;
 
-			for(i=0;i<this.bjy.Items.Count;i++)
+			for(i=0;i<this.crossCheckFileList.Items.Count;i++)
 			{
-				int j=(int)this.bjy.Items[i].Tag;
+				int j=(int)this.crossCheckFileList.Items[i].Tag;
 				
-				this.bkl.Text="Opening cross check file: "+this.bjy.Items[i].Text;
-				this.ayi.Refresh();
+				this.lblCrossCheckStatus.Text="Opening cross check file: "+this.crossCheckFileList.Items[i].Text;
+				this.lblProcessing.Refresh();
 
 				
 				temp=vparent.OpenScheduleFile(j.ToString(),false);
 				if(temp!=null)
 				{
-					this.bkk.Add(temp);
+					this.crossCheckSchedules.Add(temp);
 				}
 				
 			}			
 			
 
-			this.bkl.Visible=false;
-			this.ayi.Refresh();
+			this.lblCrossCheckStatus.Visible=false;
+			this.lblProcessing.Refresh();
 		}
 
 		void CloseCrossCheckFiles()
 		{
 	
-			this.bkl.Visible=false;
+			this.lblCrossCheckStatus.Visible=false;
 			frmSchedule temp;
-			for(int i=0;i<this.bkk.Count;i++)
+			for(int i=0;i<this.crossCheckSchedules.Count;i++)
 			{
-				temp=(frmSchedule)this.bkk[i];
+				temp=(frmSchedule)this.crossCheckSchedules[i];
 				temp.Close();
 			}
 
@@ -1366,12 +1366,12 @@ namespace Scheduler
 		{
 			bool proceed=true;
 			
-			if(this.bah && !cct()){
+			if(this.isStructureChanged && !confirmStructureChangeReset()){
 				proceed=false;
 			}
 			
 			
-			if(proceed && cdt())
+			if(proceed && hasEnoughSlots())
 			{
 										
 				bool cancel=true;
@@ -1383,7 +1383,7 @@ namespace Scheduler
 				// the state from before the run.
 				theSectionList.CreateUndoSlot();
 				
-				this.cdn(this.ayg,this.bsm);
+				this.copyListViewItems(this.failureList,this.failureListBackup);
 				this.RefreshRoomListView();
 				this.CreateBlankSchedule(false,false,false);
 								
@@ -1423,7 +1423,7 @@ namespace Scheduler
 					{
 						cancel=true;
 						theSectionList.LoadUndoSlot();
-						this.cdn(this.bsm,this.ayg);
+						this.copyListViewItems(this.failureListBackup,this.failureList);
 					}
 				}
 
@@ -1434,11 +1434,11 @@ namespace Scheduler
 					
 					DateTime timeAfter=DateTime.Now;
 					theSectionList.LoadArchivedSlot();
-					this.cdp();
-					this.cdq();
-					this.azh.Text=this.axt.ToString();
+					this.restoreFailureList();
+					this.removePlacedFromFailureList();
+					this.lblBestPenalty.Text=this.bestPenalty.ToString();
 					int finalResult=(int)(timeAfter-timeBefore).TotalSeconds;
-					this.azk.Text=finalResult.ToString()+" seconds";
+					this.lblElapsedTime.Text=finalResult.ToString()+" seconds";
 				}
 
 
@@ -1465,16 +1465,16 @@ namespace Scheduler
 		/// </summary>
 		public void startGeneratingSchedule(BackgroundWorker bg)
 		{
-			if(this.bsl==-1)
+			if(this.requestedAttemptCount==-1)
 			{
 				this.scheduleAttempt=(int)this.NumAttempt.Value;
 			}
 			else
 			{
-				this.scheduleAttempt=this.bsl;
+				this.scheduleAttempt=this.requestedAttemptCount;
 			}
 
-			this.aza.Items.Clear();
+			this.archivedFailureList.Items.Clear();
 					
 			int i,j;
 			ArrayList tempList;
@@ -1504,23 +1504,23 @@ namespace Scheduler
 				ScheduleGroupTree(this.theGroupTree.rootNode,tempList);
 
 
-				// The first attempt is always archived, so that axt has a baseline.
+				// The first attempt is always archived, so that bestPenalty has a baseline.
 				if(j==0)
 				{	
 					this.theSectionList.ArchiveSlot();
-					this.axt=this.axr;
-					cdo();
+					this.bestPenalty=this.currentPenalty;
+					archiveFailureList();
 				}
 				else
 				{
-					if(this.axr<this.axt)
+					if(this.currentPenalty<this.bestPenalty)
 					{
 						this.theSectionList.ArchiveSlot();
-						cdo();
-						this.axt=this.axr;
+						archiveFailureList();
+						this.bestPenalty=this.currentPenalty;
 					}
 				}
-				if(this.axr==0)
+				if(this.currentPenalty==0)
 				{
 					return;
 				}
@@ -1542,12 +1542,12 @@ namespace Scheduler
 			bool proceed=true;
 			string finalResultInString="";
 			
-			if(this.bah && !cct()){
+			if(this.isStructureChanged && !confirmStructureChangeReset()){
 				proceed=false;
 			}
 
 			
-			if(proceed && cdt())
+			if(proceed && hasEnoughSlots())
 			{
 				this.SortRoomList();
 				
@@ -1563,12 +1563,12 @@ namespace Scheduler
 				{
 					this.scheduleAttempt=totalValue;
 				}
-				this.aza.Items.Clear();
+				this.archivedFailureList.Items.Clear();
 				Cursor.Current=Cursors.WaitCursor;
 				
 				
 
-				cdh(scheduleAttempt);
+				showProgress(scheduleAttempt);
 				
 				
 				DateTime timeBefore=DateTime.Now;
@@ -1599,7 +1599,7 @@ namespace Scheduler
 					paintOverlapCourse(tempList);		
 					paintLockedCourse(tempList);
 						
-					this.bce.Text="";
+					this.lblTraceInfo.Text="";
 
 					this.theGroupTree.rootNode.anchorChange=false;
 					this.theGroupTree.rootNode.mergeFail=false;
@@ -1610,27 +1610,27 @@ namespace Scheduler
 					if(j==0)
 					{	
 						this.theSectionList.ArchiveSlot();
-						this.axt=this.axr;
-						cdo();
-						finalResultInString=this.bce.Text;
+						this.bestPenalty=this.currentPenalty;
+						archiveFailureList();
+						finalResultInString=this.lblTraceInfo.Text;
 					}
 					else
 					{
-						if(this.axr<this.axt)
+						if(this.currentPenalty<this.bestPenalty)
 						{
 							this.theSectionList.ArchiveSlot();
-							cdo();
-							this.axt=this.axr;
-							finalResultInString=this.bce.Text;
+							archiveFailureList();
+							this.bestPenalty=this.currentPenalty;
+							finalResultInString=this.lblTraceInfo.Text;
 						}
 					}
 									
-					if(this.axr==0)
+					if(this.currentPenalty==0)
 					{
 						break;
 					}
 
-					cdj();
+					stepProgress();
 
 				}
 				
@@ -1646,19 +1646,19 @@ namespace Scheduler
 
 				DateTime timeAfter=DateTime.Now;
 
-				this.bce.Text=finalResultInString;
+				this.lblTraceInfo.Text=finalResultInString;
 				
 				this.theSectionList.LoadArchivedSlot();
 				
-				this.cdp();
-				this.cdq();
+				this.restoreFailureList();
+				this.removePlacedFromFailureList();
 
 				this.drawSchedule();
 				this.theSectionList.AddSectionToSchedule(this.DayScheduleList,this.roomList,this.GeneralData);
 
-				this.azh.Text=this.axt.ToString();
+				this.lblBestPenalty.Text=this.bestPenalty.ToString();
 				int finalResult=(int)(timeAfter-timeBefore).TotalSeconds;
-				this.azk.Text=finalResult.ToString()+" seconds";
+				this.lblElapsedTime.Text=finalResult.ToString()+" seconds";
 
 				ScheduleGenerated=true;
 
@@ -1668,7 +1668,7 @@ namespace Scheduler
 				this.ShowContainerCourseList();
 				this.updateViewAlert();
 				this.RefreshSectionNodeTexts();
-				this.cdi();
+				this.hideProgress();
 				
 				this.MakeDirty();
 
@@ -1690,7 +1690,7 @@ namespace Scheduler
 		public void RefreshScheduleGrid(bool refreshTree)
 		{
 			bool proceed=true;
-			if(this.bah && !cct())
+			if(this.isStructureChanged && !confirmStructureChangeReset())
 			{
 				proceed=false;
 			}
@@ -1744,13 +1744,13 @@ namespace Scheduler
 				n1=(clsCourseGroup)this.courseGroupList[i];
 				n1.sameTimeSlot=-1;
 			}
-			this.axr=0;
-			this.axs=0;
+			this.currentPenalty=0;
+			this.lastRecordedPenalty=0;
 			
-			this.cdg();
+			this.rebuildDayGridRows();
 			ClearAnchorSections(this.theGroupTree.rootNode);
-			this.ayg.Items.Clear();
-			this.ayg.Tag=(int)0;
+			this.failureList.Items.Clear();
+			this.failureList.Tag=(int)0;
 			this.ResetTraceInfo();
 		}
 	}

@@ -49,9 +49,9 @@ namespace Scheduler
             totalDirectSlot = 0;
 
             initRoomOccupancy();
-            ayg.Items.Clear();
+            failureList.Items.Clear();
             // Tag works as the failure list's counter and goes back to 0 with the list.
-            ayg.Tag = 0;
+            failureList.Tag = 0;
         }
 
         //This function removes every included slot
@@ -234,7 +234,7 @@ namespace Scheduler
             
             //searching for the tab page Index, as the index is the same
             //as the number of the daylist
-            int dayIndex = cdu(dayName);
+            int dayIndex = getDayTabIndex(dayName);
 
             //scanning for the row Index
             j = getSlotRoomIndex(roomCode);
@@ -1048,16 +1048,16 @@ namespace Scheduler
                 // Every row is renumbered before the match is checked, and after a removal the
                 // index is stepped back. The row moved into the gap is therefore renumbered on the
                 // next pass.
-                for (loop1 = 0; loop1 < ayg.Items.Count; loop1++)
+                for (loop1 = 0; loop1 < failureList.Items.Count; loop1++)
                 {
                     loop2 = loop1 + 1;
-                    item = (ListViewItem)ayg.Items[loop1];
+                    item = (ListViewItem)failureList.Items[loop1];
                     tempCourse2 = (clsSection)item.Tag;
-                    ayg.Items[loop1].SubItems[0].Text = loop2.ToString();
+                    failureList.Items[loop1].SubItems[0].Text = loop2.ToString();
                     if (tempCourse2 == tempCourse)
                     {
                         tempCourse.errorMessage = "";
-                        ayg.Items.RemoveAt(loop1);
+                        failureList.Items.RemoveAt(loop1);
                         loop1 = loop1 - 1;
                     }
 
@@ -1203,7 +1203,7 @@ namespace Scheduler
 
             /// <summary>
             /// Returns true when a section of the given length, starting at slotID, would run
-            /// across a column boundary that differs from the day's time labels in aya (breaks included).
+            /// across a column boundary that differs from the day's time labels in dayTimeLabelList (breaks included).
             /// A mismatch means a break column sits between them. duration is counted in slot
             /// units.
             /// </summary>
@@ -1216,7 +1216,7 @@ namespace Scheduler
                 // because list-view column 0 is the label column.
                 int firstSlotID = getTabIndex(slotID) + 1;
                 ListView aList = (ListView)DayScheduleList[dayNo];
-                ArrayList oldColumnName = (ArrayList)aya[dayNo];
+                ArrayList oldColumnName = (ArrayList)dayTimeLabelList[dayNo];
                 
                 string currentSlot, oldSlot;
                 int loop, loop2;

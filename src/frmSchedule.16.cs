@@ -95,7 +95,7 @@ namespace Scheduler
         private void showReport()
         {
             clsSection section = theSectionList.FirstNode();
-            // The report data is cleared before the count starts, so bau counts only the sections
+            // The report data is cleared before the count starts, so assignedSectionCount counts only the sections
             // found to have a slot in this pass.
             clearReportData();
 
@@ -106,15 +106,15 @@ namespace Scheduler
                     // The return value is ignored here.
                     CountLinkedSlots(section.sectionDuration);
                     int firstSlotID = (int)section.theSlot[0];
-                    // bau ends as the number of sections with at least one slot, and the per-day
+                    // assignedSectionCount ends as the number of sections with at least one slot, and the per-day
                     // and assignment charts read it as the assigned count.
-                    bau++;
+                    assignedSectionCount++;
                 }
                 section = section.nextNode;
             }
 
             // The usage chart is drawn before the day chart. Both read state set above, and the
-            // day chart also reads bau.
+            // day chart also reads assignedSectionCount.
             showReportUsage();
             showReportDay();
         }
@@ -126,19 +126,19 @@ namespace Scheduler
         {
             // The combo text chooses the chart. Any text other than the two fixed captions is
             // taken to be a schedule title.
-            string theReport = bat.Text;
+            string theReport = comboBoxReportDay.Text;
 
             // Disposing a control also removes it from the panel, so Controls[0] is always the
             // next one left. Walking the list by index would skip every other control.
-            while (bas.Controls.Count > 0)
+            while (pnlDayReport.Controls.Count > 0)
             {
-                bas.Controls[0].Dispose();
+                pnlDayReport.Controls[0].Dispose();
             }
-            bas.Refresh();
+            pnlDayReport.Refresh();
 
             // The axes are drawn first, so every chart shares the same origin: left edge at x=16
             // and baseline at y=208.
-            showReportAxis(bas);
+            showReportAxis(pnlDayReport);
 
             if (theReport.Equals("All Days"))
             {
@@ -192,7 +192,7 @@ namespace Scheduler
                 labelTotal.Size = new System.Drawing.Size(40, dayInPixel);
                 labelTotal.BackColor = System.Drawing.Color.Teal;
                 labelTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-                this.bas.Controls.Add(labelTotal);
+                this.pnlDayReport.Controls.Add(labelTotal);
 
                 Label labelText = new Label();
                 labelText.Location = new System.Drawing.Point(labelPos - 15, 215);
@@ -201,7 +201,7 @@ namespace Scheduler
                 labelText.Text = theSchedule.scheduleTitle;
                 labelText.BackColor = System.Drawing.Color.White;
                 labelText.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-                this.bas.Controls.Add(labelText);
+                this.pnlDayReport.Controls.Add(labelText);
 
                 Label labelPercent = new Label();
                 // The percent text sits 15 px above the top of the bar and is shifted 2 px further
@@ -212,17 +212,17 @@ namespace Scheduler
                 labelPercent.Text = dayInPercent.ToString() + "%";
                 labelPercent.BackColor = System.Drawing.Color.White;
                 labelPercent.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-                this.bas.Controls.Add(labelPercent);
+                this.pnlDayReport.Controls.Add(labelPercent);
 
                 labelPos += 70;
             }
             // The extra crimson bar for unassigned courses is drawn only when some courses have no
             // slot. It reuses j, now equal to the schedule count, so its control names follow on
             // from the day bars.
-            if (bau < maxAvailable)
+            if (assignedSectionCount < maxAvailable)
             {
                 // Example: 40 courses with 34 assigned gives 6 unassigned, 27 px and 15%.
-                counter = maxAvailable - bau;
+                counter = maxAvailable - assignedSectionCount;
                 dayInPixel = (int)(((double)counter / (double)maxAvailable) * 180);
                 dayInPercent = Math.Round((((double)counter / (double)maxAvailable) * 100.0), 0);
                 Label labelTotal = new Label();
@@ -232,7 +232,7 @@ namespace Scheduler
                 labelTotal.Size = new System.Drawing.Size(40, dayInPixel);
                 labelTotal.BackColor = System.Drawing.Color.Crimson;
                 labelTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-                this.bas.Controls.Add(labelTotal);
+                this.pnlDayReport.Controls.Add(labelTotal);
 
                 Label labelText = new Label();
                 labelText.Location = new System.Drawing.Point(labelPos - 15, 215);
@@ -241,7 +241,7 @@ namespace Scheduler
                 labelText.Text = "Not Assigned";
                 labelText.BackColor = System.Drawing.Color.White;
                 labelText.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-                this.bas.Controls.Add(labelText);
+                this.pnlDayReport.Controls.Add(labelText);
 
                 Label labelPercent = new Label();
                 labelPercent.Location = new System.Drawing.Point(labelPos - 17, 210 - dayInPixel - 15);
@@ -250,7 +250,7 @@ namespace Scheduler
                 labelPercent.Text = dayInPercent.ToString() + "%";
                 labelPercent.BackColor = System.Drawing.Color.White;
                 labelPercent.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-                this.bas.Controls.Add(labelPercent);
+                this.pnlDayReport.Controls.Add(labelPercent);
             }
         }
         private void showCourseAssignment()
@@ -258,7 +258,7 @@ namespace Scheduler
             Label labelTotalSpace;
             Label labelNotUse;
 
-            // Total courses come from the courseList list, while bau counts only sections that have a
+            // Total courses come from the courseList list, while assignedSectionCount counts only sections that have a
             // slot. Both must count the same courses for the two bars to add up.
             int totalAvailable = courseList.Items.Count;
 
@@ -271,7 +271,7 @@ namespace Scheduler
             labelTotalSpace.BackColor = Color.PaleGoldenrod;
             labelTotalSpace.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             labelTotalSpace.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.bas.Controls.Add(labelTotalSpace);
+            this.pnlDayReport.Controls.Add(labelTotalSpace);
 
             labelNotUse = new Label();
             labelNotUse.BorderStyle = BorderStyle.FixedSingle;
@@ -280,16 +280,16 @@ namespace Scheduler
             labelNotUse.ForeColor = Color.LightYellow;
             // With zero courses this is 0/0, which gives NaN. The width cast that follows then
             // gives an undefined size.
-            double percent = (double)bau / (double)totalAvailable;
+            double percent = (double)assignedSectionCount / (double)totalAvailable;
             double pixel = 650 * percent;
-            labelNotUse.Text = "Assigned = " + bau.ToString() + " (" + Math.Round((percent * 100), 0) + "%)";
+            labelNotUse.Text = "Assigned = " + assignedSectionCount.ToString() + " (" + Math.Round((percent * 100), 0) + "%)";
             // The assigned bar takes a share of the 650 px track. Example: 30 of 40 courses gives
             // 487.5, cut down to 487 px.
             labelNotUse.Size = new System.Drawing.Size((int)pixel, 40);
             labelNotUse.BackColor = Color.SlateBlue;
             labelNotUse.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             labelNotUse.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.bas.Controls.Add(labelNotUse);
+            this.pnlDayReport.Controls.Add(labelNotUse);
 
             Label labelNotUse2 = new Label();
             labelNotUse2.BorderStyle = BorderStyle.FixedSingle;
@@ -302,13 +302,13 @@ namespace Scheduler
             // The width comes from the real truncated width of the assigned bar, not from
             // percent2, so together the two bars always fill exactly 650 px.
             double pixel2 = 650 - labelNotUse.Width;
-            labelNotUse2.Text = "Not Assigned = " + (totalAvailable - bau).ToString() +
+            labelNotUse2.Text = "Not Assigned = " + (totalAvailable - assignedSectionCount).ToString() +
                 " (" + Math.Round((percent2 * 100), 0) + "%)";
             labelNotUse2.Size = new System.Drawing.Size((int)pixel2, 40);
             labelNotUse2.BackColor = Color.Crimson;
             labelNotUse2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             labelNotUse2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.bas.Controls.Add(labelNotUse2);
+            this.pnlDayReport.Controls.Add(labelNotUse2);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace Scheduler
                 labelTotal.Size = new System.Drawing.Size(40, dayInPixel);
                 labelTotal.BackColor = System.Drawing.Color.SandyBrown;
                 labelTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-                this.bas.Controls.Add(labelTotal);
+                this.pnlDayReport.Controls.Add(labelTotal);
 
                 Label labelText = new Label();
                 labelText.Location = new System.Drawing.Point(labelPos - 15, 215);
@@ -349,7 +349,7 @@ namespace Scheduler
                 labelText.Text = theScheduleList.Columns[j + 1].Text;
                 labelText.BackColor = System.Drawing.Color.White;
                 labelText.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-                this.bas.Controls.Add(labelText);
+                this.pnlDayReport.Controls.Add(labelText);
 
                 Label labelPercent = new Label();
                 labelPercent.Location = new System.Drawing.Point(labelPos - 17, 210 - dayInPixel - 15);
@@ -358,7 +358,7 @@ namespace Scheduler
                 labelPercent.Text = dayInPercent.ToString() + "%";
                 labelPercent.BackColor = System.Drawing.Color.White;
                 labelPercent.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-                this.bas.Controls.Add(labelPercent);
+                this.pnlDayReport.Controls.Add(labelPercent);
 
                 labelPos += 70;
             }
@@ -370,15 +370,15 @@ namespace Scheduler
             // multiplies it by the room count.
             int totalSlot = getTotalScheduleSlot();
             clsRoom theRoom;
-            string theReport = bao.Text;
+            string theReport = comboBoxRoomUsage.Text;
 
-            while (bam.Controls.Count > 0)
+            while (pnlRoomUsage.Controls.Count > 0)
             {
-                bam.Controls[0].Dispose();
+                pnlRoomUsage.Controls[0].Dispose();
             }
-            bam.Refresh();
+            pnlRoomUsage.Refresh();
 
-            showReportAxis(bam);
+            showReportAxis(pnlRoomUsage);
 
             if (theReport.Equals("All Rooms"))
             {
@@ -428,7 +428,7 @@ namespace Scheduler
                 labelTotal.BackColor = System.Drawing.Color.Blue;
                 labelTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
                 labelTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-                this.bam.Controls.Add(labelTotal);
+                this.pnlRoomUsage.Controls.Add(labelTotal);
 
                 Label labelText = new Label();
                 labelText.Location = new System.Drawing.Point(labelPos - 15, 215);
@@ -437,7 +437,7 @@ namespace Scheduler
                 labelText.Text = TabDayList.TabPages[i].Text;
                 labelText.BackColor = System.Drawing.Color.White;
                 labelText.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-                this.bam.Controls.Add(labelText);
+                this.pnlRoomUsage.Controls.Add(labelText);
 
                 Label labelPercent = new Label();
                 labelPercent.Location = new System.Drawing.Point(labelPos - 17, 210 - dayInPixel - 15);
@@ -446,7 +446,7 @@ namespace Scheduler
                 labelPercent.Text = dayInPercent.ToString() + "%";
                 labelPercent.BackColor = System.Drawing.Color.White;
                 labelPercent.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-                this.bam.Controls.Add(labelPercent);
+                this.pnlRoomUsage.Controls.Add(labelPercent);
 
                 labelPos += 70;
             }
@@ -482,7 +482,7 @@ namespace Scheduler
             labelTotalSpace.BackColor = Color.LightGray;
             labelTotalSpace.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             labelTotalSpace.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.bam.Controls.Add(labelTotalSpace);
+            this.pnlRoomUsage.Controls.Add(labelTotalSpace);
 
             labelNotUse = new Label();
             labelNotUse.BorderStyle = BorderStyle.FixedSingle;
@@ -498,7 +498,7 @@ namespace Scheduler
             labelNotUse.BackColor = Color.Green;
             labelNotUse.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             labelNotUse.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.bam.Controls.Add(labelNotUse);
+            this.pnlRoomUsage.Controls.Add(labelNotUse);
 
             Label labelNotUse2 = new Label();
             labelNotUse2.BorderStyle = BorderStyle.FixedSingle;
@@ -515,7 +515,7 @@ namespace Scheduler
             labelNotUse2.BackColor = Color.Blue;
             labelNotUse2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             labelNotUse2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.bam.Controls.Add(labelNotUse2);
+            this.pnlRoomUsage.Controls.Add(labelNotUse2);
         }
 
         private void showReportAxis(Panel thePanel)
@@ -1205,11 +1205,11 @@ namespace Scheduler
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void textBoxRoomCount_Enter(object sender, EventArgs e)
+        private void txtBreakDescription_Enter(object sender, EventArgs e)
         {
             // The text before the edit is stored in Tag so a later handler can compare it or
             // restore it.
-            avu.Tag = avu.Text;
+            txtBreakDescription.Tag = txtBreakDescription.Text;
         }
     }
 }

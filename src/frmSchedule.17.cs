@@ -13,12 +13,12 @@ namespace Scheduler
             // Tag holds the last accepted text, and a rejected entry is put back to it. The
             // apostrophe is checked first, so text holding both characters reports only the
             // apostrophe.
-            string text = this.avu.Text;
+            string text = this.txtBreakDescription.Text;
             int num = text.IndexOf("'", 0, text.Length);
             if (num > -1)
             {
                 MessageBox.Show("Break description cannot have ' character.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                this.avu.Text = (string) this.avu.Tag;
+                this.txtBreakDescription.Text = (string) this.txtBreakDescription.Tag;
             }
             else
             {
@@ -26,22 +26,22 @@ namespace Scheduler
                 if (num > -1)
                 {
                     MessageBox.Show("Break description cannot have ,(comma) character.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    this.avu.Text = (string) this.avu.Tag;
+                    this.txtBreakDescription.Text = (string) this.txtBreakDescription.Tag;
                 }
             }
         }
 
         private void ResetTraceInfo()
         {
-            this.bby.Clear();
+            this.traceLines.Clear();
             // The trace buffer always has 11 slots, so StoreTraceLine accepts only indexes 0 to
-            // 10. bca = -1 means no line has been stored.
+            // 10. lastTraceIndex = -1 means no line has been stored.
             for (int i = 0; i < 11; i++)
             {
-                this.bby.Add("");
+                this.traceLines.Add("");
             }
-            this.bca = -1;
-            this.bcb = false;
+            this.lastTraceIndex = -1;
+            this.isTraceFrozen = false;
         }
 
         private void SelectTraceSection()
@@ -60,35 +60,35 @@ namespace Scheduler
                 else
                 {
                     clsSectionInGroup tag = (clsSectionInGroup) nodeAt.Tag;
-                    this.bbz = tag.theSection;
+                    this.traceSection = tag.theSection;
                 }
             }
         }
 
         private void ShowTraceInfo()
         {
-            if (this.bbz == null)
+            if (this.traceSection == null)
             {
-                this.bce.Text = "No trace information available.\nTo view trace info, please select a specific course.";
+                this.lblTraceInfo.Text = "No trace information available.\nTo view trace info, please select a specific course.";
             }
             else
             {
-                this.bcb = false;
-                this.bce.Text = "Tracing Information";
-                this.bce.Text = this.bce.Text + "\n-------------------------------";
-                this.bce.Text = this.bce.Text + "\nCourse Code:\t" + this.bbz.CourseCode;
-                this.bce.Text = this.bce.Text + "\nCourse Name:\t" + this.bbz.CourseName;
-                this.bce.Text = this.bce.Text + "\nSection Name:\t" + this.bbz.sectionName;
-                this.bce.Text = this.bce.Text + "\nLecturer:\t\t" + this.bbz.GetLecturerName();
-                this.bce.Text = this.bce.Text + "\n\n-------------------------------------------- B E G I N  T R A C I N G --------------------------------------------";
+                this.isTraceFrozen = false;
+                this.lblTraceInfo.Text = "Tracing Information";
+                this.lblTraceInfo.Text = this.lblTraceInfo.Text + "\n-------------------------------";
+                this.lblTraceInfo.Text = this.lblTraceInfo.Text + "\nCourse Code:\t" + this.traceSection.CourseCode;
+                this.lblTraceInfo.Text = this.lblTraceInfo.Text + "\nCourse Name:\t" + this.traceSection.CourseName;
+                this.lblTraceInfo.Text = this.lblTraceInfo.Text + "\nSection Name:\t" + this.traceSection.sectionName;
+                this.lblTraceInfo.Text = this.lblTraceInfo.Text + "\nLecturer:\t\t" + this.traceSection.GetLecturerName();
+                this.lblTraceInfo.Text = this.lblTraceInfo.Text + "\n\n-------------------------------------------- B E G I N  T R A C I N G --------------------------------------------";
                 // Only slots up to the highest stored index are shown, and empty slots are
                 // skipped.
-                for (int i = 0; i <= this.bca; i++)
+                for (int i = 0; i <= this.lastTraceIndex; i++)
                 {
-                    string line = (string) this.bby[i];
+                    string line = (string) this.traceLines[i];
                     if (!line.Equals(""))
                     {
-                        this.bce.Text = this.bce.Text + "\n" + line;
+                        this.lblTraceInfo.Text = this.lblTraceInfo.Text + "\n" + line;
                     }
                 }
             }
@@ -141,18 +141,18 @@ namespace Scheduler
             }
             if (!line.Equals(""))
             {
-                this.bce.Text = this.bce.Text + "\n" + line;
+                this.lblTraceInfo.Text = this.lblTraceInfo.Text + "\n" + line;
             }
         }
 
         private void StoreTraceLine(string line, int index, ArrayList values)
         {
-            // While bcb is set, new lines are dropped so the stored trace stays frozen.
+            // While isTraceFrozen is set, new lines are dropped so the stored trace stays frozen.
             // ShowTraceInfo clears the flag.
-            if (!this.bcb)
+            if (!this.isTraceFrozen)
             {
-                this.bby[index] = line;
-                this.bca = index;
+                this.traceLines[index] = line;
+                this.lastTraceIndex = index;
             }
         }
 
@@ -527,7 +527,7 @@ namespace Scheduler
         private void AddRoomNode(clsRoomGroup roomGrp, clsRoom aRoom)
         {
             System.Windows.Forms.TreeNode theTreeNode = roomGrp.theTreeNode;
-            System.Windows.Forms.TreeNode node2 = new System.Windows.Forms.TreeNode(aRoom.getRoomTextDisplay(this.bpn.Checked, this.bpq.Checked, this.bpp.Checked), 9, 9);
+            System.Windows.Forms.TreeNode node2 = new System.Windows.Forms.TreeNode(aRoom.getRoomTextDisplay(this.chkShowRoomCode.Checked, this.chkShowCapacity.Checked, this.chkShowRoomName.Checked), 9, 9);
             node2.Tag = aRoom;
             aRoom.ItemAtRoomGroupTreeView = node2;
             // As with sections, rooms under the unassigned container rootRoomView keep a null roomGroup.
@@ -552,9 +552,9 @@ namespace Scheduler
             System.Windows.Forms.TreeNode node = new System.Windows.Forms.TreeNode(text, 0, 0);
             this.LecturerTreeView.Nodes.Add(node);
             this.rootRoomView.theTreeNode = this.LecturerTreeView.Nodes[0];
-            for (int i = 0; i < this.bcm.Count; i++)
+            for (int i = 0; i < this.roomGroupList.Count; i++)
             {
-                clsRoomGroup aGroup = (clsRoomGroup) this.bcm[i];
+                clsRoomGroup aGroup = (clsRoomGroup) this.roomGroupList[i];
                 this.AddRoomGroupNode(aGroup);
                 for (int j = 0; j < aGroup.totalRoom(); j++)
                 {
@@ -564,13 +564,13 @@ namespace Scheduler
             }
             // The room selector always starts with the two fixed entries "All Rooms" and "By Day",
             // followed by every room code in roomList order.
-            this.bao.Items.Clear();
-            this.bao.Items.Add("All Rooms");
-            this.bao.Items.Add("By Day");
+            this.comboBoxRoomUsage.Items.Clear();
+            this.comboBoxRoomUsage.Items.Add("All Rooms");
+            this.comboBoxRoomUsage.Items.Add("By Day");
             for (int k = 0; k < this.roomList.TotalRoom(); k++)
             {
                 clsRoom room = this.roomList.GetRoom(k);
-                this.bao.Items.Add(room.RoomCode);
+                this.comboBoxRoomUsage.Items.Add(room.RoomCode);
                 if (room.roomGroup == null)
                 {
                     this.AddRoomNode(this.rootRoomView, room);
@@ -648,7 +648,7 @@ namespace Scheduler
             // bitmap data.
             if ((item.ImageIndex != 0) && (item.ImageIndex != 13))
             {
-                this.axu = item;
+                this.dragSourceNode = item;
                 this.DoDragDrop(data, DragDropEffects.All);
             }
         }
@@ -677,27 +677,27 @@ namespace Scheduler
             {
                 aNode.EnsureVisible();
                 // Only group and root targets are highlighted. The previously highlighted node
-                // gets its colours back from axz, which acts as the reference for the tree's
+                // gets its colours back from defaultColorNode, which acts as the reference for the tree's
                 // normal colours.
                 if (aNode.ImageIndex != 3)
                 {
                     aNode.BackColor = Color.DarkKhaki;
                     aNode.ForeColor = Color.White;
-                    if ((this.axv != null) && !ReferenceEquals(this.axv, aNode))
+                    if ((this.highlightedNode != null) && !ReferenceEquals(this.highlightedNode, aNode))
                     {
-                        this.axv.BackColor = this.axz.BackColor;
-                        this.axv.ForeColor = this.axz.ForeColor;
+                        this.highlightedNode.BackColor = this.defaultColorNode.BackColor;
+                        this.highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
                     }
                 }
-                else if ((this.axv != null) && (this.axv.ImageIndex != 3))
+                else if ((this.highlightedNode != null) && (this.highlightedNode.ImageIndex != 3))
                 {
-                    this.axv.BackColor = this.axz.BackColor;
-                    this.axv.ForeColor = this.axz.ForeColor;
+                    this.highlightedNode.BackColor = this.defaultColorNode.BackColor;
+                    this.highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
                 }
-                // axv tracks the node carrying the drop highlight and axw tracks the current drop
-                // target. DragDrop relies on both, and axw is null when the cursor is over empty
+                // highlightedNode tracks the node carrying the drop highlight and dropTargetNode tracks the current drop
+                // target. DragDrop relies on both, and dropTargetNode is null when the cursor is over empty
                 // space.
-                this.axv = aNode;
+                this.highlightedNode = aNode;
                 evt.Effect = DragDropEffects.Move;
             }
             else
@@ -706,7 +706,7 @@ namespace Scheduler
             }
             // This is set even when no node is under the cursor. CanDropNode then sees null and
             // refuses the drop.
-            this.axw = aNode;
+            this.dropTargetNode = aNode;
         }
 
         private void courseGroupTree_DragEnter(object obj, DragEventArgs evt)
@@ -725,7 +725,7 @@ namespace Scheduler
         {
             // A drop is allowed only when there is a target, the target is not the dragged node
             // itself, and the dragged node has the expected image index (3 for sections).
-            if (((this.axw == null) || ReferenceEquals(this.axu, this.axw)) || (this.axu.ImageIndex != aImageIndex))
+            if (((this.dropTargetNode == null) || ReferenceEquals(this.dragSourceNode, this.dropTargetNode)) || (this.dragSourceNode.ImageIndex != aImageIndex))
             {
                 return false;
             }
@@ -773,54 +773,54 @@ namespace Scheduler
                 // The clone is what goes into the new parent, because the original node is removed
                 // from the tree. MoveSectionToGroup still reads the section from the original
                 // node's Tag and points the section at the clone.
-                System.Windows.Forms.TreeNode droppedNode = (System.Windows.Forms.TreeNode) this.axu.Clone();
+                System.Windows.Forms.TreeNode droppedNode = (System.Windows.Forms.TreeNode) this.dragSourceNode.Clone();
                 // Index 13 is a group node. A drop onto the group the section already sits in
                 // changes nothing.
-                if (this.axw.ImageIndex == 13)
+                if (this.dropTargetNode.ImageIndex == 13)
                 {
-                    if (!ReferenceEquals(this.axu.Parent, this.axw))
+                    if (!ReferenceEquals(this.dragSourceNode.Parent, this.dropTargetNode))
                     {
-                        this.axu.Remove();
-                        this.axw.Nodes.Add(droppedNode);
-                        this.axw.Expand();
-                        this.MoveSectionToGroup(this.axu, this.axw, droppedNode);
+                        this.dragSourceNode.Remove();
+                        this.dropTargetNode.Nodes.Add(droppedNode);
+                        this.dropTargetNode.Expand();
+                        this.MoveSectionToGroup(this.dragSourceNode, this.dropTargetNode, droppedNode);
                     }
                 }
-                else if (this.axw.ImageIndex == 0)
+                else if (this.dropTargetNode.ImageIndex == 0)
                 {
-                    if ((this.axu.Parent != null) && !ReferenceEquals(this.axu.Parent, this.axw))
+                    if ((this.dragSourceNode.Parent != null) && !ReferenceEquals(this.dragSourceNode.Parent, this.dropTargetNode))
                     {
-                        this.axu.Remove();
-                        this.axw.Nodes.Add(droppedNode);
-                        this.MoveSectionToGroup(this.axu, this.axw, droppedNode);
+                        this.dragSourceNode.Remove();
+                        this.dropTargetNode.Nodes.Add(droppedNode);
+                        this.MoveSectionToGroup(this.dragSourceNode, this.dropTargetNode, droppedNode);
                     }
                 }
-                else if ((this.axw.ImageIndex == 3) && !ReferenceEquals(this.axu.Parent, this.axw.Parent))
+                else if ((this.dropTargetNode.ImageIndex == 3) && !ReferenceEquals(this.dragSourceNode.Parent, this.dropTargetNode.Parent))
                 {
-                    this.axu.Remove();
-                    if (this.axw.Parent != null)
+                    this.dragSourceNode.Remove();
+                    if (this.dropTargetNode.Parent != null)
                     {
-                        this.axw.Parent.Nodes.Add(droppedNode);
-                        this.axw.Expand();
-                        this.MoveSectionToGroup(this.axu, this.axw.Parent, droppedNode);
+                        this.dropTargetNode.Parent.Nodes.Add(droppedNode);
+                        this.dropTargetNode.Expand();
+                        this.MoveSectionToGroup(this.dragSourceNode, this.dropTargetNode.Parent, droppedNode);
                     }
                 }
                 // When the target is a group or the root, its text colour is restored to light
                 // grey if the group is hidden, or otherwise to normal. The highlight background is
                 // always cleared.
-                if ((this.axw.ImageIndex == 13) || (this.axw.ImageIndex == 0))
+                if ((this.dropTargetNode.ImageIndex == 13) || (this.dropTargetNode.ImageIndex == 0))
                 {
-                    tag = (clsCourseGroup) this.axw.Tag;
+                    tag = (clsCourseGroup) this.dropTargetNode.Tag;
                     if ((tag != null) && tag.hideOutput)
                     {
-                        this.axv.ForeColor = Color.LightGray;
+                        this.highlightedNode.ForeColor = Color.LightGray;
                     }
                     else
                     {
-                        this.axv.ForeColor = this.axz.ForeColor;
+                        this.highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
                     }
                 }
-                this.axv.BackColor = this.axz.BackColor;
+                this.highlightedNode.BackColor = this.defaultColorNode.BackColor;
             }
         }
 
@@ -1170,11 +1170,11 @@ namespace Scheduler
 
         public void undoCut()
         {
-            if (this.axx != null)
+            if (this.cutNode != null)
             {
-                this.SetNodeTreeForeColor(this.axx, Color.Black);
+                this.SetNodeTreeForeColor(this.cutNode, Color.Black);
             }
-            this.bba = false;
+            this.isCutPending = false;
         }
 
         public void doCut()
@@ -1183,37 +1183,37 @@ namespace Scheduler
             // cut subtree goes back to black before the new one is greyed out.
             this.vparent.undoCopy();
             System.Windows.Forms.TreeNode selectedNode = this.groupTree.SelectedNode;
-            if (this.axx != null)
+            if (this.cutNode != null)
             {
-                this.SetNodeTreeForeColor(this.axx, Color.Black);
+                this.SetNodeTreeForeColor(this.cutNode, Color.Black);
             }
             this.SetNodeTreeForeColor(selectedNode, Color.LightGray);
-            // The cut node also becomes the drag source in axu, so the paste in dropNodeAlg can treat it
+            // The cut node also becomes the drag source in dragSourceNode, so the paste in dropNodeAlg can treat it
             // like a dropped node.
-            this.axu = selectedNode;
-            this.axx = selectedNode;
+            this.dragSourceNode = selectedNode;
+            this.cutNode = selectedNode;
             this.vparent.menuItem68.Enabled = true;
             // The second paste item is enabled only when clsVar.isSpring is not 1.
             if (clsVar.isSpring != 1)
             {
                 this.vparent.menuItem81.Enabled = true;
             }
-            this.bba = true;
+            this.isCutPending = true;
         }
 
         public bool doPaste(int performValidate)
         {
-            if ((this.axx != null) && this.bba)
+            if ((this.cutNode != null) && this.isCutPending)
             {
                 // The selected node is the paste target, in the same role as a drop target. The
                 // cut marker is cleared before dropNodeAlg runs, so a single cut pastes only once.
-                this.axw = this.groupTree.SelectedNode;
-                this.SetNodeTreeForeColor(this.axx, Color.Black);
-                this.axx = null;
+                this.dropTargetNode = this.groupTree.SelectedNode;
+                this.SetNodeTreeForeColor(this.cutNode, Color.Black);
+                this.cutNode = null;
                 this.dropNodeAlg(performValidate);
                 this.vparent.menuItem68.Enabled = false;
                 this.vparent.menuItem81.Enabled = false;
-                this.bba = false;
+                this.isCutPending = false;
             }
             // Returns false on every path.
             return false;
@@ -1242,7 +1242,7 @@ namespace Scheduler
             this.vparent.menuItem63.Enabled = true;
             // Paste items are enabled on focus only when a cut or a copy is pending. Leaving the
             // tree disables all four items.
-            if (this.bba || this.vparent.copySet)
+            if (this.isCutPending || this.vparent.copySet)
             {
                 this.vparent.menuItem68.Enabled = true;
                 if (clsVar.isSpring != 1)

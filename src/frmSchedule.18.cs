@@ -25,10 +25,10 @@ namespace Scheduler
 
                 if (tempform.DialogResult == DialogResult.OK)
                 {
-                    // bie is cleared to false by pasteToSlot whenever a section is rejected, so it
+                    // allSectionsMerged is cleared to false by pasteToSlot whenever a section is rejected, so it
                     // must be reset before any cloning starts for the warning at the end to
                     // reflect this merge only.
-                    bie = true;
+                    allSectionsMerged = true;
 
                     // Image index 3 marks a section node; a section cannot hold children, so its
                     // parent group is used as the destination.
@@ -112,8 +112,8 @@ namespace Scheduler
                             this.synchronizeData();
                         }
 
-                        // bie can only have turned false through pasteToSlot during this merge.
-                        if (this.bie == false)
+                        // allSectionsMerged can only have turned false through pasteToSlot during this merge.
+                        if (this.allSectionsMerged == false)
                         {
                             MessageBox.Show("Not all sections are successfully merge into the timetable. Please check the failure report for the reason of failure.", "Merge Timetable", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
@@ -271,13 +271,13 @@ namespace Scheduler
         /// <summary>
         /// Checks whether a cloned section can keep its first slot under the merge options. On any
         /// rejection the failure is logged, the section's slot list is cleared so it ends up
-        /// unassigned, and bie is set to false.
+        /// unassigned, and allSectionsMerged is set to false.
         /// </summary>
         private bool pasteToSlot(clsSection aCourse, frmMergeTimetable aMergeForm)
         {
             bool flag = true;
            
-            // A section with no slot is accepted as is and never sets bie.
+            // A section with no slot is accepted as is and never sets allSectionsMerged.
             if (aCourse.theSlot.Count > 0)
             {
                 clsSlot firstSlot;
@@ -352,11 +352,11 @@ namespace Scheduler
                 }
             }
 
-            // bie is only ever lowered here, never raised, so a single failure anywhere in the
+            // allSectionsMerged is only ever lowered here, never raised, so a single failure anywhere in the
             // merge stays visible.
             if (flag == false)
             {
-                this.bie = flag;
+                this.allSectionsMerged = flag;
             }
 
             return flag;
@@ -614,16 +614,16 @@ namespace Scheduler
             int i = 0;
             clsLecturer aLecturer = null;
 
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             // The placeholder item is not in any list, so its Index is −1 and the check below is
             // skipped when nothing is selected.
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    TempListView = axc.Items[i];
+                    TempListView = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -647,14 +647,14 @@ namespace Scheduler
             int i = 0;
             clsLecturer aLecturer = null;
 
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    TempListView = axc.Items[i];
+                    TempListView = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -905,14 +905,14 @@ namespace Scheduler
             clsSection thisSlot;
             String theText;
 
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    TempListView = axc.Items[i];
+                    TempListView = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -996,35 +996,35 @@ namespace Scheduler
                 // turned on otherwise.
                 if (TempNode.ImageIndex != 3)
                 {
-                    bcd.Enabled = false;
-                    bkh.Enabled = false;
-                    bcj.Enabled = false;
-                    bkn.Enabled = false;
-                    bfw.Enabled = true;
-                    bcg.Enabled = true;
+                    menuSectionInfo.Enabled = false;
+                    menuEditSectionConstraint.Enabled = false;
+                    menuManualMergeSection.Enabled = false;
+                    menuTraceSection.Enabled = false;
+                    menuEditGroupConstraint.Enabled = true;
+                    menuRenameGroup.Enabled = true;
 
                     // When isSpring is 1, these three items are left as they were for group nodes.
                     if (clsVar.isSpring != 1)
                     {
-                        brw.Enabled = true;
-                        brv.Enabled = true;
-                        bry.Enabled = true;
+                        menuItemInheritScheduleMode.Enabled = true;
+                        menuItemInheritDistributionPriority.Enabled = true;
+                        menuItemInheritRoomOptimization.Enabled = true;
                     }
                 }
                 else
                 {
-                    bcd.Enabled = true;
-                    bkh.Enabled = true;
-                    bcj.Enabled = true;
-                    bkn.Enabled = true;
-                    bfw.Enabled = false;
-                    bcg.Enabled = false;
+                    menuSectionInfo.Enabled = true;
+                    menuEditSectionConstraint.Enabled = true;
+                    menuManualMergeSection.Enabled = true;
+                    menuTraceSection.Enabled = true;
+                    menuEditGroupConstraint.Enabled = false;
+                    menuRenameGroup.Enabled = false;
 
-                    brw.Enabled = false;
-                    brv.Enabled = false;
-                    bry.Enabled = false;
+                    menuItemInheritScheduleMode.Enabled = false;
+                    menuItemInheritDistributionPriority.Enabled = false;
+                    menuItemInheritRoomOptimization.Enabled = false;
                 }
-                bfh.Enabled = vparent.menuItem68.Enabled;
+                menuGroupTreePaste.Enabled = vparent.menuItem68.Enabled;
             }
 
         }
@@ -1381,8 +1381,8 @@ namespace Scheduler
                             }
                         }
 
-                        // bau counts assigned sections and goes down once per unassigned section.
-                        bau--;
+                        // assignedSectionCount counts assigned sections and goes down once per unassigned section.
+                        assignedSectionCount--;
                     }
                 }
 
@@ -1448,15 +1448,15 @@ namespace Scheduler
                         }
                     }
 
-                    // bau is lowered even for courses with no slot, so it is clamped at zero
+                    // assignedSectionCount is lowered even for courses with no slot, so it is clamped at zero
                     // below.
-                    bau--;
+                    assignedSectionCount--;
                 }
 
             }
 
-            if (bau < 0)
-                bau = 0;
+            if (assignedSectionCount < 0)
+                assignedSectionCount = 0;
 
             theSlot.ClearCourse();
         }
@@ -1550,14 +1550,14 @@ namespace Scheduler
             int i = 0;
             clsSection aCourse;
 
-            int totalItem = ayg.Items.Count;
+            int totalItem = failureList.Items.Count;
             ListViewItem TempListView = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (ayg.Items[i].Selected)
+                if (failureList.Items[i].Selected)
                 {
-                    TempListView = ayg.Items[i];
+                    TempListView = failureList.Items[i];
                     break;
                 }
             }
@@ -1569,7 +1569,7 @@ namespace Scheduler
                 // without a separator.
                 String sectionCode = aCourse.CourseCode + aCourse.sectionName;
                 EditClass(sectionCode, false);
-                ayg.Focus();
+                failureList.Focus();
                 TempListView.Selected = true;
             }
         }

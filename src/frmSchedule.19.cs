@@ -11,19 +11,19 @@ namespace Scheduler
 	public partial class frmSchedule : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Finds the first selected row in ayg. The placeholder item is not in any list, so its
+		/// Finds the first selected row in failureList. The placeholder item is not in any list, so its
 		/// Index stays -1 when nothing is selected and the edit is skipped.
 		/// </summary>
 		void editScheduledSection_Click(object sender, EventArgs e)
 		{
 			int idx = 0;
-			int num = ayg.Items.Count;
+			int num = failureList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(ayg.Items[idx].Selected)
+				if(failureList.Items[idx].Selected)
 				{
-					row = ayg.Items[idx];
+					row = failureList.Items[idx];
 					break;
 				}
 			}
@@ -42,13 +42,13 @@ namespace Scheduler
 		void showScheduledSectionInfo_Click(object sender, System.EventArgs e)
 		{
 			int idx = 0;
-			int num = ayg.Items.Count;
+			int num = failureList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(ayg.Items[idx].Selected)
+				if(failureList.Items[idx].Selected)
 				{
-					row = ayg.Items[idx];
+					row = failureList.Items[idx];
 					break;
 				}
 			}
@@ -62,13 +62,13 @@ namespace Scheduler
 		void locateScheduledSection_Click(object sender, System.EventArgs e)
 		{
 			int idx = 0;
-			int num = ayg.Items.Count;
+			int num = failureList.Items.Count;
 			ListViewItem row = new ListViewItem("");
 			for(; idx < num; idx++)
 			{
-				if(ayg.Items[idx].Selected)
+				if(failureList.Items[idx].Selected)
 				{
-					row = ayg.Items[idx];
+					row = failureList.Items[idx];
 					break;
 				}
 			}
@@ -209,13 +209,13 @@ namespace Scheduler
 			if(e.KeyCode.Equals(Keys.Space))
             {
                 int idx = 0;
-                int num = ayg.Items.Count;
+                int num = failureList.Items.Count;
 				ListViewItem row = new ListViewItem("");
 		        for(; idx < num; idx++)
 		        {
-                    if(ayg.Items[idx].Selected)
+                    if(failureList.Items[idx].Selected)
                     {
-						row = ayg.Items[idx];
+						row = failureList.Items[idx];
 						break;
                     }
                 }

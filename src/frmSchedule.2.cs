@@ -988,7 +988,7 @@ namespace Scheduler
                 // first; declining aborts the save and returns 0.
                 if (ClearSchedule)
                 {
-                    if (!ccu())
+                    if (!confirmTimetableReset())
                     {
                         doContinue = false;
                     }

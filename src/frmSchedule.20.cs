@@ -80,31 +80,31 @@ namespace Scheduler {
 
         /// <summary>
         /// Enables the group-only items when the mouse is over a course-group node (image 13), and
-        /// the other items otherwise. bkt is enabled only outside spring, but is never re-enabled
+        /// the other items otherwise. menuAvailablePartOfDay is enabled only outside spring, but is never re-enabled
         /// when isSpring is 1. Nothing changes when there is no node under the mouse.
         /// </summary>
         private void CourseGroupMenu_Popup(object sender, EventArgs e) {
             TreeNode node = CourseTreeView.GetNodeAt(_mouseX, _mouseY);
             if (node != null) {
                 if (node.ImageIndex == 13) {
-                    biy.Enabled = true;
-                    biz.Enabled = true;
+                    menuRenameCourseGroup.Enabled = true;
+                    menuRemoveCourseGroupSlotAssignment.Enabled = true;
                     if (clsVar.isSpring != 1) {
-                        bkt.Enabled = true;
+                        menuAvailablePartOfDay.Enabled = true;
                     }
 
-                    bdn.Enabled = true;
-                    bdl.Enabled = false;
-                    bki.Enabled = false;
-                    bfb.Enabled = false;
+                    menuChangeClassSize.Enabled = true;
+                    menuGroupSectionInfo.Enabled = false;
+                    menuEditCourseGroupSection.Enabled = false;
+                    menuLocateInGroupTree.Enabled = false;
                 } else {
-                    biy.Enabled = false;
-                    biz.Enabled = false;
-                    bkt.Enabled = false;
-                    bdn.Enabled = false;
-                    bdl.Enabled = true;
-                    bki.Enabled = true;
-                    bfb.Enabled = true;
+                    menuRenameCourseGroup.Enabled = false;
+                    menuRemoveCourseGroupSlotAssignment.Enabled = false;
+                    menuAvailablePartOfDay.Enabled = false;
+                    menuChangeClassSize.Enabled = false;
+                    menuGroupSectionInfo.Enabled = true;
+                    menuEditCourseGroupSection.Enabled = true;
+                    menuLocateInGroupTree.Enabled = true;
                 }
             }
         }
@@ -114,15 +114,15 @@ namespace Scheduler {
         /// subitem and the Tag holding the schedule ID.
         /// </summary>
         private void EditCrossCheckFiles_Click(object sender, EventArgs e) {
-            frmCrossCheckFile form = new frmCrossCheckFile(bjy, FileID);
+            frmCrossCheckFile form = new frmCrossCheckFile(crossCheckFileList, FileID);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK) {
-                bjy.Items.Clear();
+                crossCheckFileList.Items.Clear();
                 for (int i = 0; i < form.fileListView.Items.Count; i++) {
                     ListViewItem item = new ListViewItem(form.fileListView.Items[i].Text);
                     item.SubItems.Add(form.fileListView.Items[i].SubItems[1].Text);
                     item.Tag = form.fileListView.Items[i].Tag;
-                    bjy.Items.Add(item);
+                    crossCheckFileList.Items.Add(item);
                 }
 
                 MakeDirty();
@@ -132,14 +132,14 @@ namespace Scheduler {
         private void HideLecturer_Click(object sender, EventArgs e) {
             int itemIndex = 0;
             clsLecturer lecturer = null;
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
 
             // A fresh, unattached ListViewItem has Index -1, so it stands for "nothing selected"
             // when no row is selected. Only the first selected row is used.
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (axc.Items[itemIndex].Selected) {
-                    curItem = axc.Items[itemIndex];
+                if (lecturerSectionListView.Items[itemIndex].Selected) {
+                    curItem = lecturerSectionListView.Items[itemIndex];
                     break;
                 }
             }
@@ -158,12 +158,12 @@ namespace Scheduler {
         private void ShowLecturer_Click(object sender, EventArgs e) {
             int itemIndex = 0;
             clsLecturer lecturer = null;
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
 
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (axc.Items[itemIndex].Selected) {
-                    curItem = axc.Items[itemIndex];
+                if (lecturerSectionListView.Items[itemIndex].Selected) {
+                    curItem = lecturerSectionListView.Items[itemIndex];
                     break;
                 }
             }
@@ -220,16 +220,16 @@ namespace Scheduler {
 
         private void ProcessSchedule_Click(object sender, EventArgs e) {
             Cursor.Current = Cursors.WaitCursor;
-            cxi();
+            deleteSelectedRoomOrGroup();
             Cursor.Current = Cursors.Default;
         }
 
         private void OptionOn_Click(object sender, EventArgs e) {
-            cxl(true);
+            setSelectedRoomHidden(true);
         }
 
         private void OptionOff_Click(object sender, EventArgs e) {
-            cxl(false);
+            setSelectedRoomHidden(false);
         }
 
         private void ShowAllRooms_Click(object sender, EventArgs e) {
@@ -404,12 +404,12 @@ namespace Scheduler {
 
         private void RemoveSelectedCrossCheckFile() {
             int itemIndex = 0;
-            int itemCount = bjy.Items.Count;
+            int itemCount = crossCheckFileList.Items.Count;
 
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (bjy.Items[itemIndex].Selected) {
-                    curItem = bjy.Items[itemIndex];
+                if (crossCheckFileList.Items[itemIndex].Selected) {
+                    curItem = crossCheckFileList.Items[itemIndex];
                     break;
                 }
             }
@@ -422,14 +422,14 @@ namespace Scheduler {
                 if (answer == DialogResult.Yes) {
                     itemIndex = curItem.Index;
                     curItem.Remove();
-                    if (bjy.Items.Count > 0) {
-                        if (itemIndex < bjy.Items.Count) {
-                            bjy.Items[itemIndex].Selected = true;
+                    if (crossCheckFileList.Items.Count > 0) {
+                        if (itemIndex < crossCheckFileList.Items.Count) {
+                            crossCheckFileList.Items[itemIndex].Selected = true;
                         } else {
-                            bjy.Items[itemIndex - 1].Selected = true;
+                            crossCheckFileList.Items[itemIndex - 1].Selected = true;
                         }
 
-                        bjy.Focus();
+                        crossCheckFileList.Focus();
                     }
                 }
             }
@@ -472,7 +472,7 @@ namespace Scheduler {
                     ListViewItem listViewItem = new ListViewItem(scheduleName);
                     listViewItem.SubItems.Add(dateTime.ToShortDateString());
                     listViewItem.Tag = scheduleId;
-                    bjy.Items.Add(listViewItem);
+                    crossCheckFileList.Items.Add(listViewItem);
                 } else {
                     flag = false;
                 }
@@ -539,8 +539,8 @@ namespace Scheduler {
                     section.theSlot.Add(slot.slotID);
                     getSectionTimeRange(section, ref start, ref end);
                     clsLecturer theLecturer = section.theLecturer;
-                    for (int j = 0; j < bkk.Count; j++) {
-                        frmSchedule schedule = (frmSchedule)bkk[j];
+                    for (int j = 0; j < crossCheckSchedules.Count; j++) {
+                        frmSchedule schedule = (frmSchedule)crossCheckSchedules[j];
                         clsLecturer lecturer = schedule.lecturerList.getLecturer(theLecturer.getLecturerName());
                         if (lecturer != null) {
                             int sectionIndex = 0;
@@ -602,8 +602,8 @@ namespace Scheduler {
                 clsSection section = new clsSection();
                 section.theSlot.Add(slot.slotID);
                 getSectionTimeRange(section, ref start, ref end);
-                for (int i = 0; i < bkk.Count; i++) {
-                    frmSchedule schedule = (frmSchedule)bkk[i];
+                for (int i = 0; i < crossCheckSchedules.Count; i++) {
+                    frmSchedule schedule = (frmSchedule)crossCheckSchedules[i];
                     clsLecturer lecturer = schedule.lecturerList.getLecturer(theLecturer.getLecturerName());
                     if (lecturer != null) {
                         for (int j = 0; j < lecturer.SectionTaught.Count; j++) {
@@ -964,12 +964,12 @@ namespace Scheduler {
         private void ShowLecturerSectionInfo_Click(object sender, EventArgs e) {
             int itemIndex = 0;
             clsLecturer lecturer = null;
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
 
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (axc.Items[itemIndex].Selected) {
-                    curItem = axc.Items[itemIndex];
+                if (lecturerSectionListView.Items[itemIndex].Selected) {
+                    curItem = lecturerSectionListView.Items[itemIndex];
                     break;
                 }
             }
@@ -1001,12 +1001,12 @@ namespace Scheduler {
         private void EditLecturerSection() {
             int itemIndex = 0;
             clsLecturer lecturer = null;
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
 
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (axc.Items[itemIndex].Selected) {
-                    curItem = axc.Items[itemIndex];
+                if (lecturerSectionListView.Items[itemIndex].Selected) {
+                    curItem = lecturerSectionListView.Items[itemIndex];
                     break;
                 }
             }
@@ -1031,12 +1031,12 @@ namespace Scheduler {
         private void ScheduleLecturerSection_Click(object sender, EventArgs e) {
             int itemIndex = 0;
             clsLecturer lecturer = null;
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
 
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (axc.Items[itemIndex].Selected) {
-                    curItem = axc.Items[itemIndex];
+                if (lecturerSectionListView.Items[itemIndex].Selected) {
+                    curItem = lecturerSectionListView.Items[itemIndex];
                     break;
                 }
             }
@@ -1064,12 +1064,12 @@ namespace Scheduler {
         private void ShowLecturerSectionInView_Click(object sender, EventArgs e) {
             int itemIndex = 0;
             clsLecturer lecturer = null;
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
 
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (axc.Items[itemIndex].Selected) {
-                    curItem = axc.Items[itemIndex];
+                if (lecturerSectionListView.Items[itemIndex].Selected) {
+                    curItem = lecturerSectionListView.Items[itemIndex];
                     break;
                 }
             }
@@ -1094,12 +1094,12 @@ namespace Scheduler {
         private void HideLecturerSectionInView_Click(object sender, EventArgs e) {
             int itemIndex = 0;
             clsLecturer lecturer = null;
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
 
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (axc.Items[itemIndex].Selected) {
-                    curItem = axc.Items[itemIndex];
+                if (lecturerSectionListView.Items[itemIndex].Selected) {
+                    curItem = lecturerSectionListView.Items[itemIndex];
                     break;
                 }
             }
@@ -1127,12 +1127,12 @@ namespace Scheduler {
         private void ShowAllLecturerSectionsInView_Click(object sender, EventArgs e) {
             int itemIndex = 0;
             clsLecturer lecturer = null;
-            int itemCount = axc.Items.Count;
+            int itemCount = lecturerSectionListView.Items.Count;
 
             ListViewItem curItem = new ListViewItem("");
             for (; itemIndex < itemCount; itemIndex++) {
-                if (axc.Items[itemIndex].Selected) {
-                    curItem = axc.Items[itemIndex];
+                if (lecturerSectionListView.Items[itemIndex].Selected) {
+                    curItem = lecturerSectionListView.Items[itemIndex];
                     break;
                 }
             }

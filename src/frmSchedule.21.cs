@@ -9,26 +9,26 @@ namespace Scheduler
     public partial class frmSchedule : System.Windows.Forms.Form
     {
         /// <summary>
-        /// When boq is checked, bof and its dependent options are disabled. They are re-enabled
-        /// only if bof is checked. bor follows boq only while bnd is unchecked.
+        /// When chkOutputByGroup is checked, chkOutputOption and its dependent options are disabled. They are re-enabled
+        /// only if chkOutputOption is checked. chkGroupOption follows chkOutputByGroup only while chkMergeCourseGroup is unchecked.
         /// </summary>
         private void chOutputGroup(object sender, EventArgs e)
         {
-            if (bnd.Checked == false)
-                bor.Enabled = !boq.Checked;
+            if (chkMergeCourseGroup.Checked == false)
+                chkGroupOption.Enabled = !chkOutputByGroup.Checked;
 
-            bof.Enabled = !boq.Checked;
-            if (!bof.Enabled)
+            chkOutputOption.Enabled = !chkOutputByGroup.Checked;
+            if (!chkOutputOption.Enabled)
             {
-                bod.Enabled = false;
-                boe.Enabled = false;
+                chkOutputOptionA.Enabled = false;
+                chkOutputOptionB.Enabled = false;
             }
             else
             {
-                if (bof.Checked)
+                if (chkOutputOption.Checked)
                 {
-                    bod.Enabled = true;
-                    boe.Enabled = true;
+                    chkOutputOptionA.Enabled = true;
+                    chkOutputOptionB.Enabled = true;
                 }
             }
         }
@@ -275,18 +275,18 @@ namespace Scheduler
 
                 if (lecturerExist)
                 {
-                    // bbb is the shared link counter across all days. It is reset only in
+                    // printLinkCounter is the shared link counter across all days. It is reset only in
                     // PreparePrintContent. Each linked section is added to dayList as a row whose
                     // text is the link number, with the section in Tag.
-                    bbb += 1;
-                    if (bbb < 10)
-                        temp = "000" + bbb.ToString();
-                    else if (bbb < 100)
-                        temp = "00" + bbb.ToString();
-                    else if (bbb < 1000)
-                        temp = "0" + bbb.ToString();
+                    printLinkCounter += 1;
+                    if (printLinkCounter < 10)
+                        temp = "000" + printLinkCounter.ToString();
+                    else if (printLinkCounter < 100)
+                        temp = "00" + printLinkCounter.ToString();
+                    else if (printLinkCounter < 1000)
+                        temp = "0" + printLinkCounter.ToString();
                     else
-                        temp = bbb.ToString();
+                        temp = printLinkCounter.ToString();
 
                     oldStr = oldStr + "$$$" + temp;
 
@@ -307,7 +307,7 @@ namespace Scheduler
 
                         if (next)
                         {
-                            sh = new ListViewItem(bbb.ToString());
+                            sh = new ListViewItem(printLinkCounter.ToString());
                             sh.Tag = course;
                             dayList.Items.Add(sh);
                         }
@@ -419,11 +419,11 @@ namespace Scheduler
                 found = false;
             }
 
-            if (bms.Checked || bmt.Checked)
+            if (chkMergeByDay.Checked || chkMergeRoom.Checked)
             {
                 getDataForMergeDayOption(data, result, durationPerSlot, breakTime, dcdlist);
             }
-            else if (bmr.Checked)
+            else if (chkMergeLecturer.Checked)
             {
                 getSpecificLecturer(data, result, dcdlist);
                 getDataForLecturerBySlot(data, result, durationPerSlot, breakTime);
@@ -527,7 +527,7 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Builds one row per course group, plus a final "-No Grouping-" row when bop is checked.
+        /// Builds one row per course group, plus a final "-No Grouping-" row when chkNoGroupingRow is checked.
         /// Cells start empty and are filled later by addCourseGroup through getRow on the row name.
         /// </summary>
         private void getSpecificCourseGroup(ListView data, ListView timeSlot, ArrayList dcdlist)
@@ -540,7 +540,7 @@ namespace Scheduler
             ListViewItem row;
             int courseGroupCount = courseGroupList.Count;
 
-            if (bop.Checked)
+            if (chkNoGroupingRow.Checked)
                 courseGroupCount += 1;
 
             if (data.Items.Count > 0)
@@ -845,32 +845,32 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// bns shows the code only and bnr the name only. Otherwise both are shown, joined by " -
+        /// rbShowRoomCode shows the code only and rbShowRoomName the name only. Otherwise both are shown, joined by " -
         /// ".
         /// </summary>
         private string getRoomData(clsRoom room)
         {
-            if (bns.Checked)
+            if (rbShowRoomCode.Checked)
                 return room.RoomCode;
 
-            if (bnr.Checked)
+            if (rbShowRoomName.Checked)
                 return room.RoomName;
 
             return room.RoomCode + " - " + room.RoomName;
         }
 
         /// <summary>
-        /// Clears bbb so link numbers start from 1 on each print. This must run before any
+        /// Clears printLinkCounter so link numbers start from 1 on each print. This must run before any
         /// createTimeSlot call.
         /// </summary>
         public void PreparePrintContent(ArrayList tempDayScheduleList, ListView mergeCourseList)
         {
             mergeCourseList.Columns.Add("No", 80, HorizontalAlignment.Left);
-            bbb = 0;
-            // bnb index 0 means every day. Any other index n selects day n - 1.
-            if (bms.Checked && bnb.SelectedIndex != 0)
+            printLinkCounter = 0;
+            // cbMergeByDay index 0 means every day. Any other index n selects day n - 1.
+            if (chkMergeByDay.Checked && cbMergeByDay.SelectedIndex != 0)
             {
-                int k = bnb.SelectedIndex - 1;
+                int k = cbMergeByDay.SelectedIndex - 1;
                 ListView data = (ListView)DayScheduleList[k];
                 tempDayScheduleList.Add(createTimeSlot(data, k, TabDayList.TabPages[k].Text, mergeCourseList));
             }
@@ -886,22 +886,22 @@ namespace Scheduler
 
             // The merge steps below each replace the contents of tempDayScheduleList. They rely on
             // the per-day tables built above still being in day order.
-            if (bmz.Checked)
+            if (chkRoomOrder.Checked)
             {
                 getCurrectRoomOrder(tempDayScheduleList);
             }
 
-            if (bmr.Checked)
+            if (chkMergeLecturer.Checked)
             {
                 getMergeLecturer(tempDayScheduleList);
             }
 
-            if (bmt.Checked)
+            if (chkMergeRoom.Checked)
             {
                 getMergeRoom(tempDayScheduleList);
             }
 
-            if (bnd.Checked)
+            if (chkMergeCourseGroup.Checked)
             {
                 getMergeCourseGroup(tempDayScheduleList);
             }
@@ -914,7 +914,7 @@ namespace Scheduler
             string header, data;
             int renewColumn = 0;
 
-            if (boi.Count == 0)
+            if (courseListColumns.Count == 0)
             {
                 InitExcelColumnCourse();
             }
@@ -923,9 +923,9 @@ namespace Scheduler
             result.Columns.Add("No");
 
             int moveHeader = 0;
-            for (; moveHeader < boi.Count; moveHeader++)
+            for (; moveHeader < courseListColumns.Count; moveHeader++)
             {
-                header = (String)boi[moveHeader];
+                header = (String)courseListColumns[moveHeader];
                 if (header.Equals("Course Code - Course Name"))
                 {
                     header = "Course";
@@ -999,9 +999,9 @@ namespace Scheduler
 
                         clsSection temp = (clsSection)tempCourseSlot[x];
 
-                        for (moveHeader = 0; moveHeader < boi.Count; moveHeader++)
+                        for (moveHeader = 0; moveHeader < courseListColumns.Count; moveHeader++)
                         {
-                            header = (String)boi[moveHeader];
+                            header = (String)courseListColumns[moveHeader];
                             data = getCourseListData(header, temp);
 
                             if (x != 0)
@@ -1327,7 +1327,7 @@ namespace Scheduler
 
             courseGroupCount = courseGroupList.Count;
 
-            if (bop.Checked)
+            if (chkNoGroupingRow.Checked)
                 courseGroupCount += 1;
 
             for (x = 0; x < courseGroupCount; x++)

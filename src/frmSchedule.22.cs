@@ -14,7 +14,7 @@ namespace Scheduler
 		/// Column names must match exactly and are case-sensitive. An unknown name gives an empty
 		/// cell.
 		/// </summary>
-		private string cwp(string columnName, clsSection section, clsLecturer lecturer)
+		private string getWorkloadCellText(string columnName, clsSection section, clsLecturer lecturer)
 		{
 			if (columnName.Equals("Short Name"))
 				return lecturer.getLecturerName();
@@ -48,7 +48,7 @@ namespace Scheduler
 		/// section with no slot, a section alone in its slot, or the lecturer's first section in
 		/// that slot.
 		/// </summary>
-		private bool cwq(string lecturerName, clsSection section)
+		private bool isSecondaryMergedSection(string lecturerName, clsSection section)
 		{
 			if (section.theSlot.Count > 0)
 			{
@@ -76,11 +76,11 @@ namespace Scheduler
 		}
 
 		/// <summary>
-		/// Sums sectionDuration over sections with the same course code, skipping those that cwq
+		/// Sums sectionDuration over sections with the same course code, skipping those that isSecondaryMergedSection
 		/// puts behind another section of this lecturer in a shared slot. Example: A (2) and B (2)
 		/// merged with A first, plus C (3) alone, gives 2 + 3 = 5.
 		/// </summary>
-		private int cwr(clsSection section, ArrayList sections, string lecturerName)
+		private int sumCourseWorkload(clsSection section, ArrayList sections, string lecturerName)
 		{
 			int total = 0;
 			for (int index = 0; index < sections.Count; index++)
@@ -88,7 +88,7 @@ namespace Scheduler
 				clsSection other = (clsSection)sections[index];
 				if (other.CourseCode.Equals(section.CourseCode))
 				{
-					if (cwq(lecturerName, other) == false)
+					if (isSecondaryMergedSection(lecturerName, other) == false)
 					{
 						total = total + other.sectionDuration;
 					}
@@ -97,7 +97,7 @@ namespace Scheduler
 			return total;
 		}
 
-		private bool cws(string value, ArrayList list)
+		private bool containsText(string value, ArrayList list)
 		{
 			for (int index = 0; index < list.Count; index++)
 			{
@@ -110,7 +110,7 @@ namespace Scheduler
 			return false;
 		}
 
-		private void cwt(ListView listView, clsLecturer lecturer, int number, int blankColumns, bool numberFirstRowOnly)
+		private void addLecturerWorkloadRows(ListView listView, clsLecturer lecturer, int number, int blankColumns, bool numberFirstRowOnly)
 		{
 			ArrayList sections = new ArrayList();
 			ArrayList listedCourses = new ArrayList();
@@ -135,7 +135,7 @@ namespace Scheduler
 					showRow = true;
 				}
 
-				if (cws(section.CourseCode, listedCourses) == true)
+				if (containsText(section.CourseCode, listedCourses) == true)
 				{
 					if (thePrintData.groupListSimilarCourse == true)
 					{
@@ -180,13 +180,13 @@ namespace Scheduler
 					// section of the same course, e.g. 2 + 3 = 5.
 					if (thePrintData.groupListSimilarCourse == true)
 					{
-						section.sectionDuration = cwr(section, sections, lecturer.getLecturerName());
+						section.sectionDuration = sumCourseWorkload(section, sections, lecturer.getLecturerName());
 					}
 
-					for (int column = 0; column < boj.Count; column++)
+					for (int column = 0; column < lecturerListColumns.Count; column++)
 					{
-						string columnName = (string)boj[column];
-						string text = cwp(columnName, section, lecturer);
+						string columnName = (string)lecturerListColumns[column];
+						string text = getWorkloadCellText(columnName, section, lecturer);
 
 						// Only index 0 keeps its leading blankColumns cells. Later rows blank them
 						// so the name appears once.
@@ -229,12 +229,12 @@ namespace Scheduler
 			{
 				// The first cell gets fixed text rather than a row number.
 				ListViewItem totalItem = new ListViewItem("*^%$");
-				for (int index = 0; index < boj.Count; index++)
+				for (int index = 0; index < lecturerListColumns.Count; index++)
 				{
 					totalItem.SubItems.Add("");
 				}
-				// SubItems[0] is the item's own text, so boj column c sits at SubItems[c + 1].
-				// With Workload at boj index 3, the label lands in SubItems[3] (the cell left of
+				// SubItems[0] is the item's own text, so lecturerListColumns column c sits at SubItems[c + 1].
+				// With Workload at lecturerListColumns index 3, the label lands in SubItems[3] (the cell left of
 				// Workload) and the total lands in SubItems[4] (under Workload).
 				totalItem.SubItems[workloadColumn].Text = "Total Workload";
 				totalItem.SubItems[workloadColumn+1].Text = formatStringClassDuration(lecturer.getLecturerWorkload(true));
@@ -245,12 +245,12 @@ namespace Scheduler
 		/// <summary>
 		/// True when fewer than two of the four lecturer-name column kinds are chosen.
 		/// </summary>
-		private bool cwu()
+		private bool hasSingleLecturerNameColumn()
 		{
 			int count = 0;
-			for (int index = 0; index < boj.Count; index++)
+			for (int index = 0; index < lecturerListColumns.Count; index++)
 			{
-				string columnName = (string)boj[index];
+				string columnName = (string)lecturerListColumns[index];
 				if (columnName.Equals("Short Name"))
 				{
 					count = count + 1;
@@ -278,11 +278,11 @@ namespace Scheduler
 			}
 		}
 
-		private ListView cwv()
+		private ListView getAllLecturerWorkloadList()
 		{
 			ListView listView = new ListView();
 
-			if (boj.Count == 0)
+			if (lecturerListColumns.Count == 0)
 			{
 				InitExcelColumnWorkload();
 			}
@@ -292,9 +292,9 @@ namespace Scheduler
 			// if the first is one. These leading cells are blanked on a lecturer's later rows.
 			int nameColumns = 0;
 			listView.Columns.Add("No");
-			for (int index = 0; index < boj.Count; index++)
+			for (int index = 0; index < lecturerListColumns.Count; index++)
 			{
-				string columnName = (string)boj[index];
+				string columnName = (string)lecturerListColumns[index];
 				if (columnName.Equals("Course Code - Course Name")==true)
 				{
 					columnName = "Course";
@@ -319,7 +319,7 @@ namespace Scheduler
 				if ((columnName.Equals("Short Name") == true) || (columnName.Equals("Long Name") == true))
 				{
 					// With only one lecturer-name column chosen, its header reads "Lecturer".
-					if (cwu() == true)
+					if (hasSingleLecturerNameColumn() == true)
 					{
 						columnName = "Lecturer";
 					}
@@ -333,7 +333,7 @@ namespace Scheduler
 				if (lecturer.hideLecturer == false)
 				{
 					// Each lecturer takes one number, shown on its first row only.
-					cwt(listView, lecturer, number, nameColumns, true);
+					addLecturerWorkloadRows(listView, lecturer, number, nameColumns, true);
 					number++;
 				}
 			}
@@ -341,11 +341,11 @@ namespace Scheduler
 			return listView;
 		}
 
-		private ListView cww(clsLecturer lecturer)
+		private ListView getLecturerWorkloadList(clsLecturer lecturer)
 		{
 			ListView listView = new ListView();
 
-			if (boj.Count == 0)
+			if (lecturerListColumns.Count == 0)
 			{
 				InitExcelColumnWorkload();
 			}
@@ -354,9 +354,9 @@ namespace Scheduler
 			// Per-lecturer pages blank no columns and number every row from 1.
 			int blankColumns = 0;
 			listView.Columns.Add("No");
-			for (int index = 0; index < boj.Count; index++)
+			for (int index = 0; index < lecturerListColumns.Count; index++)
 			{
-				string columnName = (string)boj[index];
+				string columnName = (string)lecturerListColumns[index];
 				if (columnName.Equals("Course Code - Course Name") == true)
 				{
 					columnName = "Course";
@@ -364,7 +364,7 @@ namespace Scheduler
 				listView.Columns.Add(columnName);
 			}
 
-			cwt(listView, lecturer, 1, blankColumns, false);
+			addLecturerWorkloadRows(listView, lecturer, 1, blankColumns, false);
 
 			return listView;
 		}
@@ -383,13 +383,13 @@ namespace Scheduler
 					{
 						if (lecturer.hideLecturer == false)
 						{
-							pages.Add(cww(lecturer));
+							pages.Add(getLecturerWorkloadList(lecturer));
 						}
 					}
 				}
 				else
 				{
-					pages.Add(cwv());
+					pages.Add(getAllLecturerWorkloadList());
 				}
 			}
 			else
@@ -398,7 +398,7 @@ namespace Scheduler
 			}
 		}
 
-		private void cwy(object sender, System.EventArgs e)
+		private void RemoveLecturerSectionSlotAssignment_Click(object sender, System.EventArgs e)
 		{
 			int index = 0;
 			// A new, unlisted item has Index -1, so it stands for "no selection" when no row is
@@ -407,13 +407,13 @@ namespace Scheduler
 			clsLecturer lecturer = null;
 			clsSection section;
 			string courseText;
-			int count = axc.Items.Count;
+			int count = lecturerSectionListView.Items.Count;
 
 			for (index = 0; index < count; index++)
 			{
-				if (axc.Items[index].Selected)
+				if (lecturerSectionListView.Items[index].Selected)
 				{
-					selectedItem = axc.Items[index];
+					selectedItem = lecturerSectionListView.Items[index];
 					break;
 				}
 			}
@@ -439,19 +439,19 @@ namespace Scheduler
 			}
 		}
 
-		private void cwz(object sender, System.EventArgs e)
+		private void RemoveAllLecturerSlotAssignment_Click(object sender, System.EventArgs e)
 		{
 			int index = 0;
 			ListViewItem selectedItem = new ListViewItem("");
-			int count = axc.Items.Count;
+			int count = lecturerSectionListView.Items.Count;
 			clsLecturer lecturer = null;
 			clsSection section;
 
 			for (index = 0; index < count; index++)
 			{
-				if (axc.Items[index].Selected)
+				if (lecturerSectionListView.Items[index].Selected)
 				{
-					selectedItem = axc.Items[index];
+					selectedItem = lecturerSectionListView.Items[index];
 					break;
 				}
 			}
@@ -483,7 +483,7 @@ namespace Scheduler
 			}
 		}
 
-		private void cxa(object sender, System.EventArgs e)
+		private void RemoveCourseSectionSlotAssignment_Click(object sender, System.EventArgs e)
 		{
 			int index = 0;
 			ListViewItem selectedItem = new ListViewItem("");
@@ -506,7 +506,7 @@ namespace Scheduler
 			}
 		}
 
-		private void cxb(object sender, System.EventArgs e)
+		private void RemoveAllCourseSlotAssignment_Click(object sender, System.EventArgs e)
 		{
 			DialogResult answer = MessageBox.Show("Are you sure you want to remove all the slot assignment in this course?", "Remove Section Slot Assignment", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 			if (answer == DialogResult.Yes)
@@ -567,49 +567,49 @@ namespace Scheduler
 			}
 		}
 
-		private void cxc(object sender, System.EventArgs e)
+		private void chkShowRoomCode_CheckedChanged(object sender, System.EventArgs e)
 		{
 			RefreshRoomListView();
 		}
 
-		private void cxd(object sender, System.EventArgs e)
+		private void chkShowRoomName_CheckedChanged(object sender, System.EventArgs e)
 		{
 			RefreshRoomListView();
 		}
 
-		private void cxe(object sender, System.EventArgs e)
+		private void chkShowCapacity_CheckedChanged(object sender, System.EventArgs e)
 		{
 			RefreshRoomListView();
 		}
 
-		private void cba(clsRoom room)
+		private void editRoom(clsRoom room)
 		{
 			frmRoomManagement form = new frmRoomManagement(room, roomList, this);
 			form.ShowDialog();
 		}
 
-		private void cxf(clsRoom room)
+		private void displayRoomDetails(clsRoom room)
 		{
-			bpk.Text = room.RoomCode;
-			bpj.Text = room.RoomName;
-			bpi.Text = room.RoomType;
-			bph.Text = room.RoomCapacity.ToString();
+			lblRoomCode.Text = room.RoomCode;
+			lblRoomName.Text = room.RoomName;
+			lblRoomType.Text = room.RoomType;
+			lblRoomCapacity.Text = room.RoomCapacity.ToString();
 
 			if (room.hideOutput == false)
 			{
-				bps.Text = "Shown";
-				bpu.Text = "Hide";
+				lblRoomVisibility.Text = "Shown";
+				btnHideShowRoom.Text = "Hide";
 			}
 			else
 			{
-				bps.Text = "Hidden";
-				bpu.Text = "Show";
+				lblRoomVisibility.Text = "Hidden";
+				btnHideShowRoom.Text = "Show";
 			}
 		}
 
-		private void cxg(clsRoomGroup group)
+		private void showGroupRooms(clsRoomGroup group)
 		{
-			bpx.Items.Clear();
+			groupRoomListView.Items.Clear();
 
 			if (group != null)
 			{
@@ -628,7 +628,7 @@ namespace Scheduler
 						item.ForeColor = Color.LightGray;
 					}
 					item.Tag = room;
-					bpx.Items.Add(item);
+					groupRoomListView.Items.Add(item);
 				}
 			}
 			else
@@ -649,40 +649,40 @@ namespace Scheduler
 							item.ForeColor = Color.LightGray;
 						}
 						item.Tag = room;
-						bpx.Items.Add(item);
+						groupRoomListView.Items.Add(item);
 						number++;
 					}
 				}
 			}
 		}
 
-		private void cxh(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		private void LecturerTreeView_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
 			if (LecturerTreeView.SelectedNode != null)
 			{
 				// Nodes with selected image 9 carry a clsRoom in Tag. Others carry a clsRoomGroup,
-				// and cxg reads a null group as rooms with no group.
+				// and showGroupRooms reads a null group as rooms with no group.
 				if (LecturerTreeView.SelectedNode.SelectedImageIndex == 9)
 				{
 					clsRoom room = (clsRoom)LecturerTreeView.SelectedNode.Tag;
-					bpd.Text = "Room Details";
-					bpe.Visible = true;
-					bqf.Visible = false;
-					cxf(room);
+					grpRoomTreeDetails.Text = "Room Details";
+					pnlRoomDetails.Visible = true;
+					pnlRoomGroupDetails.Visible = false;
+					displayRoomDetails(room);
 					LecturerTreeView.Focus();
 				}
 				else
 				{
 					clsRoomGroup group = (clsRoomGroup)LecturerTreeView.SelectedNode.Tag;
-					bpd.Text = "Group Details";
-					bpe.Visible = false;
-					bqf.Visible = true;
-					cxg(group);
+					grpRoomTreeDetails.Text = "Group Details";
+					pnlRoomDetails.Visible = false;
+					pnlRoomGroupDetails.Visible = true;
+					showGroupRooms(group);
 				}
 			}
 		}
 
-		private void cxi()
+		private void deleteSelectedRoomOrGroup()
 		{
 			if (LecturerTreeView.SelectedNode != null)
 			{
@@ -701,7 +701,7 @@ namespace Scheduler
 						}
 						roomList.DeleteNode(room);
 
-						bah = true;
+						isStructureChanged = true;
 
 						MakeDirty();
 						LecturerTreeView.Focus();
@@ -710,22 +710,22 @@ namespace Scheduler
 				else
 				{
 					clsRoomGroup group = (clsRoomGroup)LecturerTreeView.SelectedNode.Tag;
-					cxv(group);
+					deleteRoomGroup(group);
 				}
 			}
 		}
 
-		private void cxj(object sender, System.EventArgs e)
+		private void LecturerTreeView_DoubleClick(object sender, System.EventArgs e)
 		{
 			roomMenuEditRoom_Click();
 		}
 
-		private void cxk(object sender, System.EventArgs e)
+		private void EditSelectedRoom_Click(object sender, System.EventArgs e)
 		{
 			roomMenuEditRoom_Click();
 		}
 
-		private void cxl(bool hide)
+		private void setSelectedRoomHidden(bool hide)
 		{
 			if (LecturerTreeView.SelectedNode != null)
 			{
@@ -748,51 +748,51 @@ namespace Scheduler
 			}
 		}
 
-		private void cxm(object sender, System.EventArgs e)
+		private void OpenRoomDetails_Click(object sender, System.EventArgs e)
 		{
 			roomMenuEditRoom_Click();
 		}
 
-		private void cxn(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void LecturerTreeView_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode.Equals(Keys.Delete))
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				cxi();
+				deleteSelectedRoomOrGroup();
 				Cursor.Current = Cursors.Default;
 			}
 		}
 
-		private void cxo(object sender, System.EventArgs e)
+		private void btnHideShowRoom_Click(object sender, System.EventArgs e)
 		{
 			// The button text holds the state: "Hide" means the room is shown now.
-			if (bpu.Text.Equals("Hide"))
+			if (btnHideShowRoom.Text.Equals("Hide"))
 			{
-				cxl(true);
-				bpu.Text = "Show";
-				bps.Text = "Hidden";
+				setSelectedRoomHidden(true);
+				btnHideShowRoom.Text = "Show";
+				lblRoomVisibility.Text = "Hidden";
 			}
 			else
 			{
-				cxl(false);
-				bpu.Text = "Hide";
-				bps.Text = "Shown";
+				setSelectedRoomHidden(false);
+				btnHideShowRoom.Text = "Hide";
+				lblRoomVisibility.Text = "Shown";
 			}
 		}
 
-		private void cxp(object sender, System.EventArgs e)
+		private void RemoveRoom_Click(object sender, System.EventArgs e)
 		{
-			cxi();
+			deleteSelectedRoomOrGroup();
 		}
 
 		/// <summary>
 		/// Names match exactly and case-sensitively. Returns null when no group matches.
 		/// </summary>
-		private clsRoomGroup cxq(string name)
+		private clsRoomGroup findRoomGroup(string name)
 		{
-			for (int index = 0; index < bcm.Count; index++)
+			for (int index = 0; index < roomGroupList.Count; index++)
 			{
-				clsRoomGroup group = (clsRoomGroup)bcm[index];
+				clsRoomGroup group = (clsRoomGroup)roomGroupList[index];
 				if (name.Equals(group.getName()))
 					return group;
 			}
@@ -803,11 +803,11 @@ namespace Scheduler
 		/// <summary>
 		/// True when no group has this name.
 		/// </summary>
-		private bool cxr(string name)
+		private bool isRoomGroupNameUnique(string name)
 		{
-			for (int index = 0; index < bcm.Count; index++)
+			for (int index = 0; index < roomGroupList.Count; index++)
 			{
-				clsRoomGroup group = (clsRoomGroup)bcm[index];
+				clsRoomGroup group = (clsRoomGroup)roomGroupList[index];
 				if (name.Equals(group.getName()))
 					return false;
 			}
@@ -815,13 +815,13 @@ namespace Scheduler
 			return true;
 		}
 
-		private void cxs(clsRoomGroup group)
+		private void insertRoomGroupSorted(clsRoomGroup group)
 		{
 			int index;
-			for (index = 0; index < bcm.Count; index++)
+			for (index = 0; index < roomGroupList.Count; index++)
 			{
-				clsRoomGroup other = (clsRoomGroup)bcm[index];
-				// Inserts before the first name that sorts after this one, so bcm keeps CompareTo
+				clsRoomGroup other = (clsRoomGroup)roomGroupList[index];
+				// Inserts before the first name that sorts after this one, so roomGroupList keeps CompareTo
 				// order as long as it was sorted before. An equal name goes after the existing
 				// one.
 				if (group.getName().CompareTo(other.getName()) < 0)
@@ -830,16 +830,16 @@ namespace Scheduler
 				}
 			}
 
-			bcm.Insert(index, group);
+			roomGroupList.Insert(index, group);
 		}
 
-		private void cxt()
+		private void addNewRoomGroup()
 		{
 			// Starts at count + 1 and counts up past names in use. With 3 groups and "New Group 4"
 			// taken, the new group becomes "New Group 5".
-			int number = bcm.Count + 1;
+			int number = roomGroupList.Count + 1;
 			string name = "New Group " + number.ToString();
-			while (!cxr(name))
+			while (!isRoomGroupNameUnique(name))
 			{
 				number++;
 				name = "New Group " + number.ToString();
@@ -850,9 +850,9 @@ namespace Scheduler
 			groupNode.Tag = group;
 			group.theTreeNode = groupNode;
 			rootNode.Nodes.Add(groupNode);
-			// cxx removes and reinserts the group on rename, so it has to be in bcm already or it
+			// LecturerTreeView_AfterLabelEdit removes and reinserts the group on rename, so it has to be in roomGroupList already or it
 			// would be added twice.
-			cxs(group);
+			insertRoomGroupSorted(group);
 			rootNode.Expand();
 
 			groupNode.BeginEdit();
@@ -860,7 +860,7 @@ namespace Scheduler
 			MakeDirty();
 		}
 
-		private void cxu(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
+		private void LecturerTreeView_BeforeLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
 		{
 			// Nodes with image 0 or 9 cannot be renamed.
 			if (e.Node.ImageIndex == 0 || e.Node.ImageIndex == 9)
@@ -869,7 +869,7 @@ namespace Scheduler
 			}
 		}
 
-		private void cxv(clsRoomGroup group)
+		private void deleteRoomGroup(clsRoomGroup group)
 		{
 			DialogResult answer = MessageBox.Show("Are you sure you would like to delete this group? All the rooms in this group will become ungrouped?", "Delete Group", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 
@@ -880,30 +880,30 @@ namespace Scheduler
 					clsRoom room = group.getRoom(index);
 					room.roomGroup = null;
 				}
-				cxw(group);
+				removeRoomGroupFromList(group);
 				RefreshRoomListView();
 				MakeDirty();
 			}
 		}
 
-		private void cxw(clsRoomGroup group)
+		private void removeRoomGroupFromList(clsRoomGroup group)
 		{
-			for (int index = 0; index < bcm.Count; index++)
+			for (int index = 0; index < roomGroupList.Count; index++)
 			{
-				clsRoomGroup other = (clsRoomGroup)bcm[index];
+				clsRoomGroup other = (clsRoomGroup)roomGroupList[index];
 				if (group == other)
 				{
-					bcm.RemoveAt(index);
+					roomGroupList.RemoveAt(index);
 				}
 			}
 		}
 
-		private void cxx(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
+		private void LecturerTreeView_AfterLabelEdit(object sender, System.Windows.Forms.NodeLabelEditEventArgs e)
 		{
 			// Label is null when the edit ends without a change, and then nothing is done.
 			if (e.Label != null)
 			{
-				if (!cxr(e.Label))
+				if (!isRoomGroupNameUnique(e.Label))
 				{
 					MessageBox.Show("Group name must be unique.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					e.CancelEdit = true;
@@ -915,8 +915,8 @@ namespace Scheduler
 					group.setName(e.Label);
 					// A new name can change the sort position, so the group is taken out and
 					// inserted again.
-					cxw(group);
-					cxs(group);
+					removeRoomGroupFromList(group);
+					insertRoomGroupSorted(group);
 
 					MakeDirty();
 				}
@@ -928,7 +928,7 @@ namespace Scheduler
 			}
 		}
 
-		private void cxy(object sender, System.Windows.Forms.DragEventArgs e)
+		private void LecturerTreeView_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(DataFormats.Bitmap))
 			{
@@ -940,7 +940,7 @@ namespace Scheduler
 			}
 		}
 
-		private void cxz(object sender, System.Windows.Forms.DragEventArgs e)
+		private void LecturerTreeView_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			TreeNode node = fetchDestination(e.X, e.Y, 2);
 			Point origin = LecturerTreeView.PointToScreen(LecturerTreeView.Location);
@@ -964,35 +964,35 @@ namespace Scheduler
 			{
 				node.EnsureVisible();
 				// Only non-room nodes are highlighted as targets. The node highlighted before goes
-				// back to axz's colours.
+				// back to defaultColorNode's colours.
 				if (node.ImageIndex != 9)
 				{
 					node.BackColor = Color.DarkKhaki;
 					node.ForeColor = Color.White;
-					if ((axv != null) && (axv != node))
+					if ((highlightedNode != null) && (highlightedNode != node))
 					{
-						axv.BackColor = axz.BackColor;
-						axv.ForeColor = axz.ForeColor;
+						highlightedNode.BackColor = defaultColorNode.BackColor;
+						highlightedNode.ForeColor = defaultColorNode.ForeColor;
 					}
 				}
-				else if ((axv != null) && (axv.ImageIndex != 9))
+				else if ((highlightedNode != null) && (highlightedNode.ImageIndex != 9))
 				{
-					axv.BackColor = axz.BackColor;
-					axv.ForeColor = axz.ForeColor;
+					highlightedNode.BackColor = defaultColorNode.BackColor;
+					highlightedNode.ForeColor = defaultColorNode.ForeColor;
 				}
 
-				axv = node;
+				highlightedNode = node;
 				e.Effect = DragDropEffects.Move;
 			}
 			else
 			{
 				e.Effect = DragDropEffects.None;
 			}
-			// axw keeps the last hovered node, or null if there is none, for the drop handler.
-			axw = node;
+			// dropTargetNode keeps the last hovered node, or null if there is none, for the drop handler.
+			dropTargetNode = node;
 		}
 
-		private void cya(TreeNode roomNode, TreeNode groupNode, TreeNode newNode)
+		private void moveRoomToGroup(TreeNode roomNode, TreeNode groupNode, TreeNode newNode)
 		{
 			clsRoom room = (clsRoom)roomNode.Tag;
 			clsRoomGroup group = (clsRoomGroup)groupNode.Tag;
@@ -1028,80 +1028,80 @@ namespace Scheduler
 			MakeDirty();
 		}
 
-		private void cyb(object sender, System.Windows.Forms.DragEventArgs e)
+		private void LecturerTreeView_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
 		{
 			if (CanDropNode(9))
 			{
-				TreeNode clone = (TreeNode)axu.Clone();
-				if (axw.ImageIndex == 13)
+				TreeNode clone = (TreeNode)dragSourceNode.Clone();
+				if (dropTargetNode.ImageIndex == 13)
 				{
-					if (axu.Parent != axw)
+					if (dragSourceNode.Parent != dropTargetNode)
 					{
-						axu.Remove();
-						axw.Nodes.Add(clone);
-						axw.Expand();
-						cya(axu, axw, clone);
+						dragSourceNode.Remove();
+						dropTargetNode.Nodes.Add(clone);
+						dropTargetNode.Expand();
+						moveRoomToGroup(dragSourceNode, dropTargetNode, clone);
 					}
 				}
-				else if (axw.ImageIndex == 0)
+				else if (dropTargetNode.ImageIndex == 0)
 				{
-					if ((axu.Parent != null) && (axu.Parent != axw))
+					if ((dragSourceNode.Parent != null) && (dragSourceNode.Parent != dropTargetNode))
 					{
-						axu.Remove();
-						axw.Nodes.Add(clone);
-						cya(axu, axw, clone);
+						dragSourceNode.Remove();
+						dropTargetNode.Nodes.Add(clone);
+						moveRoomToGroup(dragSourceNode, dropTargetNode, clone);
 					}
 				}
-				else if (axw.ImageIndex == 9)
+				else if (dropTargetNode.ImageIndex == 9)
 				{
 					// Dropping on a room moves the dragged room under that room's parent node.
-					if (axu.Parent != axw.Parent)
+					if (dragSourceNode.Parent != dropTargetNode.Parent)
 					{
-						axu.Remove();
-						if (axw.Parent != null)
+						dragSourceNode.Remove();
+						if (dropTargetNode.Parent != null)
 						{
-							axw.Parent.Nodes.Add(clone);
-							axw.Expand();
-							cya(axu, axw.Parent, clone);
+							dropTargetNode.Parent.Nodes.Add(clone);
+							dropTargetNode.Expand();
+							moveRoomToGroup(dragSourceNode, dropTargetNode.Parent, clone);
 						}
 					}
 				}
 
-				clsRoomGroup group = axw.Tag as clsRoomGroup;
+				clsRoomGroup group = dropTargetNode.Tag as clsRoomGroup;
 				if ((group != null) && group.hideOutput)
 				{
-					axv.ForeColor = Color.LightGray;
+					highlightedNode.ForeColor = Color.LightGray;
 				}
 				else
 				{
-					axv.ForeColor = axz.ForeColor;
+					highlightedNode.ForeColor = defaultColorNode.ForeColor;
 				}
-				axv.BackColor = axz.BackColor;
+				highlightedNode.BackColor = defaultColorNode.BackColor;
 			}
 		}
 
-		private void cyc(object sender, System.Windows.Forms.MouseEventArgs e)
+		private void LecturerTreeView_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			_mouseX = e.X;
 			_mouseY = e.Y;
 		}
 
-		private void cyd(object sender, System.Windows.Forms.ItemDragEventArgs e)
+		private void LecturerTreeView_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e)
 		{
 			TreeNode node = (TreeNode)e.Item;
 
-			// The payload is a bitmap because cxy only allows a move for bitmap data.
+			// The payload is a bitmap because LecturerTreeView_DragEnter only allows a move for bitmap data.
 			Bitmap image = (Bitmap)imageList.Images[2];
 			// Nodes with image 0 or 13 cannot be dragged. 13 is the image given to group nodes
 			// when they are created.
 			if (node.ImageIndex != 0 && node.ImageIndex != 13)
 			{
-				axu = node;
+				dragSourceNode = node;
 				DoDragDrop(image, DragDropEffects.All);
 			}
 		}
 
-		private void cye(clsRoomGroup group, bool hide)
+		private void setRoomsInGroupHidden(clsRoomGroup group, bool hide)
 		{
 			if (group != null)
 			{
@@ -1143,44 +1143,44 @@ namespace Scheduler
 			MakeDirty();
 		}
 
-		private void cyf(object sender, System.EventArgs e)
+		private void hideRoomsInGroup_Click(object sender, System.EventArgs e)
 		{
 			if (LecturerTreeView.SelectedNode != null)
 			{
 				if (LecturerTreeView.SelectedNode.SelectedImageIndex != 9)
 				{
 					clsRoomGroup group = (clsRoomGroup)LecturerTreeView.SelectedNode.Tag;
-					cye(group, true);
-					cxg(group);
+					setRoomsInGroupHidden(group, true);
+					showGroupRooms(group);
 				}
 			}
 		}
 
-		private void cyg(object sender, System.EventArgs e)
+		private void showRoomsInGroup_Click(object sender, System.EventArgs e)
 		{
 			if (LecturerTreeView.SelectedNode != null)
 			{
 				if (LecturerTreeView.SelectedNode.SelectedImageIndex != 9)
 				{
 					clsRoomGroup group = (clsRoomGroup)LecturerTreeView.SelectedNode.Tag;
-					cye(group, false);
-					cxg(group);
+					setRoomsInGroupHidden(group, false);
+					showGroupRooms(group);
 				}
 			}
 		}
 
-		private void cyh(object sender, System.EventArgs e)
+		private void replaceLecturer_Click(object sender, System.EventArgs e)
 		{
 			int index = 0;
 			ListViewItem selectedItem = new ListViewItem("");
 			clsLecturer oldLecturer = null;
-			int count = axc.Items.Count;
+			int count = lecturerSectionListView.Items.Count;
 
 			for (index = 0; index < count; index++)
 			{
-				if (axc.Items[index].Selected)
+				if (lecturerSectionListView.Items[index].Selected)
 				{
-					selectedItem = axc.Items[index];
+					selectedItem = lecturerSectionListView.Items[index];
 					break;
 				}
 			}
@@ -1276,32 +1276,32 @@ namespace Scheduler
 			}
 		}
 
-		private void cyi(object sender, System.EventArgs e)
+		private void refreshSectionTexts_Click(object sender, System.EventArgs e)
 		{
 			RefreshSectionNodeTexts();
 		}
 
-		private void cyj(object sender, System.EventArgs e)
+		private void chkNoteTitle_CheckedChanged(object sender, System.EventArgs e)
 		{
-			bql.Enabled = bnu.Checked;
-			bqm.Enabled = bnu.Checked;
+			lblNoteTitle.Enabled = chkNoteTitle.Checked;
+			txtNoteTitle.Enabled = chkNoteTitle.Checked;
 		}
 
-		private void cyk(object sender, System.EventArgs e)
+		private void txtNoteTitle_TextChanged(object sender, System.EventArgs e)
 		{
 			MakeDirty();
 		}
 
-		private void cyl(bool hide)
+		private void setSelectedGroupRoomHidden(bool hide)
 		{
 			ListViewItem selectedItem = new ListViewItem("");
-			int count = bpx.Items.Count;
+			int count = groupRoomListView.Items.Count;
 
 			for (int index = 0; index < count; index++)
 			{
-				if (bpx.Items[index].Selected)
+				if (groupRoomListView.Items[index].Selected)
 				{
-					selectedItem = bpx.Items[index];
+					selectedItem = groupRoomListView.Items[index];
 					break;
 				}
 			}
@@ -1321,12 +1321,12 @@ namespace Scheduler
 					room.ItemAtRoomGroupTreeView.ForeColor = Color.Black;
 				}
 
-				bpx.Focus();
+				groupRoomListView.Focus();
 				MakeDirty();
 			}
 		}
 
-		private void cym(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void groupRoomListView_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode.Equals(Keys.Delete))
 			{
@@ -1336,73 +1336,73 @@ namespace Scheduler
 			}
 		}
 
-		private void cyn(object sender, System.EventArgs e)
+		private void removeFromGroup_Click(object sender, System.EventArgs e)
 		{
 			roomMenuDeleteRoom_Click();
 		}
 
-		private void cyo(object sender, System.EventArgs e)
+		private void roomGroupListHideRoom_Click(object sender, System.EventArgs e)
 		{
-			cyl(true);
+			setSelectedGroupRoomHidden(true);
 		}
 
-		private void cyp(object sender, System.EventArgs e)
+		private void hideGroupRoom_Click(object sender, System.EventArgs e)
 		{
-			cyl(true);
+			setSelectedGroupRoomHidden(true);
 		}
 
-		private void cyq(object sender, System.EventArgs e)
+		private void mnuHighlightConflictColor5_Click(object sender, System.EventArgs e)
 		{
 			HighlightGroupNode(5, null, true);
 		}
 
-		private void cyr(object sender, System.EventArgs e)
+		private void mnuHighlightConflictColor6_Click(object sender, System.EventArgs e)
 		{
 			HighlightGroupNode(6, null, true);
 		}
 
-		private void cys(object sender, System.EventArgs e)
+		private void mnuHighlightConflictColor7_Click(object sender, System.EventArgs e)
 		{
 			HighlightGroupNode(7, null, true);
 		}
 
-		private void cyt(object sender, System.EventArgs e)
+		private void mnuHighlightConflictColor8_Click(object sender, System.EventArgs e)
 		{
 			HighlightGroupNode(8, null, true);
 		}
 
-		private void cyu(object sender, System.EventArgs e)
+		private void mnuHighlightConflictColor9_Click(object sender, System.EventArgs e)
 		{
 			HighlightGroupNode(9, null, true);
 		}
 
-		private void cyv(object sender, System.EventArgs e)
+		private void mnuHighlightConflictColor10_Click(object sender, System.EventArgs e)
 		{
 			HighlightGroupNode(10, null, true);
 		}
 
-		private void cyw(object sender, System.EventArgs e)
+		private void mnuHighlightConflictColor11_Click(object sender, System.EventArgs e)
 		{
 			HighlightGroupNode(11, null, true);
 		}
 
-		private void cyx(object sender, System.EventArgs e)
+		private void mnuClearConflictHighlight_Click(object sender, System.EventArgs e)
 		{
 			HighlightGroupNode(0, null, true);
 		}
 
-		private void cyy(object sender, System.EventArgs e)
+		private void mnuClearHighlightAndSaveState_Click(object sender, System.EventArgs e)
 		{
 			ClearHighLight();
 			MakeDirty();
 		}
 
-		private void cyz(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+		private void toolBarCourseTree_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
 			int index = 0;
-			// Dispatch follows button position in brg, so reordering the buttons changes what each
+			// Dispatch follows button position in toolBarCourseTree, so reordering the buttons changes what each
 			// one does.
-			index = brg.Buttons.IndexOf(e.Button);
+			index = toolBarCourseTree.Buttons.IndexOf(e.Button);
 			switch (index)
 			{
 				case 0:

@@ -450,7 +450,7 @@ namespace Scheduler
         private void NoteTitle_Leave(object sender, System.EventArgs e)
         {
             // Focus is kept in the title box until CheckForQuoteCOUNT accepts its text.
-            if (!CheckForQuoteCOUNT(bqm.Text, "Note Title")) { bqm.Focus(); }
+            if (!CheckForQuoteCOUNT(txtNoteTitle.Text, "Note Title")) { txtNoteTitle.Focus(); }
         }
 
         private void EditBreakDescription_Click(object sender, EventArgs e)
@@ -485,16 +485,16 @@ namespace Scheduler
             }
         }
         /// <summary>
-        /// The dependent box can only be checked while bsk is checked, and it is cleared whenever
-        /// bsk is unchecked.
+        /// The dependent box can only be checked while chkColorize is checked, and it is cleared whenever
+        /// chkColorize is unchecked.
         /// </summary>
         private void ColorizeCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            if (!bsk.Checked)
+            if (!chkColorize.Checked)
             {
-                bnk.Checked = false;
+                chkColorizeText.Checked = false;
             }
-            bnk.Enabled = bsk.Checked;
+            chkColorizeText.Enabled = chkColorize.Checked;
         }
         private void RoomListView_KeyDown(object sender, KeyEventArgs e)
         {
@@ -515,7 +515,7 @@ namespace Scheduler
         {
             clsRoom currRoom;
             bool anychange = false;
-            ListViewItem lv = axy.ebu(RoomListView);
+            ListViewItem lv = listViewSelection.getSelectedItem(RoomListView);
 
             if (lv != null)
             {
@@ -526,8 +526,8 @@ namespace Scheduler
                 {
                     // The snapshot is taken after the dialog has applied its changes.
                     saveRoomTransformationData(); //can only called here..because the new room need to have change if possible
-                    currRoom.ItemAtRoomGroupTreeView.Text = currRoom.getRoomTextDisplay(bpn.Checked, bpq.Checked, bpp.Checked);
-                    cxf(currRoom); //to update
+                    currRoom.ItemAtRoomGroupTreeView.Text = currRoom.getRoomTextDisplay(chkShowRoomCode.Checked, chkShowCapacity.Checked, chkShowRoomName.Checked);
+                    displayRoomDetails(currRoom); //to update
                     SortRoomList();
                     RefreshScheduleGrid(false);
                 }
@@ -544,15 +544,15 @@ namespace Scheduler
         /// <summary>
         /// Takes a snapshot of every placed section (type 1) and every entry of slotExcluded (type 2) as
         /// day, time and room text, so positions can be mapped back once the room layout changes.
-        /// The snapshot is only taken while bsz is empty, so repeated calls before room_Transform
+        /// The snapshot is only taken while roomTransformationData is empty, so repeated calls before room_Transform
         /// keep the first snapshot.
         /// </summary>
         public void saveRoomTransformationData()
         {
-            if (bsz.Count == 0)
+            if (roomTransformationData.Count == 0)
             {
                 clsSection tempSection;
-                A.k lrt;
+                A.clsRoomTransformEntry lrt;
                 int rsl;
                 string daystr;
                 string timestr;
@@ -568,9 +568,9 @@ namespace Scheduler
                         roomstr = getRoomText(rsl);
 
                         //got data now, add into structure
-                        lrt = new A.k(1, daystr, timestr, roomstr);
-                        lrt.esp = tempSection;
-                        bsz.Add(lrt);
+                        lrt = new A.clsRoomTransformEntry(1, daystr, timestr, roomstr);
+                        lrt.savedSection = tempSection;
+                        roomTransformationData.Add(lrt);
                     }
                 }
                 int x;
@@ -582,44 +582,44 @@ namespace Scheduler
                     roomstr = getRoomText(rsl);
 
                     //got data now, add into structure
-                    lrt = new A.k(2, daystr, timestr, roomstr);
-                    bsz.Add(lrt);
+                    lrt = new A.clsRoomTransformEntry(2, daystr, timestr, roomstr);
+                    roomTransformationData.Add(lrt);
                 }
 
             }
         }
 
         /// <summary>
-        /// Rebuilds slotExcluded and lockList from the snapshot in bsz, then clears bsz so the next room change
+        /// Rebuilds slotExcluded and lockList from the snapshot in roomTransformationData, then clears roomTransformationData so the next room change
         /// takes a fresh snapshot.
         /// </summary>
         private void room_Transform()
         {
-            if (bsz.Count > 0)
+            if (roomTransformationData.Count > 0)
             {
-                A.k rmdc;
+                A.clsRoomTransformEntry rmdc;
                 int oldRoomCode, index, x, k;
 
                 slotExcluded.Clear();
                 lockList.Clear();
                 int loopx;
-                for (loopx = 0; loopx < bsz.Count; loopx++)
+                for (loopx = 0; loopx < roomTransformationData.Count; loopx++)
                 {
-                    rmdc = (A.k)bsz[loopx];
+                    rmdc = (A.clsRoomTransformEntry)roomTransformationData[loopx];
                     //set to original first, then check slot valid               
-                    oldRoomCode = getSlotByIndex(rmdc.esm, rmdc.esl, rmdc.esn);
+                    oldRoomCode = getSlotByIndex(rmdc.savedDay, rmdc.savedRoom, rmdc.savedTime);
 
                     if (oldRoomCode != -1) //valid
                     {
-                        if (rmdc.eso == 1) //section
+                        if (rmdc.entryType == 1) //section
                         {
-                            rmdc.esp.UpdateSlot(oldRoomCode);
+                            rmdc.savedSection.UpdateSlot(oldRoomCode);
 
                             //ensure lock section do not occupied 2 unlock section at the same time
-                            if (rmdc.esp.isLock)
+                            if (rmdc.savedSection.isLock)
                             {
                                 index = oldRoomCode;
-                                k = CountLinkedSlots(rmdc.esp.sectionDuration);
+                                k = CountLinkedSlots(rmdc.savedSection.sectionDuration);
                                 for (x = 0; x < k; x++)
                                 {
                                     lockList.Add(index);
@@ -633,7 +633,7 @@ namespace Scheduler
                             }
                       
                         }
-                        else if (rmdc.eso == 2) //slot
+                        else if (rmdc.entryType == 2) //slot
                         {
                             slotExcluded.Add(oldRoomCode);
                         }
@@ -641,11 +641,11 @@ namespace Scheduler
                     else
                     {
                         //if the target position is invalid, then delete it
-                        if (rmdc.eso == 1)
+                        if (rmdc.entryType == 1)
                         {
-                            rmdc.esp.isLock = false;
-                            setSectionTabuList(rmdc.esp, false);
-                            rmdc.esp.ClearSlot();
+                            rmdc.savedSection.isLock = false;
+                            setSectionTabuList(rmdc.savedSection, false);
+                            rmdc.savedSection.ClearSlot();
                         }
                     }
                 }
@@ -655,7 +655,7 @@ namespace Scheduler
                 lockList.Sort();
 
                 //done clear
-                bsz.Clear();
+                roomTransformationData.Clear();
             }
         }
         /// <summary>
@@ -707,7 +707,7 @@ namespace Scheduler
             int x = 0;
             int t;
             ListView lv = RoomListView;
-            ListViewItem rmNode = axy.ebu(lv);
+            ListViewItem rmNode = listViewSelection.getSelectedItem(lv);
 
             if (rmNode != null)
             {
@@ -777,65 +777,65 @@ namespace Scheduler
         {
             if (clsVar.isSpring == 1)
             {
-                bqs.Enabled = false; bqs.Text += clsVar.fullVersionText;
-                brv.Enabled = false; brv.Text += clsVar.fullVersionText;
-                brw.Enabled = false; brw.Text += clsVar.fullVersionText;
-                bry.Enabled = false; bry.Text += clsVar.fullVersionText;
-                bkm.Enabled = false; bkm.Text += clsVar.fullVersionText;
-                bly.Enabled = false; bly.Text += clsVar.fullVersionText;
-                bkt.Enabled = false; bkt.Text += clsVar.fullVersionText;
-                bfj.Enabled = false; bfj.Text += clsVar.fullVersionText;
-                bfl.Enabled = false; bfl.Text += clsVar.fullVersionText;
-                bfm.Enabled = false; bfm.Text += clsVar.fullVersionText;
-                bgt.Enabled = false; bgt.Text += clsVar.fullVersionText;
-                bgu.Enabled = false; bgu.Text += clsVar.fullVersionText;
-                bgv.Enabled = false; bgv.Text += clsVar.fullVersionText;
-                bha.Enabled = false; bha.Text += clsVar.fullVersionText;
-                bhb.Enabled = false; bhb.Text += clsVar.fullVersionText;
-                bhc.Enabled = false; bhc.Text += clsVar.fullVersionText;
-                bgd.Enabled = false; bgd.Text += clsVar.fullVersionText;
-                bge.Enabled = false; bge.Text += clsVar.fullVersionText;
-                bgf.Enabled = false; bgf.Text += clsVar.fullVersionText;
-                bgk.Enabled = false; bgk.Text += clsVar.fullVersionText;
-                bgl.Enabled = false; bgl.Text += clsVar.fullVersionText;
-                bgm.Enabled = false; bgm.Text += clsVar.fullVersionText;
-                bkr.Enabled = false; bkr.Text += clsVar.fullVersionText;
-                bks.Enabled = false; bks.Text += clsVar.fullVersionText;
-                bku.Enabled = false; bku.Text += clsVar.fullVersionText;
+                menuItemManualMergeSection.Enabled = false; menuItemManualMergeSection.Text += clsVar.fullVersionText;
+                menuItemInheritDistributionPriority.Enabled = false; menuItemInheritDistributionPriority.Text += clsVar.fullVersionText;
+                menuItemInheritScheduleMode.Enabled = false; menuItemInheritScheduleMode.Text += clsVar.fullVersionText;
+                menuItemInheritRoomOptimization.Enabled = false; menuItemInheritRoomOptimization.Text += clsVar.fullVersionText;
+                menuInheritScheduleModeSelectedOnly.Enabled = false; menuInheritScheduleModeSelectedOnly.Text += clsVar.fullVersionText;
+                menuItemInheritSpanAcrossBreak.Enabled = false; menuItemInheritSpanAcrossBreak.Text += clsVar.fullVersionText;
+                menuAvailablePartOfDay.Enabled = false; menuAvailablePartOfDay.Text += clsVar.fullVersionText;
+                menuMoveSectionOneSlotUp.Enabled = false; menuMoveSectionOneSlotUp.Text += clsVar.fullVersionText;
+                menuMoveSectionOneSlotDown.Enabled = false; menuMoveSectionOneSlotDown.Text += clsVar.fullVersionText;
+                menuMoveSectionUp.Enabled = false; menuMoveSectionUp.Text += clsVar.fullVersionText;
+                menuLockSlot.Enabled = false; menuLockSlot.Text += clsVar.fullVersionText;
+                menuLockRoomSlots.Enabled = false; menuLockRoomSlots.Text += clsVar.fullVersionText;
+                menuLockTimeSlots.Enabled = false; menuLockTimeSlots.Text += clsVar.fullVersionText;
+                menuUnlockSlot.Enabled = false; menuUnlockSlot.Text += clsVar.fullVersionText;
+                menuUnlockRoomSlots.Enabled = false; menuUnlockRoomSlots.Text += clsVar.fullVersionText;
+                menuUnlockTimeSlots.Enabled = false; menuUnlockTimeSlots.Text += clsVar.fullVersionText;
+                menuExcludeSlotWithCourse.Enabled = false; menuExcludeSlotWithCourse.Text += clsVar.fullVersionText;
+                menuExcludeSlotWithoutCourse.Enabled = false; menuExcludeSlotWithoutCourse.Text += clsVar.fullVersionText;
+                menuExcludeAllSlot.Enabled = false; menuExcludeAllSlot.Text += clsVar.fullVersionText;
+                menuIncludeSlotWithCourse.Enabled = false; menuIncludeSlotWithCourse.Text += clsVar.fullVersionText;
+                menuIncludeSlotWithoutCourse.Enabled = false; menuIncludeSlotWithoutCourse.Text += clsVar.fullVersionText;
+                menuIncludeAllSlot.Enabled = false; menuIncludeAllSlot.Text += clsVar.fullVersionText;
+                menuNotAvailableForWholeDay.Enabled = false; menuNotAvailableForWholeDay.Text += clsVar.fullVersionText;
+                menuAvailableForWholeDay.Enabled = false; menuAvailableForWholeDay.Text += clsVar.fullVersionText;
+                menuItemAvailablePartOfDayNonStrict.Enabled = false; menuItemAvailablePartOfDayNonStrict.Text += clsVar.fullVersionText;
 
-                bnv.Enabled = false;
-                bos.Enabled = false;
+                menuItemShowMultipleSlots.Enabled = false;
+                menuItemSelectTaughtCourses.Enabled = false;
 
-                bta.Text = clsVar.fullVersionText;
-                btb.Text = "(" + clsVar.fullVersionText + ")";
+                lblFullVersionText.Text = clsVar.fullVersionText;
+                lblFullVersionTextInBrackets.Text = "(" + clsVar.fullVersionText + ")";
 
                 bot.Enabled = false;
                 bot.Text += clsVar.fullVersionText;
 
-                bow.Enabled = false;
-                bow.Text += clsVar.fullVersionText;
+                menuItemRemoveCrossCheckFile.Enabled = false;
+                menuItemRemoveCrossCheckFile.Text += clsVar.fullVersionText;
 
-                bsb.Enabled = false;
-                bsb.Text += clsVar.fullVersionText;
+                menuItemPrintHeader.Enabled = false;
+                menuItemPrintHeader.Text += clsVar.fullVersionText;
 
-                bsd.Enabled = false;
-                bsd.Text += clsVar.fullVersionText;
+                menuItemPrintFooter.Enabled = false;
+                menuItemPrintFooter.Text += clsVar.fullVersionText;
 
-                blu.Enabled = false;
-                blu.Text += clsVar.fullVersionText;
+                menuItemHideShowFewLecturers.Enabled = false;
+                menuItemHideShowFewLecturers.Text += clsVar.fullVersionText;
 
-                blw.Enabled = false;
-                blw.Text += clsVar.fullVersionText;
+                menuItemHideShowFewCourseGroups.Enabled = false;
+                menuItemHideShowFewCourseGroups.Text += clsVar.fullVersionText;
 
-                bke.Enabled = false;
-                bke.Text += clsVar.fullVersionText;
+                menuRemoveRoom.Enabled = false;
+                menuRemoveRoom.Text += clsVar.fullVersionText;
 
-                bmw.Enabled = false;
-                bmw.Text += clsVar.fullVersionText;
-                avu.Enabled = false;
-                bsj.Enabled = false;
-                btc.Visible = true;
-                btc.Text = clsVar.fullVersionText;
+                menuItemCopyLecturerPreferences.Enabled = false;
+                menuItemCopyLecturerPreferences.Text += clsVar.fullVersionText;
+                txtBreakDescription.Enabled = false;
+                menuItemPrintFont.Enabled = false;
+                lblFullVersionNotice.Visible = true;
+                lblFullVersionNotice.Text = clsVar.fullVersionText;
             }
 
         }

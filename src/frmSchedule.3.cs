@@ -247,7 +247,7 @@ namespace Scheduler
                 }
             }
             lecturerList.RefreshLecturerListView(TabDayList, roomDetailView, DayScheduleList, roomList, GeneralData);
-            lecturerList.RefreshLecturerListView(axc);
+            lecturerList.RefreshLecturerListView(lecturerSectionListView);
 
             if (position != -1 && position < roomDetailView.Items.Count)
             {
@@ -429,7 +429,7 @@ namespace Scheduler
             frmCourseManagement windowAddEditCourse = new
             frmCourseManagement(courseList, theSectionList,
             isDisplayLecturer, groupTree, theGroupTree,
-            lecturerList, axc, courseGroupList, CourseTreeView.Nodes[0], 
+            lecturerList, lecturerSectionListView, courseGroupList, CourseTreeView.Nodes[0], 
             ttVersion);
             windowAddEditCourse.ShowDialog();
             if (CountBefore != courseList.Items.Count)
@@ -504,7 +504,7 @@ namespace Scheduler
             // course-group tree node can be moved.
             clsCourseGroup oldGroup = theSection.sectionGroupView;
             frmCourseManagement editClassWindow = new
-                frmCourseManagement(theSection, theSectionList, lecturerList, axc, courseGroupList, CourseTreeView.Nodes[0], this, isEdit);
+                frmCourseManagement(theSection, theSectionList, lecturerList, lecturerSectionListView, courseGroupList, CourseTreeView.Nodes[0], this, isEdit);
             editClassWindow.ShowDialog();
 
             if (editClassWindow.DialogResult != DialogResult.Ignore)
@@ -631,9 +631,9 @@ namespace Scheduler
             objUpdateCommand.CommandText = updateString;
             objUpdateCommand.ExecuteScalar();
 
-            // ccs runs before the row is built; CustomAdded is true only when timeListView
+            // copySettingsToGeneralData runs before the row is built; CustomAdded is true only when timeListView
             // has items after that call.
-            ccs();
+            copySettingsToGeneralData();
 
             bool CustomAdded = false;
             if (timeListView.Items.Count != 0)

@@ -17,33 +17,33 @@ namespace Scheduler
 		public bool FindLecturer(string aString, bool ExactMatch)
 		{
 			
-			// The search starts one row after the current selection (bay), so repeated calls step
+			// The search starts one row after the current selection (lastFoundLecturerIndex), so repeated calls step
 			// through successive matches instead of finding the same row again.
 			bool NeedToCheck = true;
-			int currentIndex = bay + 1;
+			int currentIndex = lastFoundLecturerIndex + 1;
 			
 			while (NeedToCheck == true)
 			{
 				// Wraps to the first row so rows above the current selection are searched after
 				// the ones below it.
-				if (currentIndex >= axc.Items.Count)
+				if (currentIndex >= lecturerSectionListView.Items.Count)
 				{
 					currentIndex = 0;
 				}
 				
-				string aLecturerName = axc.Items[currentIndex].SubItems[1].Text;
-				string aLecturerCode = axc.Items[currentIndex].SubItems[2].Text;
+				string aLecturerName = lecturerSectionListView.Items[currentIndex].SubItems[1].Text;
+				string aLecturerCode = lecturerSectionListView.Items[currentIndex].SubItems[2].Text;
 				
 				// A row matches on either the lecturer name (column 1) or the lecturer code
 				// (column 2).
 				if ((CourseSearchMatch(aString, aLecturerName, ExactMatch) == true) ||
 				    (CourseSearchMatch(aString, aLecturerCode, ExactMatch) == true))
 				{
-					// Storing the hit in bay makes the next call continue from this row.
-					bay = currentIndex;
-					axc.Select();
-					axc.Items[currentIndex].Selected = true;
-					axc.Items[currentIndex].EnsureVisible();
+					// Storing the hit in lastFoundLecturerIndex makes the next call continue from this row.
+					lastFoundLecturerIndex = currentIndex;
+					lecturerSectionListView.Select();
+					lecturerSectionListView.Items[currentIndex].Selected = true;
+					lecturerSectionListView.Items[currentIndex].EnsureVisible();
 					
 					return true;
 					
@@ -53,7 +53,7 @@ namespace Scheduler
 					currentIndex++;
 					// Coming back to the starting row means every row was tried once, so the
 					// search ends with false rather than looping for ever.
-					if (currentIndex == bay + 1)
+					if (currentIndex == lastFoundLecturerIndex + 1)
 					{
 						// looped more than once
 						break;
@@ -379,7 +379,7 @@ namespace Scheduler
 			aString = "PrintData," + thePrintData.customFooterRight5;
 			SaveFile.WriteLine(aString);
 			
-			// The last line packs the numeric settings, the image path, the text of bqm and
+			// The last line packs the numeric settings, the image path, the text of txtNoteTitle and
 			// textBeforeTitle. When loading, the last two fields are applied only if they are not
 			// empty.
 			aString = "PrintData," + thePrintData.fontSize.ToString() + "," + 
@@ -387,7 +387,7 @@ namespace Scheduler
 				thePrintData.customFooterPosition.ToString() + "," + 
 				thePrintData.customHeaderFontSize.ToString() + "," +
 				thePrintData.customFooterFontSize.ToString() + "," + 
-				thePrintData.imagePath + "," + bqm.Text.Trim() + "," +
+				thePrintData.imagePath + "," + txtNoteTitle.Text.Trim() + "," +
 				thePrintData.textBeforeTitle;
 			
 			SaveFile.WriteLine(aString);
@@ -402,13 +402,13 @@ namespace Scheduler
 			int currentIndex;
 			string aChecked;
 			
-			// Writes the integer Tag of every item in bjy, e.g. "CrossCheckFiles,3,7". On load,
+			// Writes the integer Tag of every item in crossCheckFileList, e.g. "CrossCheckFiles,3,7". On load,
 			// each value is passed to AddCrossCheckSchedule.
-			for (int i = 0; i < bjy.Items.Count; i++)
+			for (int i = 0; i < crossCheckFileList.Items.Count; i++)
 			{
 				
 				aString = aString + ",";
-				currentIndex = ((int) (bjy.Items[i].Tag));
+				currentIndex = ((int) (crossCheckFileList.Items[i].Tag));
 				aChecked = currentIndex.ToString();
 				aString = aString + aChecked;
 				
@@ -530,7 +530,7 @@ namespace Scheduler
 			string aString = "";
 			// The schedule data is refreshed before GeneralData is written, so the file holds the
 			// current settings.
-			ccs();
+			copySettingsToGeneralData();
 			
 			bool isFirstTablePage = true;
 			
@@ -596,10 +596,10 @@ namespace Scheduler
 			
 			bool saveData = true;
 			
-			// When bah is set, the data must pass cct before anything is written.
-			if (bah == true)
+			// When isStructureChanged is set, the data must pass confirmStructureChangeReset before anything is written.
+			if (isStructureChanged == true)
 			{
-				if (cct() == false)
+				if (confirmStructureChangeReset() == false)
 				{
 					saveData = false;
 				}
@@ -608,7 +608,7 @@ namespace Scheduler
 			if (saveData == true)
 			{
 				
-				if (bah == true)
+				if (isStructureChanged == true)
 				{
 					
 					// The blank schedule is rebuilt before saving so the saved state matches
@@ -856,9 +856,9 @@ namespace Scheduler
 				// Excluded slots are kept sorted after loading, whatever order the file had.
 				slotExcluded.Sort();
 				RefreshExcludedSlotList();
-				// Clearing bah marks the loaded data as needing no review, and ExportSchedule then
-				// skips cct.
-				bah = false;
+				// Clearing isStructureChanged marks the loaded data as needing no review, and ExportSchedule then
+				// skips confirmStructureChangeReset.
+				isStructureChanged = false;
 				
 				if (ScheduleCreated == true)
 				{
@@ -896,7 +896,7 @@ namespace Scheduler
 				LinkSectionToGroup();
 				drawSchedule();
 				UpdateLecturerBasedOnSectionList(true);
-				ccy();
+				colorLockedSlots();
 				
 				LinkTempSectionToOwner();
 				LoadText.Close();
@@ -910,7 +910,7 @@ namespace Scheduler
 					theSectionList.AddSectionToSchedule(DayScheduleList, roomList,
 					                         GeneralData);
 					                         
-					cdq();
+					removePlacedFromFailureList();
 					
 				}
 				
@@ -1164,11 +1164,11 @@ namespace Scheduler
 					
 					aValue = getFirstToken(aString, ",");
 					
-					// An empty field leaves the current bqm text unchanged.
+					// An empty field leaves the current txtNoteTitle text unchanged.
 					if (aValue.Equals("") == false)
 					{
 						aString = getRemainingToken(aString, ",");
-						bqm.Text = aValue;
+						txtNoteTitle.Text = aValue;
 					}
 
 					aValue = getFirstToken(aString, ",");

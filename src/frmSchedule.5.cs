@@ -688,16 +688,16 @@ namespace Scheduler
 
             // Only values 1 to 4 select a button; any other value leaves all buttons as they were.
             if (GeneralData.scheduleQuality == 1)
-                bey.Checked = true;
+                rbQuality1.Checked = true;
 
             else if (GeneralData.scheduleQuality == 2)
-                bex.Checked = true;
+                rbQuality2.Checked = true;
 
             else if (GeneralData.scheduleQuality == 3)
-                bew.Checked = true;
+                rbQuality3.Checked = true;
 
             else if (GeneralData.scheduleQuality == 4)
-                bez.Checked = true;
+                rbQualityCustom.Checked = true;
 
         }
 
@@ -779,11 +779,11 @@ namespace Scheduler
                     newRoom.roomGroup = null;
                 else
                 {
-                    clsRoomGroup roomGroup = cxq(theInfo);
+                    clsRoomGroup roomGroup = findRoomGroup(theInfo);
                     if (roomGroup == null)
                     {
                         roomGroup = new clsRoomGroup(theInfo);
-                        cxs(roomGroup);
+                        insertRoomGroupSorted(roomGroup);
 
                     }
 

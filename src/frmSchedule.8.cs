@@ -587,7 +587,7 @@ namespace Scheduler
             int lecturerCounter = 1;
             int linkCounter = 0;
 
-            tempListView = axc;
+            tempListView = lecturerSectionListView;
             title = "Summarized Lecturers Teaching Assignment";
             returnTitle = title;
 

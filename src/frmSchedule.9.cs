@@ -647,8 +647,8 @@ namespace Scheduler {
         }
 
         /// <summary>
-        /// Marks as BREAK every column that a break covers, starting at the column whose baz-wide
-        /// window contains the break start. One column is marked per baz of break length, and only
+        /// Marks as BREAK every column that a break covers, starting at the column whose exportTimeGap-wide
+        /// window contains the break start. One column is marked per exportTimeGap of break length, and only
         /// the first matching break per column is used.
         /// </summary>
         private void CheckBreaks(ListView theList, ArrayList t1, ListViewItem it2) {
@@ -656,7 +656,7 @@ namespace Scheduler {
             for (int i = 1; i < theList.Columns.Count; i++) {
                 // Column headers must start with "hh:mm AM" for GetTimeSec.
                 startTime = GetTimeSec(theList.Columns[i].Text);
-                int first = startTime + baz;
+                int first = startTime + exportTimeGap;
                 int k;
                 for (k = 0; k < (t1.Count); k++) {
                     var t2 = (clsBreakTime) t1[k];
@@ -666,7 +666,7 @@ namespace Scheduler {
                         while (tempStartTime < t2.EndTime) {
                             it2.SubItems[tempFirstCol].Text = "BREAK";
                             tempFirstCol++;
-                            tempStartTime = tempStartTime + baz;
+                            tempStartTime = tempStartTime + exportTimeGap;
                         }
                         break;
                     }
@@ -675,7 +675,7 @@ namespace Scheduler {
         }
 
         /// <summary>
-        /// Relabels slot columns as "start - start+baz" ranges from the selected from-time. toTime
+        /// Relabels slot columns as "start - start+exportTimeGap" ranges from the selected from-time. toTime
         /// is included, so there is one column per step from fromTime to toTime.
         /// </summary>
         private void AdjustTime(ListView theColView) {
@@ -685,15 +685,15 @@ namespace Scheduler {
             GetSelectedTime(ref fromTime, ref toTime);
             int n = fromTime;
             while (n <= toTime) {
-                int to = n + baz;
+                int to = n + exportTimeGap;
                 theColView.Columns[tempColRow].Text = FormatTime(n) + " - " + FormatTime(to);
                 tempColRow++;
-                n = n + baz;
+                n = n + exportTimeGap;
             }
         }
 
         /// <summary>
-        /// Builds one row per day over baz-sized columns between the selected times. Sections of
+        /// Builds one row per day over exportTimeGap-sized columns between the selected times. Sections of
         /// the chosen group are placed into it; index -1 means all sections. Overlapping sessions
         /// are then split into extra rows.
         /// </summary>
@@ -719,7 +719,7 @@ namespace Scheduler {
                 theGroup = (clsCourseGroup) courseGroupList[index];
             }
 
-            for (sn = fromTime; sn <= toTime; sn = (sn + baz)) {
+            for (sn = fromTime; sn <= toTime; sn = (sn + exportTimeGap)) {
                 ch = new ColumnHeader();
                 ch.Text = FormatTime(sn);
                 newColView.Columns.Add(ch);
@@ -732,7 +732,7 @@ namespace Scheduler {
                 var theItem = new ListViewItem(theDay);
                 // Produces the same count as the header loop above, so every day row has one cell
                 // per time column.
-                for (sn = fromTime; sn <= toTime; sn += baz) {
+                for (sn = fromTime; sn <= toTime; sn += exportTimeGap) {
                     theItem.SubItems.Add("");
                 }
 
@@ -753,12 +753,12 @@ namespace Scheduler {
                 }
                 if (theFlagInner) {
                     var theFlag = false;
-                    // The number of columns a section covers is its duration divided by baz,
-                    // rounded up. A duration of 90 with baz 60 covers 2 columns.
-                    if ((theSec.sectionDuration%baz) != 0) {
+                    // The number of columns a section covers is its duration divided by exportTimeGap,
+                    // rounded up. A duration of 90 with exportTimeGap 60 covers 2 columns.
+                    if ((theSec.sectionDuration%exportTimeGap) != 0) {
                         theFlag = true;
                     }
-                    sm = theSec.sectionDuration/baz;
+                    sm = theSec.sectionDuration/exportTimeGap;
                     if (theFlag) {
                         sm++;
                     }

@@ -16,34 +16,34 @@ namespace Scheduler
 
         private int _mouseX;
         private int _mouseY;
-        private int axr;
-        private int axs;
-        private int axt;
-        private int bau;
-        private int bay;
-        private int bbb;
-        private int bca;
-        private int bsl;
+        private int currentPenalty;
+        private int lastRecordedPenalty;
+        private int bestPenalty;
+        private int assignedSectionCount;
+        private int lastFoundLecturerIndex;
+        private int printLinkCounter;
+        private int lastTraceIndex;
+        private int requestedAttemptCount;
         private int totalDirectSlot;
         private int totalOccupiedSlot;
         private int totalOverlapSlot;
         private int scheduleGroup;
         private int Seed;
-        private int baz = 1;
-        private bool bah;
-        private bool bba;
-        private bool bcb;
-        private bool bie;
+        private int exportTimeGap = 1;
+        private bool isStructureChanged;
+        private bool isCutPending;
+        private bool isTraceFrozen;
+        private bool allSectionsMerged;
         private bool ClearSchedule;
         private bool isDisplayLecturer;
         private bool firstTime;
-        private ArrayList aya = new ArrayList();
-        private ArrayList bby = new ArrayList();
-        private ArrayList bkk = new ArrayList();
-        private ArrayList boi = new ArrayList();
-        private ArrayList boj = new ArrayList();
-        private ArrayList bsz = new ArrayList();
-        private ArrayList bcm = new ArrayList();
+        private ArrayList dayTimeLabelList = new ArrayList();
+        private ArrayList traceLines = new ArrayList();
+        private ArrayList crossCheckSchedules = new ArrayList();
+        private ArrayList courseListColumns = new ArrayList();
+        private ArrayList lecturerListColumns = new ArrayList();
+        private ArrayList roomTransformationData = new ArrayList();
+        private ArrayList roomGroupList = new ArrayList();
         private ArrayList courseFieldList = new ArrayList();
         private ArrayList roomFieldList = new ArrayList();
         private ArrayList courseGroupList = new ArrayList();
@@ -62,20 +62,20 @@ namespace Scheduler
         private clsList theIntConstraint;
         private clsSectionList theSectionList;
         private clsGroupTree theGroupTree;
-        private clsSection bbz;
+        private clsSection traceSection;
         private clsSection lastFoundSection;
         private clsCourseGroup rootCourseView;
         private clsRoomGroup rootRoomView;
-        private TreeNode axu;
-        private TreeNode axv;
-        private TreeNode axw;
-        private TreeNode axx;
-        private TreeNode axz = new TreeNode();
-        private string bqr = "";
+        private TreeNode dragSourceNode;
+        private TreeNode highlightedNode;
+        private TreeNode dropTargetNode;
+        private TreeNode cutNode;
+        private TreeNode defaultColorNode = new TreeNode();
+        private string noRoomType = "";
         private ListView pclocal;
         private frmContainer vparent;
         private System.Data.OleDb.OleDbConnection scheduleConnection;
-        private ListViewSelection axy = new ListViewSelection();
+        private ListViewSelection listViewSelection = new ListViewSelection();
 
         #endregion
 
@@ -96,15 +96,15 @@ namespace Scheduler
         private System.Windows.Forms.TreeView CourseTreeView;
         private System.Windows.Forms.TreeView LecturerTreeView;
         private System.Windows.Forms.ListView courseList;
-        private System.Windows.Forms.ListView axc;
+        private System.Windows.Forms.ListView lecturerSectionListView;
         private System.Windows.Forms.ListView roomDetailView;
         private System.Windows.Forms.ListView lecturerListView;
         private System.Windows.Forms.ListView BreakTimeList;
-        private System.Windows.Forms.ListView bjy;
-        private System.Windows.Forms.ListView bpx;
-        private System.Windows.Forms.ListView ayg;
-        private System.Windows.Forms.ListView aza;
-        private System.Windows.Forms.ListView bsm;
+        private System.Windows.Forms.ListView crossCheckFileList;
+        private System.Windows.Forms.ListView groupRoomListView;
+        private System.Windows.Forms.ListView failureList;
+        private System.Windows.Forms.ListView archivedFailureList;
+        private System.Windows.Forms.ListView failureListBackup;
         private System.Windows.Forms.ListView timeListView;
         private System.Windows.Forms.ListView lecturerGridView;
         private System.Windows.Forms.ListView roomListView;
@@ -135,24 +135,24 @@ namespace Scheduler
         private System.Windows.Forms.ColumnHeader RoomHeader;
         private System.Windows.Forms.ToolBar toolBarCourseGroupList;
         private System.Windows.Forms.ToolBar toolBarCourseList;
-        private System.Windows.Forms.ToolBar brg;
+        private System.Windows.Forms.ToolBar toolBarCourseTree;
         private System.Windows.Forms.ToolBar toolBarLecturerList;
-        private System.Windows.Forms.ToolBar atz;
+        private System.Windows.Forms.ToolBar toolBarRoomList;
         private System.Windows.Forms.Panel groupRequirementPanel;
         private System.Windows.Forms.Panel groupList;
         private System.Windows.Forms.Panel roomPanel;
         private System.Windows.Forms.Panel lecturerToolBar;
         private System.Windows.Forms.Panel roomToolBar;
-        private System.Windows.Forms.Panel bam;
-        private System.Windows.Forms.Panel bas;
-        private System.Windows.Forms.Panel bpe;
-        private System.Windows.Forms.Panel bqf;
+        private System.Windows.Forms.Panel pnlRoomUsage;
+        private System.Windows.Forms.Panel pnlDayReport;
+        private System.Windows.Forms.Panel pnlRoomDetails;
+        private System.Windows.Forms.Panel pnlRoomGroupDetails;
         private System.Windows.Forms.Panel pnlAdvancedOption;
         private System.Windows.Forms.Panel pnlRoomOption;
         private System.Windows.Forms.Panel pnlSettings;
         private System.Windows.Forms.Panel pnlReportOptions;
         private System.Windows.Forms.GroupBox requirement;
-        private System.Windows.Forms.GroupBox bpd;
+        private System.Windows.Forms.GroupBox grpRoomTreeDetails;
         private System.Windows.Forms.GroupBox grpIncludeSection;
         private System.Windows.Forms.GroupBox grpLecturerBasedOption;
         private System.Windows.Forms.GroupBox grpRoomBasedOption;
@@ -176,10 +176,10 @@ namespace Scheduler
         private System.Windows.Forms.ComboBox EndAMPM;
         private System.Windows.Forms.ComboBox BreakStartAMPM;
         private System.Windows.Forms.ComboBox BreakEndAMPM;
-        private System.Windows.Forms.ComboBox avy;
-        private System.Windows.Forms.ComboBox bao;
-        private System.Windows.Forms.ComboBox bat;
-        private System.Windows.Forms.ComboBox bnb;
+        private System.Windows.Forms.ComboBox cbBreakDay;
+        private System.Windows.Forms.ComboBox comboBoxRoomUsage;
+        private System.Windows.Forms.ComboBox comboBoxReportDay;
+        private System.Windows.Forms.ComboBox cbMergeByDay;
         private System.Windows.Forms.ComboBox cbLanguage;
         private System.Windows.Forms.CheckBox AllDayMonday;
         private System.Windows.Forms.CheckBox AllDayTuesday;
@@ -190,23 +190,23 @@ namespace Scheduler
         private System.Windows.Forms.CheckBox AllDaySunday;
         private System.Windows.Forms.CheckBox CustomSetting;
         private System.Windows.Forms.CheckBox DoNotCrossCheck;
-        private System.Windows.Forms.CheckBox bmr;
-        private System.Windows.Forms.CheckBox bms;
-        private System.Windows.Forms.CheckBox bmt;
-        private System.Windows.Forms.CheckBox bmz;
-        private System.Windows.Forms.CheckBox bnd;
-        private System.Windows.Forms.CheckBox bnu;
-        private System.Windows.Forms.CheckBox bop;
-        private System.Windows.Forms.CheckBox boq;
-        private System.Windows.Forms.CheckBox bor;
-        private System.Windows.Forms.CheckBox bof;
-        private System.Windows.Forms.CheckBox bod;
-        private System.Windows.Forms.CheckBox boe;
-        private System.Windows.Forms.CheckBox bpn;
-        private System.Windows.Forms.CheckBox bpp;
-        private System.Windows.Forms.CheckBox bpq;
-        private System.Windows.Forms.CheckBox bsk;
-        private System.Windows.Forms.CheckBox bnk;
+        private System.Windows.Forms.CheckBox chkMergeLecturer;
+        private System.Windows.Forms.CheckBox chkMergeByDay;
+        private System.Windows.Forms.CheckBox chkMergeRoom;
+        private System.Windows.Forms.CheckBox chkRoomOrder;
+        private System.Windows.Forms.CheckBox chkMergeCourseGroup;
+        private System.Windows.Forms.CheckBox chkNoteTitle;
+        private System.Windows.Forms.CheckBox chkNoGroupingRow;
+        private System.Windows.Forms.CheckBox chkOutputByGroup;
+        private System.Windows.Forms.CheckBox chkGroupOption;
+        private System.Windows.Forms.CheckBox chkOutputOption;
+        private System.Windows.Forms.CheckBox chkOutputOptionA;
+        private System.Windows.Forms.CheckBox chkOutputOptionB;
+        private System.Windows.Forms.CheckBox chkShowRoomCode;
+        private System.Windows.Forms.CheckBox chkShowRoomName;
+        private System.Windows.Forms.CheckBox chkShowCapacity;
+        private System.Windows.Forms.CheckBox chkColorize;
+        private System.Windows.Forms.CheckBox chkColorizeText;
         private System.Windows.Forms.CheckBox chkDrawSummaryBox;
         private System.Windows.Forms.CheckBox chkGroupSimilarCourse;
         private System.Windows.Forms.CheckBox chkIncludeMergeSection;
@@ -231,12 +231,12 @@ namespace Scheduler
         private System.Windows.Forms.CheckBox chkSummaryGroupOption;
         private System.Windows.Forms.RadioButton NoLecturerConflict;
         private System.Windows.Forms.RadioButton AllowLecturerConflict;
-        private System.Windows.Forms.RadioButton bew;
-        private System.Windows.Forms.RadioButton bex;
-        private System.Windows.Forms.RadioButton bey;
-        private System.Windows.Forms.RadioButton bez;
-        private System.Windows.Forms.RadioButton bns;
-        private System.Windows.Forms.RadioButton bnr;
+        private System.Windows.Forms.RadioButton rbQuality3;
+        private System.Windows.Forms.RadioButton rbQuality2;
+        private System.Windows.Forms.RadioButton rbQuality1;
+        private System.Windows.Forms.RadioButton rbQualityCustom;
+        private System.Windows.Forms.RadioButton rbShowRoomCode;
+        private System.Windows.Forms.RadioButton rbShowRoomName;
         private System.Windows.Forms.RadioButton rbCourseBased;
         private System.Windows.Forms.RadioButton rbCourseOnly;
         private System.Windows.Forms.RadioButton rbFullSummary;
@@ -255,33 +255,33 @@ namespace Scheduler
         private System.Windows.Forms.CheckedListBox CustomDate;
         private System.Windows.Forms.DateTimePicker CustomDateFrom;
         private System.Windows.Forms.DateTimePicker CustomDateTo;
-        private System.Windows.Forms.TextBox avu;
-        private System.Windows.Forms.TextBox bqm;
+        private System.Windows.Forms.TextBox txtBreakDescription;
+        private System.Windows.Forms.TextBox txtNoteTitle;
         private System.Windows.Forms.TextBox txtLecturerTitle;
-        private System.Windows.Forms.Button awx;
+        private System.Windows.Forms.Button cmdAddCustomDay;
         private System.Windows.Forms.Button btnHideShow;
         private System.Windows.Forms.Button btnPrepareWorkloadReport;
         private System.Windows.Forms.Button btnRoomWorkloadPrint;
         private System.Windows.Forms.Button btnRoomWorkloadSave;
         private System.Windows.Forms.Button btnSelectField;
-        private System.Windows.Forms.Button bpu;
-        private System.Windows.Forms.Label ayi;
-        private System.Windows.Forms.Label azh;
-        private System.Windows.Forms.Label azk;
-        private System.Windows.Forms.Label bce;
-        private System.Windows.Forms.Label bkl;
-        private System.Windows.Forms.Label bta;
-        private System.Windows.Forms.Label btb;
-        private System.Windows.Forms.Label btc;
-        private System.Windows.Forms.Label bph;
-        private System.Windows.Forms.Label bpi;
-        private System.Windows.Forms.Label bpj;
-        private System.Windows.Forms.Label bpk;
-        private System.Windows.Forms.Label bps;
-        private System.Windows.Forms.Label bql;
+        private System.Windows.Forms.Button btnHideShowRoom;
+        private System.Windows.Forms.Label lblProcessing;
+        private System.Windows.Forms.Label lblBestPenalty;
+        private System.Windows.Forms.Label lblElapsedTime;
+        private System.Windows.Forms.Label lblTraceInfo;
+        private System.Windows.Forms.Label lblCrossCheckStatus;
+        private System.Windows.Forms.Label lblFullVersionText;
+        private System.Windows.Forms.Label lblFullVersionTextInBrackets;
+        private System.Windows.Forms.Label lblFullVersionNotice;
+        private System.Windows.Forms.Label lblRoomCapacity;
+        private System.Windows.Forms.Label lblRoomType;
+        private System.Windows.Forms.Label lblRoomName;
+        private System.Windows.Forms.Label lblRoomCode;
+        private System.Windows.Forms.Label lblRoomVisibility;
+        private System.Windows.Forms.Label lblNoteTitle;
         private System.Windows.Forms.Label lblLanguage;
-        private System.Windows.Forms.ProgressBar ayj;
-        private System.Windows.Forms.ContextMenu ayn;
+        private System.Windows.Forms.ProgressBar scheduleProgressBar;
+        private System.Windows.Forms.ContextMenu cmDaySchedule;
         private System.Windows.Forms.ContextMenu cmGroupTree;
         private System.Windows.Forms.ContextMenu cmCourseTree;
         private System.Windows.Forms.ContextMenu cmRoomTree;
@@ -289,55 +289,55 @@ namespace Scheduler
         private System.Windows.Forms.ContextMenu cmCourseList;
         private System.Windows.Forms.ContextMenu cmCrossCheck;
         private System.Windows.Forms.ContextMenu cmRoomList;
-        private System.Windows.Forms.MenuItem bcd;
-        private System.Windows.Forms.MenuItem bkh;
-        private System.Windows.Forms.MenuItem bcj;
-        private System.Windows.Forms.MenuItem bkn;
-        private System.Windows.Forms.MenuItem bfw;
-        private System.Windows.Forms.MenuItem bcg;
-        private System.Windows.Forms.MenuItem brw;
-        private System.Windows.Forms.MenuItem brv;
-        private System.Windows.Forms.MenuItem bry;
-        private System.Windows.Forms.MenuItem bfh;
-        private System.Windows.Forms.MenuItem biy;
-        private System.Windows.Forms.MenuItem biz;
-        private System.Windows.Forms.MenuItem bkt;
-        private System.Windows.Forms.MenuItem bdn;
-        private System.Windows.Forms.MenuItem bdl;
-        private System.Windows.Forms.MenuItem bki;
-        private System.Windows.Forms.MenuItem bfb;
-        private System.Windows.Forms.MenuItem bqs;
-        private System.Windows.Forms.MenuItem bkm;
-        private System.Windows.Forms.MenuItem bly;
-        private System.Windows.Forms.MenuItem bfj;
-        private System.Windows.Forms.MenuItem bfl;
-        private System.Windows.Forms.MenuItem bfm;
-        private System.Windows.Forms.MenuItem bgt;
-        private System.Windows.Forms.MenuItem bgu;
-        private System.Windows.Forms.MenuItem bgv;
-        private System.Windows.Forms.MenuItem bha;
-        private System.Windows.Forms.MenuItem bhb;
-        private System.Windows.Forms.MenuItem bhc;
-        private System.Windows.Forms.MenuItem bgd;
-        private System.Windows.Forms.MenuItem bge;
-        private System.Windows.Forms.MenuItem bgf;
-        private System.Windows.Forms.MenuItem bgk;
-        private System.Windows.Forms.MenuItem bgl;
-        private System.Windows.Forms.MenuItem bgm;
-        private System.Windows.Forms.MenuItem bkr;
-        private System.Windows.Forms.MenuItem bks;
-        private System.Windows.Forms.MenuItem bku;
+        private System.Windows.Forms.MenuItem menuSectionInfo;
+        private System.Windows.Forms.MenuItem menuEditSectionConstraint;
+        private System.Windows.Forms.MenuItem menuManualMergeSection;
+        private System.Windows.Forms.MenuItem menuTraceSection;
+        private System.Windows.Forms.MenuItem menuEditGroupConstraint;
+        private System.Windows.Forms.MenuItem menuRenameGroup;
+        private System.Windows.Forms.MenuItem menuItemInheritScheduleMode;
+        private System.Windows.Forms.MenuItem menuItemInheritDistributionPriority;
+        private System.Windows.Forms.MenuItem menuItemInheritRoomOptimization;
+        private System.Windows.Forms.MenuItem menuGroupTreePaste;
+        private System.Windows.Forms.MenuItem menuRenameCourseGroup;
+        private System.Windows.Forms.MenuItem menuRemoveCourseGroupSlotAssignment;
+        private System.Windows.Forms.MenuItem menuAvailablePartOfDay;
+        private System.Windows.Forms.MenuItem menuChangeClassSize;
+        private System.Windows.Forms.MenuItem menuGroupSectionInfo;
+        private System.Windows.Forms.MenuItem menuEditCourseGroupSection;
+        private System.Windows.Forms.MenuItem menuLocateInGroupTree;
+        private System.Windows.Forms.MenuItem menuItemManualMergeSection;
+        private System.Windows.Forms.MenuItem menuInheritScheduleModeSelectedOnly;
+        private System.Windows.Forms.MenuItem menuItemInheritSpanAcrossBreak;
+        private System.Windows.Forms.MenuItem menuMoveSectionOneSlotUp;
+        private System.Windows.Forms.MenuItem menuMoveSectionOneSlotDown;
+        private System.Windows.Forms.MenuItem menuMoveSectionUp;
+        private System.Windows.Forms.MenuItem menuLockSlot;
+        private System.Windows.Forms.MenuItem menuLockRoomSlots;
+        private System.Windows.Forms.MenuItem menuLockTimeSlots;
+        private System.Windows.Forms.MenuItem menuUnlockSlot;
+        private System.Windows.Forms.MenuItem menuUnlockRoomSlots;
+        private System.Windows.Forms.MenuItem menuUnlockTimeSlots;
+        private System.Windows.Forms.MenuItem menuExcludeSlotWithCourse;
+        private System.Windows.Forms.MenuItem menuExcludeSlotWithoutCourse;
+        private System.Windows.Forms.MenuItem menuExcludeAllSlot;
+        private System.Windows.Forms.MenuItem menuIncludeSlotWithCourse;
+        private System.Windows.Forms.MenuItem menuIncludeSlotWithoutCourse;
+        private System.Windows.Forms.MenuItem menuIncludeAllSlot;
+        private System.Windows.Forms.MenuItem menuNotAvailableForWholeDay;
+        private System.Windows.Forms.MenuItem menuAvailableForWholeDay;
+        private System.Windows.Forms.MenuItem menuItemAvailablePartOfDayNonStrict;
         private System.Windows.Forms.MenuItem bot;
-        private System.Windows.Forms.MenuItem bow;
-        private System.Windows.Forms.MenuItem bsb;
-        private System.Windows.Forms.MenuItem bsd;
-        private System.Windows.Forms.MenuItem blu;
-        private System.Windows.Forms.MenuItem blw;
-        private System.Windows.Forms.MenuItem bke;
-        private System.Windows.Forms.MenuItem bmw;
-        private System.Windows.Forms.MenuItem bnv;
-        private System.Windows.Forms.MenuItem bos;
-        private System.Windows.Forms.MenuItem bsj;
+        private System.Windows.Forms.MenuItem menuItemRemoveCrossCheckFile;
+        private System.Windows.Forms.MenuItem menuItemPrintHeader;
+        private System.Windows.Forms.MenuItem menuItemPrintFooter;
+        private System.Windows.Forms.MenuItem menuItemHideShowFewLecturers;
+        private System.Windows.Forms.MenuItem menuItemHideShowFewCourseGroups;
+        private System.Windows.Forms.MenuItem menuRemoveRoom;
+        private System.Windows.Forms.MenuItem menuItemCopyLecturerPreferences;
+        private System.Windows.Forms.MenuItem menuItemShowMultipleSlots;
+        private System.Windows.Forms.MenuItem menuItemSelectTaughtCourses;
+        private System.Windows.Forms.MenuItem menuItemPrintFont;
         private System.Windows.Forms.TabPage tpRequirement;
         private System.Windows.Forms.TabPage tpRoomGroups;
         private System.Windows.Forms.TabPage tpWorkload;
@@ -381,15 +381,15 @@ namespace Scheduler
             this.CourseTreeView = new System.Windows.Forms.TreeView();
             this.LecturerTreeView = new System.Windows.Forms.TreeView();
             this.courseList = new System.Windows.Forms.ListView();
-            this.axc = new System.Windows.Forms.ListView();
+            this.lecturerSectionListView = new System.Windows.Forms.ListView();
             this.roomDetailView = new System.Windows.Forms.ListView();
             this.lecturerListView = new System.Windows.Forms.ListView();
             this.BreakTimeList = new System.Windows.Forms.ListView();
-            this.bjy = new System.Windows.Forms.ListView();
-            this.bpx = new System.Windows.Forms.ListView();
-            this.ayg = new System.Windows.Forms.ListView();
-            this.aza = new System.Windows.Forms.ListView();
-            this.bsm = new System.Windows.Forms.ListView();
+            this.crossCheckFileList = new System.Windows.Forms.ListView();
+            this.groupRoomListView = new System.Windows.Forms.ListView();
+            this.failureList = new System.Windows.Forms.ListView();
+            this.archivedFailureList = new System.Windows.Forms.ListView();
+            this.failureListBackup = new System.Windows.Forms.ListView();
             this.timeListView = new System.Windows.Forms.ListView();
             this.lecturerGridView = new System.Windows.Forms.ListView();
             this.roomListView = new System.Windows.Forms.ListView();
@@ -420,24 +420,24 @@ namespace Scheduler
             this.RoomHeader = new System.Windows.Forms.ColumnHeader();
             this.toolBarCourseGroupList = new System.Windows.Forms.ToolBar();
             this.toolBarCourseList = new System.Windows.Forms.ToolBar();
-            this.brg = new System.Windows.Forms.ToolBar();
+            this.toolBarCourseTree = new System.Windows.Forms.ToolBar();
             this.toolBarLecturerList = new System.Windows.Forms.ToolBar();
-            this.atz = new System.Windows.Forms.ToolBar();
+            this.toolBarRoomList = new System.Windows.Forms.ToolBar();
             this.groupRequirementPanel = new System.Windows.Forms.Panel();
             this.groupList = new System.Windows.Forms.Panel();
             this.roomPanel = new System.Windows.Forms.Panel();
             this.lecturerToolBar = new System.Windows.Forms.Panel();
             this.roomToolBar = new System.Windows.Forms.Panel();
-            this.bam = new System.Windows.Forms.Panel();
-            this.bas = new System.Windows.Forms.Panel();
-            this.bpe = new System.Windows.Forms.Panel();
-            this.bqf = new System.Windows.Forms.Panel();
+            this.pnlRoomUsage = new System.Windows.Forms.Panel();
+            this.pnlDayReport = new System.Windows.Forms.Panel();
+            this.pnlRoomDetails = new System.Windows.Forms.Panel();
+            this.pnlRoomGroupDetails = new System.Windows.Forms.Panel();
             this.pnlAdvancedOption = new System.Windows.Forms.Panel();
             this.pnlRoomOption = new System.Windows.Forms.Panel();
             this.pnlSettings = new System.Windows.Forms.Panel();
             this.pnlReportOptions = new System.Windows.Forms.Panel();
             this.requirement = new System.Windows.Forms.GroupBox();
-            this.bpd = new System.Windows.Forms.GroupBox();
+            this.grpRoomTreeDetails = new System.Windows.Forms.GroupBox();
             this.grpIncludeSection = new System.Windows.Forms.GroupBox();
             this.grpLecturerBasedOption = new System.Windows.Forms.GroupBox();
             this.grpRoomBasedOption = new System.Windows.Forms.GroupBox();
@@ -461,10 +461,10 @@ namespace Scheduler
             this.EndAMPM = new System.Windows.Forms.ComboBox();
             this.BreakStartAMPM = new System.Windows.Forms.ComboBox();
             this.BreakEndAMPM = new System.Windows.Forms.ComboBox();
-            this.avy = new System.Windows.Forms.ComboBox();
-            this.bao = new System.Windows.Forms.ComboBox();
-            this.bat = new System.Windows.Forms.ComboBox();
-            this.bnb = new System.Windows.Forms.ComboBox();
+            this.cbBreakDay = new System.Windows.Forms.ComboBox();
+            this.comboBoxRoomUsage = new System.Windows.Forms.ComboBox();
+            this.comboBoxReportDay = new System.Windows.Forms.ComboBox();
+            this.cbMergeByDay = new System.Windows.Forms.ComboBox();
             this.cbLanguage = new System.Windows.Forms.ComboBox();
             this.AllDayMonday = new System.Windows.Forms.CheckBox();
             this.AllDayTuesday = new System.Windows.Forms.CheckBox();
@@ -475,23 +475,23 @@ namespace Scheduler
             this.AllDaySunday = new System.Windows.Forms.CheckBox();
             this.CustomSetting = new System.Windows.Forms.CheckBox();
             this.DoNotCrossCheck = new System.Windows.Forms.CheckBox();
-            this.bmr = new System.Windows.Forms.CheckBox();
-            this.bms = new System.Windows.Forms.CheckBox();
-            this.bmt = new System.Windows.Forms.CheckBox();
-            this.bmz = new System.Windows.Forms.CheckBox();
-            this.bnd = new System.Windows.Forms.CheckBox();
-            this.bnu = new System.Windows.Forms.CheckBox();
-            this.bop = new System.Windows.Forms.CheckBox();
-            this.boq = new System.Windows.Forms.CheckBox();
-            this.bor = new System.Windows.Forms.CheckBox();
-            this.bof = new System.Windows.Forms.CheckBox();
-            this.bod = new System.Windows.Forms.CheckBox();
-            this.boe = new System.Windows.Forms.CheckBox();
-            this.bpn = new System.Windows.Forms.CheckBox();
-            this.bpp = new System.Windows.Forms.CheckBox();
-            this.bpq = new System.Windows.Forms.CheckBox();
-            this.bsk = new System.Windows.Forms.CheckBox();
-            this.bnk = new System.Windows.Forms.CheckBox();
+            this.chkMergeLecturer = new System.Windows.Forms.CheckBox();
+            this.chkMergeByDay = new System.Windows.Forms.CheckBox();
+            this.chkMergeRoom = new System.Windows.Forms.CheckBox();
+            this.chkRoomOrder = new System.Windows.Forms.CheckBox();
+            this.chkMergeCourseGroup = new System.Windows.Forms.CheckBox();
+            this.chkNoteTitle = new System.Windows.Forms.CheckBox();
+            this.chkNoGroupingRow = new System.Windows.Forms.CheckBox();
+            this.chkOutputByGroup = new System.Windows.Forms.CheckBox();
+            this.chkGroupOption = new System.Windows.Forms.CheckBox();
+            this.chkOutputOption = new System.Windows.Forms.CheckBox();
+            this.chkOutputOptionA = new System.Windows.Forms.CheckBox();
+            this.chkOutputOptionB = new System.Windows.Forms.CheckBox();
+            this.chkShowRoomCode = new System.Windows.Forms.CheckBox();
+            this.chkShowRoomName = new System.Windows.Forms.CheckBox();
+            this.chkShowCapacity = new System.Windows.Forms.CheckBox();
+            this.chkColorize = new System.Windows.Forms.CheckBox();
+            this.chkColorizeText = new System.Windows.Forms.CheckBox();
             this.chkDrawSummaryBox = new System.Windows.Forms.CheckBox();
             this.chkGroupSimilarCourse = new System.Windows.Forms.CheckBox();
             this.chkIncludeMergeSection = new System.Windows.Forms.CheckBox();
@@ -516,12 +516,12 @@ namespace Scheduler
             this.chkSummaryGroupOption = new System.Windows.Forms.CheckBox();
             this.NoLecturerConflict = new System.Windows.Forms.RadioButton();
             this.AllowLecturerConflict = new System.Windows.Forms.RadioButton();
-            this.bew = new System.Windows.Forms.RadioButton();
-            this.bex = new System.Windows.Forms.RadioButton();
-            this.bey = new System.Windows.Forms.RadioButton();
-            this.bez = new System.Windows.Forms.RadioButton();
-            this.bns = new System.Windows.Forms.RadioButton();
-            this.bnr = new System.Windows.Forms.RadioButton();
+            this.rbQuality3 = new System.Windows.Forms.RadioButton();
+            this.rbQuality2 = new System.Windows.Forms.RadioButton();
+            this.rbQuality1 = new System.Windows.Forms.RadioButton();
+            this.rbQualityCustom = new System.Windows.Forms.RadioButton();
+            this.rbShowRoomCode = new System.Windows.Forms.RadioButton();
+            this.rbShowRoomName = new System.Windows.Forms.RadioButton();
             this.rbCourseBased = new System.Windows.Forms.RadioButton();
             this.rbCourseOnly = new System.Windows.Forms.RadioButton();
             this.rbFullSummary = new System.Windows.Forms.RadioButton();
@@ -540,34 +540,34 @@ namespace Scheduler
             this.CustomDate = new System.Windows.Forms.CheckedListBox();
             this.CustomDateFrom = new System.Windows.Forms.DateTimePicker();
             this.CustomDateTo = new System.Windows.Forms.DateTimePicker();
-            this.avu = new System.Windows.Forms.TextBox();
-            this.bqm = new System.Windows.Forms.TextBox();
+            this.txtBreakDescription = new System.Windows.Forms.TextBox();
+            this.txtNoteTitle = new System.Windows.Forms.TextBox();
             this.txtLecturerTitle = new System.Windows.Forms.TextBox();
-            this.awx = new System.Windows.Forms.Button();
+            this.cmdAddCustomDay = new System.Windows.Forms.Button();
             this.btnHideShow = new System.Windows.Forms.Button();
             this.btnPrepareWorkloadReport = new System.Windows.Forms.Button();
             this.btnRoomWorkloadPrint = new System.Windows.Forms.Button();
             this.btnRoomWorkloadSave = new System.Windows.Forms.Button();
             this.btnSelectField = new System.Windows.Forms.Button();
-            this.bpu = new System.Windows.Forms.Button();
-            this.ayi = new System.Windows.Forms.Label();
-            this.azh = new System.Windows.Forms.Label();
-            this.azk = new System.Windows.Forms.Label();
-            this.bce = new System.Windows.Forms.Label();
-            this.bkl = new System.Windows.Forms.Label();
-            this.bta = new System.Windows.Forms.Label();
-            this.btb = new System.Windows.Forms.Label();
-            this.btc = new System.Windows.Forms.Label();
-            this.bph = new System.Windows.Forms.Label();
-            this.bpi = new System.Windows.Forms.Label();
-            this.bpj = new System.Windows.Forms.Label();
-            this.bpk = new System.Windows.Forms.Label();
-            this.bps = new System.Windows.Forms.Label();
-            this.bql = new System.Windows.Forms.Label();
+            this.btnHideShowRoom = new System.Windows.Forms.Button();
+            this.lblProcessing = new System.Windows.Forms.Label();
+            this.lblBestPenalty = new System.Windows.Forms.Label();
+            this.lblElapsedTime = new System.Windows.Forms.Label();
+            this.lblTraceInfo = new System.Windows.Forms.Label();
+            this.lblCrossCheckStatus = new System.Windows.Forms.Label();
+            this.lblFullVersionText = new System.Windows.Forms.Label();
+            this.lblFullVersionTextInBrackets = new System.Windows.Forms.Label();
+            this.lblFullVersionNotice = new System.Windows.Forms.Label();
+            this.lblRoomCapacity = new System.Windows.Forms.Label();
+            this.lblRoomType = new System.Windows.Forms.Label();
+            this.lblRoomName = new System.Windows.Forms.Label();
+            this.lblRoomCode = new System.Windows.Forms.Label();
+            this.lblRoomVisibility = new System.Windows.Forms.Label();
+            this.lblNoteTitle = new System.Windows.Forms.Label();
             this.lblLanguage = new System.Windows.Forms.Label();
-            this.ayj = new System.Windows.Forms.ProgressBar();
+            this.scheduleProgressBar = new System.Windows.Forms.ProgressBar();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
-            this.ayn = new System.Windows.Forms.ContextMenu();
+            this.cmDaySchedule = new System.Windows.Forms.ContextMenu();
             this.cmGroupTree = new System.Windows.Forms.ContextMenu();
             this.cmCourseTree = new System.Windows.Forms.ContextMenu();
             this.cmRoomTree = new System.Windows.Forms.ContextMenu();
@@ -575,55 +575,55 @@ namespace Scheduler
             this.cmCourseList = new System.Windows.Forms.ContextMenu();
             this.cmCrossCheck = new System.Windows.Forms.ContextMenu();
             this.cmRoomList = new System.Windows.Forms.ContextMenu();
-            this.bcd = new System.Windows.Forms.MenuItem();
-            this.bkh = new System.Windows.Forms.MenuItem();
-            this.bcj = new System.Windows.Forms.MenuItem();
-            this.bkn = new System.Windows.Forms.MenuItem();
-            this.bfw = new System.Windows.Forms.MenuItem();
-            this.bcg = new System.Windows.Forms.MenuItem();
-            this.brw = new System.Windows.Forms.MenuItem();
-            this.brv = new System.Windows.Forms.MenuItem();
-            this.bry = new System.Windows.Forms.MenuItem();
-            this.bfh = new System.Windows.Forms.MenuItem();
-            this.biy = new System.Windows.Forms.MenuItem();
-            this.biz = new System.Windows.Forms.MenuItem();
-            this.bkt = new System.Windows.Forms.MenuItem();
-            this.bdn = new System.Windows.Forms.MenuItem();
-            this.bdl = new System.Windows.Forms.MenuItem();
-            this.bki = new System.Windows.Forms.MenuItem();
-            this.bfb = new System.Windows.Forms.MenuItem();
-            this.bqs = new System.Windows.Forms.MenuItem();
-            this.bkm = new System.Windows.Forms.MenuItem();
-            this.bly = new System.Windows.Forms.MenuItem();
-            this.bfj = new System.Windows.Forms.MenuItem();
-            this.bfl = new System.Windows.Forms.MenuItem();
-            this.bfm = new System.Windows.Forms.MenuItem();
-            this.bgt = new System.Windows.Forms.MenuItem();
-            this.bgu = new System.Windows.Forms.MenuItem();
-            this.bgv = new System.Windows.Forms.MenuItem();
-            this.bha = new System.Windows.Forms.MenuItem();
-            this.bhb = new System.Windows.Forms.MenuItem();
-            this.bhc = new System.Windows.Forms.MenuItem();
-            this.bgd = new System.Windows.Forms.MenuItem();
-            this.bge = new System.Windows.Forms.MenuItem();
-            this.bgf = new System.Windows.Forms.MenuItem();
-            this.bgk = new System.Windows.Forms.MenuItem();
-            this.bgl = new System.Windows.Forms.MenuItem();
-            this.bgm = new System.Windows.Forms.MenuItem();
-            this.bkr = new System.Windows.Forms.MenuItem();
-            this.bks = new System.Windows.Forms.MenuItem();
-            this.bku = new System.Windows.Forms.MenuItem();
+            this.menuSectionInfo = new System.Windows.Forms.MenuItem();
+            this.menuEditSectionConstraint = new System.Windows.Forms.MenuItem();
+            this.menuManualMergeSection = new System.Windows.Forms.MenuItem();
+            this.menuTraceSection = new System.Windows.Forms.MenuItem();
+            this.menuEditGroupConstraint = new System.Windows.Forms.MenuItem();
+            this.menuRenameGroup = new System.Windows.Forms.MenuItem();
+            this.menuItemInheritScheduleMode = new System.Windows.Forms.MenuItem();
+            this.menuItemInheritDistributionPriority = new System.Windows.Forms.MenuItem();
+            this.menuItemInheritRoomOptimization = new System.Windows.Forms.MenuItem();
+            this.menuGroupTreePaste = new System.Windows.Forms.MenuItem();
+            this.menuRenameCourseGroup = new System.Windows.Forms.MenuItem();
+            this.menuRemoveCourseGroupSlotAssignment = new System.Windows.Forms.MenuItem();
+            this.menuAvailablePartOfDay = new System.Windows.Forms.MenuItem();
+            this.menuChangeClassSize = new System.Windows.Forms.MenuItem();
+            this.menuGroupSectionInfo = new System.Windows.Forms.MenuItem();
+            this.menuEditCourseGroupSection = new System.Windows.Forms.MenuItem();
+            this.menuLocateInGroupTree = new System.Windows.Forms.MenuItem();
+            this.menuItemManualMergeSection = new System.Windows.Forms.MenuItem();
+            this.menuInheritScheduleModeSelectedOnly = new System.Windows.Forms.MenuItem();
+            this.menuItemInheritSpanAcrossBreak = new System.Windows.Forms.MenuItem();
+            this.menuMoveSectionOneSlotUp = new System.Windows.Forms.MenuItem();
+            this.menuMoveSectionOneSlotDown = new System.Windows.Forms.MenuItem();
+            this.menuMoveSectionUp = new System.Windows.Forms.MenuItem();
+            this.menuLockSlot = new System.Windows.Forms.MenuItem();
+            this.menuLockRoomSlots = new System.Windows.Forms.MenuItem();
+            this.menuLockTimeSlots = new System.Windows.Forms.MenuItem();
+            this.menuUnlockSlot = new System.Windows.Forms.MenuItem();
+            this.menuUnlockRoomSlots = new System.Windows.Forms.MenuItem();
+            this.menuUnlockTimeSlots = new System.Windows.Forms.MenuItem();
+            this.menuExcludeSlotWithCourse = new System.Windows.Forms.MenuItem();
+            this.menuExcludeSlotWithoutCourse = new System.Windows.Forms.MenuItem();
+            this.menuExcludeAllSlot = new System.Windows.Forms.MenuItem();
+            this.menuIncludeSlotWithCourse = new System.Windows.Forms.MenuItem();
+            this.menuIncludeSlotWithoutCourse = new System.Windows.Forms.MenuItem();
+            this.menuIncludeAllSlot = new System.Windows.Forms.MenuItem();
+            this.menuNotAvailableForWholeDay = new System.Windows.Forms.MenuItem();
+            this.menuAvailableForWholeDay = new System.Windows.Forms.MenuItem();
+            this.menuItemAvailablePartOfDayNonStrict = new System.Windows.Forms.MenuItem();
             this.bot = new System.Windows.Forms.MenuItem();
-            this.bow = new System.Windows.Forms.MenuItem();
-            this.bsb = new System.Windows.Forms.MenuItem();
-            this.bsd = new System.Windows.Forms.MenuItem();
-            this.blu = new System.Windows.Forms.MenuItem();
-            this.blw = new System.Windows.Forms.MenuItem();
-            this.bke = new System.Windows.Forms.MenuItem();
-            this.bmw = new System.Windows.Forms.MenuItem();
-            this.bnv = new System.Windows.Forms.MenuItem();
-            this.bos = new System.Windows.Forms.MenuItem();
-            this.bsj = new System.Windows.Forms.MenuItem();
+            this.menuItemRemoveCrossCheckFile = new System.Windows.Forms.MenuItem();
+            this.menuItemPrintHeader = new System.Windows.Forms.MenuItem();
+            this.menuItemPrintFooter = new System.Windows.Forms.MenuItem();
+            this.menuItemHideShowFewLecturers = new System.Windows.Forms.MenuItem();
+            this.menuItemHideShowFewCourseGroups = new System.Windows.Forms.MenuItem();
+            this.menuRemoveRoom = new System.Windows.Forms.MenuItem();
+            this.menuItemCopyLecturerPreferences = new System.Windows.Forms.MenuItem();
+            this.menuItemShowMultipleSlots = new System.Windows.Forms.MenuItem();
+            this.menuItemSelectTaughtCourses = new System.Windows.Forms.MenuItem();
+            this.menuItemPrintFont = new System.Windows.Forms.MenuItem();
             this.CourseTab = new System.Windows.Forms.TabControl();
             this.tpRequirement = new System.Windows.Forms.TabPage();
             this.tpRoomGroups = new System.Windows.Forms.TabPage();
@@ -659,16 +659,16 @@ namespace Scheduler
             this.roomPanel.SuspendLayout();
             this.lecturerToolBar.SuspendLayout();
             this.roomToolBar.SuspendLayout();
-            this.bam.SuspendLayout();
-            this.bas.SuspendLayout();
-            this.bpe.SuspendLayout();
-            this.bqf.SuspendLayout();
+            this.pnlRoomUsage.SuspendLayout();
+            this.pnlDayReport.SuspendLayout();
+            this.pnlRoomDetails.SuspendLayout();
+            this.pnlRoomGroupDetails.SuspendLayout();
             this.pnlAdvancedOption.SuspendLayout();
             this.pnlRoomOption.SuspendLayout();
             this.pnlSettings.SuspendLayout();
             this.pnlReportOptions.SuspendLayout();
             this.requirement.SuspendLayout();
-            this.bpd.SuspendLayout();
+            this.grpRoomTreeDetails.SuspendLayout();
             this.grpIncludeSection.SuspendLayout();
             this.grpLecturerBasedOption.SuspendLayout();
             this.grpRoomBasedOption.SuspendLayout();
@@ -691,46 +691,46 @@ namespace Scheduler
             //
             // cmGroupTree
             //
-            this.bcd.Text = "Section Information";
-            this.bcd.Click += new System.EventHandler(this.menuSectionInfo_Click);
-            this.cmGroupTree.MenuItems.Add(this.bcd);
-            this.bkn.Text = "Trace Section";
-            this.bkn.Click += new System.EventHandler(this.menuTraceSection_Click);
-            this.cmGroupTree.MenuItems.Add(this.bkn);
-            this.bkh.Text = "Edit Section Constraint";
-            this.bkh.Click += new System.EventHandler(this.EditConstraintSection_Click);
-            this.cmGroupTree.MenuItems.Add(this.bkh);
-            this.bcj.Text = "Manual Merge Section";
-            this.bcj.Click += new System.EventHandler(this.ManualMergeSection_Click);
-            this.cmGroupTree.MenuItems.Add(this.bcj);
-            this.bfw.Text = "Edit Group Constraint";
-            this.bfw.Click += new System.EventHandler(this.EditConstraintGroup_Click);
-            this.cmGroupTree.MenuItems.Add(this.bfw);
-            this.bcg.Text = "Rename Group";
-            this.bcg.Click += new System.EventHandler(this.menuRenameGroup_Click);
-            this.cmGroupTree.MenuItems.Add(this.bcg);
-            this.brw.Text = "Inherit Schedule Mode";
-            this.brw.Click += new System.EventHandler(this.inheritScheduleMode);
-            this.cmGroupTree.MenuItems.Add(this.brw);
-            this.brv.Text = "Inherit Distribution Priority";
-            this.brv.Click += new System.EventHandler(this.inheritDistributionPriority);
-            this.cmGroupTree.MenuItems.Add(this.brv);
-            this.bry.Text = "Inherit Room Optimization";
-            this.bry.Click += new System.EventHandler(this.inheritRoomOptimization);
-            this.cmGroupTree.MenuItems.Add(this.bry);
-            this.bkm.Text = "Inherit Schedule Mode (Selected Only)";
-            this.bkm.Click += new System.EventHandler(this.inheritScheduleModeSelectedOnly);
-            this.cmGroupTree.MenuItems.Add(this.bkm);
-            this.bly.Text = "Inherit Span Across Break";
-            this.bly.Click += new System.EventHandler(this.inheritSpanAcrossBreak);
-            this.cmGroupTree.MenuItems.Add(this.bly);
+            this.menuSectionInfo.Text = "Section Information";
+            this.menuSectionInfo.Click += new System.EventHandler(this.menuSectionInfo_Click);
+            this.cmGroupTree.MenuItems.Add(this.menuSectionInfo);
+            this.menuTraceSection.Text = "Trace Section";
+            this.menuTraceSection.Click += new System.EventHandler(this.menuTraceSection_Click);
+            this.cmGroupTree.MenuItems.Add(this.menuTraceSection);
+            this.menuEditSectionConstraint.Text = "Edit Section Constraint";
+            this.menuEditSectionConstraint.Click += new System.EventHandler(this.EditConstraintSection_Click);
+            this.cmGroupTree.MenuItems.Add(this.menuEditSectionConstraint);
+            this.menuManualMergeSection.Text = "Manual Merge Section";
+            this.menuManualMergeSection.Click += new System.EventHandler(this.ManualMergeSection_Click);
+            this.cmGroupTree.MenuItems.Add(this.menuManualMergeSection);
+            this.menuEditGroupConstraint.Text = "Edit Group Constraint";
+            this.menuEditGroupConstraint.Click += new System.EventHandler(this.EditConstraintGroup_Click);
+            this.cmGroupTree.MenuItems.Add(this.menuEditGroupConstraint);
+            this.menuRenameGroup.Text = "Rename Group";
+            this.menuRenameGroup.Click += new System.EventHandler(this.menuRenameGroup_Click);
+            this.cmGroupTree.MenuItems.Add(this.menuRenameGroup);
+            this.menuItemInheritScheduleMode.Text = "Inherit Schedule Mode";
+            this.menuItemInheritScheduleMode.Click += new System.EventHandler(this.inheritScheduleMode);
+            this.cmGroupTree.MenuItems.Add(this.menuItemInheritScheduleMode);
+            this.menuItemInheritDistributionPriority.Text = "Inherit Distribution Priority";
+            this.menuItemInheritDistributionPriority.Click += new System.EventHandler(this.inheritDistributionPriority);
+            this.cmGroupTree.MenuItems.Add(this.menuItemInheritDistributionPriority);
+            this.menuItemInheritRoomOptimization.Text = "Inherit Room Optimization";
+            this.menuItemInheritRoomOptimization.Click += new System.EventHandler(this.inheritRoomOptimization);
+            this.cmGroupTree.MenuItems.Add(this.menuItemInheritRoomOptimization);
+            this.menuInheritScheduleModeSelectedOnly.Text = "Inherit Schedule Mode (Selected Only)";
+            this.menuInheritScheduleModeSelectedOnly.Click += new System.EventHandler(this.inheritScheduleModeSelectedOnly);
+            this.cmGroupTree.MenuItems.Add(this.menuInheritScheduleModeSelectedOnly);
+            this.menuItemInheritSpanAcrossBreak.Text = "Inherit Span Across Break";
+            this.menuItemInheritSpanAcrossBreak.Click += new System.EventHandler(this.inheritSpanAcrossBreak);
+            this.cmGroupTree.MenuItems.Add(this.menuItemInheritSpanAcrossBreak);
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Exclude", new System.EventHandler(this.menuExclude_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Include", new System.EventHandler(this.menuInclude_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Cut event", new System.EventHandler(this.cut_event)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Copy event", new System.EventHandler(this.copy_event)));
-            this.bfh.Text = "Paste";
-            this.bfh.Click += new System.EventHandler(this.paste_event);
-            this.cmGroupTree.MenuItems.Add(this.bfh);
+            this.menuGroupTreePaste.Text = "Paste";
+            this.menuGroupTreePaste.Click += new System.EventHandler(this.paste_event);
+            this.cmGroupTree.MenuItems.Add(this.menuGroupTreePaste);
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Select Constraint Node", new System.EventHandler(this.SelectConstraintNode_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Constraint Slot Assignment", new System.EventHandler(this.RemoveConstraintSlotAssignment_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Reset Constraint", new System.EventHandler(this.resetConstraint_Click)));
@@ -748,15 +748,15 @@ namespace Scheduler
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Purple", new System.EventHandler(this.mnuHighlightColor11_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Clear Highlight", new System.EventHandler(this.mnuClearHighlight_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Clear All Highlight", new System.EventHandler(this.mnuClearAllHighlight_Click)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Pink", new System.EventHandler(this.cyq)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Yellow", new System.EventHandler(this.cyr)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Blue", new System.EventHandler(this.cys)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Orange", new System.EventHandler(this.cyt)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Green", new System.EventHandler(this.cyu)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Violet", new System.EventHandler(this.cyv)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Purple", new System.EventHandler(this.cyw)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Clear Conflict Highlight", new System.EventHandler(this.cyx)));
-            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Clear Highlight and Save State", new System.EventHandler(this.cyy)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Pink", new System.EventHandler(this.mnuHighlightConflictColor5_Click)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Yellow", new System.EventHandler(this.mnuHighlightConflictColor6_Click)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Blue", new System.EventHandler(this.mnuHighlightConflictColor7_Click)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Orange", new System.EventHandler(this.mnuHighlightConflictColor8_Click)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Green", new System.EventHandler(this.mnuHighlightConflictColor9_Click)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Violet", new System.EventHandler(this.mnuHighlightConflictColor10_Click)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Conflicts Purple", new System.EventHandler(this.mnuHighlightConflictColor11_Click)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Clear Conflict Highlight", new System.EventHandler(this.mnuClearConflictHighlight_Click)));
+            this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Clear Highlight and Save State", new System.EventHandler(this.mnuClearHighlightAndSaveState_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Clear Section Highlight", new System.EventHandler(this.menuClearHighlight_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Clear All Highlights", new System.EventHandler(this.ClearHighLight_Click)));
             this.cmGroupTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Check Setting 0", new System.EventHandler(this.checkSetting0_Click)));
@@ -778,39 +778,39 @@ namespace Scheduler
             //
             // cmCourseTree
             //
-            this.biy.Text = "Rename Course Group";
-            this.biy.Click += new System.EventHandler(this.menuRenameCourseGroup_Click);
-            this.cmCourseTree.MenuItems.Add(this.biy);
-            this.biz.Text = "Remove Slot Assignment";
-            this.biz.Click += new System.EventHandler(this.RemoveCourseGroupSlotAssignment_Click);
-            this.cmCourseTree.MenuItems.Add(this.biz);
-            this.bdn.Text = "Change Class Size";
-            this.bdn.Click += new System.EventHandler(this.ChangeClassSizeInGroup_Click);
-            this.cmCourseTree.MenuItems.Add(this.bdn);
-            this.bkr.Text = "Not Available for Whole Day";
-            this.bkr.Click += new System.EventHandler(this.setCourseGroupNotAvailableForWholeDay);
-            this.cmCourseTree.MenuItems.Add(this.bkr);
-            this.bks.Text = "Available for Whole Day";
-            this.bks.Click += new System.EventHandler(this.setCourseGroupAvailableForWholeDay);
-            this.cmCourseTree.MenuItems.Add(this.bks);
-            this.bkt.Text = "Available Part of Day";
-            this.bkt.Click += new System.EventHandler(this.setCourseGroupAvailablePartOfDay);
-            this.cmCourseTree.MenuItems.Add(this.bkt);
-            this.bku.Text = "Available Part of Day (Non Strict)";
-            this.bku.Click += new System.EventHandler(this.setCourseGroupAvailablePartOfDayNonStrict);
-            this.cmCourseTree.MenuItems.Add(this.bku);
-            this.bdl.Text = "Section Information";
-            this.bdl.Click += new System.EventHandler(this.menuGroupSectionInfo_Click);
-            this.cmCourseTree.MenuItems.Add(this.bdl);
-            this.bki.Text = "Edit Section";
-            this.bki.Click += new System.EventHandler(this.EditCourseGroupSection_Click);
-            this.cmCourseTree.MenuItems.Add(this.bki);
-            this.bfb.Text = "Locate in Group Tree";
-            this.bfb.Click += new System.EventHandler(this.locateItemAtCourseGroupEvent);
-            this.cmCourseTree.MenuItems.Add(this.bfb);
-            this.blw.Text = "Hide/Show Course Groups...";
-            this.blw.Click += new System.EventHandler(this.HideShowFewCourseGroupsMenu_Click);
-            this.cmCourseTree.MenuItems.Add(this.blw);
+            this.menuRenameCourseGroup.Text = "Rename Course Group";
+            this.menuRenameCourseGroup.Click += new System.EventHandler(this.menuRenameCourseGroup_Click);
+            this.cmCourseTree.MenuItems.Add(this.menuRenameCourseGroup);
+            this.menuRemoveCourseGroupSlotAssignment.Text = "Remove Slot Assignment";
+            this.menuRemoveCourseGroupSlotAssignment.Click += new System.EventHandler(this.RemoveCourseGroupSlotAssignment_Click);
+            this.cmCourseTree.MenuItems.Add(this.menuRemoveCourseGroupSlotAssignment);
+            this.menuChangeClassSize.Text = "Change Class Size";
+            this.menuChangeClassSize.Click += new System.EventHandler(this.ChangeClassSizeInGroup_Click);
+            this.cmCourseTree.MenuItems.Add(this.menuChangeClassSize);
+            this.menuNotAvailableForWholeDay.Text = "Not Available for Whole Day";
+            this.menuNotAvailableForWholeDay.Click += new System.EventHandler(this.setCourseGroupNotAvailableForWholeDay);
+            this.cmCourseTree.MenuItems.Add(this.menuNotAvailableForWholeDay);
+            this.menuAvailableForWholeDay.Text = "Available for Whole Day";
+            this.menuAvailableForWholeDay.Click += new System.EventHandler(this.setCourseGroupAvailableForWholeDay);
+            this.cmCourseTree.MenuItems.Add(this.menuAvailableForWholeDay);
+            this.menuAvailablePartOfDay.Text = "Available Part of Day";
+            this.menuAvailablePartOfDay.Click += new System.EventHandler(this.setCourseGroupAvailablePartOfDay);
+            this.cmCourseTree.MenuItems.Add(this.menuAvailablePartOfDay);
+            this.menuItemAvailablePartOfDayNonStrict.Text = "Available Part of Day (Non Strict)";
+            this.menuItemAvailablePartOfDayNonStrict.Click += new System.EventHandler(this.setCourseGroupAvailablePartOfDayNonStrict);
+            this.cmCourseTree.MenuItems.Add(this.menuItemAvailablePartOfDayNonStrict);
+            this.menuGroupSectionInfo.Text = "Section Information";
+            this.menuGroupSectionInfo.Click += new System.EventHandler(this.menuGroupSectionInfo_Click);
+            this.cmCourseTree.MenuItems.Add(this.menuGroupSectionInfo);
+            this.menuEditCourseGroupSection.Text = "Edit Section";
+            this.menuEditCourseGroupSection.Click += new System.EventHandler(this.EditCourseGroupSection_Click);
+            this.cmCourseTree.MenuItems.Add(this.menuEditCourseGroupSection);
+            this.menuLocateInGroupTree.Text = "Locate in Group Tree";
+            this.menuLocateInGroupTree.Click += new System.EventHandler(this.locateItemAtCourseGroupEvent);
+            this.cmCourseTree.MenuItems.Add(this.menuLocateInGroupTree);
+            this.menuItemHideShowFewCourseGroups.Text = "Hide/Show Course Groups...";
+            this.menuItemHideShowFewCourseGroups.Click += new System.EventHandler(this.HideShowFewCourseGroupsMenu_Click);
+            this.cmCourseTree.MenuItems.Add(this.menuItemHideShowFewCourseGroups);
             this.cmCourseTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Group Exclude", new System.EventHandler(this.menuGroupExclude_Click)));
             this.cmCourseTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Group Include", new System.EventHandler(this.menuGroupInclude_Click)));
             this.cmCourseTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Course Group", new System.EventHandler(this.HideCourseGroup_Click)));
@@ -833,15 +833,15 @@ namespace Scheduler
             //
             // cmLecturerList
             //
-            this.bmw.Text = "Copy Lecturer Preferences...";
-            this.bmw.Click += new System.EventHandler(this.openCopyLecturerPreferencesForm);
-            this.cmLecturerList.MenuItems.Add(this.bmw);
-            this.blu.Text = "Hide/Show Lecturers...";
-            this.blu.Click += new System.EventHandler(this.HideShowFewLecturersMenu_Click);
-            this.cmLecturerList.MenuItems.Add(this.blu);
-            this.bos.Text = "Select Taught Courses";
-            this.bos.Click += new System.EventHandler(this.SelectTaughtCourseForSelectedLecturer);
-            this.cmLecturerList.MenuItems.Add(this.bos);
+            this.menuItemCopyLecturerPreferences.Text = "Copy Lecturer Preferences...";
+            this.menuItemCopyLecturerPreferences.Click += new System.EventHandler(this.openCopyLecturerPreferencesForm);
+            this.cmLecturerList.MenuItems.Add(this.menuItemCopyLecturerPreferences);
+            this.menuItemHideShowFewLecturers.Text = "Hide/Show Lecturers...";
+            this.menuItemHideShowFewLecturers.Click += new System.EventHandler(this.HideShowFewLecturersMenu_Click);
+            this.cmLecturerList.MenuItems.Add(this.menuItemHideShowFewLecturers);
+            this.menuItemSelectTaughtCourses.Text = "Select Taught Courses";
+            this.menuItemSelectTaughtCourses.Click += new System.EventHandler(this.SelectTaughtCourseForSelectedLecturer);
+            this.cmLecturerList.MenuItems.Add(this.menuItemSelectTaughtCourses);
             this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Lecturer Preferences", new System.EventHandler(this.cmdLecturerPreferences_Click)));
             this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Check All", new System.EventHandler(this.checkAll)));
             this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Normal Select Course Option", new System.EventHandler(this.normalSelectCourseOption)));
@@ -873,15 +873,15 @@ namespace Scheduler
             this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Show Lecturer Section In View", new System.EventHandler(this.ShowLecturerSectionInView_Click)));
             this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Lecturer Section In View", new System.EventHandler(this.HideLecturerSectionInView_Click)));
             this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Show All Lecturer Sections In View", new System.EventHandler(this.ShowAllLecturerSectionsInView_Click)));
-            this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Section Slot Assignment", new System.EventHandler(this.cwy)));
-            this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove All Slot Assignment of Lecturer", new System.EventHandler(this.cwz)));
-            this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Replace Lecturer...", new System.EventHandler(this.cyh)));
+            this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Section Slot Assignment", new System.EventHandler(this.RemoveLecturerSectionSlotAssignment_Click)));
+            this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove All Slot Assignment of Lecturer", new System.EventHandler(this.RemoveAllLecturerSlotAssignment_Click)));
+            this.cmLecturerList.MenuItems.Add(new System.Windows.Forms.MenuItem("Replace Lecturer...", new System.EventHandler(this.replaceLecturer_Click)));
             //
             // cmCourseList
             //
-            this.bqs.Text = "Manual Merge Section";
-            this.bqs.Click += new System.EventHandler(this.manualMergeSection);
-            this.cmCourseList.MenuItems.Add(this.bqs);
+            this.menuItemManualMergeSection.Text = "Manual Merge Section";
+            this.menuItemManualMergeSection.Click += new System.EventHandler(this.manualMergeSection);
+            this.cmCourseList.MenuItems.Add(this.menuItemManualMergeSection);
             this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Show Section Info", new System.EventHandler(this.showSectionInfo)));
             this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Include Section", new System.EventHandler(this.includeSection)));
             this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Exclude Section", new System.EventHandler(this.excludeSection)));
@@ -900,96 +900,96 @@ namespace Scheduler
             this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Replace Course Lecturer", new System.EventHandler(this.ReplaceCourseLecturer_Click)));
             this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Course Lecturer", new System.EventHandler(this.RemoveCourseLecturer_Click)));
             this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Delete Course", new System.EventHandler(this.DeleteCourse_Click)));
-            this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Section Slot Assignment", new System.EventHandler(this.cxa)));
-            this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove All Slot Assignment in Course", new System.EventHandler(this.cxb)));
+            this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Section Slot Assignment", new System.EventHandler(this.RemoveCourseSectionSlotAssignment_Click)));
+            this.cmCourseList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove All Slot Assignment in Course", new System.EventHandler(this.RemoveAllCourseSlotAssignment_Click)));
             //
-            // ayn
+            // cmDaySchedule
             //
-            this.bgd.Text = "Exclude Slot With Course";
-            this.bgd.Click += new System.EventHandler(this.excludeSlotWithCourse);
-            this.ayn.MenuItems.Add(this.bgd);
-            this.bge.Text = "Exclude Slot Without Course";
-            this.bge.Click += new System.EventHandler(this.excludeSlotWithoutCourse);
-            this.ayn.MenuItems.Add(this.bge);
-            this.bgf.Text = "Exclude All Slot";
-            this.bgf.Click += new System.EventHandler(this.excludeAllSlot);
-            this.ayn.MenuItems.Add(this.bgf);
-            this.bgk.Text = "Include Slot With Course";
-            this.bgk.Click += new System.EventHandler(this.includeSlotWithCourse);
-            this.ayn.MenuItems.Add(this.bgk);
-            this.bgl.Text = "Include Slot Without Course";
-            this.bgl.Click += new System.EventHandler(this.includeSlotWithoutCourse);
-            this.ayn.MenuItems.Add(this.bgl);
-            this.bgm.Text = "Include All Slot";
-            this.bgm.Click += new System.EventHandler(this.includeAllSlot);
-            this.ayn.MenuItems.Add(this.bgm);
-            this.bgt.Text = "Lock Slot";
-            this.bgt.Click += new System.EventHandler(this.lockSlot_Click);
-            this.ayn.MenuItems.Add(this.bgt);
-            this.bgu.Text = "Lock Room Slots";
-            this.bgu.Click += new System.EventHandler(this.lockRoomSlots_Click);
-            this.ayn.MenuItems.Add(this.bgu);
-            this.bgv.Text = "Lock Time Slots";
-            this.bgv.Click += new System.EventHandler(this.lockTimeSlots_Click);
-            this.ayn.MenuItems.Add(this.bgv);
-            this.bha.Text = "Unlock Slot";
-            this.bha.Click += new System.EventHandler(this.unlockSlot_Click);
-            this.ayn.MenuItems.Add(this.bha);
-            this.bhb.Text = "Unlock Room Slots";
-            this.bhb.Click += new System.EventHandler(this.unlockRoomSlots_Click);
-            this.ayn.MenuItems.Add(this.bhb);
-            this.bhc.Text = "Unlock Time Slots";
-            this.bhc.Click += new System.EventHandler(this.unlockTimeSlots_Click);
-            this.ayn.MenuItems.Add(this.bhc);
-            this.bfj.Text = "Tool Move Section One Slot Up";
-            this.bfj.Click += new System.EventHandler(this.ToolMoveSectionOneSlotUp_Click);
-            this.ayn.MenuItems.Add(this.bfj);
-            this.bfl.Text = "Tool Move Section One Slot Down";
-            this.bfl.Click += new System.EventHandler(this.ToolMoveSectionOneSlotDown_Click);
-            this.ayn.MenuItems.Add(this.bfl);
-            this.bfm.Text = "Tool Move Section Up";
-            this.bfm.Click += new System.EventHandler(this.ToolMoveSectionUp_Click);
-            this.ayn.MenuItems.Add(this.bfm);
-            this.bnv.Text = "Show Multiple Slots";
-            this.bnv.Click += new System.EventHandler(this.enableShowMultipleEvent);
-            this.ayn.MenuItems.Add(this.bnv);
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Manual Add Course", new System.EventHandler(this.manualAddCourse_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Tool Move Section Down", new System.EventHandler(this.ToolMoveSectionDown_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Exclude All Today", new System.EventHandler(this.excludeAllToday)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Include All Today", new System.EventHandler(this.includeAllToday)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Include All Slots", new System.EventHandler(this.includeAllSlots)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Lock Today Courses", new System.EventHandler(this.lockTodayCourses)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Unlock Today Courses", new System.EventHandler(this.unlockTodayCourses)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Lock All Courses", new System.EventHandler(this.lockAllCourses)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Unlock All Courses", new System.EventHandler(this.unlockAllCourses)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Slot From Event", new System.EventHandler(this.removeSlotFromEvent)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Day From Event", new System.EventHandler(this.removeDayFromEvent)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Room From Event", new System.EventHandler(this.removeRoomFromEvent)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove From Whole Table Event", new System.EventHandler(this.removeFromWholeTableEvent)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove From Timetable Event", new System.EventHandler(this.removeFromTimetableEvent)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Locate Item At Schedule", new System.EventHandler(this.locateItemAtSchedule)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Exclude Section", new System.EventHandler(this.toolExcludeSection_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Include Section", new System.EventHandler(this.toolIncludeSection_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Clear", new System.EventHandler(this.toolHighlightSectionClear_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Pink", new System.EventHandler(this.toolHighlightSectionPink_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Yellow", new System.EventHandler(this.toolHighlightSectionYellow_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Blue", new System.EventHandler(this.toolHighlightSectionBlue_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Orange", new System.EventHandler(this.toolHighlightSectionOrange_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Green", new System.EventHandler(this.toolHighlightSectionGreen_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Violet", new System.EventHandler(this.toolHighlightSectionViolet_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Purple", new System.EventHandler(this.toolHighlightSectionPurple_Click)));
-            this.ayn.MenuItems.Add(new System.Windows.Forms.MenuItem("Btn Find Lecturer", new System.EventHandler(this.BtnFindLecturer_Click)));
+            this.menuExcludeSlotWithCourse.Text = "Exclude Slot With Course";
+            this.menuExcludeSlotWithCourse.Click += new System.EventHandler(this.excludeSlotWithCourse);
+            this.cmDaySchedule.MenuItems.Add(this.menuExcludeSlotWithCourse);
+            this.menuExcludeSlotWithoutCourse.Text = "Exclude Slot Without Course";
+            this.menuExcludeSlotWithoutCourse.Click += new System.EventHandler(this.excludeSlotWithoutCourse);
+            this.cmDaySchedule.MenuItems.Add(this.menuExcludeSlotWithoutCourse);
+            this.menuExcludeAllSlot.Text = "Exclude All Slot";
+            this.menuExcludeAllSlot.Click += new System.EventHandler(this.excludeAllSlot);
+            this.cmDaySchedule.MenuItems.Add(this.menuExcludeAllSlot);
+            this.menuIncludeSlotWithCourse.Text = "Include Slot With Course";
+            this.menuIncludeSlotWithCourse.Click += new System.EventHandler(this.includeSlotWithCourse);
+            this.cmDaySchedule.MenuItems.Add(this.menuIncludeSlotWithCourse);
+            this.menuIncludeSlotWithoutCourse.Text = "Include Slot Without Course";
+            this.menuIncludeSlotWithoutCourse.Click += new System.EventHandler(this.includeSlotWithoutCourse);
+            this.cmDaySchedule.MenuItems.Add(this.menuIncludeSlotWithoutCourse);
+            this.menuIncludeAllSlot.Text = "Include All Slot";
+            this.menuIncludeAllSlot.Click += new System.EventHandler(this.includeAllSlot);
+            this.cmDaySchedule.MenuItems.Add(this.menuIncludeAllSlot);
+            this.menuLockSlot.Text = "Lock Slot";
+            this.menuLockSlot.Click += new System.EventHandler(this.lockSlot_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuLockSlot);
+            this.menuLockRoomSlots.Text = "Lock Room Slots";
+            this.menuLockRoomSlots.Click += new System.EventHandler(this.lockRoomSlots_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuLockRoomSlots);
+            this.menuLockTimeSlots.Text = "Lock Time Slots";
+            this.menuLockTimeSlots.Click += new System.EventHandler(this.lockTimeSlots_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuLockTimeSlots);
+            this.menuUnlockSlot.Text = "Unlock Slot";
+            this.menuUnlockSlot.Click += new System.EventHandler(this.unlockSlot_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuUnlockSlot);
+            this.menuUnlockRoomSlots.Text = "Unlock Room Slots";
+            this.menuUnlockRoomSlots.Click += new System.EventHandler(this.unlockRoomSlots_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuUnlockRoomSlots);
+            this.menuUnlockTimeSlots.Text = "Unlock Time Slots";
+            this.menuUnlockTimeSlots.Click += new System.EventHandler(this.unlockTimeSlots_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuUnlockTimeSlots);
+            this.menuMoveSectionOneSlotUp.Text = "Tool Move Section One Slot Up";
+            this.menuMoveSectionOneSlotUp.Click += new System.EventHandler(this.ToolMoveSectionOneSlotUp_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuMoveSectionOneSlotUp);
+            this.menuMoveSectionOneSlotDown.Text = "Tool Move Section One Slot Down";
+            this.menuMoveSectionOneSlotDown.Click += new System.EventHandler(this.ToolMoveSectionOneSlotDown_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuMoveSectionOneSlotDown);
+            this.menuMoveSectionUp.Text = "Tool Move Section Up";
+            this.menuMoveSectionUp.Click += new System.EventHandler(this.ToolMoveSectionUp_Click);
+            this.cmDaySchedule.MenuItems.Add(this.menuMoveSectionUp);
+            this.menuItemShowMultipleSlots.Text = "Show Multiple Slots";
+            this.menuItemShowMultipleSlots.Click += new System.EventHandler(this.enableShowMultipleEvent);
+            this.cmDaySchedule.MenuItems.Add(this.menuItemShowMultipleSlots);
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Manual Add Course", new System.EventHandler(this.manualAddCourse_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Tool Move Section Down", new System.EventHandler(this.ToolMoveSectionDown_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Exclude All Today", new System.EventHandler(this.excludeAllToday)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Include All Today", new System.EventHandler(this.includeAllToday)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Include All Slots", new System.EventHandler(this.includeAllSlots)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Lock Today Courses", new System.EventHandler(this.lockTodayCourses)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Unlock Today Courses", new System.EventHandler(this.unlockTodayCourses)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Lock All Courses", new System.EventHandler(this.lockAllCourses)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Unlock All Courses", new System.EventHandler(this.unlockAllCourses)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Slot From Event", new System.EventHandler(this.removeSlotFromEvent)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Day From Event", new System.EventHandler(this.removeDayFromEvent)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove Room From Event", new System.EventHandler(this.removeRoomFromEvent)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove From Whole Table Event", new System.EventHandler(this.removeFromWholeTableEvent)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove From Timetable Event", new System.EventHandler(this.removeFromTimetableEvent)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Locate Item At Schedule", new System.EventHandler(this.locateItemAtSchedule)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Exclude Section", new System.EventHandler(this.toolExcludeSection_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Include Section", new System.EventHandler(this.toolIncludeSection_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Clear", new System.EventHandler(this.toolHighlightSectionClear_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Pink", new System.EventHandler(this.toolHighlightSectionPink_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Yellow", new System.EventHandler(this.toolHighlightSectionYellow_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Blue", new System.EventHandler(this.toolHighlightSectionBlue_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Orange", new System.EventHandler(this.toolHighlightSectionOrange_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Green", new System.EventHandler(this.toolHighlightSectionGreen_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Violet", new System.EventHandler(this.toolHighlightSectionViolet_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Highlight Section Purple", new System.EventHandler(this.toolHighlightSectionPurple_Click)));
+            this.cmDaySchedule.MenuItems.Add(new System.Windows.Forms.MenuItem("Btn Find Lecturer", new System.EventHandler(this.BtnFindLecturer_Click)));
             //
             // cmRoomTree
             //
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Room Details", new System.EventHandler(this.cmdRoomDetails_Click)));
-            this.bke.Text = "Remove Room";
-            this.bke.Click += new System.EventHandler(this.ProcessSchedule_Click);
-            this.cmRoomTree.MenuItems.Add(this.bke);
+            this.menuRemoveRoom.Text = "Remove Room";
+            this.menuRemoveRoom.Click += new System.EventHandler(this.ProcessSchedule_Click);
+            this.cmRoomTree.MenuItems.Add(this.menuRemoveRoom);
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Room", new System.EventHandler(this.OptionOn_Click)));
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Show Room", new System.EventHandler(this.OptionOff_Click)));
-            this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Rooms in Group", new System.EventHandler(this.cyf)));
-            this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Show Rooms in Group", new System.EventHandler(this.cyg)));
+            this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Rooms in Group", new System.EventHandler(this.hideRoomsInGroup_Click)));
+            this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Show Rooms in Group", new System.EventHandler(this.showRoomsInGroup_Click)));
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Show All Rooms", new System.EventHandler(this.ShowAllRooms_Click)));
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide All Rooms", new System.EventHandler(this.HideAllRooms_Click)));
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide/Show Rooms...", new System.EventHandler(this.HideShowFewRooms_Click)));
@@ -1001,17 +1001,17 @@ namespace Scheduler
             //
             // cmRoomGroupList
             //
-            this.cmRoomGroupList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove from Group", new System.EventHandler(this.cyn)));
-            this.cmRoomGroupList.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Room", new System.EventHandler(this.cyo)));
+            this.cmRoomGroupList.MenuItems.Add(new System.Windows.Forms.MenuItem("Remove from Group", new System.EventHandler(this.removeFromGroup_Click)));
+            this.cmRoomGroupList.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Room", new System.EventHandler(this.roomGroupListHideRoom_Click)));
             //
             // cmCrossCheck
             //
             this.bot.Text = "Edit Cross Check Files...";
             this.bot.Click += new System.EventHandler(this.EditCrossCheckFiles_Click);
             this.cmCrossCheck.MenuItems.Add(this.bot);
-            this.bow.Text = "Remove Cross Check File";
-            this.bow.Click += new System.EventHandler(this.RemoveCrossCheckFile_Click);
-            this.cmCrossCheck.MenuItems.Add(this.bow);
+            this.menuItemRemoveCrossCheckFile.Text = "Remove Cross Check File";
+            this.menuItemRemoveCrossCheckFile.Click += new System.EventHandler(this.RemoveCrossCheckFile_Click);
+            this.cmCrossCheck.MenuItems.Add(this.menuItemRemoveCrossCheckFile);
             //
             // cmScheduledList
             //
@@ -1021,15 +1021,15 @@ namespace Scheduler
             //
             // cmReport
             //
-            this.bsb.Text = "Print Header...";
-            this.bsb.Click += new System.EventHandler(this.openPrintHeaderForm);
-            this.cmReport.MenuItems.Add(this.bsb);
-            this.bsd.Text = "Print Footer...";
-            this.bsd.Click += new System.EventHandler(this.openPrintFooterForm);
-            this.cmReport.MenuItems.Add(this.bsd);
-            this.bsj.Text = "Print Font...";
-            this.bsj.Click += new System.EventHandler(this.openFontDialog);
-            this.cmReport.MenuItems.Add(this.bsj);
+            this.menuItemPrintHeader.Text = "Print Header...";
+            this.menuItemPrintHeader.Click += new System.EventHandler(this.openPrintHeaderForm);
+            this.cmReport.MenuItems.Add(this.menuItemPrintHeader);
+            this.menuItemPrintFooter.Text = "Print Footer...";
+            this.menuItemPrintFooter.Click += new System.EventHandler(this.openPrintFooterForm);
+            this.cmReport.MenuItems.Add(this.menuItemPrintFooter);
+            this.menuItemPrintFont.Text = "Print Font...";
+            this.menuItemPrintFont.Click += new System.EventHandler(this.openFontDialog);
+            this.cmReport.MenuItems.Add(this.menuItemPrintFont);
             //
             // imageList: blank placeholders for the trees' image indexes (0 to 13) and the drag image (Images[2])
             //
@@ -1088,7 +1088,7 @@ namespace Scheduler
             //
             this.tpCourseGroups.Name = "tpCourseGroups";
             this.tpCourseGroups.Text = "Course Group";
-            this.tpCourseGroups.Controls.Add(this.brg);
+            this.tpCourseGroups.Controls.Add(this.toolBarCourseTree);
             this.tpCourseGroups.Controls.Add(this.CourseTreeView);
             //
             // tpCourses
@@ -1103,13 +1103,13 @@ namespace Scheduler
             this.tpLecturers.Name = "tpLecturers";
             this.tpLecturers.Text = "Lecturer";
             this.tpLecturers.Controls.Add(this.toolBarLecturerList);
-            this.tpLecturers.Controls.Add(this.axc);
+            this.tpLecturers.Controls.Add(this.lecturerSectionListView);
             //
             // tpRooms
             //
             this.tpRooms.Name = "tpRooms";
             this.tpRooms.Text = "Room";
-            this.tpRooms.Controls.Add(this.atz);
+            this.tpRooms.Controls.Add(this.toolBarRoomList);
             this.tpRooms.Controls.Add(this.RoomListView);
             //
             // tpSettings
@@ -1174,20 +1174,20 @@ namespace Scheduler
             this.courseList.Location = new System.Drawing.Point(0, 42);
             this.courseList.Size = new System.Drawing.Size(860, 420);
             //
-            // axc
+            // lecturerSectionListView
             //
-            this.axc.Name = "axc";
-            this.axc.View = System.Windows.Forms.View.Details;
-            this.axc.FullRowSelect = true;
-            this.axc.HideSelection = false;
-            this.axc.MultiSelect = false;
-            this.axc.ContextMenu = this.cmLecturerList;
-            this.axc.Columns.Add("No", 100);
-            this.axc.Columns.Add("Lecturer", 100);
-            this.axc.Columns.Add("Course", 100);
-            this.axc.Columns.Add("Section", 100);
-            this.axc.Location = new System.Drawing.Point(0, 42);
-            this.axc.Size = new System.Drawing.Size(860, 530);
+            this.lecturerSectionListView.Name = "lecturerSectionListView";
+            this.lecturerSectionListView.View = System.Windows.Forms.View.Details;
+            this.lecturerSectionListView.FullRowSelect = true;
+            this.lecturerSectionListView.HideSelection = false;
+            this.lecturerSectionListView.MultiSelect = false;
+            this.lecturerSectionListView.ContextMenu = this.cmLecturerList;
+            this.lecturerSectionListView.Columns.Add("No", 100);
+            this.lecturerSectionListView.Columns.Add("Lecturer", 100);
+            this.lecturerSectionListView.Columns.Add("Course", 100);
+            this.lecturerSectionListView.Columns.Add("Section", 100);
+            this.lecturerSectionListView.Location = new System.Drawing.Point(0, 42);
+            this.lecturerSectionListView.Size = new System.Drawing.Size(860, 530);
             //
             // roomDetailView
             //
@@ -1235,71 +1235,71 @@ namespace Scheduler
             this.BreakTimeList.Location = new System.Drawing.Point(150, 309);
             this.BreakTimeList.Size = new System.Drawing.Size(610, 90);
             //
-            // bjy
+            // crossCheckFileList
             //
-            this.bjy.Name = "bjy";
-            this.bjy.View = System.Windows.Forms.View.Details;
-            this.bjy.FullRowSelect = true;
-            this.bjy.HideSelection = false;
-            this.bjy.MultiSelect = false;
-            this.bjy.ContextMenu = this.cmCrossCheck;
-            this.bjy.Columns.Add("Timetable", 100);
-            this.bjy.Columns.Add("Date Created", 100);
-            this.bjy.Location = new System.Drawing.Point(150, 570);
-            this.bjy.Size = new System.Drawing.Size(610, 80);
+            this.crossCheckFileList.Name = "crossCheckFileList";
+            this.crossCheckFileList.View = System.Windows.Forms.View.Details;
+            this.crossCheckFileList.FullRowSelect = true;
+            this.crossCheckFileList.HideSelection = false;
+            this.crossCheckFileList.MultiSelect = false;
+            this.crossCheckFileList.ContextMenu = this.cmCrossCheck;
+            this.crossCheckFileList.Columns.Add("Timetable", 100);
+            this.crossCheckFileList.Columns.Add("Date Created", 100);
+            this.crossCheckFileList.Location = new System.Drawing.Point(150, 570);
+            this.crossCheckFileList.Size = new System.Drawing.Size(610, 80);
             //
-            // bpx
+            // groupRoomListView
             //
-            this.bpx.Name = "bpx";
-            this.bpx.View = System.Windows.Forms.View.Details;
-            this.bpx.FullRowSelect = true;
-            this.bpx.HideSelection = false;
-            this.bpx.MultiSelect = false;
-            this.bpx.ContextMenu = this.cmRoomGroupList;
-            this.bpx.Columns.Add("Room Code", 100);
-            this.bpx.Columns.Add("Room Name", 100);
-            this.bpx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupRoomListView.Name = "groupRoomListView";
+            this.groupRoomListView.View = System.Windows.Forms.View.Details;
+            this.groupRoomListView.FullRowSelect = true;
+            this.groupRoomListView.HideSelection = false;
+            this.groupRoomListView.MultiSelect = false;
+            this.groupRoomListView.ContextMenu = this.cmRoomGroupList;
+            this.groupRoomListView.Columns.Add("Room Code", 100);
+            this.groupRoomListView.Columns.Add("Room Name", 100);
+            this.groupRoomListView.Dock = System.Windows.Forms.DockStyle.Fill;
             //
-            // ayg
+            // failureList
             //
-            this.ayg.Name = "ayg";
-            this.ayg.View = System.Windows.Forms.View.Details;
-            this.ayg.FullRowSelect = true;
-            this.ayg.HideSelection = false;
-            this.ayg.MultiSelect = false;
-            this.ayg.ContextMenu = this.cmScheduledList;
-            this.ayg.Columns.Add("No", 40);
-            this.ayg.Columns.Add("Course", 70);
-            this.ayg.Columns.Add("Course Name", 100);
-            this.ayg.Columns.Add("Section", 60);
-            this.ayg.Columns.Add("Reason", 200);
-            this.ayg.Location = new System.Drawing.Point(5, 225);
-            this.ayg.Size = new System.Drawing.Size(255, 200);
+            this.failureList.Name = "failureList";
+            this.failureList.View = System.Windows.Forms.View.Details;
+            this.failureList.FullRowSelect = true;
+            this.failureList.HideSelection = false;
+            this.failureList.MultiSelect = false;
+            this.failureList.ContextMenu = this.cmScheduledList;
+            this.failureList.Columns.Add("No", 40);
+            this.failureList.Columns.Add("Course", 70);
+            this.failureList.Columns.Add("Course Name", 100);
+            this.failureList.Columns.Add("Section", 60);
+            this.failureList.Columns.Add("Reason", 200);
+            this.failureList.Location = new System.Drawing.Point(5, 225);
+            this.failureList.Size = new System.Drawing.Size(255, 200);
             //
-            // aza
+            // archivedFailureList
             //
-            this.aza.Name = "aza";
-            this.aza.View = System.Windows.Forms.View.Details;
-            this.aza.FullRowSelect = true;
-            this.aza.HideSelection = false;
-            this.aza.MultiSelect = false;
-            this.aza.Columns.Add("Section", 100);
-            this.aza.Columns.Add("Slot", 100);
-            this.aza.Location = new System.Drawing.Point(265, 225);
-            this.aza.Size = new System.Drawing.Size(255, 200);
+            this.archivedFailureList.Name = "archivedFailureList";
+            this.archivedFailureList.View = System.Windows.Forms.View.Details;
+            this.archivedFailureList.FullRowSelect = true;
+            this.archivedFailureList.HideSelection = false;
+            this.archivedFailureList.MultiSelect = false;
+            this.archivedFailureList.Columns.Add("Section", 100);
+            this.archivedFailureList.Columns.Add("Slot", 100);
+            this.archivedFailureList.Location = new System.Drawing.Point(265, 225);
+            this.archivedFailureList.Size = new System.Drawing.Size(255, 200);
             //
-            // bsm
+            // failureListBackup
             //
-            this.bsm.Name = "bsm";
-            this.bsm.View = System.Windows.Forms.View.Details;
-            this.bsm.FullRowSelect = true;
-            this.bsm.HideSelection = false;
-            this.bsm.MultiSelect = false;
-            this.bsm.Columns.Add("Section", 100);
-            this.bsm.Columns.Add("Slot", 100);
-            this.bsm.Location = new System.Drawing.Point(5, 430);
-            this.bsm.Size = new System.Drawing.Size(255, 100);
-            this.bsm.Visible = false;
+            this.failureListBackup.Name = "failureListBackup";
+            this.failureListBackup.View = System.Windows.Forms.View.Details;
+            this.failureListBackup.FullRowSelect = true;
+            this.failureListBackup.HideSelection = false;
+            this.failureListBackup.MultiSelect = false;
+            this.failureListBackup.Columns.Add("Section", 100);
+            this.failureListBackup.Columns.Add("Slot", 100);
+            this.failureListBackup.Location = new System.Drawing.Point(5, 430);
+            this.failureListBackup.Size = new System.Drawing.Size(255, 100);
+            this.failureListBackup.Visible = false;
             //
             // timeListView
             //
@@ -1502,19 +1502,19 @@ namespace Scheduler
             this.toolBarCourseList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Show Lecturer"));
             this.toolBarCourseList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Hide Lecturer"));
             //
-            // brg
+            // toolBarCourseTree
             //
-            this.brg.Name = "brg";
-            this.brg.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.brg.ShowToolTips = true;
-            this.brg.TextAlign = System.Windows.Forms.ToolBarTextAlign.Right;
-            this.brg.Dock = System.Windows.Forms.DockStyle.Top;
-            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Course"));
-            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Edit"));
-            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Delete"));
-            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Group"));
-            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Refresh"));
-            this.brg.Buttons.Add(new System.Windows.Forms.ToolBarButton("Expand All"));
+            this.toolBarCourseTree.Name = "toolBarCourseTree";
+            this.toolBarCourseTree.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
+            this.toolBarCourseTree.ShowToolTips = true;
+            this.toolBarCourseTree.TextAlign = System.Windows.Forms.ToolBarTextAlign.Right;
+            this.toolBarCourseTree.Dock = System.Windows.Forms.DockStyle.Top;
+            this.toolBarCourseTree.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Course"));
+            this.toolBarCourseTree.Buttons.Add(new System.Windows.Forms.ToolBarButton("Edit"));
+            this.toolBarCourseTree.Buttons.Add(new System.Windows.Forms.ToolBarButton("Delete"));
+            this.toolBarCourseTree.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Group"));
+            this.toolBarCourseTree.Buttons.Add(new System.Windows.Forms.ToolBarButton("Refresh"));
+            this.toolBarCourseTree.Buttons.Add(new System.Windows.Forms.ToolBarButton("Expand All"));
             //
             // toolBarLecturerList
             //
@@ -1528,19 +1528,19 @@ namespace Scheduler
             this.toolBarLecturerList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Move Up"));
             this.toolBarLecturerList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Refresh"));
             //
-            // atz
+            // toolBarRoomList
             //
-            this.atz.Name = "atz";
-            this.atz.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.atz.ShowToolTips = true;
-            this.atz.TextAlign = System.Windows.Forms.ToolBarTextAlign.Right;
-            this.atz.Dock = System.Windows.Forms.DockStyle.Top;
-            this.atz.Buttons.Add(new System.Windows.Forms.ToolBarButton("Room Management"));
-            this.atz.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Group"));
-            this.atz.Buttons.Add(new System.Windows.Forms.ToolBarButton("Remove"));
-            this.atz.Buttons.Add(new System.Windows.Forms.ToolBarButton("Remove All"));
-            this.atz.Buttons.Add(new System.Windows.Forms.ToolBarButton("Expand"));
-            this.atz.Buttons.Add(new System.Windows.Forms.ToolBarButton("Refresh"));
+            this.toolBarRoomList.Name = "toolBarRoomList";
+            this.toolBarRoomList.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
+            this.toolBarRoomList.ShowToolTips = true;
+            this.toolBarRoomList.TextAlign = System.Windows.Forms.ToolBarTextAlign.Right;
+            this.toolBarRoomList.Dock = System.Windows.Forms.DockStyle.Top;
+            this.toolBarRoomList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Room Management"));
+            this.toolBarRoomList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Add Group"));
+            this.toolBarRoomList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Remove"));
+            this.toolBarRoomList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Remove All"));
+            this.toolBarRoomList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Expand"));
+            this.toolBarRoomList.Buttons.Add(new System.Windows.Forms.ToolBarButton("Refresh"));
             //
             // groupRequirementPanel
             //
@@ -1558,9 +1558,9 @@ namespace Scheduler
             this.groupList.Size = new System.Drawing.Size(530, 550);
             this.groupList.Controls.Add(this.requirement);
             this.groupList.Controls.Add(this.constraintList);
-            this.groupList.Controls.Add(this.ayg);
-            this.groupList.Controls.Add(this.aza);
-            this.groupList.Controls.Add(this.bsm);
+            this.groupList.Controls.Add(this.failureList);
+            this.groupList.Controls.Add(this.archivedFailureList);
+            this.groupList.Controls.Add(this.failureListBackup);
             //
             // roomPanel
             //
@@ -1585,37 +1585,37 @@ namespace Scheduler
             this.roomToolBar.Size = new System.Drawing.Size(540, 270);
             this.roomToolBar.Controls.Add(this.roomListView);
             //
-            // bam
+            // pnlRoomUsage
             //
-            this.bam.Name = "bam";
-            this.bam.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bam.AutoScroll = true;
+            this.pnlRoomUsage.Name = "pnlRoomUsage";
+            this.pnlRoomUsage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlRoomUsage.AutoScroll = true;
             //
-            // bas
+            // pnlDayReport
             //
-            this.bas.Name = "bas";
-            this.bas.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bas.AutoScroll = true;
+            this.pnlDayReport.Name = "pnlDayReport";
+            this.pnlDayReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlDayReport.AutoScroll = true;
             //
-            // bpe
+            // pnlRoomDetails
             //
-            this.bpe.Name = "bpe";
-            this.bpe.Location = new System.Drawing.Point(10, 20);
-            this.bpe.Size = new System.Drawing.Size(400, 170);
-            this.bpe.Controls.Add(this.bpk);
-            this.bpe.Controls.Add(this.bpj);
-            this.bpe.Controls.Add(this.bpi);
-            this.bpe.Controls.Add(this.bph);
-            this.bpe.Controls.Add(this.bps);
-            this.bpe.Controls.Add(this.bpu);
+            this.pnlRoomDetails.Name = "pnlRoomDetails";
+            this.pnlRoomDetails.Location = new System.Drawing.Point(10, 20);
+            this.pnlRoomDetails.Size = new System.Drawing.Size(400, 170);
+            this.pnlRoomDetails.Controls.Add(this.lblRoomCode);
+            this.pnlRoomDetails.Controls.Add(this.lblRoomName);
+            this.pnlRoomDetails.Controls.Add(this.lblRoomType);
+            this.pnlRoomDetails.Controls.Add(this.lblRoomCapacity);
+            this.pnlRoomDetails.Controls.Add(this.lblRoomVisibility);
+            this.pnlRoomDetails.Controls.Add(this.btnHideShowRoom);
             //
-            // bqf
+            // pnlRoomGroupDetails
             //
-            this.bqf.Name = "bqf";
-            this.bqf.Location = new System.Drawing.Point(10, 20);
-            this.bqf.Size = new System.Drawing.Size(400, 300);
-            this.bqf.Visible = false;
-            this.bqf.Controls.Add(this.bpx);
+            this.pnlRoomGroupDetails.Name = "pnlRoomGroupDetails";
+            this.pnlRoomGroupDetails.Location = new System.Drawing.Point(10, 20);
+            this.pnlRoomGroupDetails.Size = new System.Drawing.Size(400, 300);
+            this.pnlRoomGroupDetails.Visible = false;
+            this.pnlRoomGroupDetails.Controls.Add(this.groupRoomListView);
             //
             // pnlAdvancedOption
             //
@@ -1655,7 +1655,7 @@ namespace Scheduler
             this.pnlSettings.Controls.Add(this.CustomSetting);
             this.pnlSettings.Controls.Add(this.CustomDateFrom);
             this.pnlSettings.Controls.Add(this.CustomDateTo);
-            this.pnlSettings.Controls.Add(this.awx);
+            this.pnlSettings.Controls.Add(this.cmdAddCustomDay);
             this.pnlSettings.Controls.Add(this.CustomDate);
             this.pnlSettings.Controls.Add(this.timeListView);
             this.pnlSettings.Controls.Add(this.BreakStartHour);
@@ -1664,8 +1664,8 @@ namespace Scheduler
             this.pnlSettings.Controls.Add(this.BreakEndHour);
             this.pnlSettings.Controls.Add(this.BreakEndMinute);
             this.pnlSettings.Controls.Add(this.BreakEndAMPM);
-            this.pnlSettings.Controls.Add(this.avy);
-            this.pnlSettings.Controls.Add(this.avu);
+            this.pnlSettings.Controls.Add(this.cbBreakDay);
+            this.pnlSettings.Controls.Add(this.txtBreakDescription);
             this.pnlSettings.Controls.Add(this.btnAddBreak);
             this.pnlSettings.Controls.Add(this.btnRemoveBreak);
             this.pnlSettings.Controls.Add(this.BreakTimeList);
@@ -1674,13 +1674,13 @@ namespace Scheduler
             this.pnlSettings.Controls.Add(this.NumAttempt);
             this.pnlSettings.Controls.Add(this.DoNotCrossCheck);
             this.pnlSettings.Controls.Add(this.btnCreateSchedule);
-            this.pnlSettings.Controls.Add(this.bjy);
-            this.pnlSettings.Controls.Add(this.ayi);
-            this.pnlSettings.Controls.Add(this.ayj);
-            this.pnlSettings.Controls.Add(this.azh);
-            this.pnlSettings.Controls.Add(this.azk);
-            this.pnlSettings.Controls.Add(this.bce);
-            this.pnlSettings.Controls.Add(this.bkl);
+            this.pnlSettings.Controls.Add(this.crossCheckFileList);
+            this.pnlSettings.Controls.Add(this.lblProcessing);
+            this.pnlSettings.Controls.Add(this.scheduleProgressBar);
+            this.pnlSettings.Controls.Add(this.lblBestPenalty);
+            this.pnlSettings.Controls.Add(this.lblElapsedTime);
+            this.pnlSettings.Controls.Add(this.lblTraceInfo);
+            this.pnlSettings.Controls.Add(this.lblCrossCheckStatus);
             this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Start time", Location = new System.Drawing.Point(5, 8), AutoSize = true });
             this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "End time", Location = new System.Drawing.Point(5, 35), AutoSize = true });
             this.pnlSettings.Controls.Add(new System.Windows.Forms.Label() { Text = "Duration per slot (h, m)", Location = new System.Drawing.Point(5, 62), AutoSize = true });
@@ -1726,31 +1726,31 @@ namespace Scheduler
             this.pnlReportOptions.Controls.Add(this.lblLanguage);
             this.pnlReportOptions.Controls.Add(this.cbLanguage);
             this.pnlReportOptions.Controls.Add(this.pnlAdvancedOption);
-            this.pnlReportOptions.Controls.Add(this.bnu);
-            this.pnlReportOptions.Controls.Add(this.bql);
-            this.pnlReportOptions.Controls.Add(this.bqm);
-            this.pnlReportOptions.Controls.Add(this.bsk);
-            this.pnlReportOptions.Controls.Add(this.bnk);
-            this.pnlReportOptions.Controls.Add(this.bmz);
-            this.pnlReportOptions.Controls.Add(this.bmr);
-            this.pnlReportOptions.Controls.Add(this.bms);
-            this.pnlReportOptions.Controls.Add(this.bmt);
-            this.pnlReportOptions.Controls.Add(this.bnd);
-            this.pnlReportOptions.Controls.Add(this.bnb);
-            this.pnlReportOptions.Controls.Add(this.bop);
-            this.pnlReportOptions.Controls.Add(this.boq);
-            this.pnlReportOptions.Controls.Add(this.bor);
-            this.pnlReportOptions.Controls.Add(this.bof);
-            this.pnlReportOptions.Controls.Add(this.bod);
-            this.pnlReportOptions.Controls.Add(this.boe);
+            this.pnlReportOptions.Controls.Add(this.chkNoteTitle);
+            this.pnlReportOptions.Controls.Add(this.lblNoteTitle);
+            this.pnlReportOptions.Controls.Add(this.txtNoteTitle);
+            this.pnlReportOptions.Controls.Add(this.chkColorize);
+            this.pnlReportOptions.Controls.Add(this.chkColorizeText);
+            this.pnlReportOptions.Controls.Add(this.chkRoomOrder);
+            this.pnlReportOptions.Controls.Add(this.chkMergeLecturer);
+            this.pnlReportOptions.Controls.Add(this.chkMergeByDay);
+            this.pnlReportOptions.Controls.Add(this.chkMergeRoom);
+            this.pnlReportOptions.Controls.Add(this.chkMergeCourseGroup);
+            this.pnlReportOptions.Controls.Add(this.cbMergeByDay);
+            this.pnlReportOptions.Controls.Add(this.chkNoGroupingRow);
+            this.pnlReportOptions.Controls.Add(this.chkOutputByGroup);
+            this.pnlReportOptions.Controls.Add(this.chkGroupOption);
+            this.pnlReportOptions.Controls.Add(this.chkOutputOption);
+            this.pnlReportOptions.Controls.Add(this.chkOutputOptionA);
+            this.pnlReportOptions.Controls.Add(this.chkOutputOptionB);
             this.pnlReportOptions.Controls.Add(this.btnHideShow);
             this.pnlReportOptions.Controls.Add(this.btnSelectField);
             this.pnlReportOptions.Controls.Add(this.btnPrint);
             this.pnlReportOptions.Controls.Add(this.btnSavePdf);
             this.pnlReportOptions.Controls.Add(this.btnPrintSetup);
-            this.pnlReportOptions.Controls.Add(this.bta);
-            this.pnlReportOptions.Controls.Add(this.btb);
-            this.pnlReportOptions.Controls.Add(this.btc);
+            this.pnlReportOptions.Controls.Add(this.lblFullVersionText);
+            this.pnlReportOptions.Controls.Add(this.lblFullVersionTextInBrackets);
+            this.pnlReportOptions.Controls.Add(this.lblFullVersionNotice);
             //
             // requirement
             //
@@ -1759,16 +1759,16 @@ namespace Scheduler
             this.requirement.Location = new System.Drawing.Point(5, 5);
             this.requirement.Size = new System.Drawing.Size(515, 60);
             //
-            // bpd
+            // grpRoomTreeDetails
             //
-            this.bpd.Name = "bpd";
-            this.bpd.Text = "Room Details";
-            this.bpd.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bpd.Controls.Add(this.bpe);
-            this.bpd.Controls.Add(this.bqf);
-            this.bpd.Controls.Add(this.bpn);
-            this.bpd.Controls.Add(this.bpp);
-            this.bpd.Controls.Add(this.bpq);
+            this.grpRoomTreeDetails.Name = "grpRoomTreeDetails";
+            this.grpRoomTreeDetails.Text = "Room Details";
+            this.grpRoomTreeDetails.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpRoomTreeDetails.Controls.Add(this.pnlRoomDetails);
+            this.grpRoomTreeDetails.Controls.Add(this.pnlRoomGroupDetails);
+            this.grpRoomTreeDetails.Controls.Add(this.chkShowRoomCode);
+            this.grpRoomTreeDetails.Controls.Add(this.chkShowRoomName);
+            this.grpRoomTreeDetails.Controls.Add(this.chkShowCapacity);
             //
             // grpIncludeSection
             //
@@ -1798,8 +1798,8 @@ namespace Scheduler
             this.grpRoomBasedOption.Text = "Room Options";
             this.grpRoomBasedOption.Location = new System.Drawing.Point(5, 200);
             this.grpRoomBasedOption.Size = new System.Drawing.Size(280, 68);
-            this.grpRoomBasedOption.Controls.Add(this.bns);
-            this.grpRoomBasedOption.Controls.Add(this.bnr);
+            this.grpRoomBasedOption.Controls.Add(this.rbShowRoomCode);
+            this.grpRoomBasedOption.Controls.Add(this.rbShowRoomName);
             //
             // grpSummaryField
             //
@@ -1954,32 +1954,32 @@ namespace Scheduler
             this.BreakEndAMPM.Location = new System.Drawing.Point(465, 255);
             this.BreakEndAMPM.Size = new System.Drawing.Size(70, 22);
             //
-            // avy
+            // cbBreakDay
             //
-            this.avy.Name = "avy";
-            this.avy.Location = new System.Drawing.Point(540, 255);
-            this.avy.Size = new System.Drawing.Size(120, 22);
-            this.avy.Items.AddRange(new object[] { "All Days", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" });
-            this.avy.Text = "All Days";
+            this.cbBreakDay.Name = "cbBreakDay";
+            this.cbBreakDay.Location = new System.Drawing.Point(540, 255);
+            this.cbBreakDay.Size = new System.Drawing.Size(120, 22);
+            this.cbBreakDay.Items.AddRange(new object[] { "All Days", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" });
+            this.cbBreakDay.Text = "All Days";
             //
-            // bao
+            // comboBoxRoomUsage
             //
-            this.bao.Name = "bao";
-            this.bao.Dock = System.Windows.Forms.DockStyle.Top;
-            this.bao.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxRoomUsage.Name = "comboBoxRoomUsage";
+            this.comboBoxRoomUsage.Dock = System.Windows.Forms.DockStyle.Top;
+            this.comboBoxRoomUsage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             //
-            // bat
+            // comboBoxReportDay
             //
-            this.bat.Name = "bat";
-            this.bat.Dock = System.Windows.Forms.DockStyle.Top;
-            this.bat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxReportDay.Name = "comboBoxReportDay";
+            this.comboBoxReportDay.Dock = System.Windows.Forms.DockStyle.Top;
+            this.comboBoxReportDay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             //
-            // bnb
+            // cbMergeByDay
             //
-            this.bnb.Name = "bnb";
-            this.bnb.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.bnb.Location = new System.Drawing.Point(5, 1475);
-            this.bnb.Size = new System.Drawing.Size(270, 22);
+            this.cbMergeByDay.Name = "cbMergeByDay";
+            this.cbMergeByDay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbMergeByDay.Location = new System.Drawing.Point(5, 1475);
+            this.cbMergeByDay.Size = new System.Drawing.Size(270, 22);
             //
             // cbLanguage
             //
@@ -2053,124 +2053,124 @@ namespace Scheduler
             this.DoNotCrossCheck.Location = new System.Drawing.Point(235, 540);
             this.DoNotCrossCheck.Size = new System.Drawing.Size(150, 22);
             //
-            // bmr
+            // chkMergeLecturer
             //
-            this.bmr.Name = "bmr";
-            this.bmr.Text = "Merge lecturer";
-            this.bmr.Location = new System.Drawing.Point(5, 1375);
-            this.bmr.Size = new System.Drawing.Size(270, 22);
+            this.chkMergeLecturer.Name = "chkMergeLecturer";
+            this.chkMergeLecturer.Text = "Merge lecturer";
+            this.chkMergeLecturer.Location = new System.Drawing.Point(5, 1375);
+            this.chkMergeLecturer.Size = new System.Drawing.Size(270, 22);
             //
-            // bms
+            // chkMergeByDay
             //
-            this.bms.Name = "bms";
-            this.bms.Text = "Merge by day";
-            this.bms.Location = new System.Drawing.Point(5, 1400);
-            this.bms.Size = new System.Drawing.Size(270, 22);
+            this.chkMergeByDay.Name = "chkMergeByDay";
+            this.chkMergeByDay.Text = "Merge by day";
+            this.chkMergeByDay.Location = new System.Drawing.Point(5, 1400);
+            this.chkMergeByDay.Size = new System.Drawing.Size(270, 22);
             //
-            // bmt
+            // chkMergeRoom
             //
-            this.bmt.Name = "bmt";
-            this.bmt.Text = "Merge room";
-            this.bmt.Location = new System.Drawing.Point(5, 1425);
-            this.bmt.Size = new System.Drawing.Size(270, 22);
+            this.chkMergeRoom.Name = "chkMergeRoom";
+            this.chkMergeRoom.Text = "Merge room";
+            this.chkMergeRoom.Location = new System.Drawing.Point(5, 1425);
+            this.chkMergeRoom.Size = new System.Drawing.Size(270, 22);
             //
-            // bmz
+            // chkRoomOrder
             //
-            this.bmz.Name = "bmz";
-            this.bmz.Text = "Room order";
-            this.bmz.Location = new System.Drawing.Point(5, 1350);
-            this.bmz.Size = new System.Drawing.Size(270, 22);
+            this.chkRoomOrder.Name = "chkRoomOrder";
+            this.chkRoomOrder.Text = "Room order";
+            this.chkRoomOrder.Location = new System.Drawing.Point(5, 1350);
+            this.chkRoomOrder.Size = new System.Drawing.Size(270, 22);
             //
-            // bnd
+            // chkMergeCourseGroup
             //
-            this.bnd.Name = "bnd";
-            this.bnd.Text = "Merge course group";
-            this.bnd.Location = new System.Drawing.Point(5, 1450);
-            this.bnd.Size = new System.Drawing.Size(270, 22);
+            this.chkMergeCourseGroup.Name = "chkMergeCourseGroup";
+            this.chkMergeCourseGroup.Text = "Merge course group";
+            this.chkMergeCourseGroup.Location = new System.Drawing.Point(5, 1450);
+            this.chkMergeCourseGroup.Size = new System.Drawing.Size(270, 22);
             //
-            // bnu
+            // chkNoteTitle
             //
-            this.bnu.Name = "bnu";
-            this.bnu.Text = "Note title";
-            this.bnu.Location = new System.Drawing.Point(5, 1225);
-            this.bnu.Size = new System.Drawing.Size(270, 22);
+            this.chkNoteTitle.Name = "chkNoteTitle";
+            this.chkNoteTitle.Text = "Note title";
+            this.chkNoteTitle.Location = new System.Drawing.Point(5, 1225);
+            this.chkNoteTitle.Size = new System.Drawing.Size(270, 22);
             //
-            // bop
+            // chkNoGroupingRow
             //
-            this.bop.Name = "bop";
-            this.bop.Text = "No grouping row";
-            this.bop.Location = new System.Drawing.Point(5, 1500);
-            this.bop.Size = new System.Drawing.Size(270, 22);
+            this.chkNoGroupingRow.Name = "chkNoGroupingRow";
+            this.chkNoGroupingRow.Text = "No grouping row";
+            this.chkNoGroupingRow.Location = new System.Drawing.Point(5, 1500);
+            this.chkNoGroupingRow.Size = new System.Drawing.Size(270, 22);
             //
-            // boq
+            // chkOutputByGroup
             //
-            this.boq.Name = "boq";
-            this.boq.Text = "Output by group";
-            this.boq.Location = new System.Drawing.Point(5, 1525);
-            this.boq.Size = new System.Drawing.Size(270, 22);
+            this.chkOutputByGroup.Name = "chkOutputByGroup";
+            this.chkOutputByGroup.Text = "Output by group";
+            this.chkOutputByGroup.Location = new System.Drawing.Point(5, 1525);
+            this.chkOutputByGroup.Size = new System.Drawing.Size(270, 22);
             //
-            // bor
+            // chkGroupOption
             //
-            this.bor.Name = "bor";
-            this.bor.Text = "Group option";
-            this.bor.Location = new System.Drawing.Point(5, 1550);
-            this.bor.Size = new System.Drawing.Size(270, 22);
+            this.chkGroupOption.Name = "chkGroupOption";
+            this.chkGroupOption.Text = "Group option";
+            this.chkGroupOption.Location = new System.Drawing.Point(5, 1550);
+            this.chkGroupOption.Size = new System.Drawing.Size(270, 22);
             //
-            // bof
+            // chkOutputOption
             //
-            this.bof.Name = "bof";
-            this.bof.Text = "Output option";
-            this.bof.Location = new System.Drawing.Point(5, 1575);
-            this.bof.Size = new System.Drawing.Size(270, 22);
+            this.chkOutputOption.Name = "chkOutputOption";
+            this.chkOutputOption.Text = "Output option";
+            this.chkOutputOption.Location = new System.Drawing.Point(5, 1575);
+            this.chkOutputOption.Size = new System.Drawing.Size(270, 22);
             //
-            // bod
+            // chkOutputOptionA
             //
-            this.bod.Name = "bod";
-            this.bod.Text = "Option A";
-            this.bod.Location = new System.Drawing.Point(5, 1600);
-            this.bod.Size = new System.Drawing.Size(270, 22);
+            this.chkOutputOptionA.Name = "chkOutputOptionA";
+            this.chkOutputOptionA.Text = "Option A";
+            this.chkOutputOptionA.Location = new System.Drawing.Point(5, 1600);
+            this.chkOutputOptionA.Size = new System.Drawing.Size(270, 22);
             //
-            // boe
+            // chkOutputOptionB
             //
-            this.boe.Name = "boe";
-            this.boe.Text = "Option B";
-            this.boe.Location = new System.Drawing.Point(5, 1625);
-            this.boe.Size = new System.Drawing.Size(270, 22);
+            this.chkOutputOptionB.Name = "chkOutputOptionB";
+            this.chkOutputOptionB.Text = "Option B";
+            this.chkOutputOptionB.Location = new System.Drawing.Point(5, 1625);
+            this.chkOutputOptionB.Size = new System.Drawing.Size(270, 22);
             //
-            // bpn
+            // chkShowRoomCode
             //
-            this.bpn.Name = "bpn";
-            this.bpn.Text = "Show Room Code";
-            this.bpn.Location = new System.Drawing.Point(10, 330);
-            this.bpn.Size = new System.Drawing.Size(200, 22);
+            this.chkShowRoomCode.Name = "chkShowRoomCode";
+            this.chkShowRoomCode.Text = "Show Room Code";
+            this.chkShowRoomCode.Location = new System.Drawing.Point(10, 330);
+            this.chkShowRoomCode.Size = new System.Drawing.Size(200, 22);
             //
-            // bpp
+            // chkShowRoomName
             //
-            this.bpp.Name = "bpp";
-            this.bpp.Text = "Show Room Name";
-            this.bpp.Location = new System.Drawing.Point(10, 355);
-            this.bpp.Size = new System.Drawing.Size(200, 22);
+            this.chkShowRoomName.Name = "chkShowRoomName";
+            this.chkShowRoomName.Text = "Show Room Name";
+            this.chkShowRoomName.Location = new System.Drawing.Point(10, 355);
+            this.chkShowRoomName.Size = new System.Drawing.Size(200, 22);
             //
-            // bpq
+            // chkShowCapacity
             //
-            this.bpq.Name = "bpq";
-            this.bpq.Text = "Show Capacity";
-            this.bpq.Location = new System.Drawing.Point(10, 380);
-            this.bpq.Size = new System.Drawing.Size(200, 22);
+            this.chkShowCapacity.Name = "chkShowCapacity";
+            this.chkShowCapacity.Text = "Show Capacity";
+            this.chkShowCapacity.Location = new System.Drawing.Point(10, 380);
+            this.chkShowCapacity.Size = new System.Drawing.Size(200, 22);
             //
-            // bsk
+            // chkColorize
             //
-            this.bsk.Name = "bsk";
-            this.bsk.Text = "Colorize";
-            this.bsk.Location = new System.Drawing.Point(5, 1300);
-            this.bsk.Size = new System.Drawing.Size(270, 22);
+            this.chkColorize.Name = "chkColorize";
+            this.chkColorize.Text = "Colorize";
+            this.chkColorize.Location = new System.Drawing.Point(5, 1300);
+            this.chkColorize.Size = new System.Drawing.Size(270, 22);
             //
-            // bnk
+            // chkColorizeText
             //
-            this.bnk.Name = "bnk";
-            this.bnk.Text = "Colorize text";
-            this.bnk.Location = new System.Drawing.Point(5, 1325);
-            this.bnk.Size = new System.Drawing.Size(270, 22);
+            this.chkColorizeText.Name = "chkColorizeText";
+            this.chkColorizeText.Text = "Colorize text";
+            this.chkColorizeText.Location = new System.Drawing.Point(5, 1325);
+            this.chkColorizeText.Size = new System.Drawing.Size(270, 22);
             //
             // chkDrawSummaryBox
             //
@@ -2341,47 +2341,47 @@ namespace Scheduler
             this.AllowLecturerConflict.Location = new System.Drawing.Point(10, 44);
             this.AllowLecturerConflict.Size = new System.Drawing.Size(250, 22);
             //
-            // bew
+            // rbQuality3
             //
-            this.bew.Name = "bew";
-            this.bew.Text = "Quality 3 (80 attempts)";
-            this.bew.Location = new System.Drawing.Point(10, 66);
-            this.bew.Size = new System.Drawing.Size(250, 22);
+            this.rbQuality3.Name = "rbQuality3";
+            this.rbQuality3.Text = "Quality 3 (80 attempts)";
+            this.rbQuality3.Location = new System.Drawing.Point(10, 66);
+            this.rbQuality3.Size = new System.Drawing.Size(250, 22);
             //
-            // bex
+            // rbQuality2
             //
-            this.bex.Name = "bex";
-            this.bex.Text = "Quality 2 (40 attempts)";
-            this.bex.Location = new System.Drawing.Point(10, 42);
-            this.bex.Size = new System.Drawing.Size(250, 22);
+            this.rbQuality2.Name = "rbQuality2";
+            this.rbQuality2.Text = "Quality 2 (40 attempts)";
+            this.rbQuality2.Location = new System.Drawing.Point(10, 42);
+            this.rbQuality2.Size = new System.Drawing.Size(250, 22);
             //
-            // bey
+            // rbQuality1
             //
-            this.bey.Name = "bey";
-            this.bey.Text = "Quality 1 (10 attempts)";
-            this.bey.Location = new System.Drawing.Point(10, 18);
-            this.bey.Size = new System.Drawing.Size(250, 22);
+            this.rbQuality1.Name = "rbQuality1";
+            this.rbQuality1.Text = "Quality 1 (10 attempts)";
+            this.rbQuality1.Location = new System.Drawing.Point(10, 18);
+            this.rbQuality1.Size = new System.Drawing.Size(250, 22);
             //
-            // bez
+            // rbQualityCustom
             //
-            this.bez.Name = "bez";
-            this.bez.Text = "Custom number of attempts";
-            this.bez.Location = new System.Drawing.Point(10, 90);
-            this.bez.Size = new System.Drawing.Size(250, 22);
+            this.rbQualityCustom.Name = "rbQualityCustom";
+            this.rbQualityCustom.Text = "Custom number of attempts";
+            this.rbQualityCustom.Location = new System.Drawing.Point(10, 90);
+            this.rbQualityCustom.Size = new System.Drawing.Size(250, 22);
             //
-            // bns
+            // rbShowRoomCode
             //
-            this.bns.Name = "bns";
-            this.bns.Text = "Room code";
-            this.bns.Location = new System.Drawing.Point(10, 16);
-            this.bns.Size = new System.Drawing.Size(250, 22);
+            this.rbShowRoomCode.Name = "rbShowRoomCode";
+            this.rbShowRoomCode.Text = "Room code";
+            this.rbShowRoomCode.Location = new System.Drawing.Point(10, 16);
+            this.rbShowRoomCode.Size = new System.Drawing.Size(250, 22);
             //
-            // bnr
+            // rbShowRoomName
             //
-            this.bnr.Name = "bnr";
-            this.bnr.Text = "Room name";
-            this.bnr.Location = new System.Drawing.Point(10, 40);
-            this.bnr.Size = new System.Drawing.Size(250, 22);
+            this.rbShowRoomName.Name = "rbShowRoomName";
+            this.rbShowRoomName.Text = "Room name";
+            this.rbShowRoomName.Location = new System.Drawing.Point(10, 40);
+            this.rbShowRoomName.Size = new System.Drawing.Size(250, 22);
             //
             // rbCourseBased
             //
@@ -2511,17 +2511,17 @@ namespace Scheduler
             this.CustomDateTo.Location = new System.Drawing.Point(445, 140);
             this.CustomDateTo.Size = new System.Drawing.Size(200, 22);
             //
-            // avu
+            // txtBreakDescription
             //
-            this.avu.Name = "avu";
-            this.avu.Location = new System.Drawing.Point(665, 255);
-            this.avu.Size = new System.Drawing.Size(120, 22);
+            this.txtBreakDescription.Name = "txtBreakDescription";
+            this.txtBreakDescription.Location = new System.Drawing.Point(665, 255);
+            this.txtBreakDescription.Size = new System.Drawing.Size(120, 22);
             //
-            // bqm
+            // txtNoteTitle
             //
-            this.bqm.Name = "bqm";
-            this.bqm.Location = new System.Drawing.Point(5, 1275);
-            this.bqm.Size = new System.Drawing.Size(270, 22);
+            this.txtNoteTitle.Name = "txtNoteTitle";
+            this.txtNoteTitle.Location = new System.Drawing.Point(5, 1275);
+            this.txtNoteTitle.Size = new System.Drawing.Size(270, 22);
             //
             // txtLecturerTitle
             //
@@ -2529,12 +2529,12 @@ namespace Scheduler
             this.txtLecturerTitle.Location = new System.Drawing.Point(5, 1002);
             this.txtLecturerTitle.Size = new System.Drawing.Size(270, 22);
             //
-            // awx
+            // cmdAddCustomDay
             //
-            this.awx.Name = "awx";
-            this.awx.Text = "Add Custom Days";
-            this.awx.Location = new System.Drawing.Point(650, 140);
-            this.awx.Size = new System.Drawing.Size(110, 22);
+            this.cmdAddCustomDay.Name = "cmdAddCustomDay";
+            this.cmdAddCustomDay.Text = "Add Custom Days";
+            this.cmdAddCustomDay.Location = new System.Drawing.Point(650, 140);
+            this.cmdAddCustomDay.Size = new System.Drawing.Size(110, 22);
             //
             // btnHideShow
             //
@@ -2571,100 +2571,100 @@ namespace Scheduler
             this.btnSelectField.Location = new System.Drawing.Point(5, 1675);
             this.btnSelectField.Size = new System.Drawing.Size(270, 22);
             //
-            // bpu
+            // btnHideShowRoom
             //
-            this.bpu.Name = "bpu";
-            this.bpu.Text = "Hide";
-            this.bpu.Location = new System.Drawing.Point(5, 130);
+            this.btnHideShowRoom.Name = "btnHideShowRoom";
+            this.btnHideShowRoom.Text = "Hide";
+            this.btnHideShowRoom.Location = new System.Drawing.Point(5, 130);
             //
-            // ayi
+            // lblProcessing
             //
-            this.ayi.Name = "ayi";
-            this.ayi.Text = "Processing...";
-            this.ayi.Location = new System.Drawing.Point(5, 690);
-            this.ayi.Size = new System.Drawing.Size(140, 22);
-            this.ayi.Visible = false;
+            this.lblProcessing.Name = "lblProcessing";
+            this.lblProcessing.Text = "Processing...";
+            this.lblProcessing.Location = new System.Drawing.Point(5, 690);
+            this.lblProcessing.Size = new System.Drawing.Size(140, 22);
+            this.lblProcessing.Visible = false;
             //
-            // azh
+            // lblBestPenalty
             //
-            this.azh.Name = "azh";
-            this.azh.Location = new System.Drawing.Point(150, 715);
-            this.azh.Size = new System.Drawing.Size(200, 22);
+            this.lblBestPenalty.Name = "lblBestPenalty";
+            this.lblBestPenalty.Location = new System.Drawing.Point(150, 715);
+            this.lblBestPenalty.Size = new System.Drawing.Size(200, 22);
             //
-            // azk
+            // lblElapsedTime
             //
-            this.azk.Name = "azk";
-            this.azk.Location = new System.Drawing.Point(360, 715);
-            this.azk.Size = new System.Drawing.Size(200, 22);
+            this.lblElapsedTime.Name = "lblElapsedTime";
+            this.lblElapsedTime.Location = new System.Drawing.Point(360, 715);
+            this.lblElapsedTime.Size = new System.Drawing.Size(200, 22);
             //
-            // bce
+            // lblTraceInfo
             //
-            this.bce.Name = "bce";
-            this.bce.Location = new System.Drawing.Point(150, 740);
-            this.bce.Size = new System.Drawing.Size(610, 22);
+            this.lblTraceInfo.Name = "lblTraceInfo";
+            this.lblTraceInfo.Location = new System.Drawing.Point(150, 740);
+            this.lblTraceInfo.Size = new System.Drawing.Size(610, 22);
             //
-            // bkl
+            // lblCrossCheckStatus
             //
-            this.bkl.Name = "bkl";
-            this.bkl.Location = new System.Drawing.Point(150, 765);
-            this.bkl.Size = new System.Drawing.Size(610, 22);
-            this.bkl.Visible = false;
+            this.lblCrossCheckStatus.Name = "lblCrossCheckStatus";
+            this.lblCrossCheckStatus.Location = new System.Drawing.Point(150, 765);
+            this.lblCrossCheckStatus.Size = new System.Drawing.Size(610, 22);
+            this.lblCrossCheckStatus.Visible = false;
             //
-            // bta
+            // lblFullVersionText
             //
-            this.bta.Name = "bta";
-            this.bta.Location = new System.Drawing.Point(5, 1775);
-            this.bta.Size = new System.Drawing.Size(270, 22);
+            this.lblFullVersionText.Name = "lblFullVersionText";
+            this.lblFullVersionText.Location = new System.Drawing.Point(5, 1775);
+            this.lblFullVersionText.Size = new System.Drawing.Size(270, 22);
             //
-            // btb
+            // lblFullVersionTextInBrackets
             //
-            this.btb.Name = "btb";
-            this.btb.Location = new System.Drawing.Point(5, 1800);
-            this.btb.Size = new System.Drawing.Size(270, 22);
+            this.lblFullVersionTextInBrackets.Name = "lblFullVersionTextInBrackets";
+            this.lblFullVersionTextInBrackets.Location = new System.Drawing.Point(5, 1800);
+            this.lblFullVersionTextInBrackets.Size = new System.Drawing.Size(270, 22);
             //
-            // btc
+            // lblFullVersionNotice
             //
-            this.btc.Name = "btc";
-            this.btc.Visible = false;
-            this.btc.Location = new System.Drawing.Point(5, 1825);
-            this.btc.Size = new System.Drawing.Size(270, 22);
+            this.lblFullVersionNotice.Name = "lblFullVersionNotice";
+            this.lblFullVersionNotice.Visible = false;
+            this.lblFullVersionNotice.Location = new System.Drawing.Point(5, 1825);
+            this.lblFullVersionNotice.Size = new System.Drawing.Size(270, 22);
             //
-            // bph
+            // lblRoomCapacity
             //
-            this.bph.Name = "bph";
-            this.bph.Location = new System.Drawing.Point(5, 80);
-            this.bph.Size = new System.Drawing.Size(380, 20);
+            this.lblRoomCapacity.Name = "lblRoomCapacity";
+            this.lblRoomCapacity.Location = new System.Drawing.Point(5, 80);
+            this.lblRoomCapacity.Size = new System.Drawing.Size(380, 20);
             //
-            // bpi
+            // lblRoomType
             //
-            this.bpi.Name = "bpi";
-            this.bpi.Location = new System.Drawing.Point(5, 55);
-            this.bpi.Size = new System.Drawing.Size(380, 20);
+            this.lblRoomType.Name = "lblRoomType";
+            this.lblRoomType.Location = new System.Drawing.Point(5, 55);
+            this.lblRoomType.Size = new System.Drawing.Size(380, 20);
             //
-            // bpj
+            // lblRoomName
             //
-            this.bpj.Name = "bpj";
-            this.bpj.Location = new System.Drawing.Point(5, 30);
-            this.bpj.Size = new System.Drawing.Size(380, 20);
+            this.lblRoomName.Name = "lblRoomName";
+            this.lblRoomName.Location = new System.Drawing.Point(5, 30);
+            this.lblRoomName.Size = new System.Drawing.Size(380, 20);
             //
-            // bpk
+            // lblRoomCode
             //
-            this.bpk.Name = "bpk";
-            this.bpk.Location = new System.Drawing.Point(5, 5);
-            this.bpk.Size = new System.Drawing.Size(380, 20);
+            this.lblRoomCode.Name = "lblRoomCode";
+            this.lblRoomCode.Location = new System.Drawing.Point(5, 5);
+            this.lblRoomCode.Size = new System.Drawing.Size(380, 20);
             //
-            // bps
+            // lblRoomVisibility
             //
-            this.bps.Name = "bps";
-            this.bps.Location = new System.Drawing.Point(5, 105);
-            this.bps.Size = new System.Drawing.Size(380, 20);
+            this.lblRoomVisibility.Name = "lblRoomVisibility";
+            this.lblRoomVisibility.Location = new System.Drawing.Point(5, 105);
+            this.lblRoomVisibility.Size = new System.Drawing.Size(380, 20);
             //
-            // bql
+            // lblNoteTitle
             //
-            this.bql.Name = "bql";
-            this.bql.Text = "Note title:";
-            this.bql.Location = new System.Drawing.Point(5, 1250);
-            this.bql.Size = new System.Drawing.Size(270, 22);
+            this.lblNoteTitle.Name = "lblNoteTitle";
+            this.lblNoteTitle.Text = "Note title:";
+            this.lblNoteTitle.Location = new System.Drawing.Point(5, 1250);
+            this.lblNoteTitle.Size = new System.Drawing.Size(270, 22);
             //
             // lblLanguage
             //
@@ -2673,11 +2673,11 @@ namespace Scheduler
             this.lblLanguage.Location = new System.Drawing.Point(5, 1127);
             this.lblLanguage.Size = new System.Drawing.Size(270, 22);
             //
-            // ayj
+            // scheduleProgressBar
             //
-            this.ayj.Name = "ayj";
-            this.ayj.Location = new System.Drawing.Point(150, 690);
-            this.ayj.Size = new System.Drawing.Size(610, 20);
+            this.scheduleProgressBar.Name = "scheduleProgressBar";
+            this.scheduleProgressBar.Location = new System.Drawing.Point(150, 690);
+            this.scheduleProgressBar.Size = new System.Drawing.Size(610, 20);
             //
             // CourseTab
             //
@@ -2705,7 +2705,7 @@ namespace Scheduler
             this.tpRoomGroups.Name = "tpRoomGroups";
             this.tpRoomGroups.Text = "Room Group";
             this.tpRoomGroups.Controls.Add(this.LecturerTreeView);
-            this.tpRoomGroups.Controls.Add(this.bpd);
+            this.tpRoomGroups.Controls.Add(this.grpRoomTreeDetails);
             //
             // tpWorkload
             //
@@ -2780,15 +2780,15 @@ namespace Scheduler
             //
             this.tpRoomUsage.Name = "tpRoomUsage";
             this.tpRoomUsage.Text = "Room Usage";
-            this.tpRoomUsage.Controls.Add(this.bam);
-            this.tpRoomUsage.Controls.Add(this.bao);
+            this.tpRoomUsage.Controls.Add(this.pnlRoomUsage);
+            this.tpRoomUsage.Controls.Add(this.comboBoxRoomUsage);
             //
             // tpDayReport
             //
             this.tpDayReport.Name = "tpDayReport";
             this.tpDayReport.Text = "Day Report";
-            this.tpDayReport.Controls.Add(this.bas);
-            this.tpDayReport.Controls.Add(this.bat);
+            this.tpDayReport.Controls.Add(this.pnlDayReport);
+            this.tpDayReport.Controls.Add(this.comboBoxReportDay);
             //
             // grpInclude
             //
@@ -2805,10 +2805,10 @@ namespace Scheduler
             this.grpQuality.Text = "Schedule quality";
             this.grpQuality.Location = new System.Drawing.Point(320, 405);
             this.grpQuality.Size = new System.Drawing.Size(300, 125);
-            this.grpQuality.Controls.Add(this.bey);
-            this.grpQuality.Controls.Add(this.bex);
-            this.grpQuality.Controls.Add(this.bew);
-            this.grpQuality.Controls.Add(this.bez);
+            this.grpQuality.Controls.Add(this.rbQuality1);
+            this.grpQuality.Controls.Add(this.rbQuality2);
+            this.grpQuality.Controls.Add(this.rbQuality3);
+            this.grpQuality.Controls.Add(this.rbQualityCustom);
             //
             // grpLecturerConflict
             //
@@ -2849,31 +2849,31 @@ namespace Scheduler
             this.CourseTreeView.Enter += new System.EventHandler(this.treeView_Enter);
             this.CourseTreeView.Leave += new System.EventHandler(this.treeView_Leave);
             this.cmCourseTree.Popup += new System.EventHandler(this.CourseGroupMenu_Popup);
-            this.LecturerTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.cxh);
-            this.LecturerTreeView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cxn);
-            this.LecturerTreeView.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.cxu);
-            this.LecturerTreeView.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.cxx);
-            this.LecturerTreeView.DragEnter += new System.Windows.Forms.DragEventHandler(this.cxy);
-            this.LecturerTreeView.DragOver += new System.Windows.Forms.DragEventHandler(this.cxz);
-            this.LecturerTreeView.DragDrop += new System.Windows.Forms.DragEventHandler(this.cyb);
-            this.LecturerTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cyc);
-            this.LecturerTreeView.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.cyd);
-            this.LecturerTreeView.DoubleClick += new System.EventHandler(this.cxj);
-            this.bpu.Click += new System.EventHandler(this.cxo);
-            this.bpx.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cym);
-            this.bpn.CheckedChanged += new System.EventHandler(this.cxc);
-            this.bpp.CheckedChanged += new System.EventHandler(this.cxd);
-            this.bpq.CheckedChanged += new System.EventHandler(this.cxe);
+            this.LecturerTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.LecturerTreeView_AfterSelect);
+            this.LecturerTreeView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LecturerTreeView_KeyDown);
+            this.LecturerTreeView.BeforeLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.LecturerTreeView_BeforeLabelEdit);
+            this.LecturerTreeView.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.LecturerTreeView_AfterLabelEdit);
+            this.LecturerTreeView.DragEnter += new System.Windows.Forms.DragEventHandler(this.LecturerTreeView_DragEnter);
+            this.LecturerTreeView.DragOver += new System.Windows.Forms.DragEventHandler(this.LecturerTreeView_DragOver);
+            this.LecturerTreeView.DragDrop += new System.Windows.Forms.DragEventHandler(this.LecturerTreeView_DragDrop);
+            this.LecturerTreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LecturerTreeView_MouseDown);
+            this.LecturerTreeView.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.LecturerTreeView_ItemDrag);
+            this.LecturerTreeView.DoubleClick += new System.EventHandler(this.LecturerTreeView_DoubleClick);
+            this.btnHideShowRoom.Click += new System.EventHandler(this.btnHideShowRoom_Click);
+            this.groupRoomListView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.groupRoomListView_KeyDown);
+            this.chkShowRoomCode.CheckedChanged += new System.EventHandler(this.chkShowRoomCode_CheckedChanged);
+            this.chkShowRoomName.CheckedChanged += new System.EventHandler(this.chkShowRoomName_CheckedChanged);
+            this.chkShowCapacity.CheckedChanged += new System.EventHandler(this.chkShowCapacity_CheckedChanged);
             this.toolBarCourseList.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.ToolBarCourseList_ButtonClick);
             this.toolBarCourseGroupList.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.ToolBarCourseGroupList_ButtonClick);
-            this.brg.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.cyz);
+            this.toolBarCourseTree.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBarCourseTree_ButtonClick);
             this.toolBarLecturerList.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.ToolBarLecturerList_ButtonClick);
-            this.atz.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.RoomToolBar_ButtonClick);
+            this.toolBarRoomList.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.RoomToolBar_ButtonClick);
             this.courseList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ScrollListView);
             this.RoomListView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RoomListView_KeyDown);
             this.RoomListView.DoubleClick += new System.EventHandler(this.EditRoom_Click);
-            this.bjy.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CrossCheckFileList_KeyDown);
-            this.ayg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.scheduledList_KeyDown);
+            this.crossCheckFileList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CrossCheckFileList_KeyDown);
+            this.failureList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.scheduledList_KeyDown);
             this.TabDayList.DragDrop += new System.Windows.Forms.DragEventHandler(this.TabDayList_DragDrop);
             this.StartHour.ValueChanged += new System.EventHandler(this.GeneralSetting1_Changed);
             this.StartMinute.ValueChanged += new System.EventHandler(this.GeneralSetting2_Changed);
@@ -2896,31 +2896,31 @@ namespace Scheduler
             this.CustomDateTo.ValueChanged += new System.EventHandler(this.GeneralSetting19_Changed);
             this.NumAttempt.ValueChanged += new System.EventHandler(this.TimeInterval_ValueChanged);
             this.CustomSetting.CheckedChanged += new System.EventHandler(this.CustomDayOption_CheckedChanged);
-            this.awx.Click += new System.EventHandler(this.cmdAddCustomDay_Click);
+            this.cmdAddCustomDay.Click += new System.EventHandler(this.cmdAddCustomDay_Click);
             this.CustomDate.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.CustomDayList_ItemCheck);
             this.btnAddBreak.Click += new System.EventHandler(this.cmdAddBreak_Click);
             this.btnRemoveBreak.Click += new System.EventHandler(this.cmdRemoveBreak_Click);
             this.BreakTimeList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BreakListView_KeyDown);
             this.BreakTimeList.DoubleClick += new System.EventHandler(this.EditBreakDescription_Click);
-            this.avu.Enter += new System.EventHandler(this.textBoxRoomCount_Enter);
-            this.avu.Leave += new System.EventHandler(this.ValidateBreakDescription);
+            this.txtBreakDescription.Enter += new System.EventHandler(this.txtBreakDescription_Enter);
+            this.txtBreakDescription.Leave += new System.EventHandler(this.ValidateBreakDescription);
             this.NoLecturerConflict.CheckedChanged += new System.EventHandler(this.optLecturerConflictOff_CheckedChanged);
             this.AllowLecturerConflict.CheckedChanged += new System.EventHandler(this.optLecturerConflictOn_CheckedChanged);
             this.DoNotCrossCheck.CheckedChanged += new System.EventHandler(this.DoNotCrossCheck_CheckedChanged);
             this.btnCreateSchedule.Click += new System.EventHandler(this.cmdCreateSchedule_Click);
-            this.bey.Click += new System.EventHandler(this.ScheduleQuality1_Click);
-            this.bex.Click += new System.EventHandler(this.ScheduleQuality2_Click);
-            this.bew.Click += new System.EventHandler(this.ScheduleQuality3_Click);
-            this.bez.Click += new System.EventHandler(this.ScheduleQuality4_Click);
-            this.bao.SelectedIndexChanged += new System.EventHandler(this.comboBoxRoomUsage_SelectedIndexChanged);
-            this.bat.SelectedIndexChanged += new System.EventHandler(this.comboBoxReportDay_SelectedIndexChanged);
-            this.boq.CheckedChanged += new System.EventHandler(this.chOutputGroup);
-            this.bof.CheckedChanged += new System.EventHandler(this.chOutputGroup);
-            this.bnd.CheckedChanged += new System.EventHandler(this.chOutputGroup);
-            this.bsk.CheckedChanged += new System.EventHandler(this.ColorizeCheckBox_CheckedChanged);
-            this.bnu.CheckedChanged += new System.EventHandler(this.cyj);
-            this.bqm.Leave += new System.EventHandler(this.NoteTitle_Leave);
-            this.bqm.TextChanged += new System.EventHandler(this.cyk);
+            this.rbQuality1.Click += new System.EventHandler(this.ScheduleQuality1_Click);
+            this.rbQuality2.Click += new System.EventHandler(this.ScheduleQuality2_Click);
+            this.rbQuality3.Click += new System.EventHandler(this.ScheduleQuality3_Click);
+            this.rbQualityCustom.Click += new System.EventHandler(this.ScheduleQuality4_Click);
+            this.comboBoxRoomUsage.SelectedIndexChanged += new System.EventHandler(this.comboBoxRoomUsage_SelectedIndexChanged);
+            this.comboBoxReportDay.SelectedIndexChanged += new System.EventHandler(this.comboBoxReportDay_SelectedIndexChanged);
+            this.chkOutputByGroup.CheckedChanged += new System.EventHandler(this.chOutputGroup);
+            this.chkOutputOption.CheckedChanged += new System.EventHandler(this.chOutputGroup);
+            this.chkMergeCourseGroup.CheckedChanged += new System.EventHandler(this.chOutputGroup);
+            this.chkColorize.CheckedChanged += new System.EventHandler(this.ColorizeCheckBox_CheckedChanged);
+            this.chkNoteTitle.CheckedChanged += new System.EventHandler(this.chkNoteTitle_CheckedChanged);
+            this.txtNoteTitle.Leave += new System.EventHandler(this.NoteTitle_Leave);
+            this.txtNoteTitle.TextChanged += new System.EventHandler(this.txtNoteTitle_TextChanged);
             this.rbFullSummary.CheckedChanged += new System.EventHandler(this.showFullSummaryOptions);
             this.rbLecturerRoom.CheckedChanged += new System.EventHandler(this.showLecturerPrintOptions);
             this.rbCourseOnly.CheckedChanged += new System.EventHandler(this.showRoomPrintOptions);
@@ -2961,16 +2961,16 @@ namespace Scheduler
             this.roomPanel.ResumeLayout(false);
             this.lecturerToolBar.ResumeLayout(false);
             this.roomToolBar.ResumeLayout(false);
-            this.bam.ResumeLayout(false);
-            this.bas.ResumeLayout(false);
-            this.bpe.ResumeLayout(false);
-            this.bqf.ResumeLayout(false);
+            this.pnlRoomUsage.ResumeLayout(false);
+            this.pnlDayReport.ResumeLayout(false);
+            this.pnlRoomDetails.ResumeLayout(false);
+            this.pnlRoomGroupDetails.ResumeLayout(false);
             this.pnlAdvancedOption.ResumeLayout(false);
             this.pnlRoomOption.ResumeLayout(false);
             this.pnlSettings.ResumeLayout(false);
             this.pnlReportOptions.ResumeLayout(false);
             this.requirement.ResumeLayout(false);
-            this.bpd.ResumeLayout(false);
+            this.grpRoomTreeDetails.ResumeLayout(false);
             this.grpIncludeSection.ResumeLayout(false);
             this.grpLecturerBasedOption.ResumeLayout(false);
             this.grpRoomBasedOption.ResumeLayout(false);
@@ -3009,12 +3009,12 @@ namespace Scheduler
         }
 
         /// <summary>
-        /// Reads a list view's selection for the room menu: ebu gives the first selected row, or
+        /// Reads a list view's selection for the room menu: getSelectedItem gives the first selected row, or
         /// null when no row is selected.
         /// </summary>
         private class ListViewSelection
         {
-            public ListViewItem ebu(ListView aList)
+            public ListViewItem getSelectedItem(ListView aList)
             {
                 if (aList.SelectedItems.Count == 0)
                     return null;

@@ -14,7 +14,7 @@ namespace Scheduler
         {
             CustomDateFrom.Enabled = enable;
             CustomDateTo.Enabled = enable;
-            awx.Enabled = enable;
+            cmdAddCustomDay.Enabled = enable;
         }
 
         /// <summary>

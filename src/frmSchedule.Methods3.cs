@@ -48,8 +48,8 @@ namespace Scheduler
                     doRemoveSectionOverlapFromSlot(aSection, (clsSlot)slotList[nextSlot]);
                     nextSlot = NextLinkedSlot(nextSlot);
                 }
-                // bau counts the sections placed in the timetable.
-                bau--;
+                // assignedSectionCount counts the sections placed in the timetable.
+                assignedSectionCount--;
             }
         }
 
@@ -86,8 +86,8 @@ namespace Scheduler
         /// </summary>
         private void FormatItemAtTabControl2()
         {
-            ccx();
-            ccy();
+            colorExcludedSlots();
+            colorLockedSlots();
         }
 
         /// <summary>

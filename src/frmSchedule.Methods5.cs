@@ -6,12 +6,12 @@ namespace Scheduler
     public partial class frmSchedule : Form
     {
         /// <summary>
-        /// Keeps the failure list in step with the sections: cdq drops the rows of sections that
+        /// Keeps the failure list in step with the sections: removePlacedFromFailureList drops the rows of sections that
         /// now hold a slot. Nothing sets firstTime, so the list is never rebuilt here.
         /// </summary>
         private void buildConflictList(bool rebuild)
         {
-            cdq();
+            removePlacedFromFailureList();
         }
 
         /// <summary>
@@ -20,11 +20,11 @@ namespace Scheduler
         /// </summary>
         private void refreshConflictMenuSet()
         {
-            if (ayg.ContextMenu != null)
+            if (failureList.ContextMenu != null)
             {
-                foreach (MenuItem anItem in ayg.ContextMenu.MenuItems)
+                foreach (MenuItem anItem in failureList.ContextMenu.MenuItems)
                 {
-                    anItem.Enabled = ayg.Items.Count > 0;
+                    anItem.Enabled = failureList.Items.Count > 0;
                 }
             }
         }

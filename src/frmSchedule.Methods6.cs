@@ -8,12 +8,12 @@ namespace Scheduler
     public partial class frmSchedule : Form
     {
         /// <summary>
-        /// Resets the report figures before a report counts them again: bau, the sections placed,
+        /// Resets the report figures before a report counts them again: assignedSectionCount, the sections placed,
         /// goes back to 0 and every room's occupancy is counted afresh from the slots.
         /// </summary>
         private void clearReportData()
         {
-            bau = 0;
+            assignedSectionCount = 0;
             initRoomOccupancy();
         }
 

@@ -8,14 +8,14 @@ namespace Scheduler
     {
         /// <summary>
         /// True when fewer than two lecturer-name columns are chosen for the printed course list,
-        /// so the one chosen can be headed "Lecturer" (cwu does the same for the lecturer list).
+        /// so the one chosen can be headed "Lecturer" (hasSingleLecturerNameColumn does the same for the lecturer list).
         /// </summary>
         private bool chAutoCorrect()
         {
             int count = 0;
-            for (int index = 0; index < boi.Count; index++)
+            for (int index = 0; index < courseListColumns.Count; index++)
             {
-                string columnName = (string)boi[index];
+                string columnName = (string)courseListColumns[index];
                 if (columnName.Equals("Lecturer Short Name") || columnName.Equals("Lecturer Long Name"))
                 {
                     count = count + 1;

@@ -12,21 +12,21 @@ namespace Scheduler
     public partial class frmSchedule : Form
     {
         /// <summary>
-        /// The handlers below all work on the first selected lecturer in axc. With no selection,
+        /// The handlers below all work on the first selected lecturer in lecturerSectionListView. With no selection,
         /// lvi stays an unattached ListViewItem whose Index is -1, so nothing runs.
         /// </summary>
         private void checkAll(object sender, EventArgs e)
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -51,14 +51,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -91,14 +91,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -129,14 +129,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -160,14 +160,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -191,14 +191,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -228,14 +228,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -265,14 +265,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -297,14 +297,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }
@@ -803,14 +803,14 @@ namespace Scheduler
         {
             int i = 0;
             clsLecturer l = null;
-            int totalItem = axc.Items.Count;
+            int totalItem = lecturerSectionListView.Items.Count;
             ListViewItem lvi = new ListViewItem("");
 
             for (i = 0; i < totalItem; i++)
             {
-                if (axc.Items[i].Selected)
+                if (lecturerSectionListView.Items[i].Selected)
                 {
-                    lvi = axc.Items[i];
+                    lvi = lecturerSectionListView.Items[i];
                     break;
                 }
             }

@@ -44,7 +44,7 @@ namespace Scheduler.Tests
                 // A break from 9 to 10 AM on all days.
                 Get<NumericUpDown>(s, "BreakStartHour").Value = 9;
                 Get<NumericUpDown>(s, "BreakEndHour").Value = 10;
-                Get<TextBox>(s, "avu").Text = "Break";
+                Get<TextBox>(s, "txtBreakDescription").Text = "Break";
                 Click(s, "cmdAddBreak_Click");
             }
             Answering("Yes", () => Click(m, "menuItemCreateBlankTimetable_Click"));
@@ -412,7 +412,7 @@ namespace Scheduler.Tests
         {
             OnTimetable((main, s, id) =>
             {
-                Tool(s, "brg", "cyz", 3);
+                Tool(s, "toolBarCourseTree", "toolBarCourseTree_ButtonClick", 3);
                 TreeView tree = Get<TreeView>(s, "CourseTreeView");
                 TreeNode node = null, section = null;
                 foreach (TreeNode n in tree.Nodes[0].Nodes)
@@ -423,7 +423,7 @@ namespace Scheduler.Tests
                 // a section dropped where the pointer shows the group joins it
                 Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
                 s.CourseTab.SelectedIndex = 1;
-                Set(s, "axu", section);
+                Set(s, "dragSourceNode", section);
                 System.Drawing.Point p = tree.PointToScreen(new System.Drawing.Point(node.Bounds.X + 2, node.Bounds.Y + 2));
                 DragEventArgs e = new DragEventArgs(new DataObject(), 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.Move);
                 Call(s, "courseGroupTree_DragOver", null, e);
@@ -445,7 +445,7 @@ namespace Scheduler.Tests
             OnTimetable((main, s, id) =>
             {
                 clsLecturer l1 = Section(s, "A" + id, "1").theLecturer;
-                foreach (ListViewItem i in Get<ListView>(s, "axc").Items)
+                foreach (ListViewItem i in Get<ListView>(s, "lecturerSectionListView").Items)
                     i.Selected = i.Tag == l1;
                 Driving<frmLecturerPreferences>(f =>
                 {

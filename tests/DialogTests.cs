@@ -380,7 +380,7 @@ namespace Scheduler.Tests
         {
             // frmSchedule.14 keeps the result on OK and asks about the partial result on Cancel.
             // A new timetable has no slots: its one section fails every attempt, so the job runs all
-            // the attempts that bsl (frmGenerateSchedule's choice) asks for.
+            // the attempts that requestedAttemptCount (frmGenerateSchedule's choice) asks for.
             frmContainer main = ContainerTests.OpenContainer();
             try
             {
@@ -394,7 +394,7 @@ namespace Scheduler.Tests
                 t.CreateBlankSchedule(false, false, false);
                 foreach (int attempts in new[] { 2, 100000 })
                 {
-                    Set(t, "bsl", attempts);
+                    Set(t, "requestedAttemptCount", attempts);
                     frmProcessing form = new frmProcessing(1, t, "");
                     bool waited = false;
                     // Cancel pressed while the job runs: the dialog stays until the job stops.
@@ -412,7 +412,7 @@ namespace Scheduler.Tests
                     press.Stop();
                     Assert.Equal(attempts > 2, waited);
                     Assert.Equal(attempts == 2 ? DialogResult.OK : DialogResult.Cancel, form.DialogResult);
-                    Assert.True(Get<int>(t, "axt") > 0);
+                    Assert.True(Get<int>(t, "bestPenalty") > 0);
                     form.Dispose();
                 }
             }

@@ -39,7 +39,7 @@ namespace Scheduler.Tests
                 rooms.SelectedNode = Node(rooms.Nodes, "R" + tag);
                 Get<Button>(f, "button2").PerformClick();
                 Get<Button>(f, "button1").PerformClick();
-            }, () => Tool(s, "atz", "RoomToolBar_ButtonClick", 0));
+            }, () => Tool(s, "toolBarRoomList", "RoomToolBar_ButtonClick", 0));
 
             if (fresh)
                 Db("INSERT INTO Course (CourseCode, CourseName, CourseGroup, Description, DefaultSection, DefaultSize, DefaultDuration, ClassFrequency) VALUES (?, ?, 0, '', 1, 30, 60, 1)", "C" + tag, "Course " + tag);
@@ -157,7 +157,7 @@ namespace Scheduler.Tests
                 Assert.Throws<Xunit.Sdk.TrueException>(() => Driving<frmManualAddCourse>(f => { }, () => Click(s, "manualAddCourse_Click")));
                 Call(s, "recordFailure", a, 4, 1, "");
                 ManualAdd(s, a);
-                Assert.Empty(Get<ListView>(s, "ayg").Items);
+                Assert.Empty(Get<ListView>(s, "failureList").Items);
                 Assert.Equal(new ArrayList { 0 }, a.theSlot);
                 Assert.Same(a, ((clsSlot)s.slotList[0]).GetCourse(0));
                 Assert.Contains("C" + tag, ((ListView)s.DayScheduleList[0]).Items[0].SubItems[1].Text);
@@ -244,7 +244,7 @@ namespace Scheduler.Tests
                 clsSection failed = Other(taken, own);
                 Assert.Equal("L1" + tag, failed.GetLecturerName());
                 Assert.Empty(failed.theSlot);
-                Assert.Same(failed, Get<ListView>(taken, "ayg").Items[0].Tag);
+                Assert.Same(failed, Get<ListView>(taken, "failureList").Items[0].Tag);
                 Assert.Equal(1, ((clsSlot)taken.slotList[0]).TotalCourse());
                 Assert.Same(own, ((clsSlot)taken.slotList[0]).GetCourse(0));
             });
@@ -356,7 +356,7 @@ namespace Scheduler.Tests
                 clsSection a = (clsSection)Sections(s)[0];
                 // a drag reads its image; the root is never dragged
                 Call(s, "treeView1_ItemDrag", tree, new ItemDragEventArgs(MouseButtons.Left, tree.Nodes[0]));
-                Assert.Null(Get<TreeNode>(s, "axu"));
+                Assert.Null(Get<TreeNode>(s, "dragSourceNode"));
                 tree.SelectedNode = a.ItemAtTreeView;
                 Click(main, "menuItemCut_Click");
                 Assert.True(main.menuItem68.Enabled);
@@ -371,7 +371,7 @@ namespace Scheduler.Tests
                 // dragged (as ItemDrag keeps it) and dropped where the pointer shows the root
                 Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
                 s.CourseTab.SelectedIndex = 0;
-                Set(s, "axu", a.ItemAtTreeView);
+                Set(s, "dragSourceNode", a.ItemAtTreeView);
                 System.Drawing.Point p = tree.PointToScreen(new System.Drawing.Point(tree.Nodes[0].Bounds.X + 2, tree.Nodes[0].Bounds.Y + 2));
                 DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.Bitmap, new System.Drawing.Bitmap(1, 1)), 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.Move);
                 Call(s, "treeView1_DragOver", null, e);
@@ -531,7 +531,7 @@ namespace Scheduler.Tests
                     TreeView rooms = Get<TreeView>(f, "RoomsTree");
                     rooms.SelectedNode = Node(rooms.Nodes, "R" + tag);
                     Answering("OK", () => { Get<Button>(f, "button2").PerformClick(); return null; }, said);
-                }, () => Tool(s, "atz", "RoomToolBar_ButtonClick", 0));
+                }, () => Tool(s, "toolBarRoomList", "RoomToolBar_ButtonClick", 0));
                 Assert.Equal(new List<string> { "The Room already exist in the list." }, said);
             });
         }

@@ -244,7 +244,7 @@ namespace Scheduler.Tests
             {
                 Text(f, "RoomCode", "R" + u); Text(f, "RoomName", "R" + u); Text(f, "RoomCapacity", "40"); Text(f, "RoomType", "Lab");
                 Click(f, "button2_Click");
-            }, () => Tool(s, "atz", "RoomToolBar_ButtonClick", 0));
+            }, () => Tool(s, "toolBarRoomList", "RoomToolBar_ButtonClick", 0));
             Driving<frmCourseManagement>(f =>
             {
                 foreach (string sec in new[] { "A", "B" })

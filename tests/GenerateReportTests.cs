@@ -101,7 +101,7 @@ namespace Scheduler.Tests
                 }
                 f.Close();
             }));
-            Driving(() => { Tool(s, "atz", "RoomToolBar_ButtonClick", 0); return null; }, steps.ToArray());
+            Driving(() => { Tool(s, "toolBarRoomList", "RoomToolBar_ButtonClick", 0); return null; }, steps.ToArray());
         }
 
         // Sections as "course section size roomType lecturer group" ("-" for none), of courses in
@@ -211,7 +211,7 @@ namespace Scheduler.Tests
         static Dictionary<string, string> Failed(frmSchedule s)
         {
             Dictionary<string, string> failed = new Dictionary<string, string>();
-            foreach (ListViewItem i in Get<ListView>(s, "ayg").Items)
+            foreach (ListViewItem i in Get<ListView>(s, "failureList").Items)
                 failed[((clsSection)i.Tag).showSection()] = i.SubItems[4].Text;
             return failed;
         }
@@ -321,16 +321,16 @@ namespace Scheduler.Tests
                 Click(main, "menuItemViewReport_Click");
                 Assert.Equal(2, Get<TabControl>(s, "tabControlSchedular").SelectedIndex);
                 Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 2);
-                Assert.Equal("Monday", Label(s, "bas", "labelCourseUse20"));
-                Assert.Equal(Math.Round(monday * 100.0 / 8) + "%", Label(s, "bas", "labelCourseUse30"));
-                Assert.Equal("0%", Label(s, "bas", "labelCourseUse31"));
-                Assert.Equal("Not Assigned", Label(s, "bas", "labelCourseUse23"));
-                Assert.Equal(Math.Round(Failed(s).Count * 100.0 / 8) + "%", Label(s, "bas", "labelCourseUse33"));
+                Assert.Equal("Monday", Label(s, "pnlDayReport", "labelCourseUse20"));
+                Assert.Equal(Math.Round(monday * 100.0 / 8) + "%", Label(s, "pnlDayReport", "labelCourseUse30"));
+                Assert.Equal("0%", Label(s, "pnlDayReport", "labelCourseUse31"));
+                Assert.Equal("Not Assigned", Label(s, "pnlDayReport", "labelCourseUse23"));
+                Assert.Equal(Math.Round(Failed(s).Count * 100.0 / 8) + "%", Label(s, "pnlDayReport", "labelCourseUse33"));
 
-                Assert.Same(Get<ComboBox>(s, "bao").Parent, Get<Panel>(s, "bam").Parent);
-                Get<ComboBox>(s, "bao").SelectedItem = "L" + u;
+                Assert.Same(Get<ComboBox>(s, "comboBoxRoomUsage").Parent, Get<Panel>(s, "pnlRoomUsage").Parent);
+                Get<ComboBox>(s, "comboBoxRoomUsage").SelectedItem = "L" + u;
                 List<string> usage = new List<string>();
-                foreach (Control c in Get<Panel>(s, "bam").Controls) usage.Add(c.Text);
+                foreach (Control c in Get<Panel>(s, "pnlRoomUsage").Controls) usage.Add(c.Text);
                 Assert.Contains("TOTAL SPACE = 6", usage);
                 Assert.Contains("Occupied = " + inLab + " (" + Math.Round(inLab * 100.0 / 6) + "%)", usage);
 
@@ -466,7 +466,7 @@ namespace Scheduler.Tests
                     Click(f, "AddFileBtn_Click");
                     Click(f, "OkBtn_Click");
                 }));
-                Assert.Equal(1, Get<ListView>(s, "bjy").Items.Count);
+                Assert.Equal(1, Get<ListView>(s, "crossCheckFileList").Items.Count);
                 Generate(main);
                 Dictionary<clsSection, int> slots = Slots(s);
                 Assert.Equal(1, new List<int>(slots.Values).FindAll(v => v >= 0 && !taken.Contains(v)).Count);
