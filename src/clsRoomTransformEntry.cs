@@ -3,7 +3,7 @@ using Scheduler;
 namespace A
 {
     /// <summary>
-    /// A place of the timetable kept as text while the rooms change (frmSchedule.23): entryType is
+    /// A place of the timetable kept as text while the rooms change (frmSchedule.LecturerReplacement): entryType is
     /// 1 for a placed section (savedSection) and 2 for an excluded slot; savedDay, savedTime and
     /// savedRoom are the day, time and room texts.
     /// </summary>

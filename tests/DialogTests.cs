@@ -41,7 +41,7 @@ namespace Scheduler.Tests
         [Fact]
         public void InputBoxGivesTheTypedNumber()
         {
-            // frmSchedule.20: the class size of a group, read with Convert.ToInt32.
+            // frmSchedule.HideShowMenus: the class size of a group, read with Convert.ToInt32.
             frmInputBox form = new frmInputBox("Enter the Class Size", "", "Change Class Size in Group", true, true, "");
             Get<TextBox>(form, "InputTxt").Text = "35";
             Click(form, "OkBtn_Click");
@@ -83,7 +83,7 @@ namespace Scheduler.Tests
         [Fact]
         public void SelectFewHandsBackBothListsAfterMoves()
         {
-            // frmSchedule.20 hides the selected keys and shows the unselected ones.
+            // frmSchedule.HideShowMenus hides the selected keys and shows the unselected ones.
             FewForm form = new FewForm();
             ListBox shown = Get<ListBox>(form, "ShownList");
             ListBox hidden = Get<ListBox>(form, "HiddenList");
@@ -105,7 +105,7 @@ namespace Scheduler.Tests
         [Fact]
         public void GenerateScheduleGivesAttemptsOrMinusOne()
         {
-            // frmSchedule.14: -1 means the attempts set in the timetable.
+            // frmSchedule.Scheduler: -1 means the attempts set in the timetable.
             frmGenerateSchedule form = new frmGenerateSchedule();
             Click(form, "OkBtn_Click");
             Assert.Equal(-1, form.generateQuality);
@@ -136,7 +136,7 @@ namespace Scheduler.Tests
         [Fact]
         public void HideShowDialogsStartFromTheHideFlagsAndGiveKeysTheCallerFinds()
         {
-            // frmSchedule.20 looks each key up again: roomList.GetRoom, lecturerList.getLecturer, the group's Name.
+            // frmSchedule.HideShowMenus looks each key up again: roomList.GetRoom, lecturerList.getLecturer, the group's Name.
             clsRoomList rooms = new clsRoomList();
             rooms.AddNode(new clsRoom(1, "R1", ""));
             clsRoom r2 = new clsRoom(2, "R2", "");
@@ -170,7 +170,7 @@ namespace Scheduler.Tests
         [Fact]
         public void SelectCourseGivesTheChosenRowNullForAllAndRefusesNoChoice()
         {
-            // frmSchedule.18: OK with theSection null removes every section of the slot.
+            // frmSchedule.SlotUnassignment: OK with theSection null removes every section of the slot.
             clsSlot slot = new clsSlot(0);
             clsSection a = new clsSection(1, "CS1", "Intro", "1"), b = new clsSection(2, "CS2", "Data", "1");
             slot.AddCourse(a);
@@ -200,7 +200,7 @@ namespace Scheduler.Tests
             TreeNode root = new TreeNode("Course Groups");
             frmSelectGroup form = new frmSelectGroup(groups, root);
             Click(form, "OkBtn_Click");
-            Assert.Equal("- None -", form.selectedGroup);   // matches no group: frmSchedule.20 ungroups
+            Assert.Equal("- None -", form.selectedGroup);   // matches no group: frmSchedule.HideShowMenus ungroups
             Assert.False(form.toMakeDirty);
 
             string name = "B";    // a name in use is refused, then C is made
@@ -224,7 +224,7 @@ namespace Scheduler.Tests
         }
 
         [Theory]
-        [InlineData(true)]      // frmSchedule.20: the constraint tree, nodes hold clsSectionInGroup
+        [InlineData(true)]      // frmSchedule.HideShowMenus: the constraint tree, nodes hold clsSectionInGroup
         [InlineData(false)]     // frmSchedule_EventHandler: the section list, nodes hold clsSection
         public void SelectConstraintTreeGivesTheCheckedSectionsButTheMergeSection(bool showTree)
         {
@@ -319,7 +319,7 @@ namespace Scheduler.Tests
         [Fact]
         public void ChangeSectionDetailInGroupLeftUntouchedChangesNothing()
         {
-            // frmSchedule.23: null and -1 leave a detail, "-No Change-" the course group.
+            // frmSchedule.LecturerReplacement: null and -1 leave a detail, "-No Change-" the course group.
             ArrayList groups = new ArrayList();
             groups.Add(new clsCourseGroup("Core"));
             frmChangeSectionDetailInGroup form = new frmChangeSectionDetailInGroup(groups);
@@ -378,7 +378,7 @@ namespace Scheduler.Tests
         [Fact]
         public void ProcessingGivesOkWhenTheJobEndsAndCancelOnceACancelledJobStops()
         {
-            // frmSchedule.14 keeps the result on OK and asks about the partial result on Cancel.
+            // frmSchedule.Scheduler keeps the result on OK and asks about the partial result on Cancel.
             // A new timetable has no slots: its one section fails every attempt, so the job runs all
             // the attempts that requestedAttemptCount (frmGenerateSchedule's choice) asks for.
             frmContainer main = ContainerTests.OpenContainer();
