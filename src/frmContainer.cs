@@ -2604,12 +2604,12 @@ namespace Scheduler
 
             if (e.Y > locationEnd)
             {
-                SendMessage(ScheduleTree.Handle, WM_VSCROLL, (int)SB_LINEDOWN, 0);
+                SendMessage(ScheduleTree.Handle, WM_VSCROLL, SB_LINEDOWN, 0);
             }
 
             if (e.Y < locationTop)
             {
-                SendMessage(ScheduleTree.Handle, WM_VSCROLL, (int)SB_LINEUP, 0);
+                SendMessage(ScheduleTree.Handle, WM_VSCROLL, SB_LINEUP, 0);
             }
 
 
@@ -3102,7 +3102,7 @@ namespace Scheduler
 
                 if (tn.Parent != null)
                 {
-                    if (newDuplicateName.Equals((string)foundNode.Nodes[i].Text)
+                    if (newDuplicateName.Equals(foundNode.Nodes[i].Text)
                         && (foundNode.Nodes[i].ImageIndex == 2) == (tn.ImageIndex == 2))
                     {
                         verify = false;
@@ -3111,7 +3111,7 @@ namespace Scheduler
                 }
                 else
                 {
-                    if (newDuplicateName.Equals((string)ScheduleTree.Nodes[i].Text)
+                    if (newDuplicateName.Equals(ScheduleTree.Nodes[i].Text)
                         && (ScheduleTree.Nodes[i].ImageIndex == 2) == (tn.ImageIndex == 2))
                     {
                         verify = false;

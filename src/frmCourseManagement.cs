@@ -240,7 +240,7 @@ namespace Scheduler
                 MessageBox.Show("Selection exceeded the total duration allowed");
                 // Setting the value raises this handler again. At 23 the condition is false, so it
                 // does not loop.
-                ClassHour.Value = (int)23;
+                ClassHour.Value = 23;
             }
         }
 
@@ -259,7 +259,7 @@ namespace Scheduler
                 MessageBox.Show("Selection exceeded the total duration allowed");
                 // Setting the minutes to 0 raises ClassMin_ValueChanged again. That call passes,
                 // because the minutes are now 0.
-                ClassMin.Value = (int)0;
+                ClassMin.Value = 0;
             }
         }
 

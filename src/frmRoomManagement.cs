@@ -123,7 +123,7 @@ namespace Scheduler
 				RoomsTree.Nodes.Add(new System.Windows.Forms.TreeNode(quotedName,gviGroupID,gviGroupID) );
 
 				System.Windows.Forms.TreeNode theNewNode;
-				theNewNode=(System.Windows.Forms.TreeNode)RoomsTree.Nodes[inCount];
+				theNewNode=RoomsTree.Nodes[inCount];
 				theNewNode.Tag=quotedReferenceCode;
 				loadChildren(theNewNode);
 				inCount++;
@@ -131,7 +131,7 @@ namespace Scheduler
 			}
 			// Ungrouped rooms are appended after all top-level groups; inCount is the index the
 			// first of them will take.
-			addRoomsToTree((TreeNode)RoomsTree.Nodes[0],inCount);
+			addRoomsToTree(RoomsTree.Nodes[0],inCount);
 			myDataReader.Close();
 			myConnection.Close();
 
@@ -221,7 +221,7 @@ namespace Scheduler
 				{
 					RoomsTree.Nodes.Add(new System.Windows.Forms.TreeNode(quotedRoomCode, gviRoomCode,gviRoomCode) );
 					System.Windows.Forms.TreeNode theNewNode;
-					theNewNode=(System.Windows.Forms.TreeNode)RoomsTree.Nodes[count];
+					theNewNode=RoomsTree.Nodes[count];
 					theNewNode.Tag=nodeTag;
 					count++;
 				}

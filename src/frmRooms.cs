@@ -1743,7 +1743,7 @@ namespace Scheduler
 			while(reader.Read())
 			{
 				string outputString="";
-				for(int i=0; i<(int)reader.FieldCount; i++)
+				for(int i=0; i<reader.FieldCount; i++)
 				{
 					if (!outputString.Equals("")) {
 						outputString = outputString +",";

@@ -75,7 +75,7 @@ namespace Scheduler
             rootCourseView.theTreeNode = CourseTreeView.Nodes[0];
             rootRoomView.theTreeNode = LecturerTreeView.Nodes[0];
             theGroupTree.rootNode.GroupItemInTreeView = groupTree.Nodes[0];
-            MdiParent = (Form)parent;
+            MdiParent = parent;
             vparent = parent;
             Text = caption;
             groupTree.Nodes[0].Text = caption;

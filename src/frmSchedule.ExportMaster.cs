@@ -1004,7 +1004,7 @@ namespace Scheduler
                     // sections, so rows stay aligned with the view's lecturer rows.
                     rowIndex++;
                 }
-                theNode = (clsLecturer) theNode.nextNode;
+                theNode = theNode.nextNode;
             }
         }
 

@@ -420,7 +420,7 @@ namespace Scheduler
                     }
                     else //export at lecturer
                     {
-                        lecturer = (clsLecturer)lecturerList.FirstNode(); //get the first lecturer
+                        lecturer = lecturerList.FirstNode(); //get the first lecturer
                         while (lecturer != null)
                         {
                             lv.Add(MergeCourse(lecturer)); //create view for every lecturer, then add to a collection
@@ -476,7 +476,7 @@ namespace Scheduler
                 // The lecturer pointer walks the list in the same order as the views were built
                 // above. The write loop must therefore advance it once per view, including hidden
                 // lecturers.
-                lecturer = (clsLecturer)lecturerList.FirstNode();
+                lecturer = lecturerList.FirstNode();
                 for (k = 0; k < lv.Count; k++)
                 {
                     clsCourseGroup cg;
@@ -1055,7 +1055,7 @@ namespace Scheduler
                 if (e.ImageIndex == 3)
                 {
                     clsSectionInGroup t = (clsSectionInGroup)e.Tag;
-                    t.theSection.ItemAtTreeView = (TreeNode)e;
+                    t.theSection.ItemAtTreeView = e;
                 }
                 else
                 {
@@ -1074,10 +1074,10 @@ namespace Scheduler
 
             // Dropping onto itself or onto its current parent changes nothing, so the move is
             // treated as cancelled.
-            if ((object)dragSourceNode == (object)dropTargetNode) //if it is drop at the same place, means not drop, return 0
+            if (dragSourceNode == dropTargetNode) //if it is drop at the same place, means not drop, return 0
                 return 0;
 
-            if ((object)dragSourceNode.Parent == (object)dropTargetNode) //if it is drop at the same place, means not drop, return 0
+            if (dragSourceNode.Parent == dropTargetNode) //if it is drop at the same place, means not drop, return 0
                 return 0;
 
             if ((dragSourceNode.ImageIndex == 1) || (dragSourceNode.ImageIndex == 2))
@@ -1164,9 +1164,9 @@ namespace Scheduler
                 {
                     i.BackColor = System.Drawing.Color.DarkKhaki;
                     i.ForeColor = System.Drawing.Color.White;
-                    if ((object)highlightedNode != null)
+                    if (highlightedNode != null)
                     {
-                        if ((object)highlightedNode != (object)i)
+                        if (highlightedNode != i)
                         {
                             highlightedNode.BackColor = this.defaultColorNode.BackColor;
                             highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
@@ -1175,8 +1175,8 @@ namespace Scheduler
                 }//If Section
                 else if (i.ImageIndex == 2 || i.ImageIndex == 1)
                 {
-                    if ((object)highlightedNode != null)
-                        if ((object)highlightedNode != (object)i)
+                    if (highlightedNode != null)
+                        if (highlightedNode != i)
                         {
                             highlightedNode.BackColor = this.defaultColorNode.BackColor;
                             highlightedNode.ForeColor = this.defaultColorNode.ForeColor;
@@ -1231,7 +1231,7 @@ namespace Scheduler
                     System.Windows.Forms.TreeNode i2 = r;
                     // A node inside the dragged subtree cannot be a target, so any hit there
                     // returns null.
-                    for (; i2 != null && (object)i2 != (object)dragSourceNode; i2 = i2.Parent) ;
+                    for (; i2 != null && i2 != dragSourceNode; i2 = i2.Parent) ;
                     if (i2 == null)
                         return r;
                     return null;

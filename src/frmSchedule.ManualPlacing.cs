@@ -571,7 +571,7 @@ namespace Scheduler
             private bool fetchAndLockSections(clsGroup aGroup, bool lockStatus)
             {
                 clsGroup childNode;
-                for (childNode = (clsGroup)aGroup.childList.FirstNode(); childNode != null; childNode = (clsGroup)childNode.nextNode)
+                for (childNode = aGroup.childList.FirstNode(); childNode != null; childNode = childNode.nextNode)
                 {
                     if (!fetchAndLockSections(childNode, lockStatus))
                     {
@@ -789,13 +789,13 @@ namespace Scheduler
 
             for (int i = 0; i < slotClass.TotalCourse(); i++)
             {
-                course = (clsSection)slotClass.GetCourse(i);
+                course = slotClass.GetCourse(i);
                 course.isLock = lockStatus;
 
                 //prepare the tabuList too
                 setSectionTabuList(course, lockStatus);
 
-                item = (ListViewItem)course.ItemAtListView;
+                item = course.ItemAtListView;
                 
                 //get the slotArray so that we can set the colour across
                 int slotID = slotClass.slotID;
@@ -1051,7 +1051,7 @@ namespace Scheduler
                 for (loop1 = 0; loop1 < failureList.Items.Count; loop1++)
                 {
                     loop2 = loop1 + 1;
-                    item = (ListViewItem)failureList.Items[loop1];
+                    item = failureList.Items[loop1];
                     tempCourse2 = (clsSection)item.Tag;
                     failureList.Items[loop1].SubItems[0].Text = loop2.ToString();
                     if (tempCourse2 == tempCourse)

@@ -181,8 +181,8 @@ namespace Scheduler
                 // Worked example: 12 courses on a day out of 40 gives 0.3 * 180 = 54 px and 30%.
                 // An empty courseList list divides by zero; as doubles this gives NaN or Infinity before
                 // the cast to int.
-                dayInPixel = (int)(((double)counter / (double)maxAvailable) * 180);
-                dayInPercent = Math.Round((((double)counter / (double)maxAvailable) * 100.0), 0);
+                dayInPixel = (int)((counter / (double)maxAvailable) * 180);
+                dayInPercent = Math.Round(((counter / (double)maxAvailable) * 100.0), 0);
                 Label labelTotal = new Label();
                 labelTotal.BorderStyle = BorderStyle.FixedSingle;
                 // The label grows upward: its top is moved up by its own height so that its bottom
@@ -223,8 +223,8 @@ namespace Scheduler
             {
                 // Example: 40 courses with 34 assigned gives 6 unassigned, 27 px and 15%.
                 counter = maxAvailable - assignedSectionCount;
-                dayInPixel = (int)(((double)counter / (double)maxAvailable) * 180);
-                dayInPercent = Math.Round((((double)counter / (double)maxAvailable) * 100.0), 0);
+                dayInPixel = (int)((counter / (double)maxAvailable) * 180);
+                dayInPercent = Math.Round(((counter / (double)maxAvailable) * 100.0), 0);
                 Label labelTotal = new Label();
                 labelTotal.BorderStyle = BorderStyle.FixedSingle;
                 labelTotal.Location = new System.Drawing.Point(labelPos, 210 - dayInPixel);
@@ -280,7 +280,7 @@ namespace Scheduler
             labelNotUse.ForeColor = Color.LightYellow;
             // With zero courses this is 0/0, which gives NaN. The width cast that follows then
             // gives an undefined size.
-            double percent = (double)assignedSectionCount / (double)totalAvailable;
+            double percent = assignedSectionCount / (double)totalAvailable;
             double pixel = 650 * percent;
             labelNotUse.Text = "Assigned = " + assignedSectionCount.ToString() + " (" + Math.Round((percent * 100), 0) + "%)";
             // The assigned bar takes a share of the 650 px track. Example: 30 of 40 courses gives
@@ -329,8 +329,8 @@ namespace Scheduler
             for (j = 0; j < theSchedule.totalInTimeSlot.totalItem(); j++)
             {
                 counter = (int)theSchedule.totalInTimeSlot.getItem(j);
-                dayInPixel = (int)(((double)counter / (double)dayMax) * 180);
-                dayInPercent = Math.Round((((double)counter / (double)dayMax) * 100.0), 0);
+                dayInPixel = (int)((counter / (double)dayMax) * 180);
+                dayInPercent = Math.Round(((counter / (double)dayMax) * 100.0), 0);
                 Label labelTotal = new Label();
                 labelTotal.BorderStyle = BorderStyle.FixedSingle;
                 labelTotal.Location = new System.Drawing.Point(labelPos, 210 - dayInPixel);
@@ -418,8 +418,8 @@ namespace Scheduler
                 // Day capacity is that day's slots times the room count. Example: 8 slots and 5
                 // rooms gives 40, so 10 courses draw 45 px and 25%.
                 dayMax = GeneralData.TotalSlots(i) * roomList.TotalRoom();
-                dayInPixel = (int)(((double)counter / (double)dayMax) * 180);
-                dayInPercent = Math.Round((((double)counter / (double)dayMax) * 100.0), 0);
+                dayInPixel = (int)((counter / (double)dayMax) * 180);
+                dayInPercent = Math.Round(((counter / (double)dayMax) * 100.0), 0);
                 Label labelTotal = new Label();
                 labelTotal.BorderStyle = BorderStyle.FixedSingle;
                 labelTotal.Location = new System.Drawing.Point(labelPos, 210 - dayInPixel);
@@ -491,7 +491,7 @@ namespace Scheduler
             labelNotUse.ForeColor = Color.LightYellow;
             // Example: 30 occupied out of 120 gives 0.25, a 162 px green bar and 25%. A dayMax of
             // zero divides by zero.
-            double percent = (double)theRoom.occupancy / (double)dayMax;
+            double percent = theRoom.occupancy / (double)dayMax;
             double pixel = 650 * percent;
             labelNotUse.Text = "Occupied = " + theRoom.occupancy.ToString() + " (" + Math.Round((percent * 100), 0) + "%)";
             labelNotUse.Size = new System.Drawing.Size((int)pixel, 40);

@@ -952,12 +952,12 @@ namespace Scheduler
 
 			if (e.Y > bottomLimit)
 			{
-				SendMessage(LecturerTreeView.Handle, 0x115, (Int32)1, (Int32)0);
+				SendMessage(LecturerTreeView.Handle, 0x115, 1, 0);
 			}
 
 			if (e.Y < topLimit)
 			{
-				SendMessage(LecturerTreeView.Handle, 0x115, (Int32)0, (Int32)0);
+				SendMessage(LecturerTreeView.Handle, 0x115, 0, 0);
 			}
 
 			if (node != null)

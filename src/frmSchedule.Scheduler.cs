@@ -1750,7 +1750,7 @@ namespace Scheduler
 			this.rebuildDayGridRows();
 			ClearAnchorSections(this.theGroupTree.rootNode);
 			this.failureList.Items.Clear();
-			this.failureList.Tag=(int)0;
+			this.failureList.Tag=0;
 			this.ResetTraceInfo();
 		}
 	}

@@ -1128,7 +1128,7 @@ namespace Scheduler
 			for(k=0;k < crossCheckSchedules.Count; k++)
 			{
 				f = (frmSchedule)crossCheckSchedules[k];
-				l1 = (clsLecturer)f.lecturerList.getLecturer(l.getLecturerName());
+				l1 = f.lecturerList.getLecturer(l.getLecturerName());
 				
 				if(l1 != null)
 				{

@@ -1393,11 +1393,11 @@ namespace Scheduler
             {
                 if (rbRoomBased.Checked)
                 {
-                    roomFieldList = new ArrayList((ICollection)f.result);
+                    roomFieldList = new ArrayList(f.result);
                 }
                 else
                 {
-                    courseFieldList = new ArrayList((ICollection)f.result);
+                    courseFieldList = new ArrayList(f.result);
                 }
 
                 thePrintData.pagePerLecturer = f.pagePerLecturer;
