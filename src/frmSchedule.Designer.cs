@@ -984,10 +984,10 @@ namespace Scheduler
             //
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Room Details", new System.EventHandler(this.cmdRoomDetails_Click)));
             this.menuRemoveRoom.Text = "Remove Room";
-            this.menuRemoveRoom.Click += new System.EventHandler(this.ProcessSchedule_Click);
+            this.menuRemoveRoom.Click += new System.EventHandler(this.menuRemoveRoom_Click);
             this.cmRoomTree.MenuItems.Add(this.menuRemoveRoom);
-            this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Room", new System.EventHandler(this.OptionOn_Click)));
-            this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Show Room", new System.EventHandler(this.OptionOff_Click)));
+            this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Room", new System.EventHandler(this.menuHideRoom_Click)));
+            this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Show Room", new System.EventHandler(this.menuShowRoom_Click)));
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Hide Rooms in Group", new System.EventHandler(this.hideRoomsInGroup_Click)));
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Show Rooms in Group", new System.EventHandler(this.showRoomsInGroup_Click)));
             this.cmRoomTree.MenuItems.Add(new System.Windows.Forms.MenuItem("Show All Rooms", new System.EventHandler(this.ShowAllRooms_Click)));

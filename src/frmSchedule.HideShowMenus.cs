@@ -218,17 +218,17 @@ namespace Scheduler {
             Cursor.Current = Cursors.Default;
         }
 
-        private void ProcessSchedule_Click(object sender, EventArgs e) {
+        private void menuRemoveRoom_Click(object sender, EventArgs e) {
             Cursor.Current = Cursors.WaitCursor;
             deleteSelectedRoomOrGroup();
             Cursor.Current = Cursors.Default;
         }
 
-        private void OptionOn_Click(object sender, EventArgs e) {
+        private void menuHideRoom_Click(object sender, EventArgs e) {
             setSelectedRoomHidden(true);
         }
 
-        private void OptionOff_Click(object sender, EventArgs e) {
+        private void menuShowRoom_Click(object sender, EventArgs e) {
             setSelectedRoomHidden(false);
         }
 
