@@ -152,8 +152,8 @@ namespace Scheduler
 					saveString = aSection.sectionGroupView.Name;
 				}
 
-				aString = "ScheduleSection," + FileID + "," + aSection.CourseCode + "," +
-					aSection.CourseName + "," + aSection.sectionName + "," +
+				aString = "ScheduleSection," + FileID + "," + quoteField(aSection.CourseCode) + "," +
+					quoteField(aSection.CourseName) + "," + quoteField(aSection.sectionName) + "," +
 					aSection.roomType + "," + aSection.GetLecturerName() +
 					"," + aSection.sectionSize + "," + aSection.sectionDuration + "," +
 					aSection.frequencyPerWeek + "," + aSection.sectionGroup + "," +
@@ -172,6 +172,19 @@ namespace Scheduler
 			// "***" ends the section list of one group, including a group with no sections.
 			SaveFile.WriteLine("***");
 			
+		}
+		
+		// A course code, course name or section name that holds a comma, or starts with a double
+		// quote, is written in double quotes with its own quotes doubled, so that loadScheduleSection
+		// reads it whole (getFirstField) and the fields after it stay in place. Any other text is
+		// written as it is.
+		private string quoteField(string aText)
+		{
+			if (aText.IndexOf(",") == -1 && !aText.StartsWith("\""))
+			{
+				return aText;
+			}
+			return "\"" + aText.Replace("\"", "\"\"") + "\"";
 		}
 		
 		// Saves Section Group

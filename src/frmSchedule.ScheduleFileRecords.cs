@@ -231,6 +231,39 @@ namespace Scheduler
             return data;
         }
 
+        // The position of the quote that closes a field written in double quotes by quoteField, or
+        // -1 when the text does not start with a quote. Two quotes in a row stand for one quote
+        // inside the field.
+        private int quotedFieldEnd(string text)
+        {
+            if (!text.StartsWith("\""))
+                return -1;
+            int end = 1;
+            while (end < text.Length && (text[end] != '"' || (end + 1 < text.Length && text[end + 1] == '"')))
+            {
+                end += text[end] == '"' ? 2 : 1;
+            }
+            return end;
+        }
+
+        // As getFirstToken with ",", but a field in double quotes is read whole, commas included.
+        private string getFirstField(string text)
+        {
+            int end = quotedFieldEnd(text);
+            if (end == -1)
+                return getFirstToken(text, ",");
+            return text.Substring(1, end - 1).Replace("\"\"", "\"");
+        }
+
+        // As getRemainingToken with ",", but it skips a field in double quotes whole.
+        private string getRemainingField(string text)
+        {
+            int end = quotedFieldEnd(text);
+            if (end == -1)
+                return getRemainingToken(text, ",");
+            return end + 2 <= text.Length ? text.Substring(end + 2) : "";
+        }
+
         private void loadScheduleSection(string data, clsGroup currentNode)
         {
             string theInfo;
@@ -241,17 +274,17 @@ namespace Scheduler
             // Field order is fixed: code, name, section, room type, lecturer, size, duration,
             // frequency, group, slot list, lock, then optional fields that older files omit.
             clsSection newSection = new clsSection(0);
-            theInfo = getFirstToken(data, ",");
-            data = getRemainingToken(data, ",");
+            theInfo = getFirstField(data);
+            data = getRemainingField(data);
             newSection.CourseCode = theInfo;
 
-            theInfo = getFirstToken(data, ",");
-            data = getRemainingToken(data, ",");
+            theInfo = getFirstField(data);
+            data = getRemainingField(data);
             newSection.CourseName = theInfo;
 
 
-            theInfo = getFirstToken(data, ",");
-            data = getRemainingToken(data, ",");
+            theInfo = getFirstField(data);
+            data = getRemainingField(data);
             newSection.sectionName = theInfo;
 
             theInfo = getFirstToken(data, ",");

@@ -51,12 +51,13 @@ namespace Scheduler.Tests
 
         // File > Export > Timetable File writes the .TDat; File > Import reads it into a new
         // window with the same section and lecturer (the offer to save answered No), which exports
-        // the same file again.
+        // the same file again. A comma in the course name keeps the fields after it in place.
         [Fact]
         public void TimetableFileExportAndImport()
         {
             WithTimetable((main, s, code) =>
             {
+                Get<clsSectionList>(s, "theSectionList").FirstNode().CourseName = "Name, " + code;
                 string file = TempFile(code, "TDat");
                 InFileDialog(file, () => Click(main, "menuItemExportTimetableFile_Click"));
                 string[] lines = File.ReadAllLines(file);
@@ -64,11 +65,13 @@ namespace Scheduler.Tests
                 Assert.Equal("*EOF*", lines[lines.Length - 1]);
                 Assert.Contains(lines, l => l.StartsWith("ScheduleSection,") && l.Contains("," + code + ",") && l.Contains(",Ann " + code + ","));
 
-                InFileDialog(file, () => Answering("No", () => Click(main, "menuItemImport_Click")));
+                InFileDialog(file, () => Answering("OK", () => Answering("No", () => Click(main, "menuItemImport_Click"))));
                 frmSchedule imported = (frmSchedule)main.ActiveMdiChild;
                 Assert.NotSame(s, imported);
                 clsSection section = Get<clsSectionList>(imported, "theSectionList").FirstNode();
                 Assert.Equal(code, section.CourseCode);
+                Assert.Equal("Name, " + code, section.CourseName);
+                Assert.Equal(30, section.sectionSize);
                 Assert.Equal("Ann " + code, section.theLecturer.getLecturerName());
                 // exported again, the file is the same but for the window's title (and the custom
                 // dates' default, the day each window was made)
