@@ -70,8 +70,8 @@ namespace Scheduler
                     }
                     else if (aNode.ImageIndex == 3)
                     {
-                        // Unlike the group branch, a section is cloned even when the result is 0,
-                        // and that clone stays under the root because the move below is skipped.
+                        // As in the group branch, a result of 0 clones nothing, since the move
+                        // below is skipped and a clone would stay under the root.
                         returnValue = ConfirmGroupPaste(tempNode);
                         
                         if (returnValue == 2)
@@ -79,7 +79,10 @@ namespace Scheduler
                             copyConstraint = false;
                         }
 
-                        copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, theGroupTree.rootNode, copyConstraint, tempform);
+                        if (returnValue != 0)
+                        {
+                            copiedCourse = cloneCourseToDestinationGroup((clsSectionInGroup)aNode.Tag, theGroupTree.rootNode, copyConstraint, tempform);
+                        }
                     }
 
                     // The cut must run on the clone, so the selection is moved to it before doCut

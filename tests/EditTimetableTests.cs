@@ -204,8 +204,9 @@ namespace Scheduler.Tests
             });
         }
 
-        // Copies the window's first section, then merges it into the root of the target window.
-        static void MergeFirstSection(frmContainer main, frmSchedule source, frmSchedule target)
+        // Copies the window's first section, then merges it into the root of the target window,
+        // answering any question with answer.
+        static void MergeFirstSection(frmContainer main, frmSchedule source, frmSchedule target, string answer = "OK")
         {
             source.Activate();
             Get<TreeView>(source, "groupTree").SelectedNode = ((clsSection)Sections(source)[0]).ItemAtTreeView;
@@ -214,7 +215,7 @@ namespace Scheduler.Tests
             Application.DoEvents();
             Get<TreeView>(target, "groupTree").SelectedNode = Get<TreeView>(target, "groupTree").Nodes[0];
             Driving<frmMergeTimetable>(f => Get<Button>(f, "OkBtn").PerformClick(),
-                () => Answering("OK", () => Click(main, "pasteSpecialMenuItemClick")));
+                () => Answering(answer, () => Click(main, "pasteSpecialMenuItemClick")));
         }
 
         static clsSection Other(frmSchedule s, clsSection than)
@@ -432,6 +433,11 @@ namespace Scheduler.Tests
                 Assert.Equal("L1" + tag, ((clsSection)merged[0]).GetLecturerName());
                 Assert.Same(targetTree.Nodes[0], ((clsSection)merged[0]).ItemAtTreeView.Parent);
                 Assert.Single(Sections(source));
+
+                // refused at the destination's constraint question, the merge leaves no copy
+                ((clsGroup)targetTree.Nodes[0].Tag).TimeSlotConstraint = 1;
+                MergeFirstSection(main, source, target, "No");
+                Assert.Single(Sections(target));
             });
         }
 
