@@ -20,6 +20,16 @@ namespace Scheduler
 			// The search starts one row after the current selection (lastFoundLecturerIndex), so repeated calls step
 			// through successive matches instead of finding the same row again.
 			bool NeedToCheck = true;
+			// An empty list has no row to match. A last hit past the end of a list that has since
+			// shrunk would keep the wrap check below from ever meeting its start row again.
+			if (lecturerSectionListView.Items.Count == 0)
+			{
+				return false;
+			}
+			if (lastFoundLecturerIndex >= lecturerSectionListView.Items.Count)
+			{
+				lastFoundLecturerIndex = 0;
+			}
 			int currentIndex = lastFoundLecturerIndex + 1;
 			
 			while (NeedToCheck == true)

@@ -164,6 +164,33 @@ namespace Scheduler.Tests
             });
         }
 
+        // Find on the lecturers' tab ends, found or not, on a list shorter than the last hit, and
+        // on an empty one.
+        [Fact]
+        public void FindLecturerEndsOnAShrunkOrEmptyList()
+        {
+            Run((main, tag) =>
+            {
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
+                ListView lecturers = Get<ListView>(s, "lecturerSectionListView");
+                Assert.True(s.FindLecturer("L2" + tag, false));
+                Assert.True(lecturers.Items[1].Selected);
+                TreeView tree = Get<TreeView>(s, "groupTree");
+                Get<TabControl>(s, "tabControlSchedular").SelectedIndex = 1;
+                tree.Focus();
+                foreach (int count in new[] { 1, 0 })
+                {
+                    tree.SelectedNode = ((clsSection)Sections(s)[count]).ItemAtTreeView;
+                    Answering("Yes", () => Tool(s, "toolBarCourseGroupList", "ToolBarCourseGroupList_ButtonClick", 3));
+                    Assert.Equal(count, lecturers.Items.Count);
+                    System.Threading.Thread find = new System.Threading.Thread(() => s.FindLecturer("nobody", true));
+                    find.IsBackground = true;
+                    find.Start();
+                    Assert.True(find.Join(5000));
+                }
+            });
+        }
+
         [Fact]
         public void CreatingTheTimetableAgainAsksBeforeItRemovesTheAssignments()
         {
