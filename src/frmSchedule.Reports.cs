@@ -784,9 +784,9 @@ namespace Scheduler
 
                     if (!isNumber(theContent))
                     {
-                        // The slot returned here is thrown away. The call is made only for the
-                        // column index it writes into tempVal.
-                        getSlot(theItem, selectedPage, nodeRow, subItemSelected, theContent, ref tempVal);
+                        // A course that began in an earlier column is held by the slot of its
+                        // first cell, which getSlot returns; tempVal gets that column.
+                        theSlot = getSlot(theItem, selectedPage, nodeRow, subItemSelected, theContent, ref tempVal);
                     }
                     else
                     {

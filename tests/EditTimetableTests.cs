@@ -164,6 +164,29 @@ namespace Scheduler.Tests
             });
         }
 
+        // Find Lecturer on the second hour of a two-hour course: the lecturer picked replaces the
+        // course's own.
+        [Fact]
+        public void FindLecturerOnACellReplacesTheLecturerOfItsCourse()
+        {
+            Run((main, tag) =>
+            {
+                frmSchedule s = SmallTimetable(main, tag, "L1" + tag, "L2" + tag);
+                clsSection a = (clsSection)Sections(s)[0];
+                a.sectionDuration = 120;
+                ManualAdd(s, a);
+                ListView day = (ListView)s.DayScheduleList[0];
+                Set(s, "_mouseX", day.Items[0].Bounds.Left + day.Columns[0].Width + day.Columns[1].Width + 5);
+                Driving<frmLecturerList>(f =>
+                {
+                    foreach (ListViewItem item in Get<ListView>(f, "LecturerListView").Items)
+                        item.Selected = item.SubItems[1].Text.StartsWith("L2" + tag);
+                    Get<Button>(f, "ReplaceBtn").PerformClick();
+                }, () => Click(s, "BtnFindLecturer_Click"));
+                Assert.Equal("L2" + tag, a.GetLecturerName());
+            });
+        }
+
         // Find on the lecturers' tab ends, found or not, on a list shorter than the last hit, and
         // on an empty one.
         [Fact]
