@@ -106,6 +106,12 @@ namespace Scheduler
                     // The return value is ignored here.
                     CountLinkedSlots(section.sectionDuration);
                     int firstSlotID = (int)section.theSlot[0];
+                    // As drawSchedule counts them, the section adds one to the day and to the time
+                    // slot it starts in, which the day charts read.
+                    clsSchedule theSchedule = (clsSchedule)theIntConstraint.getItem(getTabPageIndex(firstSlotID));
+                    theSchedule.totalInDay++;
+                    int timePosition = getTabIndex(firstSlotID);
+                    theSchedule.totalInTimeSlot.updateItem((int)theSchedule.totalInTimeSlot.getItem(timePosition) + 1, timePosition);
                     // assignedSectionCount ends as the number of sections with at least one slot, and the per-day
                     // and assignment charts read it as the assigned count.
                     assignedSectionCount++;

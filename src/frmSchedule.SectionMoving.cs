@@ -9,11 +9,20 @@ namespace Scheduler
     {
         /// <summary>
         /// Resets the report figures before a report counts them again: assignedSectionCount, the sections placed,
-        /// goes back to 0 and every room's occupancy is counted afresh from the slots.
+        /// and each day's totals go back to 0, and each day tab's count and every room's occupancy are
+        /// counted afresh.
         /// </summary>
         private void clearReportData()
         {
             assignedSectionCount = 0;
+            for (int i = 0; i < theIntConstraint.totalItem(); i++)
+            {
+                clsSchedule aSchedule = (clsSchedule)theIntConstraint.getItem(i);
+                aSchedule.totalInDay = 0;
+                for (int j = 0; j < aSchedule.totalInTimeSlot.totalItem(); j++)
+                    aSchedule.totalInTimeSlot.updateItem(0, j);
+            }
+            updateScheduleControlCounter();
             initRoomOccupancy();
         }
 

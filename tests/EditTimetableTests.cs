@@ -161,6 +161,13 @@ namespace Scheduler.Tests
                 Assert.Equal(new ArrayList { 0 }, a.theSlot);
                 Assert.Same(a, ((clsSlot)s.slotList[0]).GetCourse(0));
                 Assert.Contains("C" + tag, ((ListView)s.DayScheduleList[0]).Items[0].SubItems[1].Text);
+                // the report counts it on Monday, in its first hour, and in Monday's room usage
+                Tool(s, "toolBarCourseList", "ToolBarCourseList_ButtonClick", 2);
+                Assert.Equal("100%", Get<Panel>(s, "pnlDayReport").Controls["labelCourseUse30"].Text);
+                Get<ComboBox>(s, "comboBoxReportDay").SelectedItem = "Monday";
+                Assert.Equal("100%", Get<Panel>(s, "pnlDayReport").Controls["labelCourseDayUse30"].Text);
+                Get<ComboBox>(s, "comboBoxRoomUsage").SelectedItem = "By Day";
+                Assert.Equal("25%", Get<Panel>(s, "pnlRoomUsage").Controls["labelRoomUse30"].Text);
             });
         }
 
